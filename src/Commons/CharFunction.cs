@@ -1,0 +1,39 @@
+namespace Commons {
+
+	/// <summary>
+	/// CHAR: turns an integer code into a one-character string. The width is fixed at 1 because the
+	/// result is always a single UTF-16 unit.
+	/// </summary>
+	internal class CharFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		public CharFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			: base(e, 1, true)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Int;
+		}
+
+		#region Overriden methods
+
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			// Codes outside 0..0xFFFF do not fit in one .NET char, so they yield NULL instead of a
+			// wrapped or truncated character.
+			if (n < 0x00 || n > 0xFFFF) {
+				return null;
+			}
+
+			return ((char)n).ToString();
+		}
+
+		public override int GetWidth()
+		{
+			return 1;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,41 @@
+namespace Commons {
+
+	internal class LeftFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		public LeftFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			: base(e, 2, true)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+		}
+
+		#region Overriden methods
+
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
+			string s = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value as string;
+
+			// If n is at least the string length, the whole string comes back. LEFT("abc", 5)
+			// gives "abc" and LEFT("abc", 2) gives "ab".
+			if (n <= s.Length)
+				return s.Substring(0, n);
+
+			return s;
+		}
+
+		/// <summary>
+		/// A prefix is never longer than its source, so the width of the first argument is an upper
+		/// bound.
+		/// </summary>
+		public override int GetWidth()
+		{
+			return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetWidth();
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,24 @@
+namespace Commons {
+
+	internal class LenFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		public LenFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			: base(e, 1, true)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
+
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+		}
+
+		#region Overriden methods
+
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			// Trailing whitespace is not counted but leading whitespace is, so "  ab  " gives 4.
+			return ((string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value).TrimEnd().Length;
+		}
+
+		#endregion
+	}
+}

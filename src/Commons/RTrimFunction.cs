@@ -1,0 +1,34 @@
+namespace Commons {
+
+	internal class RTrimFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		public RTrimFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			: base(e, 1, true)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+		}
+
+		#region Overriden methods
+
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			// TrimEnd() with no arguments strips every trailing whitespace character, including
+			// tabs and newlines, not only spaces.
+			return ((string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value).TrimEnd();
+		}
+
+		/// <summary>
+		/// Trimming never makes a string longer, so the width of the first argument is an upper
+		/// bound for the result.
+		/// </summary>
+		public override int GetWidth()
+		{
+			return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetWidth();
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,47 @@
+namespace Commons {
+
+	internal class ReplicateFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		public ReplicateFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			: base(e, 2, true)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+		}
+
+		#region Overriden methods
+
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			// One is subtracted because res already starts with one copy. A count of 0 or less
+			// returns NULL.
+			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value - 1;
+			if (n < 0) {
+				return null;
+			}
+
+			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			string res = s;
+
+			// For example, ("ab", 3) appends two more copies and gives "ababab".
+			for (int i = 0; i < n; i++) {
+				res += s;
+			}
+
+			return res;
+		}
+
+		/// <summary>
+		/// The width is a fixed 8192, since the repeat count is known only when the function is
+		/// evaluated.
+		/// </summary>
+		public override int GetWidth()
+		{
+			return 8192;
+		}
+		#endregion
+	}
+}

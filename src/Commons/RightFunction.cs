@@ -1,0 +1,38 @@
+namespace Commons {
+
+	internal class RightFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		public RightFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			: base(e, 2, true)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+		}
+
+		#region Overriden methods
+
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
+			// A count larger than the string is clamped, so RIGHT("abc", 5) gives "abc" and
+			// RIGHT("hello", 3) gives "llo".
+			if (n > s.Length) n = s.Length;
+
+			return s.Substring(s.Length - n, n);
+		}
+
+		/// <summary>
+		/// A suffix is never longer than its source, so the width of the first argument is an upper
+		/// bound.
+		/// </summary>
+		public override int GetWidth()
+		{
+			return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetWidth();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,71 @@
+namespace EvaluatorFunctions
+{
+	/// <summary>
+	/// Returns 1 when the argument is a numeric type or text that parses as a number, otherwise 0;
+	/// null gives 0.
+	/// </summary>
+	internal class IsNumericFunction : Function
+	{
+		internal IsNumericFunction(ExpressionParser.Context e) : base(e, 1, true)
+		{
+			EngineGuard.Default.Verify();
+			// Nulls are not propagated, so a null argument yields 0 instead of null.
+			this.propagateNulls = false;
+			this.parameterTypes[0] = VistaDB.VistaDBType.Unknown;
+			this.dataType = VistaDB.VistaDBType.Int;
+			this.resultColumn = CreateColumn(this.dataType);
+		}
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
+			Signature parameter = this.GetParameter(0);
+			if (result != VistaDB.Engine.SQL.SignatureType.Constant && parameter.GetDataType() != this.dataType && parameter.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant)
+			{
+				this.SetParameter(0, ConversionSignature.Create(parameter, this.dataType));
+			}
+			// Always reports a constant signature, whatever the argument's own signature is.
+			return VistaDB.Engine.SQL.SignatureType.Constant;
+		}
+		protected override object ExecuteFunction()
+		{
+			bool value = false;
+			Row.Column column = this.GetParameter(0).Execute();
+			if (!column.IsNull)
+			{
+				switch (column.Type)
+				{
+				case VistaDB.VistaDBType.Char:
+				case VistaDB.VistaDBType.NChar:
+				case VistaDB.VistaDBType.VarChar:
+				case VistaDB.VistaDBType.NVarChar:
+				case VistaDB.VistaDBType.Text:
+				case VistaDB.VistaDBType.NText:
+					long num;
+					double num2;
+					decimal num3;
+					// Text is tried as an integer, then a float, then a decimal, all with the
+					// engine's format provider; any success counts as numeric.
+					value = (long.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Integer, EngineSettings.Current.GetFormatProvider(), out num) || double.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Float, EngineSettings.Current.GetFormatProvider(), out num2) || decimal.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Number, EngineSettings.Current.GetFormatProvider(), out num3));
+					break;
+				case VistaDB.VistaDBType.TinyInt:
+				case VistaDB.VistaDBType.SmallInt:
+				case VistaDB.VistaDBType.Int:
+				case VistaDB.VistaDBType.BigInt:
+				case VistaDB.VistaDBType.Real:
+				case VistaDB.VistaDBType.Float:
+				case VistaDB.VistaDBType.Decimal:
+				case VistaDB.VistaDBType.Money:
+				case VistaDB.VistaDBType.SmallMoney:
+					value = true;
+					break;
+				// Every other type, including dates and binary data, counts as not numeric.
+				default:
+					value = false;
+					break;
+				}
+			}
+			this.resultColumn.Value = (value ? 1 : 0);
+			return this.resultColumn.Value;
+		}
+	}
+}

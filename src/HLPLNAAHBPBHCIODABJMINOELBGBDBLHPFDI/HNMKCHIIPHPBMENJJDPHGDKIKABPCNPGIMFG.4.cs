@@ -1,0 +1,409 @@
+using System;
+using System.Collections.Generic;
+using VistaDB;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
+    NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG,
+    IVistaDBTable, IDisposable
+    {
+        static HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG() {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            NHNKIDHMFHLIPHOPIFODIGCEIMDLBAFFKIEN = "INSERTED";
+            ICKPPKPOLICMIELLLLOOANHBHJCPEKLPIIFA = "DELETED";
+            KIMGDMFELCADIHEHPNPPFHLDIEHBKMEJMMPG = 0x400;
+            FBPNCMFALFJAGEPKABFGKMJNOKACLCCOHOJK = "___exporting___";
+        }
+
+        void IVistaDBTable.SetScope(IVistaDBRow lowValue, IVistaDBRow highValue) {
+            // A null bound on either side removes the user scope instead of building a half-open
+            // range.
+            if (lowValue == null || highValue == null) {
+                ((IVistaDBTable)this).ResetScope();
+            } else {
+                this.FJMIPAMNFKGAJFDJIFOPCOCBHEBMLAFEPNLG(
+                    (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)lowValue,
+                    (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)highValue,
+                    BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope, false);
+            }
+        }
+
+        Boolean IVistaDBTable.Find(IVistaDBRow key, String indexName, Boolean partialMatching, Boolean softPosition) {
+            // A null or empty name searches the current index instead of a named one.
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (String.IsNullOrEmpty(indexName) ? this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF() : this.HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName));
+            // Resolution falls back to FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() when no real index
+            // matches; searching it is refused with error 272.
+            if ((Object)index == (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                throw new VistaDBException(272, this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+            }
+            return this.GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(
+                (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)key, index, partialMatching, softPosition, true);
+        }
+
+        IVistaDBIndexCollection IVistaDBTable.TemporaryIndexes {
+            get {
+                DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+                foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
+                    // The FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() entry is always left out; the
+                    // remaining indexes are split by JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB(), true
+                    // ones listed here.
+                    if ((Object)index != (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                        if (index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB()) {
+                            indexes.Add(index.Alias, ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)index).CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK());
+                        }
+                    }
+                }
+
+                return indexes;
+            }
+        }
+
+        VistaDB.DDA.IVistaDBIndexCollection IVistaDBTable.RegularIndexes {
+            get {
+                DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+                foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
+                    if ((Object)index != (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                        // The complement of TemporaryIndexes: each
+                        // non-FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() index lands in exactly one of
+                        // the two collections.
+                        if (index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB() == false) {
+                            indexes.Add(index.Alias, ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)index).CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK());
+                        }
+                    }
+                }
+                return indexes;
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        public UInt64 PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() {
+            return this.GMEBKDJCGKKHLCJOKHAMLEHEICEBNACNFDNL;
+        }
+        LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CurrentKey {
+            get { return this.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP(); }
+            set { this.BJIEIPKINLAMENCCCEAEFEHHIKNFBMPFPICE((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
+        }
+
+        LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CurrentRow {
+            get { return this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(); }
+            set { this.KOIBAFAEGPNFAGOKALNGKGGLJOCPONOCDKDN((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
+        }
+
+        Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.SuppressErrors {
+            get { return this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().SuppressErrors; }
+            set { this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().SuppressErrors = value; }
+        }
+
+        String LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.PKIndex {
+            get {
+                return (this.ENEDMOAIJEHDLLHNIFMPLIJOFBFBLELBCOLN == null) ? null :
+                    this.ENEDMOAIJEHDLLHNIFMPLIJOFBFBLELBCOLN.Alias;
+            }
+        }
+
+        String LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.Alias {
+            get {
+                return this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.Alias;
+            }
+        }
+
+        public Boolean IsReadOnly {
+            get {
+                return this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF();
+            }
+        }
+
+        Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.IsExclusive {
+            get {
+                return (this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA() == false &&
+                    this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MMMCMONPLOJIMPGGBLAHKGKLNBJBEJOPIIGH() == false);
+            }
+        }
+
+        Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.AllowPooling {
+            get {
+                return IsAllowPooling();
+            }
+        }
+
+        LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.KeyStructure(String indexName) {
+            // Unlike Find, only a null name selects the current index; an empty string is looked
+            // up by name.
+            BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = (indexName == null ? this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF() : this.HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName));
+            // A name that resolves to nothing real raises error 127 with the requested name.
+            if ((Object)index == (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                throw new VistaDBException(127, indexName);
+            }
+
+            return index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+        }
+
+        internal Boolean IOGDMHMDJALHPMFPNFFENOHMNNKDOLDGKJHM(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ key, String indexName) {
+            // Same index resolution and check as Find, but the search is exact, not
+            // soft-positioned, and passes false as the last flag where Find passes true.
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (String.IsNullOrEmpty(indexName) ? this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF() : this.HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName));
+            if ((Object)index == (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                throw new VistaDBException(272, this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+            }
+            return this.GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(
+                (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)key, index, false, false, false);
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CreateSparseIndex(String name, String keyExpression) {
+            this.PPBLBEHNCHEBOKBJOANKHIOFMPFIMHKOLGLC(name, keyExpression, (String)null, false, true, false, true, false, false, false);
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.FreezeSelfRelationships() {
+            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NBBGMCJJHAKFOFNNHHPBKFLCJGHLAIBDOEKC(this);
+        }
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.DefreezeSelfRelationships()
+        {
+            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().OOBJCEPNBKINEALBGNOMFEFAONHLMHPJNNPF(this);
+        }
+        LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HFBDMNLNDOPOOOAGGDBCDKEMLKDCIGNDOOLF LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.BuildFilterMap(String indexName, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ lowValue, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ highValue, Boolean flag) {
+            ((IVistaDBTable)this).ActiveIndex = indexName;
+            // ActiveIndex has just been set, so this fetches the index named by indexName.
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+            // Two nested pairs: FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG is entered first and left
+            // last, the index inside it, so each release runs in reverse order even when the map
+            // build throws.
+            this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            try {
+                index.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                try {
+                    return index.EFFMNDFDGDCBAHMPCHELFMCHAPIENCCJOIJM(
+                        (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)lowValue,
+                        (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)highValue,
+                        flag);
+                } finally {
+                    index.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                }
+            } finally {
+                this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            }
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.BeginOptimizedFiltering(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HFBDMNLNDOPOOOAGGDBCDKEMLKDCIGNDOOLF filterMap, String indexName) {
+            // The filter map is installed before switching the active index, and the user scope is
+            // dropped afterwards so the whole index range is filtered.
+            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().OELHADKIOKNCEIKAMNONCHAGNILKJLOGPBOF(filterMap);
+            ((IVistaDBTable)this).ActiveIndex = indexName;
+            ((IVistaDBTable)this).ResetScope();
+        }
+
+        virtual internal void DoResetOptimizedFiltering()
+        {
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.ResetOptimizedFiltering() {
+            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().HKPBNJGEBMCIJNBFEHDPGEGMLKEBLMNLNKOG();
+            // Every index, including FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), loses its user scope
+            // along with the filter.
+            foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index in this.Values) {
+                index.KCMNPMPHKJIFNFPHIHJNCOAMPHMAKFFMDGIJ(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope);
+            }
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.ClearCachedBitmaps() {
+            foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
+                index.MBPADEJLNJPLCALPCDNLMBMKDKCHJBEBHAAC();
+            }
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.PrepareFtsOptimization() {
+            this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().ALAPAGLFKEFNBFMDNHDIEGHHJPKCJDAJANFG();
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.Post() {
+            // The flag is raised around the public Post and lowered in finally, so it never stays
+            // set after a failure.
+            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(true);
+            try {
+                ((IVistaDBTable)this).Post();
+            } finally {
+                this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(false);
+            }
+        }
+
+        void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.Delete() {
+            // Same bracket as Post, around the public Delete.
+            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(true);
+            try {
+                ((IVistaDBTable)this).Delete();
+            } finally {
+                this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(false);
+            }
+        }
+
+        /// <summary>
+        /// A positive value makes Dispose a no-op, so the object stays alive while that count is
+        /// above zero and only a later call at zero releases it.
+        /// </summary>
+        public void Dispose() {
+            if (this.CJPDJMDAGPBOFAKBNNNGDBKFNBLLGHBCLDKN > 0) {
+                return;
+            }
+            // The flag guards against a second release; it is set before cleanup so a failure
+            // inside cleanup still leaves the object marked as disposed and a retry does nothing.
+            if (this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA == false) {
+                this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA = true;
+                // Suppressing finalization before cleanup means the finalizer never runs a second
+                // release, even when cleanup throws.
+                GC.SuppressFinalize(this);
+                // The name is captured before cleanup because cleanup nulls and clears the state
+                // it is read from, and the wrapped exception needs it.
+                String name = this.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH();
+                try {
+                    GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(true);
+                } catch (Exception ex) {
+                    // Any failure during release is rethrown as error 128 carrying the captured
+                    // name, with the original exception kept as the inner one.
+                    throw new VistaDBException(ex, 128, name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Releases every owned index, then the object in FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG,
+        /// then empties the dictionary. A null FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG means release
+        /// already happened, so a repeat call returns at once.
+        /// </summary>
+        private void GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(Boolean disposing)
+        {
+            if (this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG == null) {
+                return;
+            }
+
+            try {
+                foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index in this.Values) {
+                    // The entry equal to FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() is skipped and not
+                    // disposed, and null entries are tolerated.
+                    if (((Object)index != (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) && (index != null)) {
+                        index.Dispose();
+                    }
+                }
+                if (this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG != null) {
+                    this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.Dispose();
+                }
+                this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG = null;
+                this.Clear();
+            } finally {
+                // The owner link is read and cleared in the finally block, so the owner is
+                // notified exactly once even when disposing an index throws.
+                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = this.LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI;
+                this.LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI = null;
+                if (owner != null) {
+                    owner.IDEGJIFAGBLFOCOAIMJJLPGIDMFHIHKPNLHD(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs only when Dispose never did; it shares the same flag and passes false so the
+        /// release path knows it is on the finalizer thread.
+        /// </summary>
+        ~HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG() {
+            if (this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA == false) {
+                this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA = true;
+                this.GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(false);
+            }
+        }
+
+        internal Boolean HAILJGOJHLNNPGBGFCKMEDPAENGMOKCOPPKO(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN.Settings setting, Object value) {
+            foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index in this.Values) {
+                // Stops at the first index that rejects the setting and returns false; indexes
+                // before it keep the new value. Null entries are skipped, and an empty set gives
+                // true.
+                if (index != null && !index.HAILJGOJHLNNPGBGFCKMEDPAENGMOKCOPPKO(setting, value))
+                    return false;
+            }
+            return true;
+        }
+
+        internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
+        {
+            private String JKFAOBNFIELFFJCAMDHLEKPEMKBBHAHNHBCO;
+            private String JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM;
+            private Dictionary<String, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI;
+            private BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD;
+            private TableType BLHDFDENKLKCDOBEFEFELHBNOPKCLIMGILDF;
+            private OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP;
+            private DBCBPEGKKMIELGHKLCIMJHJMONDEAMADHADE NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI;
+            private BEBHMEGALOPJMNAJIBHPINPLCDLCAIBEDDMA NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF;
+            private MBPLGBMAKGCNJFBIJECOMBKEAGHNCKJDHGIL LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD;
+            private BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO MPNKGNIIAHGMDPPGLEHCNBNPBGJAKNGMOEDK;
+            private BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG FBLOIEAJPFCANOIPLADHGLLIJGMAKJJANFNN;
+            private UInt64 GMEBKDJCGKKHLCJOKHAMLEHEICEBNACNFDNL;
+            private Dictionary<Int32, String> LKMLOFMPICNGMHDMFHKLEAGMACCBGLKDFBCL;
+            private Dictionary<Int32, String> HDGNKGKJAAKBFDCBMCIMIFBEDGAMGKGPDNFJ;
+            private Int32 CHDDMNJEKIIPKOECHFOGDEEIHMANNMFNNGPE;
+            private Int32 FPPDJLBCJHOIPPONNECMNBJPAKBNKGOALMLF;
+            private Int32 GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM;
+            private Boolean ELCDEDDEKLLHGJEPPHACJJNMMBALFOENHONB;
+            private Boolean OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA;
+
+            internal DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(String name, TableType type,
+            String description, UInt64 algoValue, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index) {
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+                // Column lookup by name ignores case under the current culture.
+                this.EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI =
+                    new Dictionary<String, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(
+                        0x19, StringComparer.CurrentCultureIgnoreCase);
+                this.FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP =
+                    new OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+                this.NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI =
+                    new DBCBPEGKKMIELGHKLCIMJHJMONDEAMADHADE();
+                this.NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF =
+                    new BEBHMEGALOPJMNAJIBHPINPLCDLCAIBEDDMA();
+                this.LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD =
+                    new MBPLGBMAKGCNJFBIJECOMBKEAGHNCKJDHGIL();
+                this.MPNKGNIIAHGMDPPGLEHCNBNPBGJAKNGMOEDK =
+                    new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
+                this.FBLOIEAJPFCANOIPLADHGLLIJGMAKJJANFNN =
+                    new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
+                this.LKMLOFMPICNGMHDMFHKLEAGMACCBGLKDFBCL =
+                    new Dictionary<Int32, String>(0x19);
+                this.HDGNKGKJAAKBFDCBMCIMIFBEDGAMGKGPDNFJ =
+                    new Dictionary<Int32, String>(0x19);
+                // Starts at -1 rather than 0.
+                this.GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = -(0x1);
+                // A null name, or one that is empty after trailing blanks are trimmed, is rejected
+                // with error 152; "Orders  " is stored as "Orders", and leading blanks stay.
+                if (name == null) {
+                    throw new VistaDBException(152);
+                }
+                name = name.TrimEnd();
+                if ((name == String.Empty)) {
+                    throw new VistaDBException(152);
+                }
+                this.JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM = name;
+                this.GMEBKDJCGKKHLCJOKHAMLEHEICEBNACNFDNL = algoValue;
+                this.JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD = index;
+                this.BLHDFDENKLKCDOBEFEFELHBNOPKCLIMGILDF = type;
+                this.Description = description;
+            }
+
+            Boolean CJMLLHLFPJOGKIHBMJOHBDBEJIMLKBEAFEGA(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+                // Only user timestamp columns match; system columns of that type are excluded.
+                return column.Type == VistaDBType.Timestamp && !column.IsSystem;
+            }
+
+            void HMNCENGAOKBLCOKFGODBJNONIKPFCAEOIOBN(String name) {
+                // Raises error 147 when a column with this name already exists, by the same
+                // case-insensitive lookup.
+                if (((IVistaDBTableSchema)this)[name] != null) {
+                    throw new VistaDBException(147, name);
+                }
+            }
+
+            void HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+                // System columns cannot be changed here; error 207 names the column.
+                if (column.IsSystem) {
+                    throw new VistaDBException(207, column.Name);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using VistaDB;
+using VistaDB.Engine.SQL;
+
+namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH 
+{
+    /// <summary>
+    /// Returns the year of its single DateTime argument as an Int.
+    /// </summary>
+    internal class DCIJKLPDDHMGMJBHCKOGACBICIBMIDOLJIOI : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
+    {
+        public DCIJKLPDDHMGMJBHCKOGACBICIBMIDOLJIOI(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e) : 
+                base(e, 1, true)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
+            HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.DateTime;
+        }
+
+        protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+        {
+            // The cast assumes the argument has already been converted to the DateTime parameter
+            // type.
+            return ((System.DateTime)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value).Year;
+        }
+    }
+}

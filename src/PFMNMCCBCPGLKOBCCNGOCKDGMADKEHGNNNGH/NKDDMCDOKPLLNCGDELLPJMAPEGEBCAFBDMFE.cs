@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+using System.Data;
+using VistaDB;
+using VistaDB.Diagnostic;
+using VistaDB.Engine.SQL;
+
+namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
+{
+	/// <summary>
+	/// Call to a stored scalar function inside an expression; its body is compiled on each prepare
+	/// and run once per evaluation.
+	/// </summary>
+	internal class NKDDMCDOKPLLNCGDELLPJMAPEGEBCAFBDMFE : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
+	{
+		protected LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP storedFunction;
+
+		protected HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN bodyStatement;
+
+		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF> parameters;
+
+		protected HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM resultTableStatement;
+
+		internal NKDDMCDOKPLLNCGDELLPJMAPEGEBCAFBDMFE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP function)
+			: base(parser, -1, false)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			storedFunction = function;
+			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+		}
+
+		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+		{
+			// When no opening parenthesis follows the name, the parser is told the call has no
+			// argument list before the shared parsing runs.
+			if (!e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("("))
+			{
+				e.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+			}
+			base.FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(e);
+		}
+
+		public override SignatureType OnPrepare()
+		{
+			// Compiling first fills the parameter list and defaults, so the argument count checked
+			// below already includes filled-in defaults.
+			CompileFunction();
+			if (COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length != NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
+			{
+				throw new VistaDBSQLException(501, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+			}
+			base.OnPrepare();
+			return SignatureType.Expression;
+		}
+
+		/// <summary>
+		/// Arguments are bound by position: the n-th declared parameter takes the n-th evaluated
+		/// argument, so the order of parameters and arguments must match.
+		/// </summary>
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
+		{
+			if (parameters != null)
+			{
+				uint num = 0u;
+				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF key in parameters)
+				{
+					bodyStatement.DoSetParam(key.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[(int)num].Value, key.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ, key.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB);
+					num += 1u;
+				}
+			}
+			// The return parameter is rebound before every run so the body writes its result into
+			// the value read below.
+			bodyStatement.DoSetReturnParameter(EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID);
+			bodyStatement.ExecuteQuery();
+			return EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID.Value;
+		}
+
+		private void CompileFunction()
+		{
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Int;
+			if (bodyStatement != null)
+			{
+				// On a second prepare the parameters declared by the previous compile are cleared,
+				// so redeclaring them below does not raise the duplicate-name error.
+				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Clear();
+			}
+			bodyStatement = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, storedFunction.Statement, out IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, out parameters, out resultTableStatement);
+			EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ.JMAMAOGCMEDAHGPGIJCLKMHHODCAGBLKBCMO(null, IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, ParameterDirection.ReturnValue);
+			// The result table statement runs at compile time, so the table exists before the
+			// function is opened or its schema is read.
+			if (resultTableStatement != null)
+			{
+				resultTableStatement.ExecuteQuery();
+			}
+			// A function with no parameter list needs no defaults and no parameter declarations.
+			if (parameters == null)
+			{
+				return;
+			}
+			FillDefaultParameters();
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[parameters.Count];
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF[parameters.Count];
+			int num = 0;
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF key in parameters)
+			{
+				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA existingParameter = bodyStatement.DoGetParam(key.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+				// A parameter name the body already declares is rejected as a duplicate.
+				if (existingParameter != null)
+				{
+					throw new VistaDBSQLException(620, '@' + key.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+				}
+				bodyStatement.DoSetParam(key.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, null, key.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ, ParameterDirection.Input);
+				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[num++] = key.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ;
+			}
+		}
+
+		/// <summary>
+		/// Each missing argument is replaced by the declared default converted to the parameter
+		/// type; a missing argument without a default raises an error naming that parameter.
+		/// </summary>
+		private void FillDefaultParameters()
+		{
+			int num = -1;
+			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument;
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF key in parameters)
+			{
+				num++;
+				argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[num];
+				if (!(argument != null))
+				{
+					if (key.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE == null)
+					{
+						throw new VistaDBSQLException(641, key.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+					}
+					LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF defaultValue = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(key.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ);
+					// The default is converted into a value of the parameter type before it is
+					// wrapped as an argument.
+					OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(key.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE, defaultValue);
+					NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[num] = (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(defaultValue, OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI);
+				}
+			}
+		}
+	}
+}

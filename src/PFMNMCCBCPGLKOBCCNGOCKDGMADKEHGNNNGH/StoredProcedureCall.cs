@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using VistaDB;
+using VistaDB.Diagnostic;
+using VistaDB.Engine.SQL;
+namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
+	/// <summary>
+	/// Call to a stored procedure: binds parsed arguments to declared parameters, then runs the
+	/// procedure batch and adds its affected rows to the caller's count.
+	/// </summary>
+	class StoredProcedureCall : ProcedureCallBase {
+		#region Fields
+		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure ;
+		HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA procedureBatch ;
+		#endregion
+
+		#region .ctor
+		internal StoredProcedureCall(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure)
+			: base(parser, -1, false) {
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			this.procedure = procedure;
+			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+		}
+		#endregion
+
+		#region Methods
+		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) {
+			parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+			base.FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(parser);
+		}
+
+		public override SignatureType OnPrepare() {
+			PrepareProcedure();
+			base.OnPrepare();
+			return SignatureType.Expression;
+		}
+
+		internal override void BDPIPFKADEHJOOGLBEDFOMAAOILNMPHGIJEO() {
+			if(procedureBatch != null)
+				procedureBatch.Dispose();
+		}
+
+		void PrepareProcedure() {
+			// On re-prepare the positional list is cleared before being rebuilt, so arguments are
+			// not appended twice.
+			if(procedureBatch != null)
+				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Clear();
+			procedureBatch = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, procedure.Statement, out procedureParameters);
+			// A null parameter list leaves the argument list and the type and value arrays unset.
+			if(procedureParameters == null)
+				return;
+			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = BuildArguments();
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType [procedureParameters.Count] ;
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF[procedureParameters.Count] ;
+			int index = 0;
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA existing;
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
+				// A declared parameter name already present in the procedure batch throws error
+				// 620.
+				existing = procedureBatch.DoGetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+				if (existing != null)
+					throw new VistaDBSQLException(620, '@' + parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+						GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) ;
+				if (IsOutputArgument(index, parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH)) {
+					// Asking for output on a parameter declared Input-only throws error 639.
+					if (parameter.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB == ParameterDirection.Input)
+						throw new VistaDBSQLException(639, parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
+							CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) ;
+					procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+						GetOutputParameter(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, index));
+				}
+				else
+					procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, null,
+						parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ, ParameterDirection.Input);
+				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[index++] = parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ ;
+			}
+		}
+
+		/// <summary>
+		/// Finds the caller's variable that receives an output: the named argument's variable, else
+		/// the positional argument if it is a parameter reference, else a caller variable with the
+		/// declared name.
+		/// </summary>
+		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA GetOutputParameter(string name, int index) {
+			string paramName = name ;
+			if(namedArguments.ContainsKey(name))
+				paramName = ((LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC) namedArguments[name]).MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().Substring(1);
+			else {
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index];
+				if (argument != null && argument.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Parameter)
+					paramName = ((LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC) argument).MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().Substring(1);
+			}
+			return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(paramName);
+		}
+
+		/// <summary>
+		/// Index is the declared parameter position, which matches the output flag only when all
+		/// arguments are positional; for a null (DEFAULT) slot the caller's variable of the same
+		/// name decides, being Output or InputOutput.
+		/// </summary>
+		bool IsOutputArgument(int index, string name) {
+			if(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] != null)
+				return index < outputFlags.Count && outputFlags[index];
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA parameter = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(name);
+			if(parameter == null)
+				return false;
+			return parameter.Direction == ParameterDirection.Output || parameter.Direction == ParameterDirection.InputOutput;
+		}
+
+		/// <summary>
+		/// Orders arguments by declared parameter: a named match first, else the next positional
+		/// one, else a caller variable of the same name (added as null), else the declared default.
+		/// </summary>
+		List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> BuildArguments() {
+			// More arguments than parameters throws error 640; fewer is allowed when defaults
+			// cover the rest.
+			if (NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count +
+				namedArguments.Count > procedureParameters.Count)
+				throw new VistaDBSQLException(640, MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH,
+					CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) ;
+			List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> arguments = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(procedureParameters.Count);
+			int position = 0;
+			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument;
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA existing;
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF defaultValue ;
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
+				if (namedArguments.ContainsKey(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH))
+					arguments.Add(namedArguments[parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH]);
+				else {
+					argument = null ;
+					// The position only advances for parameters not given by name, e.g. for
+					// parameters a, b, c with b named, the two positional values go to a and c.
+					if (position < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
+						argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[position++];
+					if (argument == null) {
+						existing = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH) ;
+						if (existing != null)
+							arguments.Add(null) ;
+						else {
+							// A parameter with no argument, no matching caller variable and no
+							// default throws error 641.
+							if (parameter.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE == null)
+								throw new VistaDBSQLException(641, parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+									FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD()) ;
+							defaultValue = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ);
+							// The default text is converted into a value of the parameter's
+							// declared type before it is wrapped as an argument.
+							OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(parameter.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE, defaultValue);
+							arguments.Add(CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(defaultValue, OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI));
+						}
+					}
+					else
+						arguments.Add(argument);
+				}
+			}
+			return arguments;
+		}
+		#endregion
+		#region Overrides
+		/// <summary>
+		/// Always reports a change, so the procedure is run on every evaluation.
+		/// </summary>
+		protected override bool InternalGetIsChanged() { 
+			return true; 
+		}
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF() {
+			if (procedureParameters != null) {
+				int index = 0;
+				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
+					// Slots with a parsed argument pass its evaluated value; null slots read the
+					// caller's variable of the same name.
+					if (index < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count &&
+						NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] != null)
+						procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+							COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[index].Value, parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ,
+							parameter.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB) ;
+					else
+						procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+							OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH).Value,
+							parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ, parameter.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB) ;
+					index++ ;
+				}
+			}
+			procedureBatch.DoSetReturnParameter(EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID) ;
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FNGMJNLDJMKEBKFBDKILMBDNEICEHOAFPOAJ result = procedureBatch.ExecuteQuery();
+			// Only a positive count is added to the caller's total.
+			if (procedureBatch.AffectedRows > 0)
+				OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.AffectedRows += procedureBatch.AffectedRows ;
+			return result;
+		}
+		#endregion
+	}
+}

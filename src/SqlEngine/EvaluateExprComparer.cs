@@ -1,0 +1,398 @@
+using System;
+
+namespace SqlEngine
+{
+	internal class BitwiseAndOperator : BinaryOperator
+	{
+		public BitwiseAndOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser, 1)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		protected override Row.Column InternalExecute()
+		{
+			// An unchanged input reuses the last result without running either operand again.
+			if (!this.GetIsChanged())
+			{
+				return this.result;
+			}
+			Row.Column leftColumn = this.leftOperand.Execute();
+			Row.Column rightColumn = this.rightOperand.Execute();
+			// NULL comes out only when both sides are NULL. With just one NULL side the value
+			// still goes through ConvertValue and Compute, so how that case ends depends on those
+			// calls.
+			if (leftColumn.IsNull && rightColumn.IsNull)
+			{
+				this.result.Value = null;
+				return this.result;
+			}
+			// Both operands are converted into the columns made in OnPrepare, so the BigIntColumn
+			// operator always sees one shared integer type.
+			this.ConvertValue(leftColumn, this.leftValue);
+			this.ConvertValue(rightColumn, this.rightValue);
+			this.result.Value = this.Compute();
+			return this.result;
+		}
+
+		/// <summary>
+		/// Subclasses override only this step, so they share the NULL handling and type checks of
+		/// the AND operator.
+		/// </summary>
+		protected virtual object Compute()
+		{
+			return ((ColumnTypes.Numeric.BigIntColumn)this.leftValue & (ColumnTypes.Numeric.BigIntColumn)this.rightValue).Value;
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType signatureType = SignatureHelper.PrepareBinaryOperands(ref this.leftOperand, ref this.rightOperand, out this.dataType, true, false, this.text.ToUpper(), this.lineNo, this.symbolNo);
+			// Bitwise operators accept only integer result types; anything else raises SQL error
+			// 558 while the statement is being prepared, not while it runs.
+			if (!Sql.TypeUtils.IsIntegerType(this.dataType))
+			{
+				throw new VistaDB.Diagnostic.VistaDBSQLException(558, this.text.ToUpper(), this.lineNo, this.symbolNo);
+			}
+			// The working columns are built once per prepare from the settled type and are reused
+			// on every execution.
+			this.leftValue = this.CreateColumn(this.dataType);
+			this.rightValue = this.CreateColumn(this.dataType);
+			return signatureType;
+		}
+	}
+	/// <summary>
+	/// Inherits AND's execution and preparation; only the bit operation differs.
+	/// </summary>
+	internal class BitwiseOrOperator : BitwiseAndOperator
+	{
+		public BitwiseOrOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		protected override object Compute()
+		{
+			return ((ColumnTypes.Numeric.BigIntColumn)this.leftValue | (ColumnTypes.Numeric.BigIntColumn)this.rightValue).Value;
+		}
+	}
+	/// <summary>
+	/// Inherits AND's execution and preparation; only the bit operation differs.
+	/// </summary>
+	internal class BitwiseXorOperator : BitwiseAndOperator
+	{
+		public BitwiseXorOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		protected override object Compute()
+		{
+			return ((ColumnTypes.Numeric.BigIntColumn)this.leftValue ^ (ColumnTypes.Numeric.BigIntColumn)this.rightValue).Value;
+		}
+	}
+	internal class EqualOperator : CompareOperator
+	{
+		public EqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
+			this.PrepareCompare();
+			return result;
+		}
+
+		protected override bool CompareOperands()
+		{
+			if (!this.compareWithSet)
+			{
+				return this.leftValue.Compare(this.rightValue) == 0;
+			}
+			// With a set on the right (ANY, ALL and the like), the subquery applies the quantifier
+			// itself; only the left value is converted here.
+			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Equal);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Equal;
+		}
+
+		/// <summary>
+		/// The mirror operation is the one that still holds when the operands swap sides. Equality
+		/// reads the same either way, so it mirrors to itself.
+		/// </summary>
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Equal;
+		}
+	}
+	/// <summary>
+	/// Reuses EqualOperator's OnPrepare and overrides only the test and the operation codes.
+	/// </summary>
+	internal class NotEqualOperator : EqualOperator
+	{
+		public NotEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		protected override bool CompareOperands()
+		{
+			if (!this.compareWithSet)
+			{
+				return this.leftValue.Compare(this.rightValue) != 0;
+			}
+			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.NotEqual);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.NotEqual;
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.NotEqual;
+		}
+	}
+	internal class LessOperator : CompareOperator
+	{
+		public LessOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
+			this.PrepareCompare();
+			return result;
+		}
+
+		protected override bool CompareOperands()
+		{
+			if (!this.compareWithSet)
+			{
+				return this.leftValue.Compare(this.rightValue) < 0;
+			}
+			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Less);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Less;
+		}
+
+		/// <summary>
+		/// Swapping the sides flips the direction: a &lt; b holds exactly when b &gt; a.
+		/// </summary>
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Greater;
+		}
+	}
+	internal class LessOrEqualOperator : CompareOperator
+	{
+		public LessOrEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
+			this.PrepareCompare();
+			return result;
+		}
+
+		protected override bool CompareOperands()
+		{
+			if (!this.compareWithSet)
+			{
+				return this.leftValue.Compare(this.rightValue) <= 0;
+			}
+			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.LessOrEqual);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.LessOrEqual;
+		}
+
+		/// <summary>
+		/// Swapping the sides flips the direction and keeps equality: a &lt;= b holds exactly when
+		/// b &gt;= a.
+		/// </summary>
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.GreaterOrEqual;
+		}
+	}
+	internal class GreaterOperator : CompareOperator
+	{
+		public GreaterOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
+			this.PrepareCompare();
+			return result;
+		}
+
+		protected override bool CompareOperands()
+		{
+			if (!this.compareWithSet)
+			{
+				return this.leftValue.Compare(this.rightValue) > 0;
+			}
+			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Greater);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Greater;
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Less;
+		}
+	}
+	internal class GreaterOrEqualOperator : CompareOperator
+	{
+		public GreaterOrEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
+			this.PrepareCompare();
+			return result;
+		}
+
+		protected override bool CompareOperands()
+		{
+			if (!this.compareWithSet)
+			{
+				return this.leftValue.Compare(this.rightValue) >= 0;
+			}
+			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.GreaterOrEqual);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.GreaterOrEqual;
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.LessOrEqual;
+		}
+	}
+	internal class InOperator : CompareOperator
+	{
+		public InOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		{
+			InternalChecks.Guard.Verify();
+			// Construction consumes the whole "( ... )" tail from the parser, which is why
+			// ParseRightOperand below is left empty.
+			parser.SkipToken(true);
+			parser.ExpectedExpression("(", new string[0]);
+			parser.SkipToken(true);
+			if (SubQuerySignature.IsSubQuery(parser.GetCurrentToken().GetText()))
+			{
+				this.rightOperand = SubQuerySignature.CreateSignature(parser);
+			}
+			else
+			{
+				this.rightOperand = ValueListSignature.CreateSignature(parser);
+			}
+			parser.ExpectedExpression(")", new string[0]);
+			parser.SkipToken(false);
+			// Marks the right side as a set, so CompareOperands checks membership instead of
+			// comparing two scalar values.
+			this.compareWithSet = true;
+		}
+
+		protected override void ParseRightOperand(Sql.SqlParser parser, int priority)
+		{
+		}
+
+		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
+		{
+			// The left side is prepared with no target type, so the operand type comes from the
+			// expression itself and not from the list.
+			this.leftOperand = SignatureHelper.PrepareOperand(this.leftOperand, VistaDB.VistaDBType.Unknown);
+			this.rightOperand.OnPrepare();
+			this.operandType = this.leftOperand.GetDataType();
+			this.rightIsConstant = (this.rightOperand.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant);
+			// A null operand on either side, or a constant left side, lets the whole IN be folded
+			// to a constant.
+			if (this.leftOperand.AlwaysNull || this.rightOperand.AlwaysNull || (this.leftOperand.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant && this.leftOperand.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant))
+			{
+				return VistaDB.Engine.SQL.SignatureType.Constant;
+			}
+			return this.signatureType;
+		}
+
+		protected override bool CompareOperands()
+		{
+			// Membership cannot be tested until the right side has a known type; an untyped set
+			// raises SQL error 637 at run time instead.
+			if (this.rightOperand.GetDataType() == VistaDB.VistaDBType.Unknown)
+			{
+				throw new VistaDB.Diagnostic.VistaDBSQLException(637, this.GetText().ToUpper(), this.GetLineNo(), this.GetSymbolNo());
+			}
+			return ((Sql.IValueList)this.rightOperand).IsValuePresent(this.leftValue);
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Equal;
+		}
+
+		protected override VistaDB.Engine.Internal.CompareOperation GetMirrorOperation()
+		{
+			return VistaDB.Engine.Internal.CompareOperation.Equal;
+		}
+
+		protected override bool OnOptimize(Sql.ConstraintOperations constraintOperations)
+		{
+			// Only a value list can reach here: a subquery right operand would fail this cast, so
+			// the subquery form of IN never becomes an index lookup.
+			ValueListSignature valueList = (ValueListSignature)this.rightOperand;
+			// Lists longer than three stay as a row-by-row IN test; each item adds one equality
+			// constraint plus one OR, so the constraint set grows with the list.
+			if (valueList.GetCount() > 3)
+			{
+				return false;
+			}
+			int num = 0;
+			foreach (Signature item in valueList)
+			{
+				// Any item that cannot become a constraint ends the whole optimization with false,
+				// so the caller evaluates IN row by row instead.
+				if (!constraintOperations.AddLogicalCompare(this.leftOperand, item, VistaDB.Engine.Internal.CompareOperation.Equal, VistaDB.Engine.Internal.CompareOperation.Equal, false))
+				{
+					return false;
+				}
+				// The OR is added only from the second item on, so it joins the comparison just
+				// pushed with the ones before it. With three items this gives three compares and
+				// two ORs, e.g. x IN (1, 2, 3) becomes x = 1 OR x = 2 OR x = 3.
+				if (num > 0 && !constraintOperations.AddLogicalOr())
+				{
+					return false;
+				}
+				num++;
+			}
+			return true;
+		}
+	}
+}

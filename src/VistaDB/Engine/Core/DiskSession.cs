@@ -1,0 +1,653 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Engine.Core
+{
+    internal partial class DiskSession : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	{
+		#region Database object enumeration
+
+        /// <summary>
+        /// If BLED... already holds an entry for this key, it is returned without scanning storage.
+        /// Otherwise the scan fills a new list, which is stored under the same key before being
+        /// returned.
+        /// </summary>
+        internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM GetStoredProcedures()
+        {
+            // The lock taken here is released with true in the finally block, whether the method
+            // returns from the lookup, after the scan, or by throwing.
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            try
+            {
+                if (BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
+                    return BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.HALHNGGJDIBJALOIPKJFDMHJOJABGICMONCM();
+
+                DiskSession.HAJNAICDBNLBBPPPKCLALPHIAELFDAHEFIGP procedures = new DiskSession.HAJNAICDBNLBBPPPKCLALPHIAELFDAHEFIGP();
+
+                LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE(DiskSession.VdbObjects.StoredProcedure,
+                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                    new DiskSession.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(HBNPNCEDHOLKKNMIMKODGMJFGAGLAJLPCLDE),
+                    new object[] { procedures });
+
+                BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), procedures);
+
+                return procedures;
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            }
+        }
+
+        /// <summary>
+        /// Registers a user function and commits on success. Any failure is wrapped as error 401
+        /// with the function name, and the work is rolled back in the finally block.
+        /// </summary>
+        internal void CreateUdf(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP udf)
+        {
+            bool success = false;
+
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            try
+            {
+                try
+                {
+                    // Runs on the name before the new entry is written.
+                    NIALEOEHPLMLDGAKIDFMJNMCDGOMIJDHEPNH(udf.Name);
+
+                    DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, DiskSession.VdbObjects.UDF,
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, udf.Name,
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                        udf.ScalarValued ? 0 : 1, true, null, udf.Description, null,
+                        udf.LBJDJILOIKJHNNOEFOBDAHJBKLKIMGONKNPC());
+
+                    success = true;
+                }
+                catch (Exception e)
+                {
+                    throw new VistaDBException(e, 401, udf.Name);
+                }
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
+            }
+        }
+
+        /// <summary>
+        /// commit controls whether a successful delete is committed here. When it is false, a
+        /// success neither commits nor rolls back, leaving that to the caller. A failure always
+        /// rolls back and is wrapped as 402.
+        /// </summary>
+        internal void DeleteUdf(string name, bool commit)
+        {
+            bool success = false;
+
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            try
+            {
+                try
+                {
+                    OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(DiskSession.VdbObjects.UDF,
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, false);
+
+                    success = true;
+                }
+                catch (Exception e)
+                {
+                    throw new VistaDBException(e, 402, name);
+                }
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, commit);
+            }
+        }
+
+        /// <summary>
+        /// Same lookup, scan and store pattern as GetStoredProcedures, but for user functions.
+        /// </summary>
+        internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA GetUdfs()
+        {
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            try
+            {
+                if (MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
+                    return MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.HALHNGGJDIBJALOIPKJFDMHJOJABGICMONCM();
+
+                DiskSession.KDCALODPCMAMIAFFNKEIHLBPJMMLJNJGLHDE udfs = new DiskSession.KDCALODPCMAMIAFFNKEIHLBPJMMLJNJGLHDE();
+
+                LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE(DiskSession.VdbObjects.UDF,
+                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                    new DiskSession.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM),
+                    new object[] { udfs });
+
+                MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), udfs);
+
+                return udfs;
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            }
+        }
+
+        internal void SetSessionContext(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC context)
+        {
+            PABJKNEKHJIBBLLFDKFCLIHLFFACOGFBLPCL = context;
+        }
+
+        internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC GetSessionContext()
+        {
+            return PABJKNEKHJIBBLLFDKFCLIHLFFACOGFBLPCL;
+        }
+
+        internal BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[] CreateTriggerTables(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, TriggerAction action)
+        {
+            // Both arrays have exactly two slots, one per name in names; adding a name means
+            // enlarging result too, or the loop overruns it.
+            BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[] result = new BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[2];
+            int index = 0;
+            BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA triggerTable;
+            EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD openParameters;
+
+            string[] names = new string[2];
+            names[0] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.NHNKIDHMFHLIPHOPIFODIGCEIMDLBAFFKIEN;
+            names[1] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.ICKPPKPOLICMIELLLLOOANHBHJCPEKLPIIFA;
+
+            foreach (string name in names)
+            {
+                triggerTable = BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(name, this,
+                    table.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ());
+
+                // FileMode.CreateNew makes the create fail if storage for this name already
+                // exists, rather than reusing old contents.
+                openParameters = new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+                    FileMode.CreateNew, false, false, FileAccess.ReadWrite, false, true);
+
+                // The position passed is 0, so the table is created at no existing record.
+                triggerTable.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openParameters, 0ul, true);
+
+                result[index] = triggerTable;
+                index++;
+            }
+
+            return result;
+        }
+
+		#endregion
+
+		#region Transaction methods
+
+        private List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> OpenTransactedTables()
+        {
+            IVistaDBTableNameCollection tableNames = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
+            List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> result = new List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG>(tableNames.Count);
+            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table;
+
+            foreach (string tableName in tableNames)
+            {
+                // Every table named by the session is opened here, but only those with a non-null
+                // header stay in the result. The rest are released at once so nothing is left
+                // open.
+                table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)IPIMJNIHIAGPNLLPEKIAGGEIHIMGIDHEOMAP(tableName, false);
+
+                if (table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() == null)
+                {
+                    AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+                }
+                else
+                {
+                    result.Add(table);
+                    // The lock taken here is held until ReleaseTables, so the tables stay locked
+                    // across the whole commit or rollback.
+                    table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                }
+            }
+
+            return result;
+        }
+
+        private void ReleaseTables(List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> instances)
+        {
+            // Undoes OpenTransactedTables for each kept table: its lock is released first, then
+            // the table itself.
+            foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in instances)
+            {
+                table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+            }
+        }
+
+        private void CommitTables()
+        {
+            // Tables are opened and locked before the session lock is taken. They are released
+            // only after the session lock is dropped, so the lock order is the reverse of the
+            // release order.
+            List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> tables = OpenTransactedTables();
+
+            try
+            {
+                FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+                bool success = false;
+
+                try
+                {
+                    HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI header;
+                    int count;
+
+                    foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in tables)
+                    {
+                        header = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
+                        count = 0;
+
+                        // The second call runs only when the header reports a match for this
+                        // transaction. count is reset to 0 per table, so no value carries over
+                        // from the previous table.
+                        if (header.BIOKCFBBLPOJJJCMGGDDPPKLHCACNDHEDPOF(TransactionId, ref count))
+                            table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().ONNCILMKIGPLPKILPMNFJCFGBCDEKDCEMEMI(false, count);
+                    }
+
+                    int ownCount;
+
+                    // The session's own header may be null. In that case only the tables' changes
+                    // are handled.
+                    if (NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() != null)
+                    {
+                        ownCount = 0;
+
+                        if (NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH().BIOKCFBBLPOJJJCMGGDDPPKLHCACNDHEDPOF(TransactionId, ref ownCount))
+                            ONNCILMKIGPLPKILPMNFJCFGBCDEKDCEMEMI(false, ownCount);
+                    }
+
+                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JOHBGBOOLEGENMBOJEEENKDLKPIHAHFIEAHB();
+                    IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
+
+                    success = true;
+                }
+                finally
+                {
+                    // The session lock is released before the end call. On success the work is
+                    // committed, and on failure it is rolled back; the two flags are always
+                    // opposite.
+                    KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                    LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
+                }
+            }
+            finally
+            {
+                ReleaseTables(tables);
+            }
+        }
+
+        private void RollbackTables()
+        {
+            List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> tables = OpenTransactedTables();
+
+            try
+            {
+                FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+                bool success = false;
+
+                try
+                {
+                    HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI header;
+
+                    foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in tables)
+                    {
+                        header = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
+                        // Unlike commit, rollback touches every opened table unconditionally, with
+                        // no per-table check.
+                        header.JFDOHIPKDFNHGILODDGIOAEGGLHIMEHMNBKM(TransactionId);
+                        table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KJECGKBFJHPNCKMMKAJDODLECBOEKPBICALI(false);
+                    }
+
+                    if (NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() != null)
+                        NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH().JFDOHIPKDFNHGILODDGIOAEGGLHIMEHMNBKM(TransactionId);
+
+                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().PKCJDLIOHJEPMCBNMFKAAPLLGMPHIPJKEAKE();
+                    IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
+
+                    success = true;
+                }
+                finally
+                {
+                    KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                    LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
+                }
+            }
+            finally
+            {
+                ReleaseTables(tables);
+            }
+        }
+
+        private void OnTransactionBegun(uint transactionId)
+        {
+        }
+
+        private void OnTransactionEnded(uint transactionId)
+        {
+        }
+
+        private void ResetTransactionState()
+        {
+        }
+
+        internal void BeginTransaction(IsolationLevel isolationLevel)
+        {
+            // When this returns true, begin, commit and rollback all return without doing
+            // anything.
+            if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+                return;
+
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            bool success = false;
+
+            try
+            {
+                try
+                {
+                    TpIsolationLevel = isolationLevel;
+
+                    // A non-zero id means a transaction is already active, so nesting is refused
+                    // with error 457.
+                    if (MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JMDOCAOKIPLGAFFPEFFGLEBALANJCMNJFMLI() != 0u)
+                        throw new VistaDBException(457);
+
+                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().MLOKCHEHCCIFAGKIHMNHLMLKIEDBMKHLKECM();
+
+                    OnTransactionBegun(TransactionId);
+
+                    IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
+
+                    success = true;
+                }
+                catch (Exception e)
+                {
+                    throw new VistaDBException(e, 450);
+                }
+            }
+            finally
+            {
+                // Restores the default only on failure. ReadCommitted is the one value the setter
+                // accepts, so this assignment cannot throw inside the finally block.
+                if (!success)
+                    TpIsolationLevel = IsolationLevel.ReadCommitted;
+
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
+            }
+        }
+
+        internal void CommitTransaction()
+        {
+            if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+                return;
+
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            // The id is captured before the tables are committed, so OnTransactionEnded gets the
+            // id that was active at the start even if committing changes TransactionId.
+            uint transactionId = TransactionId;
+
+            try
+            {
+                try
+                {
+                    // Committing with no active transaction raises 459, which the catch below
+                    // wraps in 451.
+                    if (!AFDGFFPNPCOPOHMICJCMGHMHMBDPHJJBBOLG())
+                        throw new VistaDBException(459);
+
+                    CommitTables();
+
+                    OnTransactionEnded(transactionId);
+                }
+                catch (Exception e)
+                {
+                    throw new VistaDBException(e, 451);
+                }
+            }
+            finally
+            {
+                // Unlike begin, this release passes true and makes no separate end call; the
+                // commit itself happens inside CommitTables.
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            }
+        }
+
+        internal void RollbackTransaction()
+        {
+            if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+                return;
+
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+            // Captured up front for the same reason as in CommitTransaction.
+            uint transactionId = TransactionId;
+
+            try
+            {
+                try
+                {
+                    // Rolling back with no active transaction raises 458, which is wrapped in 452.
+                    if (!AFDGFFPNPCOPOHMICJCMGHMHMBDPHJJBBOLG())
+                        throw new VistaDBException(458);
+
+                    RollbackTables();
+
+                    OnTransactionEnded(transactionId);
+                }
+                catch (Exception e)
+                {
+                    throw new VistaDBException(e, 452);
+                }
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            }
+        }
+
+        internal override uint TransactionId
+        {
+            get
+            {
+                return ((DiskSession.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC)base.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()).JMDOCAOKIPLGAFFPEFFGLEBALANJCMNJFMLI();
+            }
+        }
+
+		#endregion
+
+		#region Isolation level
+
+		internal override IsolationLevel TpIsolationLevel
+		{
+			get { return GHNPDIOICKJIGDCFHLPFAABCDJLCLDGJHBDN; }
+
+			set
+			{
+                // Only ReadCommitted is supported. Any other level raises 456 with the level's
+                // name, and the stored value is left unchanged.
+                if (value != IsolationLevel.ReadCommitted)
+                    throw new VistaDBException(456, value.ToString());
+
+				GHNPDIOICKJIGDCFHLPFAABCDJLCLDGJHBDN = value;
+			}
+		}
+
+		#endregion
+
+		#region Session tokens
+
+		internal override TpStatus DoGettingAnotherTransactionStatus(uint id)
+        {
+            return base.DoGettingAnotherTransactionStatus(id);
+		}
+
+        internal override HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI DPOGJBECDFCNPBMJKLNCIPKGNKFJHOKCJMEB(bool includeTransactionId)
+        {
+            return WriteSessionToken(this, includeTransactionId);
+        }
+
+        internal override HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI MMBDKKPANLBDMEFGBAKJBJJDFBKLCFGFNCLG(ulong recordPos)
+        {
+            return ReadSessionToken(this, recordPos);
+        }
+
+        internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI ReadSessionToken(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD owner, ulong recordPos)
+        {
+            // Position 0 means no token was stored, so null is returned instead of reading.
+            if (recordPos == 0ul)
+                return null;
+
+            EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD openParameters =
+                new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+                    FileMode.Open, owner.EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), false,
+                    owner.DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite,
+                    IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(),
+                    IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
+
+            try
+            {
+                owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+                try
+                {
+                    HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI token = HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(this, owner.Name);
+                    token.JCJNLDDDNLJEEEGJEFKKEOHGKBIEGJIMDDDN(openParameters, recordPos);
+
+                    return token;
+                }
+                finally
+                {
+                    // The owner's lock is released with true whether the read succeeds or throws.
+                    // Any failure, including one while opening, is reported as 454 with the
+                    // owner's name.
+                    owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                }
+            }
+            catch (Exception e)
+            {
+                throw new VistaDBException(e, 454, owner.Name);
+            }
+        }
+
+        internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI WriteSessionToken(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD owner, bool includeTransactionId)
+        {
+            // Returns null instead of writing when AFDG... is false.
+            if (!AFDGFFPNPCOPOHMICJCMGHMHMBDPHJJBBOLG())
+                return null;
+
+            EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD openParameters =
+                new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+                    FileMode.CreateNew, owner.EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), false,
+                    owner.DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite,
+                    IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(),
+                    IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
+
+            bool success = false;
+
+            try
+            {
+                owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+
+                try
+                {
+                    // A new position is obtained before the token is written. The same position is
+                    // then passed to the owner's MPOIN... object after the write.
+                    ulong recordPos = GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
+                    HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI result = HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(this, owner.Name);
+                    result.CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openParameters, recordPos, includeTransactionId);
+                    owner.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().GABMBDMDJONAMIJOFCHGPEAODIEFIGKCAMEP(recordPos);
+                    owner.IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
+                    success = true;
+
+                    return result;
+                }
+                finally
+                {
+                    owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+
+                    // A failure rolls back. A success commits only when includeTransactionId is
+                    // true.
+                    owner.LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, includeTransactionId);
+                }
+            }
+            catch (Exception e)
+            {
+                // Any failure is wrapped as 453 with the owner's name.
+                throw new VistaDBException(e, 453, owner.Name);
+            }
+        }
+
+        internal override Guid Originator
+        {
+            get { return MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().KMIKBPLIPIGAMCGCEJPKPJDPDNCAPEJCKJLB(); }
+        }
+
+		#endregion
+
+        #region Table lookup
+
+        private string GetSelectedFileName(string tables, out bool selected_Tables)
+        {
+            string result = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + tables;
+            string foundName;
+            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
+
+            ulong tablePosition = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(result, out foundName, out tableType, false);
+
+            // selected_Tables is set before the not-found check, so the out value is always
+            // assigned, even when null is returned.
+            selected_Tables = tableType == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Tombstone;
+
+            // Not found returns null. When found, the built name is returned, not foundName.
+            if (tablePosition == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                return null;
+
+            return result;
+        }
+
+        private void CheckAnchorTable()
+        {
+            string foundName;
+            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
+
+            ulong tablePosition = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(
+                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC,
+                out foundName, out tableType, false);
+
+            // If the table is missing it is created and the returned object is disposed at once;
+            // nothing else is checked on this path.
+            if (tablePosition == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            {
+                CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(
+                    MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(this),
+                    true, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false).Dispose();
+                return;
+            }
+
+            // A name that exists but belongs to a table of another type raises error 213.
+            if (tableType != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Anchor)
+                throw new VistaDBException(213, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC);
+        }
+
+		#endregion
+    }
+}

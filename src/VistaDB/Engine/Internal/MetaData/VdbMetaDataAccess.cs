@@ -1,0 +1,412 @@
+using System;
+using System.Collections;
+using VistaDB.Diagnostic;
+using VistaDB.DDA;
+
+namespace VistaDB.Engine.Internal.MetaData
+{
+	/// <summary>
+	/// Provides helper methods for executing common metadata queries
+	/// </summary>
+	internal partial class VdbMetaDataAccess : VdbObject
+	{
+        internal void AddIndexFromTable(VdbMetaDataProvider metaData, IVistaDBIndexInformation i)
+        {
+            IndexSchema.TableIndexSchemaRecord recordSchema = IndexSchema.TableIndexSchemaRecord.Create(string.Empty, i.Name, i.KeyExpression,
+                i.FullTextSearch,
+                metaData.GetDatabase(), this.GetPageDataSize(), this,
+                this.GetCodePage(), this.GetCulture());
+
+            // A full text index is rejected with error 52 unless the flag says to skip full text
+            // indexes, in which case it is dropped without error.
+            if (i.FullTextSearch && this.IsFullTextEnabled())
+            {
+                if (this.PKEOOJFLGADBNNCJNBAADKCPNOPJOFHHOKKI)
+                {
+                    // ignore all full text indexes
+                    return;
+                }
+
+                throw new VistaDBException(52);
+            }
+
+            try
+            {
+                // The cast requires the index information to be the provider's own
+                // IndexInformation type.
+                recordSchema.AllocateColumns(metaData.GetDatabase().GetDevice().GetPageSize(),
+                    ((VdbMetaDataProvider.TableSchema.IndexCollection.IndexInformation)i).GetOptions());
+                metaData.AddSchema(recordSchema.Alias, recordSchema);
+            }
+            catch (Exception)
+            {
+                // With lenient loading on, a bad index is skipped and the remaining indexes still
+                // load.
+                if (!this.IgnoreSchemaErrors())
+                    throw;
+            }
+        }
+
+        private void AddIndexesFromSchema(VdbMetaDataProvider metaData, IVistaDBTableSchema i)
+        {
+            IVistaDBIndexCollection indexes = i.Indexes;
+            // The returned database is not used here.
+            metaData.GetDatabase();
+            foreach (IVistaDBIndexInformation index in indexes.Values)
+            {
+                this.AddIndexFromTable(metaData, index);
+            }
+        }
+
+        private void AddColumnRulesFromSchema(VdbObject table, IVistaDBTableSchema i)
+        {
+            IVistaDBIdentityCollection identities = i.Identities;
+            foreach (IVistaDBIdentityInformation identity in identities.Values)
+            {
+                string name = identity.ColumnName;
+                Row.Column col = table.GetColumn(name);
+
+                // A missing column is always an error, even with lenient loading; only failures
+                // while applying the rule are ignored.
+                if (col == null) 
+                    throw new VistaDBException(181, name);
+
+                try
+                {
+                    table.SetIdentity(col, identity.StepExpression);
+                }
+                catch (Exception)
+                {
+                    if (!this.IgnoreSchemaErrors())
+                        throw;
+                }
+            }
+
+            IVistaDBDefaultValueCollection defaults = i.DefaultValues;
+            foreach (IVistaDBDefaultValueInformation defValue in defaults.Values)
+            {
+                string name = defValue.ColumnName;
+                Row.Column col = table.GetColumn(name);
+
+                if (col == null)
+                    throw new VistaDBException(181, name);
+
+                try
+                {
+                    table.SetDefaultValue(col, defValue.Expression, defValue.UseInUpdate);
+                }
+                catch (Exception)
+                {
+                    if (!this.IgnoreSchemaErrors())
+                        throw;
+                }
+            }
+
+            IVistaDBConstraintCollection checks = i.Constraints;
+            foreach (IVistaDBConstraintInformation check in checks.Values)
+            {
+                try
+                {
+                    table.AddTableCheck(check.Name, check.Expression,
+                        ((VdbMetaDataProvider.TableSchema.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
+                }
+                catch (Exception)
+                {
+                    if (!this.IgnoreSchemaErrors())
+                        throw;
+                }
+            }
+            
+            // Schema bytes are updated after identities, defaults and checks so they reflect all
+            // of them.
+            try
+            {
+                table.UpdateSchemaBytes(i);
+            }
+            catch (Exception)
+            {
+                if (!this.IgnoreSchemaErrors())
+                    throw;
+            }
+        }
+
+        private void AddTableRelationshipsFromSchema(VdbMetaDataProvider metaData, IVistaDBTableSchema i)
+        {
+            VdbObject accessTable = metaData.GetDatabase();
+            IVistaDBRelationshipCollection relationships = i.ForeignKeys;
+            foreach (IVistaDBRelationshipInformation rel in relationships.Values)
+            {
+                try
+                {
+                    // add parent relationships
+                    if (NameComparer.IsSame(rel.PrimaryTable, accessTable.Name))
+                        accessTable.AddForeignKey(metaData, rel.ForeignTable, rel.Name, rel.UpdateIntegrity, rel.DeleteIntegrity);
+
+                    // add child and aggregate relationships
+                    if (NameComparer.IsSame(rel.ForeignTable, accessTable.Name))
+                    {
+                        // only to child
+                        accessTable.AddPrimaryKey(metaData, rel.Name, rel.PrimaryTable);
+
+                        // two-way aggregate relationship
+                        if (NameComparer.IsSame(rel.PrimaryTable, rel.ForeignTable))
+                            accessTable.AddTwoWayRelationship(rel);
+                    }
+                }
+                catch (Exception)
+                {
+                    if (!this.IgnoreSchemaErrors())
+                        throw;
+                }
+            }
+        }
+
+        private void AddIdentitiesAndDefaults(VdbMetaDataProvider metaData, IVistaDBTableSchema i)
+        {
+            foreach (Row.Column c in metaData.GetDatabase().CurrentRow())
+            {
+                // Read-only columns without an identity lose their timestamp setting.
+                if (c.ReadOnly)
+                {
+                    // check for an identity
+                    if (i.Identities[c.Name] == null)
+                        metaData.GetDatabase().RemoveTimestamp(c);
+                }
+            }
+        }
+
+        private void InsertObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
+        {
+            // PrepareEdit must come before FillRow so the working row starts fresh for the insert.
+            this.PrepareEdit();
+            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.InsertRow(commit, false);
+        }
+
+        private void UpdateObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
+        {
+            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            // Minimum row id and version make the seek position before any stored version of the
+            // same key.
+            this.WorkingRow().SetRowId(Row.MinRowId);
+            this.WorkingRow().SetVersion(Row.MinVersion);
+            this.MoveToRow(this.WorkingRow());
+            this.WorkingRow().SetRowId(this.CurrentRow().GetRowId());
+            this.WorkingRow().SetVersion(this.CurrentRow().GetVersion());
+
+            // The probe and MinRowId/MinVersion make MoveToRow land on the first record at or
+            // after the key; copying back the found row's id and version lets the subtraction
+            // compare only key fields, so a non-zero result means no record with this key exists
+            // and nothing is changed.
+            if (this.WorkingRow() - this.CurrentRow() != 0)
+                return;
+
+            this.PrepareEdit();
+            this.LockRow();
+            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.UpdateRow(commit);
+        }
+
+        private void ReplaceObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script,
+            VdbObjects newObjectType, ulong newObjectId, string newName, ulong newParentId, ulong newRelatedId, long newSubType, bool newOption, string newDescription, string newReferenceName, byte[] newData, byte[] newScript)
+        {
+            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.WorkingRow().SetRowId(Row.MinRowId);
+            this.WorkingRow().SetVersion(Row.MinVersion);
+            this.MoveToRow(this.WorkingRow());
+            this.WorkingRow().SetRowId(this.CurrentRow().GetRowId());
+            this.WorkingRow().SetVersion(this.CurrentRow().GetVersion());
+
+            // A non-zero difference means no record matches the old key, so the replacement is
+            // skipped silently rather than inserted.
+            if (this.WorkingRow() - this.CurrentRow() != 0)
+                return;
+
+            // The record is located by the old values but rewritten with the new ones, so the key
+            // itself can change in one update.
+            this.PrepareEdit();
+            this.LockRow();
+            this.FillRow(this.WorkingRow(), newObjectType, newObjectId, newName, newParentId, newRelatedId, newSubType, newOption, newDescription, newReferenceName, newData, newScript);
+            this.UpdateRow(commit);
+        }
+
+        private void DeleteObjects(VdbObjects objectType, ulong objectId, string name, bool commit)
+        {
+            // Names are normalized the same way FillRow stores them, otherwise the range bounds
+            // would miss stored records.
+            if (name != null)
+                name = Row.Column.NormalizeName(name);
+
+            bool succeeded = false;
+            try
+            {
+                // The scope rows bound the delete range: top and bottom share type and id, and the
+                // name is fixed on the bottom only when given, so a null name deletes every record
+                // of that type and id.
+                this.ScopeTop().InitTop();
+                this.ScopeBottom().InitBottom();
+                this.ScopeTop()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
+                this.ScopeTop()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
+                this.ScopeTop()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value = name;
+                this.ScopeBottom()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
+                this.ScopeBottom()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
+
+                if (name != null)
+                    this.ScopeBottom()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value = name;
+
+                this.MoveToRow(this.ScopeTop());
+                // DeleteRow advances the cursor, so the loop ends when the range is exhausted.
+                while (!this.EndOfSet())
+                    this.DeleteRow(false);
+
+                succeeded = true;
+            }
+            finally
+            {
+                // A failure rolls the operation back; the scopes are reset in every case so later
+                // seeks are not limited by this range.
+                this.EndOperation(!succeeded, commit);
+                this.ScopeTop().InitTop();
+                this.ScopeBottom().InitBottom();
+            }
+        }
+
+        private ulong LookupTable(string name, out string primaryTable, out VdbMetaDataProvider.TableType tableType, bool throwIfMissing)
+        {
+            // Only the key columns matter for the seek; the remaining values are placeholders for
+            // the probe row.
+            this.FillRow(this.CurrentRow(), VdbObjects.Table, Row.EmptyReference, name, 0, Row.EmptyReference, 0, true, null, null, null, null);
+            this.CurrentRow().SetRowId(Row.MinRowId);
+            this.CurrentRow().SetVersion(Row.MinVersion);
+            this.MoveToRow(this.CurrentRow());
+            ulong objRec = Row.EmptyReference;
+            primaryTable = null;
+            tableType = VdbMetaDataProvider.TableType.Default;
+
+            try
+            {
+                Row.Column typeColumn = this.CurrentRow()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN];
+
+                if (typeColumn.IsNull)
+                    return objRec;
+
+                // A matching key is not guaranteed after the seek, so type and name are checked to
+                // reject a neighbouring record.
+                if ((int)typeColumn.Value != 1)
+                    return objRec;
+
+                if (!NameComparer.IsSame(name, (string)this.CurrentRow()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value))
+                    return objRec;
+
+                objRec = (ulong)(long)this.CurrentRow()[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
+
+                // Both EmptyReference and zero are treated as no table, and the method returns
+                // EmptyReference for either.
+                if (objRec == Row.EmptyReference || objRec == 0)
+                {
+                    objRec = Row.EmptyReference;
+                    return objRec;
+                }
+
+                primaryTable = (string)this.CurrentRow()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+                // The stored sub-type is read as long and narrowed through int to the enum.
+                tableType = (VdbMetaDataProvider.TableType)(int)(long)this.CurrentRow()[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
+                return objRec;
+            }
+            finally
+            {
+                // The throw sits in finally so every early return with no table found raises error
+                // 126 when throwIfMissing is set.
+                if (objRec == Row.EmptyReference)
+                {
+                    if (throwIfMissing)
+                        throw new VistaDBException(126, name);
+                }
+            }
+        }
+
+        private void FillRow(Row row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
+        {
+            if (name != null)
+                name = Row.Column.NormalizeName(name);
+
+            row[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
+            row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
+            row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value = name;
+            row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value = (long)parentId;
+            row[LJENCMHOBINPKAAKCBEOFGJBCKMDCMGDLGED].Value = (long)relatedId;
+            row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value = subType;
+            row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value = option;
+            row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value = description;
+            row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value = referenceName;
+            row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value = data;
+            row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value = script;
+        }
+
+        private void IterateObjects(VdbObjects objectType, ulong objectId, ObjectHandler handler, params object[] hints)
+        {
+            try
+            {
+                this.ScopeTop().InitTop();
+                this.ScopeBottom().InitBottom();
+                this.ScopeTop()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
+                this.ScopeTop()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
+                this.ScopeBottom()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
+                Row.Column idColumn = this.ScopeBottom()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG];
+
+                // For relationships and CLR triggers the upper id bound comes from hints[1],
+                // widening the range beyond the single objectId; hints[1] must then hold a boxed
+                // long.
+                ulong lastId = objectId;
+                if (objectType == VdbObjects.Relationship || objectType == VdbObjects.CLRTrigger)
+                    lastId = (ulong)(long)hints[1];
+
+                idColumn.Value = (long)lastId;
+                this.MoveToRow(this.ScopeTop());
+
+                // The handler returns false to stop the walk early; all handlers shown here always
+                // return true.
+                while (!this.EndOfSet() && handler(this.CurrentRow(), hints))
+                    this.NextRow();
+            }
+            finally
+            {
+                // Scopes are reset even if the handler throws, so the cursor is not left
+                // restricted.
+                this.ScopeTop().InitTop();
+                this.ScopeBottom().InitBottom();
+            }
+        }
+
+        private bool EnumeratePrimaryKeys(Row row, params object[] parms)
+        {
+            // parms[0] must be the ArrayList that collects the referenced table names.
+            string referenceName = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+            ArrayList results = (ArrayList)parms[0];
+            results.Add(referenceName);
+            return true;
+        }
+
+        private bool LoadReferences(Row row, params object[] parms)
+        {
+            string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
+            string description = (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value;
+            string referenceName = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+            byte[] script = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
+            RelationshipReader relationshipReader = (RelationshipReader)parms[0];
+            relationshipReader.LoadAggregateSchemas(name, description, script, referenceName);
+            return true;
+        }
+
+        private bool LoadChecks(Row row, params object[] parms)
+        {
+            string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
+            byte[] rawCheck = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
+            string checkExpression = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+            bool option = (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value;
+            CheckReader checkReader = (CheckReader)parms[0];
+            checkReader.LoadCheckSchemas(name, rawCheck, checkExpression, option);
+            return true;
+        }
+	}
+}

@@ -1,0 +1,419 @@
+using System;
+using System.Data.SqlTypes;
+using System.Globalization;
+using System.Collections.Generic;
+using VistaDB.Diagnostic;
+using VistaDB.DDA;
+using VistaDB.Engine.SQL;
+using VistaDB.Engine.SQL.Execution;
+using VistaDB.Engine.SQL.Tables;
+using VistaDB.Engine.SQL.Functions;
+
+namespace VistaDB.Engine.SQL.Items
+{
+    /// <summary>
+    /// A column reference in a query. It resolves against the statement's source tables during
+    /// prepare, and it caches the current row's value until the owner's data page number moves.
+    /// </summary>
+    internal class ColumnExpressionItem : ExecutableItem
+    {
+        #region Private Members
+
+        private SourceTable owner;
+        private int itemIndex;
+        private string tableNameOrAlias;
+        private string columnName;
+        private int width;
+        private bool allowNull;
+        private bool isUnique;
+        private bool identity;
+        private bool identityPK;
+        private bool readOnly;
+        private string caption = null;
+        private string description = null;
+        private bool visible;
+        private int displayWidth;
+        private string expression;
+        private string calculatedExpression;
+        private string rule;
+        private string message;
+        private bool enableInitialValue;
+        private long changeCount;
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Parser-built item, unresolved until OnPrepare: the owner is null, the index is -1 and
+        /// the type is Unknown.
+        /// </summary>
+        private ColumnExpressionItem(string tableName, string columnName,
+            SqlParser parser) : base(parser)
+        {
+            SqlItemCreationNotice.Notice();
+
+            this.tableNameOrAlias = tableName;
+            this.columnName = columnName;
+            base.type = VistaDBType.Unknown;
+
+            this.owner = null;
+            this.itemIndex = -1;
+
+            // -1 never equals a page number, so the first execute always reads a value.
+            this.changeCount = -1L;
+            this.width = 0;
+            this.allowNull = false;
+            this.isUnique = false;
+            this.identity = false;
+            this.identityPK = false;
+            this.readOnly = false;
+            this.caption = null;
+            this.description = null;
+            this.visible = false;
+            this.displayWidth = 0;
+            this.expression = null;
+            this.calculatedExpression = null;
+            this.rule = null;
+            this.message = null;
+            this.enableInitialValue = false;
+
+            // A bare "*" becomes MultiplyColumn. OnPrepare then skips resolution, and
+            // AppendColumnSignature expands it instead.
+            if (String.Compare(columnName, "*", true, CultureInfo.InvariantCulture) == 0)
+                this.signatureType = SignatureType.MultiplyColumn;
+            else
+                this.signatureType = SignatureType.Column;
+        }
+
+        /// <summary>
+        /// Builds one already-resolved column of a "*" expansion, copying all of its metadata from
+        /// the owner's schema at itemIndex.
+        /// </summary>
+        internal ColumnExpressionItem(SourceTable owner, int itemIndex, Statement parent)
+            : base(parent)
+        {
+            SqlItemCreationNotice.Notice();
+
+            TableSchema ownerTable = owner.GetSchema();
+
+            // A column whose table belongs to another statement, such as an outer query, is marked
+            // ExternalColumn.
+            if (this.parent == owner.GetParentStatement())
+                this.signatureType = SignatureType.Column;
+            else
+                this.signatureType = SignatureType.ExternalColumn;
+
+            this.tableNameOrAlias = owner.GetAlias();
+            this.columnName = ownerTable.GetColumnName(itemIndex);
+            this.type = ownerTable.GetType(itemIndex);
+            this.width = ownerTable.GetWidth(itemIndex);
+            this.owner = owner;
+            this.itemIndex = itemIndex;
+            this.changeCount = -1L;
+            this.isMutable = true;
+            this.allowNull = ownerTable.GetAllowNull(itemIndex);
+            this.isUnique = ownerTable.GetIsUnique(itemIndex);
+            this.identity = ownerTable.GetIdentity(itemIndex);
+            this.identityPK = ownerTable.GetIdentityPrimaryKey(itemIndex);
+            this.readOnly = ownerTable.GetReadOnly(itemIndex);
+            this.caption = ownerTable.GetCaption(itemIndex);
+            this.description = ownerTable.GetDescription(itemIndex);
+            this.visible = ownerTable.GetVisible(itemIndex);
+            this.displayWidth = ownerTable.GetDisplayWidth(itemIndex);
+            this.expression = ownerTable.GetExpression(itemIndex, out this.calculatedExpression, out this.rule);
+            this.message = ownerTable.GetMessage(itemIndex, out this.enableInitialValue);
+        }
+
+        internal static ColumnExpressionItem Create(SqlParser parser)
+        {
+            string name;
+            string tableName = parser.GetColumn(out name);
+            return new ColumnExpressionItem(tableName, name, parser);
+        }
+
+        internal static ColumnExpressionItem Create(string tableName, string columnName, SqlParser parser)
+        {
+            return new ColumnExpressionItem(tableName, columnName, parser);
+        }
+
+        #endregion
+        #region Public Methods
+
+        /// <summary>
+        /// Expands "*" into one item per column. A qualified "t.*" uses only that table. A bare "*"
+        /// takes every source table in order. Any other name adds nothing.
+        /// </summary>
+        public void AppendColumnSignature(List<ColumnExpressionItem> columnSignatureList)
+        {
+            if (this.columnName != "*")
+                return;
+
+            if (this.tableNameOrAlias != null)
+            {
+                SourceTable tblSchema = parent.GetTableByAlias(this.tableNameOrAlias);
+                if (tblSchema == null)
+                    throw new VistaDBSQLException(572, this.tableNameOrAlias, ExpressionName, UsedByIndexName);
+
+                AppendColumnSignature(tblSchema, columnSignatureList);
+                return;
+            }
+
+            int count = parent.SourceTableCount;
+            // A bare "*" with no source tables has nothing to expand.
+            if (count == 0)
+                throw new VistaDBSQLException(608, this.columnName, ExpressionName, UsedByIndexName);
+
+            for (int n = 0; n < count; n++)
+                AppendColumnSignature(parent.GetSourceTable(n), columnSignatureList);
+        }
+
+        private void AppendColumnSignature(SourceTable tblSchema, List<ColumnExpressionItem> columnSignatureList)
+        {
+            for (int n = 0, count = tblSchema.GetSchema().ColumnCount; n < count; n++)
+                columnSignatureList.Add(new ColumnExpressionItem(tblSchema, n, parent));
+        }
+
+        #endregion
+
+        protected override IColumn InternalExecute()
+        {
+            // The value is read only when the page number has moved and the owner table is open.
+            // Otherwise the last value is returned again.
+            if (GetIsChanged() && this.owner.Opened)
+            {
+                executeColumn.Value = this.owner.GetNameColumnValue(itemIndex);
+                // Records the page the value came from, so later calls skip the read until the
+                // page changes.
+                changeCount = this.owner.GetDataPageNumber();
+            }
+
+            return executeColumn;
+        }
+
+        /// <summary>
+        /// Unlike InternalExecute, this path reads through GetSourceTableColumnValue and does not
+        /// check Opened.
+        /// </summary>
+        protected override void OnSimpleExecute()
+        {
+            if (GetIsChanged())
+            {
+                object fieldValue = this.owner.GetSourceTableColumnValue(itemIndex).Value;
+                executeColumn.Value = fieldValue;
+                changeCount = this.owner.GetDataPageNumber();
+            }
+        }
+
+        /// <summary>
+        /// Binds the name to a table and column index, then loads type, width and constraint flags.
+        /// Caption, description and expression metadata are filled only by the expansion
+        /// constructor.
+        /// </summary>
+        public override SignatureType OnPrepare()
+        {
+            if (this.signatureType == SignatureType.MultiplyColumn)
+                return this.signatureType;
+
+            if (this.tableNameOrAlias != null)
+            {
+                this.owner = parent.GetTableByAlias(this.tableNameOrAlias);
+                if (this.owner == null)
+                    throw new VistaDBSQLException(572, this.tableNameOrAlias, ExpressionName, UsedByIndexName);
+
+                // An unknown column name here leaves a negative index, and the check below rejects
+                // it.
+                this.itemIndex = this.owner.GetSchema().GetColumnIndex(this.columnName);
+            }
+            else
+            {
+                // try to search by column name
+                if (parent.GetTableByColumnName(this.columnName, out this.owner, out this.itemIndex) == SearchColumnResult.Duplicated)
+                    throw new VistaDBSQLException(579, this.columnName, ExpressionName, UsedByIndexName);
+            }
+
+            // Covers both a column missing from a named table and an unqualified name found
+            // nowhere.
+            if (this.itemIndex < 0)
+                throw new VistaDBSQLException(567, this.columnName, ExpressionName, UsedByIndexName);
+
+            TableSchema ownerTable = this.owner.GetSchema();
+            type = ownerTable.GetType(this.itemIndex);
+            width = ownerTable.GetWidth(this.itemIndex);
+            allowNull = ownerTable.GetAllowNull(this.itemIndex);
+            isUnique = ownerTable.GetIsUnique(this.itemIndex);
+            identity = ownerTable.GetIdentity(this.itemIndex);
+            identityPK = ownerTable.GetIdentityPrimaryKey(this.itemIndex);
+            readOnly = ownerTable.GetReadOnly(this.itemIndex);
+            isMutable = true;
+
+            // The signature is set again here because the owner is known only after resolution.
+            if (this.parent != this.owner.GetParentStatement())
+                signatureType = SignatureType.ExternalColumn;
+
+            return signatureType;
+        }
+
+        public override bool HasAggregateFunction(out bool found)
+        {
+            found = false;
+            return false;
+        }
+
+        public override int GetWidth()
+        {
+            return width;
+        }
+
+        #region IItem Members
+
+        protected override bool IsEquals(ExecutableItem item)
+        {
+            // Both the column and table names are compared case-insensitively through the
+            // database's string comparison. Two unqualified references to the same column name
+            // therefore compare as equal.
+            return (item is ColumnExpressionItem) &&
+                parent.GetDatabase().CompareString(this.columnName, ((ColumnExpressionItem)item).Column, true) == 0 &&
+                parent.GetDatabase().CompareString(this.tableNameOrAlias, ((ColumnExpressionItem)item).TableInfoName, true) == 0;
+        }
+
+        protected override void RelinkParameters(ExecutableItem item, ref int paramIndex)
+        {
+            // nothing to do
+        }
+
+        public override void SetChanged()
+        {
+            // Forces the next execute to read again, because -1 never matches a page number.
+            changeCount = -1;
+        }
+
+        public override void ClearChanged()
+        {
+            // Marks the cached value as current for the owner's present page. An owner must
+            // already be resolved, or this dereferences null.
+            changeCount = this.owner.GetDataPageNumber();
+        }
+
+        public override void GetAggregateFunctions(List<IAggregateFunction> list)
+        {
+            // do nothing
+        }
+        #endregion
+
+        #region IItem Properties
+
+        public override bool AlwaysNull
+        {
+            get { return false; }
+        }
+
+        protected override bool InternalGetIsChanged()
+        {
+            // With no owner the item always counts as changed. Otherwise it is changed whenever
+            // the owner has moved to a different data page since the last read.
+            return this.owner == null || changeCount != this.owner.GetDataPageNumber();
+        }
+
+        public override int ColumnCount
+        {
+            get { return 1; }
+        }
+
+        #endregion
+
+        #region ColumnExpression Properties
+
+        public string Column
+        {
+            get { return this.columnName; }
+        }
+
+        public string TableInfoName
+        {
+            get { return this.tableNameOrAlias; }
+        }
+
+        public int Index
+        {
+            get { return this.itemIndex; }
+        }
+
+        public SourceTable Table
+        {
+            get { return this.owner; }
+        }
+
+        public bool IsReadOnly
+        {
+            get { return this.readOnly; }
+        }
+
+        public bool AllowNull
+        {
+            get { return this.allowNull; }
+        }
+
+        public bool EnableInitialValue
+        {
+            get { return this.enableInitialValue; }
+        }
+
+        public bool IsUnique
+        {
+            get { return this.isUnique; }
+        }
+
+        public bool IsIdentity
+        {
+            get { return this.identity; }
+        }
+
+        public bool IsIdentityPK
+        {
+            get { return this.identityPK; }
+        }
+
+        public string Caption
+        {
+            get { return this.caption; }
+        }
+
+        public bool Visible
+        {
+            get { return this.visible; }
+        }
+
+        public string Description
+        {
+            get { return this.description; }
+        }
+
+        public int DisplayWidth
+        {
+            get { return this.displayWidth; }
+        }
+
+        public string Expression
+        {
+            get { return this.expression; }
+        }
+
+        public string CalculatedExpression
+        {
+            get { return this.calculatedExpression; }
+        }
+
+        public string Rule
+        {
+            get { return this.rule; }
+        }
+
+        public string Message
+        {
+            get { return this.message; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+namespace VistaDB.Engine.SQL.Items
+{
+    /// <summary>
+    /// Default factory. Every column it creates is a ColumnItem, not a ColumnExpressionItem.
+    /// </summary>
+    internal class ColumnItemCreator : ColumnItemCreateFactory
+    {
+        #region Public Members
+
+        public override ExecutableItem CreateColumn(SqlParser parser)
+        {
+            return new ColumnItem(parser);
+        }
+
+        #endregion
+        #region [.ctor.]
+
+        public ColumnItemCreator()
+            : base()
+        {
+            // Together with the base constructor, this raises the creation notice twice for each
+            // creator.
+            SqlItemCreationNotice.Notice();
+        }
+
+        #endregion
+
+    }
+}

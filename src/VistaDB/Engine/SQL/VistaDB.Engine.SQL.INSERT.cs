@@ -1,0 +1,435 @@
+using System;
+using System.Collections.Generic;
+using VistaDB.Engine.Internal;
+using VistaDB.Engine.SQL.Query;
+using VistaDB.Engine.Core;
+using VistaDB.Engine.Core.Cursor;
+using VistaDB.Diagnostic;
+using VistaDB.Engine.SQL.Expression;
+
+
+namespace VistaDB.Engine.SQL
+{
+    internal class StatementInsert : Statement
+    {
+        private StatementSelect selectStatement;
+        private VistaDBTable insertTable;
+        private List<ColumnEntry> columns;
+        private List<Expression.Expression> setExpressions;
+        private string tableName;
+        private int pos;
+        private int row;
+        
+        public StatementInsert(VistaDBConnection cn, Statement parent, BatchParser p, long pc) : base(cn, parent, p, pc)
+        {            
+			VistaDBConnection.Capabilities.CheckDataManipulation();
+
+            columns = new List<ColumnEntry>();
+        }
+
+        protected override void OnParse(VistaDBConnection cn, BatchParser p)
+        {
+			bool bParen = false;
+            BatchParser.Token r = p.GetToken();
+
+            p.GetNextToken(true);
+
+            if (p.IsTokenKeyword("INTO"))
+                p.GetNextToken(true);
+
+            // The table name must be a plain or qualified name, or an unknown token. Other token
+            // types, such as literals, are rejected with the token's position.
+            if (r.Type != TokenType.Unknown && r.Type != TokenType.Name && r.Type != TokenType.ComplexName)
+                throw new VistaDBSQLException(585, r.Value, r.Line, r.Column);
+            else
+                tableName = p.NormalizeTableName(this);
+
+            // The position of the table name is kept so that errors raised later, when the table
+            // is prepared, point at the name in the source text.
+            row = r.Line;
+            pos = r.Column;
+
+            p.GetNextToken(true);
+
+            if (p.IsTokenKeyword("DEFAULT"))
+            {
+                p.GetNextToken(true);
+                p.AssertKeyword("VALUES");
+            }
+            else
+            {
+                if (p.IsTokenKeyword("("))
+                {
+                    p.GetNextToken(true);
+
+                    // A "(" directly after the table name starts either a column list or a
+                    // parenthesised SELECT. It is treated as a SELECT only when the next token is
+                    // the SELECT keyword with an unknown token type; otherwise it is parsed as a
+                    // column list.
+                    if (r.Type != TokenType.Unknown || !p.IsTokenKeyword("SELECT"))
+                        Columns(p);
+                    else
+                        bParen = true;
+                }
+
+                if (bParen)
+                {
+                    selectStatement = new StatementSelect(cn, this, p, 0);
+
+                    p.EndParseChild(this);
+                    
+                    p.AssertKeyword(")");
+                }
+                else
+                    OnParseValuesList(p);
+            }
+
+            p.GetNextToken(false);
+        }
+
+        private void Columns(BatchParser p)
+        {
+            BatchParser.Token r = p.GetToken();
+
+            do
+            {
+                if (r.Type != TokenType.Unknown && r.Type != TokenType.Name && r.Type != TokenType.ComplexName)
+                    throw new VistaDBSQLException(586, r.Value, r.Line, r.Column);
+
+                columns.Add(new ColumnEntry(this, r.Value, r.Line, r.Column));
+
+                p.GetNextToken(true);
+
+                // A comma continues the column list; any other token ends it and must be ")".
+                if (!p.IsTokenKeyword(","))
+                    break;
+
+                p.GetNextToken(true);
+            }
+            while (true);
+
+            p.AssertKeyword(")");
+            p.GetNextToken(true);
+        }
+
+        private void OnParseValuesList(BatchParser p)
+        {
+			BatchParser.Token r = p.GetToken();
+
+			if (p.IsTokenKeyword("("))
+			{
+				p.GetNextToken(true);
+
+				selectStatement = new StatementSelect(connection, this, p, 0);
+
+				p.EndParseChild(this);
+
+				p.AssertKeyword(")");
+			}
+			else if (r.Type == TokenType.Unknown && p.IsTokenKeyword("SELECT"))
+			{
+                selectStatement = new StatementSelect(connection, this, p, 0);
+                p.EndParseChild(this);
+            }
+            else
+            {
+				if (!p.IsTokenKeyword("VALUES")) 
+					throw new VistaDBSQLException(576, "VALUES", r.Line, r.Column);
+
+                p.GetNextToken(true);
+                p.AssertKeyword("(");
+
+                setExpressions = new List<Expression.Expression>();
+
+                do
+                {
+                    // Values are read as a comma-separated list until the closing parenthesis. An
+                    // empty list "()" is not accepted by this loop.
+                    setExpressions.Add(p.GetExpression(true, true, 6));
+                }
+                while (p.IsTokenKeyword(","));
+
+                p.AssertKeyword(")");
+            }
+		}
+
+        protected override VistaDBType OnPrepareQuery()
+        {
+            int ix = 0;
+
+            insertTable = new NativeTable(this, tableName, tableName, 0, row, pos);
+            insertTable = (VistaDBTable)insertTable.Prepare(null, null, null, false, ref ix);
+            
+            // Called before the second Prepare. Index use is switched off for the insert target.
+            insertTable.WantIndex(false);
+
+            insertTable.Prepare();
+
+            // resolve target columns
+            PrepareColumns();
+
+            // check and prepare the inserted values
+            PrepareValues();
+
+            // Runs after the columns and values have been resolved against the table.
+            insertTable.PostAutoValue();
+
+            return VistaDBType.Unknown;
+        }
+
+        protected override IQueryResult OnExecuteQuery()
+        {
+            recordExecuted = 0L;
+
+            // open table
+            if (!insertTable.Opened)
+                insertTable.Open();
+            
+			insertTable.InitializeWrites(true, false);
+
+            try
+            {
+                try
+                {
+					insertTable.PrepareTriggers(TriggerAction.AfterInsert);
+
+                    bool appended = true;
+
+                    try
+                    {
+                        if (setExpressions != null)
+                            ExecuteValues();
+                        else if (selectStatement != null)
+                            ExecuteSelect();
+                        else
+                            ExecuteDefault();
+
+                        // Reached only when the chosen execute path returned without throwing; if
+                        // it threw, the finally block below still runs the after-insert triggers
+                        // with appended left true.
+                        appended = false;
+                    }
+                    finally
+                    {
+						// Runs on both success and failure, so triggers prepared above are always
+						// executed or released before writes are reset.
+						insertTable.ExecuteTriggers(TriggerAction.AfterInsert, appended);
+                    }
+
+                }
+                finally
+                {
+                    insertTable.ResetWrites();
+                    // Inside finally so the connection's row count reflects the rows already
+                    // posted, even when a later row fails. For example, a SELECT producing 5 rows
+                    // that fails on the 4th reports 3.
+                    ActiveConnection.SetRowCount(recordExecuted);
+                }
+            }
+            catch
+            {
+                insertTable.Close();
+                throw;
+            }
+
+			insertTable.FinalizeCache();
+
+            return null;
+        }
+
+        private void PrepareColumns()
+        {
+            IQuerySchemaInfo schema = insertTable.CacheMethods();
+
+            if (columns.Count != 0)
+            {
+                foreach (ColumnEntry column in columns)
+                    column.Resolve(schema);
+
+                return;
+            }
+
+            // With no column list, every table column becomes a target, in schema order.
+            for (int i = 0, count = schema.ColumnCount; i < count; i++)
+                columns.Add(new ColumnEntry(this, i, schema.GetColumnType(i)));
+        }
+
+        private void PrepareValues()
+        {
+            if (setExpressions == null && selectStatement == null)
+                return;
+
+            if (setExpressions != null)
+            {
+                // VALUES needs exactly one expression per target column. Without a column list
+                // every table column is a target, so a 4-column table needs 4 values.
+                if (columns.Count < setExpressions.Count)
+                    throw new VistaDBSQLException(587, "", lineNo, symbolNo);
+
+                if (columns.Count > setExpressions.Count)
+                    throw new VistaDBSQLException(588, "", lineNo, symbolNo);
+
+                for (int i = 0; i < setExpressions.Count; i++)
+                {
+                    Expression.Expression e = setExpressions[i];
+                    SignatureType type = e.Prepare();
+
+                    // A constant expression with a known type is evaluated once here and replaced
+                    // by a constant of the target column's type, so the conversion happens at
+                    // prepare time rather than on each execution.
+                    if (type == SignatureType.Constant && e.DataType != default(VistaDBType))
+                        setExpressions[i] = Expression.ConstantExpression.Create(e.Execute(), columns[i].DataType, this);
+                }
+
+                return;
+            }
+
+            selectStatement.PrepareQuery();
+            int selectColumnCount = ((IQuerySchemaInfo)selectStatement).ColumnCount;
+
+            // The SELECT must produce as many columns as there are target columns. Its columns are
+            // matched to the targets by position, not by name.
+            if (columns.Count < selectColumnCount)
+                throw new VistaDBSQLException(589, "", lineNo, symbolNo);
+
+            if (columns.Count > selectColumnCount)
+                throw new VistaDBSQLException(590, "", lineNo, symbolNo);
+        }
+
+        // default action - appends a record made of the column defaults
+        private void ExecuteDefault()
+        {
+            insertTable.AppendEmptyRecord();
+
+            insertTable.Post();
+            recordExecuted = 1L;
+        }
+
+        // values of form Values(val)
+        private void ExecuteValues()
+        {
+			insertTable.AppendEmptyRecord();
+
+            for (int i = 0; i < setExpressions.Count; i++)
+            {
+                Expression.Expression e = setExpressions[i];
+                IColumn value = e.Execute();
+                
+                int columnIndex = columns[i].Index;
+                
+                insertTable.SetToRecord(columnIndex, value);
+                e.SetChanged();
+            }
+
+			insertTable.Post();
+            recordExecuted = 1L;
+        }
+
+		// rows produced by a SELECT
+        private void ExecuteSelect()
+        {
+			IQueryResult cursor = null;
+
+			// When the SELECT reads from the same table it inserts into and is not already
+			// materialized, its rows are materialized first, so rows appended here cannot feed
+			// back into the cursor being read.
+			if (selectStatement.SourceTableCount == 1 && !selectStatement.IsMaterialized() && selectStatement.GetSourceTable(0).TableName.Equals(insertTable.TableName))
+				cursor = selectStatement.ExecuteMaterializedQuery();
+			else
+				cursor = selectStatement.ExecuteQuery();
+
+			try
+			{
+				cursor.FirstRow();
+				while (!cursor.EndOfTable)
+				{
+					insertTable.AppendEmptyRecord();
+					
+					// Column i of the SELECT result is written to the i-th target column; the
+					// counts were checked when the statement was prepared.
+					for (int i = 0; i < columns.Count; i++)
+					{
+						int columnIndex = columns[i].Index;
+						insertTable.SetToRecord(columnIndex, cursor.GetColumn(i));
+					}
+					
+					insertTable.Post();
+					// The row counter is incremented only after Post succeeds, so a failed row is
+					// not counted.
+					cursor.NextRow();
+					recordExecuted++;
+				}
+			}
+			finally
+			{
+				cursor.Close();
+			}
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+
+            if (selectStatement != null)
+                selectStatement.Dispose();
+        }
+
+        private class ColumnEntry
+        {
+            private string name;
+            private int columnIndex;
+            private VistaDBType dataType;
+            private int lineNo;
+            private int symbolNo;
+            private StatementInsert parent;
+
+            public ColumnEntry(StatementInsert parent, string name, int lineNo, int symbolNo)
+            {
+                VistaDBConnection.Capabilities.CheckDataManipulation();
+                this.name = name;
+                // -1 marks the column as unresolved until Resolve maps the name against the table
+                // schema.
+                columnIndex = -1;
+                dataType = VistaDBType.Unknown;
+                this.lineNo = lineNo;
+                this.symbolNo = symbolNo;
+                this.parent = parent;
+            }
+
+            public ColumnEntry(StatementInsert parent, int columnIndex, VistaDBType dataType)
+            {
+                VistaDBConnection.Capabilities.CheckDataManipulation();
+                this.parent = parent;
+                name = null;
+                this.columnIndex = columnIndex;
+                this.dataType = dataType;
+                // Columns taken from the schema have no source position, so -1 is used for the
+                // line and symbol numbers.
+                lineNo = -1;
+                symbolNo = -1;
+            }
+
+            public void Resolve(IQuerySchemaInfo schema)
+            {
+                columnIndex = schema.GetColumnOrdinal(name);
+
+                // A negative ordinal means the named column does not exist in the table; the error
+                // points at the name in the column list.
+                if (columnIndex < 0)
+                    throw new VistaDBSQLException(567, name, lineNo, symbolNo);
+
+                dataType = schema.GetColumnType(columnIndex);
+            }
+
+            public int Index
+            {
+                get { return columnIndex; }
+            }
+
+            public VistaDBType DataType
+            {
+                get { return dataType; }
+            }
+        }
+    }
+}

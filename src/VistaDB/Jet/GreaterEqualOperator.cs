@@ -1,0 +1,40 @@
+using VistaDB.DBEngine;
+using VistaDB.DBEngine.SQL;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Jet
+{
+    /// <summary>
+    /// Greater-or-equal: true when the comparison is zero or positive.
+    /// </summary>
+    internal class GreaterEqualOperator :
+        ComparisonOperator
+    {
+        internal GreaterEqualOperator(string text, int position) :
+            base(text, position, Operations.GreatEqual)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+            JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index,
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+            ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            // Reads the pair at index and index + 1; the result is written into the left slot.
+            NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA leftOperand = operands[index];
+            NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA rightOperand = operands[index + 1];
+
+            leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                        CompareValues(
+                            leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
+                            rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
+                            database) >= 0));
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using VistaDB.DBEngine;
+using VistaDB.DBEngine.SQL;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Jet
+{
+    /// <summary>
+    /// Null test with a mode operand on the right; both operand types are registered as Unknown.
+    /// </summary>
+    internal class IsNullOperator :
+        AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+    {
+        internal IsNullOperator(string text, int position) :
+            base(text, position, Operations.IsNull, Priorities.IsBitwise, VistaDBType.Bit)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+
+			KDOJHLFBHOHEGNDOBFLFOAEFKPGEFOHMELNI = true;
+
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+        }
+
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+            JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index,
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+            ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA leftOperand = operands[index];
+            NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA rightOperand = operands[index + 1];
+
+            // This initial true value is always replaced by one of the branches below.
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.
+                BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD result =
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(true);
+
+            // A null mode gives true when the left value is null.
+            if (rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull)
+            {
+                result =
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                        leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull);
+            }
+            else if (!((bool)rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value))
+            {
+                result =
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                        !leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull);
+            }
+            else
+            {
+                // A true mode writes a value built with no argument instead of a bool.
+                result =
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH();
+            }
+
+            leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(result);
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using VistaDB.DBEngine;
+using VistaDB.DBEngine.SQL;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Jet
+{
+	/// <summary>
+	/// Opens a parenthesised group at the given nesting level and keeps a single Unknown-typed
+	/// operand.
+	/// </summary>
+	internal class BeginGroupOperator :
+		AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	{
+		internal BeginGroupOperator(string text, int position, int level) :
+			base(text, position, Operations.BgnGroup, Priorities.StdOperator, VistaDBType.Unknown, level)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+		}
+
+		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+			JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context
+			,HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+			ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+		{
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = operands[index];
+
+			// Only flags the operand's value; no result is computed here.
+			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().OMFOGLACGODEOPKDFGGIPPAFKCBEHDOADDPG(true);
+		}
+	}
+
+	/// <summary>
+	/// Checks whether the operand's value, taken as text, is referenced through a foreign key; the
+	/// database must also implement the checker type, or the cast throws.
+	/// </summary>
+	internal class ForeignKeyReferencesOperator : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+    {
+		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+			JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+			ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+		{
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = operands[index];
+			NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI checker =
+				(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)(object)database;
+
+			// A null value throws on ToString, so the operand must be non-null.
+			bool referenced = checker.JLMDKPBAJIOLFMJAODHGGDECNGBFDINAKGFC(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString());
+			operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? MGFBHIDGNMKIBIEHLJHLEOMCGOOAJJEOHKGN.ODMIAFNBDAKJNFLJEJNMFJNGANEHAMIHAEDB :
+				LHOHFMKMPLIEMGPAODABLEGGENBLMGNHCCCM.EKABEKDJIENAGMHAGPAKNBNKPCPIFFFCHKFD);
+		}
+
+		/// <summary>
+		/// Keyword text for this operator, including its trailing space.
+		/// </summary>
+		internal static readonly string ForeignKeyReferencesText;
+        static ForeignKeyReferencesOperator()
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            ForeignKeyReferencesText = "FOREIGN KEY REFERENCES ";
+        }
+    }
+
+    /// <summary>
+    /// Checks whether a primary key is referenced, using three operands: two text values and a
+    /// referential integrity rule.
+    /// </summary>
+    internal class PrimaryKeyReferencedOperator : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+    {
+		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+			JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+			ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+		{
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA firstOperand = operands[index];
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA secondOperand = operands[index + 1];
+			// The third operand must hold a boxed short, since it is unboxed as short before the
+			// cast to the integrity enum; another boxed type throws.
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA integrityOperand = operands[index + 2];
+			NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI checker =
+				(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)(object)database;
+
+			bool referenced = checker.PNOJBHPPDPEAKCBJCIGEGKFKGAIKJPONGPNM(firstOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), secondOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), (VistaDB.DDA.VistaDBReferentialIntegrity)(short)integrityOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
+			// The result replaces the first operand; the other two slots are left as they are.
+			firstOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? MGFBHIDGNMKIBIEHLJHLEOMCGOOAJJEOHKGN.ODMIAFNBDAKJNFLJEJNMFJNGANEHAMIHAEDB :
+				LHOHFMKMPLIEMGPAODABLEGGENBLMGNHCCCM.EKABEKDJIENAGMHAGPAKNBNKPCPIFFFCHKFD);
+		}
+
+        /// <summary>
+        /// Keyword text for this operator, including its trailing space.
+        /// </summary>
+        internal static readonly string PrimaryKeyReferencedText;
+        static PrimaryKeyReferencedOperator()
+        {
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            PrimaryKeyReferencedText = "PRIMARY KEY REFERENCED ";
+        }
+    }    
+}

@@ -1,0 +1,40 @@
+using VistaDB.DBEngine;
+using VistaDB.DBEngine.SQL;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Jet
+{
+    /// <summary>
+    /// Less-than: true when the comparison is negative, left typed as in the base.
+    /// </summary>
+    internal class LessOperator :
+        ComparisonOperator
+    {
+        internal LessOperator(string text, int position) :
+            base(text, position, Operations.Less)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+            JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index,
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+            ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            // Reads the pair at index and index + 1; the result is written into the left slot.
+            NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA leftOperand = operands[index];
+            NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA rightOperand = operands[index + 1];
+
+            leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                        CompareValues(
+                            leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
+                            rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
+                            database) < 0));
+        }
+    }
+}

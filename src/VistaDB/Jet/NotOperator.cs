@@ -1,0 +1,36 @@
+using VistaDB.DBEngine;
+using VistaDB.DBEngine.SQL;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Jet
+{
+	/// <summary>
+	/// Logical NOT, evaluated in place on a single operand and producing a Bit result.
+	/// </summary>
+	internal class NotOperator : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	{
+		internal NotOperator(string text, int position) :
+			base(text, position, Operations.Not, Priorities.Bitwise, VistaDBType.Bit) {
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Bit);
+		}
+
+		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
+			JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index,
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ current,
+			ref bool changed, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+		{
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = operands[index];
+
+			// A null operand yields false here rather than staying null, so NOT of an unknown
+			// value is treated as false; a non-null operand must hold a bool or the cast throws.
+			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = 
+                (operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value != null &&
+                !((bool)operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value));
+		}
+	}
+}

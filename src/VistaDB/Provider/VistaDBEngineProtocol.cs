@@ -1,0 +1,492 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Data;
+using System.Xml;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace VistaDB.Provider
+{
+	internal partial class VistaDBEngineProtocol : ProviderBase
+	{
+		internal bool _SeekRow( ProviderBase connection, Row key, string tableName, string indexName )
+		{
+			SpadeTable table = (SpadeTable) _OpenTable(tableName, IsReadOnly());
+			try
+			{
+				// A lock is taken only when the table belongs to another provider; a non-exclusive
+				// table gets a shared lock.
+				if (connection != table.GetProvider())
+					connection.GetLockProvider().Lock(table, !table.IsExclusive());
+				
+				return table.SeekRow(key, indexName == null ? table.GetActiveIndexName() : indexName);
+			}
+			finally
+			{
+				// Temporary tables on an unshared provider are disposed here, so each open in a
+				// method must be paired with this call in a finally block.
+				ReleaseObjectLocks(table);
+			}
+		}
+		
+		
+		internal void _AddConstraint( bool isInitializing, RelationshipCollection.Relationship relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
+		{
+			ProviderBase parent = relationship.ParentRowset;
+			SpadeTable table = (SpadeTable) _OpenTable(tableName, IsReadOnly());
+			try
+			{
+				if (table.GetProvider() != parent)
+					parent.GetLockProvider().Lock(table, !table.IsExclusive());
+				// Cascading constraints rewrite existing data, but not while the database is
+				// initializing, where only the constraint itself is recorded.
+				if (!isInitializing && referentialIntegrity == VistaDBReferentialIntegrity.Cascade)
+					table.AddConstraintAndCascadeData(relationship, keyName);
+				else
+					table.AddConstraint(relationship, keyName, referentialIntegrity);
+			}
+			finally
+			{
+				ReleaseObjectLocks(table);
+			}
+		}
+		
+		
+		internal Storage.ITable _OpenTable( string name, bool readOnly, bool cached )
+		{
+			// A table that is already registered is reused; otherwise a new table object is
+			// created.
+			SpadeTable table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.RegisterAsTable(name, readOnly);
+			if (table == null)
+				table = (SpadeTable) CreateTable(name, false, readOnly, cached);
+			else
+				table.EnableOptimizations();
+			return table;
+		}
+		
+		
+		internal Storage.ITable _OpenTable( string name, bool readOnly )
+		{
+			return _OpenTable(name, readOnly, true);
+		}
+		
+		
+		internal void ReleaseObjectLocks( Storage.ITable table )
+		{
+			if (table == null) 
+				return;
+			SpadeTable st = (SpadeTable) table;
+			// Only temporary tables are disposed, and only when their provider is not shared;
+			// other tables stay open for reuse.
+			if (!st.IsTemporary())
+				return;
+			if (st.GetProvider().IsShared())
+				return;
+			st.Dispose();
+		}
+		
+		
+		internal void ExportXml( string fileName, VistaDBXmlWriteMode mode )
+		{
+			FileInfo fileInfo = new FileInfo(Name);
+			string dataSetName = fileInfo.Name;
+			// Strips the extension from the database file name to get the DataSet name, for
+			// example "sales.vdb" becomes "sales". A name made of only the extension keeps its
+			// text.
+			if (dataSetName.Length > fileInfo.Extension.Length && dataSetName.EndsWith(fileInfo.Extension))
+				dataSetName = dataSetName.Remove(dataSetName.Length - fileInfo.Extension.Length);
+			DataSet dataSet = new DataSet(dataSetName);
+			FillDataSetSchema(dataSet);
+			if (mode == VistaDBXmlWriteMode.SchemaOnly)
+			{
+				dataSet.WriteXml(fileName, XmlWriteMode.WriteSchema);
+				return;
+			}
+			FillDataSetData(dataSet);
+			// DataOnly writes no schema; every other mode writes the schema together with the
+			// data.
+			dataSet.WriteXml(fileName, mode == VistaDBXmlWriteMode.DataOnly ? XmlWriteMode.IgnoreSchema : XmlWriteMode.WriteSchema);
+		}
+		
+		
+		internal void ImportXml( string fileName, VistaDBXmlReadMode mode, bool haltOnError )
+		{
+			if (IsReadOnly())
+				throw new VistaDBException(337, Name);
+			DataSet dataSet = new DataSet();
+			if (mode == VistaDBXmlReadMode.DataOnly)
+			{
+				// Constraints are off while data is read against the database's own schema, so
+				// rows can load in any order before the import applies them.
+				dataSet.EnforceConstraints = false;
+				FillDataSetSchema(dataSet);
+				using (XmlReader reader = CreateSafeXmlReader(fileName))
+					dataSet.ReadXml(reader, XmlReadMode.IgnoreSchema);
+			}
+			else
+			{
+				using (XmlReader reader = CreateSafeXmlReader(fileName))
+					dataSet.ReadXml(reader, XmlReadMode.ReadSchema);
+				// In schema mode the tables described in the file are created before the data is
+				// imported.
+				CreateSchemaFromDataSet(dataSet);
+			}
+			ImportDataSet(dataSet);
+		}
+		
+		
+		private static XmlReader CreateSafeXmlReader( string fileName )
+		{
+			XmlReaderSettings settings = new XmlReaderSettings();
+			// DTDs are refused and no resolver is set, so the file cannot pull in external
+			// entities or documents.
+			settings.DtdProcessing = DtdProcessing.Prohibit;
+			settings.XmlResolver = null;
+			return XmlReader.Create(fileName, settings);
+		}
+		
+		
+		/// <summary>
+		/// Unlike the file overload, this method does not check for read-only access, and the
+		/// caller keeps ownership of the reader.
+		/// </summary>
+		internal void ImportXml( XmlReader reader, VistaDBXmlReadMode mode, bool haltOnError )
+		{
+			DataSet dataSet = new DataSet();
+			if (mode == VistaDBXmlReadMode.DataOnly)
+			{
+				dataSet.EnforceConstraints = false;
+				FillDataSetSchema(dataSet);
+				dataSet.ReadXml(reader, XmlReadMode.IgnoreSchema);
+			}
+			else
+			{
+				dataSet.ReadXml(reader, XmlReadMode.ReadSchema);
+				CreateSchemaFromDataSet(dataSet);
+			}
+			ImportDataSet(dataSet);
+		}
+		
+		
+		internal void RegisterTableName( string tableName )
+		{
+			// Names are stored in upper case under the database culture, so lookups ignore case; a
+			// repeated name keeps its first index.
+			string upperName = tableName.ToUpper(GetCulture());
+			if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.Contains(upperName))
+				return;
+			// Each new name gets the next sequential index, starting at zero.
+			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.Add(upperName, (ulong) CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.GetCount());
+		}
+		
+		
+		internal void ClearTableNames()
+		{
+			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.Clear();
+		}
+		
+		
+		internal void _CreateView( Storage.IViewInformation view )
+		{
+			LockSystemCatalog();
+			try
+			{
+				// The stored expression column holds at most maxLength characters; anything longer
+				// spills into the binary tail so the full expression survives a reload.
+				int maxLength = GetSystemTableSchema()[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].MaxLength;
+				string expression, expressionTail;
+				if (view.Expression.Length > maxLength)
+				{
+					string head = view.Expression.Substring(0, maxLength);
+					expression = head.TrimEnd();
+					expressionTail = view.Expression.Substring(maxLength);
+					// Whitespace trimmed off the head is prepended to the tail, so head plus tail
+					// still rebuilds the original text. Example: maxLength 10 and a head ending in
+					// two spaces gives an 8-character head and a tail starting with two spaces.
+					int trimmed = head.Length - expression.Length;
+					if (trimmed > 0)
+						expressionTail = new string(' ', trimmed) + expressionTail;
+				}
+				else
+				{
+					expression = view.Expression;
+					expressionTail = null;
+				}
+				
+				// Any existing view of the same name is removed first, so creating a view replaces
+				// it instead of adding a duplicate entry.
+				RemoveVdb(VdbObjects.View, Row.EmptyReference, view.Name, false);
+
+				PutVdbInCollection(true, VdbObjects.View, Row.EmptyReference, view.Name, Row.EmptyReference, Row.EmptyReference, 0L,
+					true, expression, view.Description, null, expressionTail == null ? null : Encoding.Unicode.GetBytes(expressionTail));
+
+			}
+			finally
+			{
+				UnlockSystemCatalog(true);
+			}
+		}
+		
+		
+		internal void _DropView( Storage.IViewInformation view )
+		{
+			LockSystemCatalog();
+			try
+			{
+				RemoveVdb(VdbObjects.View, Row.EmptyReference, view.Name, true);
+			}
+			finally
+			{
+				UnlockSystemCatalog(true);
+			}
+		}
+		
+		
+		internal Storage.IViewList GetViews()
+		{
+			LockSystemCatalog();
+			try
+			{
+				// The cached list is returned while the catalog version is unchanged; any catalog
+				// change forces a new scan.
+				if (IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.IsValid(GetCatalogVersion()))
+					return IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.GetValue();
+				
+				ViewList views = new ViewList();
+				EnumVdbCallback callback = new EnumVdbCallback(AddViewInformation);
+				object[] o = new object[1];
+				o[0] = views;
+				
+				EnumVdbsOfType(VdbObjects.View, Row.EmptyReference, callback, o);
+				
+				IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.SetValue(GetCatalogVersion(), views);
+				return views;
+			}
+			finally
+			{
+				UnlockSystemCatalog(true);
+			}
+		}
+		
+		
+		/// <summary>
+		/// A CLR procedure name must not collide with another CLR procedure, a stored procedure or
+		/// a user-defined function.
+		/// </summary>
+		internal void ValidateClrProcedureName( string procedureName )
+		{
+			ClrProcedureCollection procedures = GetClrProcedures();
+			if (procedures.ContainsKey(procedureName))
+				throw new VistaDBException(381, procedureName);
+			
+			Storage.IStoredProcedureCollection storedProcedures = GetStoredProcedures();
+			if (storedProcedures.ContainsKey(procedureName))
+				throw new VistaDBException(400, procedureName);
+			
+			Storage.IUserDefinedFunctionCollection functions = GetUserDefinedFunctions();
+			if (functions.ContainsKey(procedureName))
+				throw new VistaDBException(400, procedureName);
+		}
+		
+		
+		internal void _RegisterClrProcedure( string procedureName, string fullMethodName, string assemblyName, string description )
+		{
+			bool registered = false;
+			LockSystemCatalog();
+			try
+			{
+				try
+				{
+					// A name already loaded in memory is rejected even before the catalog check.
+					if (KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Contains(procedureName))
+						throw new VistaDBException(381, procedureName);
+					
+					ValidateClrProcedureName(procedureName);
+					
+					AssemblyCollection.AssemblyInformation assembly = GetAssemblyInformation(assemblyName, true);
+					if (assembly == null)
+						throw new VistaDBException(390, assemblyName);
+					
+					ClrHosting.ClrMethodElement dee = ClrHosting.CreateMethodElement(fullMethodName, assembly.GetAssembly());
+					
+					PutVdbInCollection(false, VdbObjects.CLRProcedure, Row.EmptyReference, procedureName, Row.EmptyReference, Row.EmptyReference, 0L, true,
+						ClrProcedureCollection.ClrProcedureInformation.MakeSignature(fullMethodName, dee.GetSignature().ToString()), description,
+						Encoding.Unicode.GetBytes(assemblyName), null);
+					
+					KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Add(procedureName, dee);
+					registered = true;
+				}
+				catch (Exception ex)
+				{
+					throw new VistaDBException(ex, 386, procedureName);
+				}
+			}
+			finally
+			{
+				UnlockSystemCatalog(false);
+				// The catalog change is rolled back when registration failed and committed when it
+				// succeeded; the in-memory entry is added only after the catalog row is written.
+				CompleteCatalogUpdate(!registered, registered);
+			}
+		}
+		
+		
+		internal void _UnregisterClrProcedure( string procedureName, bool commit, IVistaDBClrProcedureInformation procedureInformation )
+		{
+			bool unregistered = false;
+			LockSystemCatalog();
+			try
+			{
+				try
+				{
+					// A procedure already loaded into memory is dropped from the cache; otherwise
+					// it must exist in the catalog, or a caller-supplied description must stand in
+					// for it.
+					ClrHosting.ClrMethodElement dee = KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Find(procedureName);
+					if (dee != null)
+						KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Remove(procedureName);
+					else if (procedureInformation == null)
+					{
+						IVistaDBClrProcedureCollection coll = GetClrProcedures();
+						procedureInformation = coll[procedureName];
+						if (procedureInformation == null)
+							throw new VistaDBException(383, procedureName);
+					}
+					
+					RemoveVdb(VdbObjects.CLRProcedure, Row.EmptyReference, procedureName, false);
+					unregistered = true;
+				}
+				catch (Exception ex)
+				{
+					throw new VistaDBException(ex, 387, procedureName);
+				}
+			}
+			finally
+			{
+				UnlockSystemCatalog(false);
+				// A failure always rolls back; on success the caller's commit flag decides whether
+				// the change is committed now.
+				CompleteCatalogUpdate(!unregistered, commit);
+			}
+		}
+		
+		
+		internal ClrProcedureCollection GetClrProcedures()
+		{
+			LockSystemCatalog();
+			try
+			{
+				ClrProcedureCollection coll = new ClrProcedureCollection();
+				EnumVdbCallback callback = new EnumVdbCallback(AddClrProcedureInformation);
+				object[] o = new object[3];
+				o[0] = coll;
+				o[1] = Row.EmptyReference;
+				o[2] = VdbObjects.CLRProcedure;
+				
+				EnumVdbsOfType(VdbObjects.CLRProcedure, Row.EmptyReference, callback, o);
+				
+				return coll;
+			}
+			finally
+			{
+				UnlockSystemCatalog(true);
+			}
+		}
+		
+		
+		internal ClrTriggerCollection GetClrTriggers()
+		{
+			LockSystemCatalog();
+			try
+			{
+				ClrTriggerCollection coll = new ClrTriggerCollection();
+				EnumVdbCallback callback = new EnumVdbCallback(AddClrTriggerInformation);
+
+				object[] o = new object[3];
+				o[0] = coll;
+				o[1] = long.MaxValue;
+				o[2] = VdbObjects.CLRTrigger;
+				EnumVdbsOfType(VdbObjects.CLRTrigger, 0UL, callback, o);
+				return coll;
+			}
+			finally
+			{
+				UnlockSystemCatalog(true);
+			}
+		}
+		
+		
+		internal ClrTriggerCollection GetTriggers( string tableName )
+		{
+			LockSystemCatalog();
+			try
+			{
+				ClrTriggerCollection coll;
+				if (tableName == null)
+				{
+					coll = GetClrTriggers();
+					TableIdMap tableIdMap = GetTableIdMap();
+					// With a null table name, table ids in every trigger are mapped to table
+					// names.
+					coll.ResolveTableNames(tableIdMap, tableName);
+					return coll;
+				}
+				else
+				{
+					string name;
+					SpadeTable.TableType childType;
+					// A named table is resolved to its object id, and only that table's triggers
+					// are collected.
+					ulong childId = GetObjectTypeAndObjectId(tableName, out name, out childType, true);
+					
+					coll = new ClrTriggerCollection();
+					AddClassTriggersToCollection(childId, coll, tableName);
+					return coll;
+				}
+			}
+			finally
+			{
+				UnlockSystemCatalog(true);
+			}
+		}
+		
+		
+		internal bool _FindClrProcedure( string procedureName, out ClrHosting.ClrMethodElement methodElement )
+		{
+			object obj = KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Find(procedureName);
+			if (obj != null)
+			{
+				methodElement = (ClrHosting.ClrMethodElement) obj;
+				return true;
+			}
+			else
+			{
+				methodElement = null;
+				return false;
+			}
+		}
+		
+		
+		internal ClrHosting.ClrMethodElement _GetClrProcedureElement( string procedureName )
+		{
+			return GetClrMethodElement(procedureName, KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK, VdbObjects.CLRProcedure);
+		}
+		
+		
+		internal object _ExecuteQuantumClrProcedure( string procedureName, bool checkReadOnly, params object[] parameters )
+		{
+			try
+			{
+				ClrHosting.ClrMethodElement _dee = _GetClrProcedureElement(procedureName);
+				// The flag picks the read-only execution path; false uses the path that allows
+				// writes.
+				return checkReadOnly ? _dee.ExecuteStaticMethod(parameters) : _dee.ExecuteStaticMethodForWrite(parameters);
+			}
+			catch (Exception ex)
+			{
+				throw new VistaDBException(ex, 388, procedureName);
+			}
+		}
+	}
+}
