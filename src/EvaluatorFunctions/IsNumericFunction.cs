@@ -8,7 +8,7 @@ namespace EvaluatorFunctions
 	{
 		internal IsNumericFunction(ExpressionParser.Context e) : base(e, 1, true)
 		{
-			EngineGuard.Default.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			// Nulls are not propagated, so a null argument yields 0 instead of null.
 			this.propagateNulls = false;
 			this.parameterTypes[0] = VistaDB.VistaDBType.Unknown;

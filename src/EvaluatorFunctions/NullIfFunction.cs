@@ -9,7 +9,7 @@ namespace EvaluatorFunctions
 	{
 		public NullIfFunction(ExpressionParser.Context e) : base(e, 2, true)
 		{
-			EngineGuard.Default.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.propagateNulls = false;
 			this.parameterTypes[0] = VistaDB.VistaDBType.Unknown;
 			this.parameterTypes[1] = VistaDB.VistaDBType.Unknown;

@@ -7,7 +7,7 @@ namespace FilterOperators
         internal AndOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.And, Priorities.Bitwise, VistaDBType.Bit)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             AddParameter(VistaDBType.Bit);
             AddParameter(VistaDBType.Bit);
         }

@@ -9,7 +9,7 @@ namespace FilterOperators
         internal FalseOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.False, Priorities.Generator, VistaDBType.Bit)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
@@ -21,7 +21,7 @@ namespace FilterOperators
 
         static FalseOperator()
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             FalseValue = new Storage.BitColumn(false);
         }
     }

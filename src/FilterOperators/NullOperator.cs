@@ -9,7 +9,7 @@ namespace FilterOperators
         internal NullOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.Null, Priorities.Generator, VistaDBType.Bit)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
@@ -21,7 +21,7 @@ namespace FilterOperators
 
         static NullOperator()
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             // The parameterless constructor gives a null bit, so this operator yields a typed null
             // rather than false.
             NullValue = new Storage.BitColumn();

@@ -7,7 +7,7 @@ namespace FilterOperators
         internal OrOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.Or, Priorities.Bitwise, VistaDBType.Bit)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             AddParameter(VistaDBType.Bit);
             AddParameter(VistaDBType.Bit);
         }

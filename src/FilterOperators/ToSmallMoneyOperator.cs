@@ -7,7 +7,7 @@ namespace FilterOperators
         internal ToSmallMoneyOperator(System.String name, System.Int32 position, System.Int32 parameterCount)
             : base(name, position, Operations.BgnGroup, Priorities.StdOperator, VistaDBType.SmallMoney, parameterCount)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             AddParameter(VistaDBType.Unknown);
         }
 

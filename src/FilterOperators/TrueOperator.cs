@@ -9,7 +9,7 @@ namespace FilterOperators
         internal TrueOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.True, Priorities.Generator, VistaDBType.Bit)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
@@ -21,7 +21,7 @@ namespace FilterOperators
 
         static TrueOperator()
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             // The shared true constant is built once, here in the static constructor, and is also
             // read by other operators.
             TrueValue = new Storage.BitColumn(true);

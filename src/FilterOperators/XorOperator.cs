@@ -7,7 +7,7 @@ namespace FilterOperators
         internal XorOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.Xor, Priorities.Bitwise, VistaDBType.Bit)
         {
-            Bootstrap.Loader.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             AddParameter(VistaDBType.Bit);
             AddParameter(VistaDBType.Bit);
         }

@@ -8,13 +8,14 @@ using System.ComponentModel;
 using System.IO;
 using System.Xml;
 using System.Reflection;
+using LicenseCore;
 
 namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 {
     internal class EncodedLicense 
-        : License, BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ
+        : License, ILicenseData
     {
-        private LGGKBJBINBKFJKNPKJFFGHMGIPPAJPHGBBDO provider;
+        private VistaDBLicenseProvider provider;
         private string licenseKey;
         private DateTime issued;
         private string name;
@@ -29,7 +30,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
         private Byte[][] allowedPublicKeys;
 
         internal static EncodedLicense Create
-            (LGGKBJBINBKFJKNPKJFFGHMGIPPAJPHGBBDO licenseProvider, String key)
+            (VistaDBLicenseProvider licenseProvider, String key)
         {
             EncodedLicense license = new EncodedLicense(licenseProvider, key);
             if (license.Load())
@@ -41,7 +42,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
         }
 
         private EncodedLicense
-            (LGGKBJBINBKFJKNPKJFFGHMGIPPAJPHGBBDO licenseProvider, String key)
+            (VistaDBLicenseProvider licenseProvider, String key)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             provider = licenseProvider;
@@ -84,9 +85,9 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             }
 
             ApplyLicenseData(values, ref valid);
-            if ((this as BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ).HasVersion &&
-                !(this as BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ).
-                IFLKHPODHIEBELPBDBPOPNCDMGPGELAPOCBP(new Version("4.0.14.1")))
+            if ((this as ILicenseData).HasVersion &&
+                !(this as ILicenseData).
+                IsVersionAllowed(new Version("4.0.14.1")))
             {
                 valid = false;
             }
@@ -207,7 +208,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             licenseData = data;
         }
 
-        Int32 BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.AccountId
+        Int32 ILicenseData.AccountId
         {
             get
             {
@@ -221,7 +222,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             }
         }
 
-        Int32 BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.SerialId
+        Int32 ILicenseData.SerialId
         {
             get
             {
@@ -235,12 +236,12 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.BuildComputerId
+        String ILicenseData.BuildComputerId
         {
             get { return licenseData[EncodedLicense.Keys.HardwareIdKey]; }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.Company
+        String ILicenseData.Company
         {
             get
             {
@@ -252,37 +253,37 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             }
         }
 
-        DateTime BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.Issued
+        DateTime ILicenseData.Issued
         {
             get { return issued; }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.Name
+        String ILicenseData.Name
         {
             get { return name; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.HasLicense
+        Boolean ILicenseData.HasLicense
         {
             get { return hasLicense; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.IsTrial
+        Boolean ILicenseData.IsTrial
         {
             get { return isTrial; }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.Product
+        String ILicenseData.Product
         {
             get { return licenseData[EncodedLicense.Keys.ProductKey]; }
         }
 
-        Int32 BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.VersionStamp
+        Int32 ILicenseData.VersionStamp
         {
             get { return -1; }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.this[String key]
+        String ILicenseData.this[String key]
         {
             get
             {
@@ -299,47 +300,47 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             }
         }
 
-        DateTime BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.RefreshDate
+        DateTime ILicenseData.RefreshDate
         {
             get { return System.DateTime.MaxValue; }
         }
 
-        DateTime BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.Expiration
+        DateTime ILicenseData.Expiration
         {
             get { return expiration; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.HasExpiration
+        Boolean ILicenseData.HasExpiration
         {
             get { return hasExpiration; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.HasExpired
+        Boolean ILicenseData.HasExpired
         {
             get { return hasExpired; }
         }
 
-        DateTime BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.ExpirationPeriodStart
+        DateTime ILicenseData.ExpirationPeriodStart
         {
             get { return expirationPeriodStart; }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.ContactEmail
+        String ILicenseData.ContactEmail
         {
             get { return String.Empty; }
         }
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.ContactName
+        String ILicenseData.ContactName
         {
             get { return String.Empty; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.HasVersion
+        Boolean ILicenseData.HasVersion
         {
             get { return allowedVersions != null; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.IFLKHPODHIEBELPBDBPOPNCDMGPGELAPOCBP(Version version)
+        Boolean ILicenseData.IsVersionAllowed(Version version)
         {
             if (allowedVersions == null)
             {
@@ -348,12 +349,12 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
             return Array.BinarySearch(allowedVersions, version, EncodedLicense.VersionComparer.Instance) >= 0;
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.HasAssembly
+        Boolean ILicenseData.HasAssembly
         {
             get { return allowedPublicKeys != null; }
         }
 
-        Boolean BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.OEDDNAPIHAPGOALDHHJGIMPGNGOHHPNGPPLC(Assembly assembly)
+        Boolean ILicenseData.IsAssemblyAllowed(Assembly assembly)
         {
             if (assembly == null)
             {
@@ -371,7 +372,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
         }
  
 
-        String BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ.SerialNumber
+        String ILicenseData.SerialNumber
         {
             get { return String.Empty; }
         }

@@ -1,6 +1,7 @@
 namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 {
 	using System;
+	using LicenseCore;
 
 	internal class LicenseFeatures
 	{
@@ -10,7 +11,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 		private int[] 	pageRange;
 		private bool	isLiteEnabled;
 
-		internal LicenseFeatures(BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ e)
+		internal LicenseFeatures(ILicenseData e)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			LoadFeatures(e);
@@ -20,7 +21,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 		/// <summary>
 		/// Trial licenses start with every feature switch on, and all others start with them off.
 		/// </summary>
-		private bool GetDefaultFeatureState(BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ e)
+		private bool GetDefaultFeatureState(ILicenseData e)
 		{
 			if (e.IsTrial)
 				return true;
@@ -29,7 +30,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 		}
 		
 		
-		private void LoadFeatures(BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ e)
+		private void LoadFeatures(ILicenseData e)
 		{
 			bool 	defaultValue = false;
 			string 	value;
@@ -190,7 +191,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 				// Designer and runtime keys use different prefixes, so the same suffix under each
 				// names a different license entry.
-				PREFIX = HFLDDEDEGMKMONGLPELIFFDLGMHOPMLFMOJJ.BELGBOJFIAPOJINEOIAHJKFDIOGINCGHNJGI.ELDELEJPPCGLEINELKNNDDKIFJNKEPJEHHJG;
+				PREFIX = EncodedLicense.Keys.DesignPrefix;
 				DDEX_FEATURE = PREFIX + "DDEX";
 				INTELLISENSE_FEATURE = PREFIX + "Intellisense";
 			}
@@ -211,7 +212,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
 			static RuntimeKeys()
 			{
 				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-				PREFIX = HFLDDEDEGMKMONGLPELIFFDLGMHOPMLFMOJJ.BELGBOJFIAPOJINEOIAHJKFDIOGINCGHNJGI.FJNLAANAPILBCCAOFICMPJJGGBJMKJNLCANO;
+				PREFIX = EncodedLicense.Keys.RuntimePrefix;
 				EF_FEATURE = PREFIX + "EF";
 				PAGE_RANGE = PREFIX + "Page";
 				LITE_FEATURE = PREFIX + "Lite";

@@ -6,6 +6,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
     using System.ComponentModel;
     using System.Reflection;
     using System.IO;
+    using LicenseCore;
 
     /// <summary>
     /// License provider for the engine's components. GetLicense looks for a key in this order: the
@@ -243,7 +244,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
                 license = GetFactoryLicense(context,type,instance,allowExceptions);
                 if(license != null)
                 {
-                    license = HFLDDEDEGMKMONGLPELIFFDLGMHOPMLFMOJJ.ANEKCIBGJLCJLIGBPAECDOILLANGEGBLCDPL(this,license.LicenseKey);
+                    license = EncodedLicense.Create(this,license.LicenseKey);
                 }
             }
             else
@@ -310,11 +311,11 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
                             // order: the licensed type's assembly, then the calling assembly.
                             if(TryReadEmbeddedLicense(out licenseAssembly,out licenseKey,new Assembly[] { type.Assembly,callingAssembly }))
                             {
-                                license = HFLDDEDEGMKMONGLPELIFFDLGMHOPMLFMOJJ.ANEKCIBGJLCJLIGBPAECDOILLANGEGBLCDPL(this,licenseKey);
+                                license = EncodedLicense.Create(this,licenseKey);
                                 // An embedded license is rejected unless it is bound to an
                                 // assembly and the check against the assembly that carried the
                                 // resource passes.
-                                if(license != null && !(((BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ) license).HasAssembly && ((BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ) license).OEDDNAPIHAPGOALDHHJGIMPGNGOHHPNGPPLC(licenseAssembly)))
+                                if(license != null && !(((ILicenseData) license).HasAssembly && ((ILicenseData) license).IsAssemblyAllowed(licenseAssembly)))
                                 {
                                     if(allowExceptions)
                                     {
@@ -327,11 +328,11 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
                         }
                         else
                         {
-                            license = HFLDDEDEGMKMONGLPELIFFDLGMHOPMLFMOJJ.ANEKCIBGJLCJLIGBPAECDOILLANGEGBLCDPL(this,licenseKey);
+                            license = EncodedLicense.Create(this,licenseKey);
                         }
 
                         // Expiry is enforced only when no component instance is supplied.
-                        if(instance == null && license != null && ((BBNIMMKOOPOJLBLBCAHAONAEBBDNBLGHHBDJ) license).HasExpired)
+                        if(instance == null && license != null && ((ILicenseData) license).HasExpired)
                         {
                             license = null;
                         }
@@ -397,7 +398,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
         {
 
             Assembly entryAssembly = Assembly.GetEntryAssembly();
-            result = HasFallBackToDesignTimeAttribute(VistaDB.VistaDBLicense.MAFBLDNPKDNCDNPDCEECFFOOLAIJLDKOGFNJ.OHKKFFOOLDAJJCODDNAMGCNAGEKPHKMLHPEA()) || HasFallBackToDesignTimeAttribute(assembly) || HasFallBackToDesignTimeAttribute(entryAssembly);
+            result = HasFallBackToDesignTimeAttribute(VistaDB.VistaDBLicense.Instance.DesignTimeCheckAssembly) || HasFallBackToDesignTimeAttribute(assembly) || HasFallBackToDesignTimeAttribute(entryAssembly);
         }
 
         /// <summary>
@@ -439,7 +440,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
                 }
             }
 
-            result = HasUseDesignTimeAttribute(VistaDB.VistaDBLicense.MAFBLDNPKDNCDNPDCEECFFOOLAIJLDKOGFNJ.OHKKFFOOLDAJJCODDNAMGCNAGEKPHKMLHPEA()) || HasUseDesignTimeAttribute(assembly) || HasUseDesignTimeAttribute(entryAssembly);
+            result = HasUseDesignTimeAttribute(VistaDB.VistaDBLicense.Instance.DesignTimeCheckAssembly) || HasUseDesignTimeAttribute(assembly) || HasUseDesignTimeAttribute(entryAssembly);
         }
 
         private static string GetEmbeddedLicenseResourceName(Assembly assembly)
@@ -465,10 +466,10 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
         /// </summary>
         private void FindEmbeddedLicense(ref string resourceName,ref Assembly sourceAssembly,Assembly[] candidates)
         {
-            resourceName = GetEmbeddedLicenseResourceName(VistaDB.VistaDBLicense.MAFBLDNPKDNCDNPDCEECFFOOLAIJLDKOGFNJ.HLNFAKBJLJHOMNAPKCNGIFKCPFDFBPGPFGJL());
+            resourceName = GetEmbeddedLicenseResourceName(VistaDB.VistaDBLicense.Instance.EmbeddedCheckAssembly);
             if(!string.IsNullOrEmpty(resourceName))
             {
-                sourceAssembly = VistaDB.VistaDBLicense.MAFBLDNPKDNCDNPDCEECFFOOLAIJLDKOGFNJ.HLNFAKBJLJHOMNAPKCNGIFKCPFDFBPGPFGJL();
+                sourceAssembly = VistaDB.VistaDBLicense.Instance.EmbeddedCheckAssembly;
                 return;
             }
 
@@ -511,7 +512,7 @@ namespace GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE
         /// </summary>
         private void NormalizeLicensedType(ref Type type)
         {
-            if(type.Equals(typeof(VistaDB.VistaDBLicense.FDCEGCNFKAILCHJCGNDAIHECEECBAPKMBJAA)))
+            if(type.Equals(typeof(VistaDB.VistaDBLicense.VistaDBLicenseProvider)))
             {
                 type = typeof(VistaDB.VistaDBLicense);
             }

@@ -16,7 +16,7 @@ namespace Hosting
 		
 		internal ClrHosting()
 		{
-			Protection.ModuleGuard.Initialize();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			RegisterSystemProcedures();
 		}
 
@@ -299,7 +299,7 @@ namespace Hosting
 
 			internal ClrMethod(string name, Assembly assembly, MethodInfo method, MethodInfo fillRowMethod)
 			{
-				Protection.ModuleGuard.Initialize();
+				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 				this.name = name;
 				this.assembly = assembly;
 				this.method = method;

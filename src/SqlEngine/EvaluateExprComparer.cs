@@ -6,7 +6,7 @@ namespace SqlEngine
 	{
 		public BitwiseAndOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser, 1)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		protected override Row.Column InternalExecute()
@@ -66,7 +66,7 @@ namespace SqlEngine
 	{
 		public BitwiseOrOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		protected override object Compute()
@@ -81,7 +81,7 @@ namespace SqlEngine
 	{
 		public BitwiseXorOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		protected override object Compute()
@@ -93,7 +93,7 @@ namespace SqlEngine
 	{
 		public EqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
@@ -135,7 +135,7 @@ namespace SqlEngine
 	{
 		public NotEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		protected override bool CompareOperands()
@@ -161,7 +161,7 @@ namespace SqlEngine
 	{
 		public LessOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
@@ -197,7 +197,7 @@ namespace SqlEngine
 	{
 		public LessOrEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
@@ -234,7 +234,7 @@ namespace SqlEngine
 	{
 		public GreaterOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
@@ -267,7 +267,7 @@ namespace SqlEngine
 	{
 		public GreaterOrEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
@@ -300,7 +300,7 @@ namespace SqlEngine
 	{
 		public InOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
 		{
-			InternalChecks.Guard.Verify();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			// Construction consumes the whole "( ... )" tail from the parser, which is why
 			// ParseRightOperand below is left empty.
 			parser.SkipToken(true);

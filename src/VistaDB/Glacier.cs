@@ -18,13 +18,13 @@ namespace VistaDB
 
 		static Glacier()
 		{
-			VistaDBFunctions.Runtime.Initialize();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			DELIMITER = new char[] { '\n' };
 		}
 
 		internal Glacier(Glacius evaluator)
 		{
-			VistaDBFunctions.Runtime.Initialize();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			mEvaluator = evaluator;
 			mTypes = DoCreateSignatures();
 		}

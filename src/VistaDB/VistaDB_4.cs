@@ -64,7 +64,7 @@ namespace VistaDB
         /// </summary>
         private VistaDBLicense(bool isInstance)
         {
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace VistaDB
             // Unlike the private constructor, this one checks the license and throws
             // LicenseException when it is missing or expired. The result is cached on this object,
             // not on Instance.
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             using (Tracing.Scope.Enter("VistaDB License", "Finished Compile-Time license check."))
             {
                 Type thisType = this.GetType();
@@ -240,7 +240,7 @@ namespace VistaDB
                     else
                     {
                         // The license library DID NOT activate licenses.licx - create license from license key
-                        _license = LicenseParser.Parse(null, license.LicenseKey);
+                        _license = GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE.EncodedLicense.Create(null, license.LicenseKey);
                     }
 
                     if (_license == null)
@@ -371,7 +371,7 @@ namespace VistaDB
 
         static VistaDBLicense()
         {
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             // Globals are initialized before Instance is built, and the private constructor
             // initializes them again.
             Instance = CreateInstance();
@@ -381,14 +381,14 @@ namespace VistaDB
 
         #region Support for .net framework providermanager
 
-        [LicenseProvider(typeof(VistaDBDummyLicenseProvider))]
+        [LicenseProvider(typeof(GKGCOPAHLLAHNKAHOLNNHIBPPNFHAKAIBDBE.VistaDBLicenseProvider))]
         internal sealed class VistaDBLicenseProvider
         {
             /// <summary>
             /// This type is the target of LastLicense lookups, so its attribute, not the outer
             /// class's, selects the provider.
             /// </summary>
-            public VistaDBLicenseProvider() { Desktop.GLOBALS.Initialize(); }
+            public VistaDBLicenseProvider() { LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC(); }
         }
 
         #endregion
@@ -406,7 +406,7 @@ namespace VistaDB
         /// </summary>
         public UseVistaDBDesignTimeLicenseAttribute()
         {
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
     }
@@ -419,7 +419,7 @@ namespace VistaDB
         /// </summary>
         public FallBackToVistaDBDesignTimeLicenseAttribute()
         {
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
     }
 
@@ -433,12 +433,12 @@ namespace VistaDB
         /// </summary>
         public UseVistaDBEmbeddedLicenseAttribute()
         {
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         public UseVistaDBEmbeddedLicenseAttribute(string manifestResourceName)
         {
-            Desktop.GLOBALS.Initialize();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             // With the parameterless constructor, ManifestResourceName stays null.
             ManifestResourceName = manifestResourceName;
         }

@@ -37,7 +37,7 @@ namespace VistaDB.DDA
 
 	    internal DDARecordLock(NFileData.IDiskFile file)
 	    {
-            VistaDBEngine.Connection.DBEngine.DebugTrace();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
             // UInt64.MaxValue is the reserved value meaning the file is not locked. Any other
             // value is the number of outstanding file locks.
@@ -394,7 +394,7 @@ namespace VistaDB.DDA
 
             public HashLocks()
             {
-                VistaDBEngine.Connection.DBEngine.DebugTrace();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 SyncRoot = new object();
             }
 

@@ -21,7 +21,7 @@ namespace VistaDB.Engine.Core
 		/// invariant format instead.
 		/// </summary>
 		internal DataTypeMap(CultureInfo culture) {
-			Runtime.RuntimeInitializer.EnsureInitialized();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.culture = culture;
 		}
 
@@ -863,7 +863,7 @@ namespace VistaDB.Engine.Core
 		static DataTypeMap() {
 			// Runs before the table is built so the runtime is ready before any routine is
 			// registered.
-			Runtime.RuntimeInitializer.EnsureInitialized();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			numberFormat = System.Globalization.CultureInfo.InvariantCulture.NumberFormat;
 			// The table is sized so the key of (Unknown, Unknown) is its last slot. Every type
 			// passed to GetKey must therefore be no greater than Unknown, or SetConversion and

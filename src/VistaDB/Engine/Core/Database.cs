@@ -147,7 +147,7 @@ namespace VistaDB.Engine.Core
 
             public CachedList()
             {
-                EngineGuard.Current.Verify();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             }
 
             public int GetVersion()
@@ -213,7 +213,7 @@ namespace VistaDB.Engine.Core
 
                 public Entry(int version, T items)
                 {
-                    EngineGuard.Current.Verify();
+                    LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                     this.version = version;
                     this.items = items;
                 }
@@ -275,7 +275,7 @@ namespace VistaDB.Engine.Core
 
             public CachedMap()
             {
-                EngineGuard.Current.Verify();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             }
         }
 
@@ -302,14 +302,14 @@ namespace VistaDB.Engine.Core
                 protected StoredProcedureInformation(VdbObjects type, string name, string statement, string description)
                     : base(type, name, description)
                 {
-                    EngineGuard.Current.Verify();
+                    LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                     this.statement = statement;
                 }
 
                 internal StoredProcedureInformation(string name, string statement, string description)
                     : this(VdbObjects.StoredProcedure, name, statement, description)
                 {
-                    EngineGuard.Current.Verify();
+                    LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 }
 
                 string EngineSchema.IStoredProcedureInformation.Statement
@@ -352,7 +352,7 @@ namespace VistaDB.Engine.Core
                 internal UserDefinedFunctionInformation(string name, string statement, bool scalarValued, string description)
                     : base(VdbObjects.UDF, name, statement, description)
                 {
-                    EngineGuard.Current.Verify();
+                    LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                     this.scalarValued = true;
                     this.scalarValued = scalarValued;
                 }
@@ -426,13 +426,13 @@ namespace VistaDB.Engine.Core
                 internal ClrProcedureInformation(string name, string hostedName, string description, byte[] assemblyName, bool flag)
                     : this(VdbObjects.CLRProcedure, name, hostedName, description, assemblyName, flag)
                 {
-                    EngineGuard.Current.Verify();
+                    LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 }
 
                 protected ClrProcedureInformation(VdbObjects type, string name, string hostedName, string description, byte[] assemblyName, bool flag)
                     : base(type, name, description)
                 {
-                    EngineGuard.Current.Verify();
+                    LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                     this.ParseHostedName(hostedName);
                     // Decodes the stored assembly name from UTF-16 bytes. A null array throws
                     // here.

@@ -1,7 +1,7 @@
 namespace VistaDB.Engine.Factories {
 /// <summary>
 /// Every factory in this file follows one pattern: the constructor calls
-/// EngineState.Current.Ensure() and Create wraps the parser context in one fixed expression type,
+/// LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC() and Create wraps the parser context in one fixed expression type,
 /// so a factory only hands out expressions after the shared engine state has been readied.
 /// </summary>
 internal class Expression01Factory: ExpressionFactory {
@@ -19,7 +19,7 @@ return new Expression01(e);
 /// stay the point where readiness is checked.
 /// </summary>
 public Expression01Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 /// <summary>
 /// The same rules as Expression01Factory apply here: construction readies the shared engine state
@@ -30,21 +30,21 @@ public override Expression Create(Parser.Context e) {
 return new Expression02(e);
 }
 public Expression02Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression03Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression03(e);
 }
 public Expression03Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression04Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression04(e);
 }
 public Expression04Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 /// <summary>
 /// Each factory is tied to exactly one expression type; a new expression kind needs its own factory
@@ -56,182 +56,182 @@ public override Expression Create(Parser.Context e) {
 return new Expression05(e);
 }
 public Expression05Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression06Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression06(e);
 }
 public Expression06Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression07Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression07(e);
 }
 public Expression07Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression08Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression08(e);
 }
 public Expression08Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression09Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression09(e);
 }
 public Expression09Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression10Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression10(e);
 }
 public Expression10Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression11Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression11(e);
 }
 public Expression11Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression12Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression12(e);
 }
 public Expression12Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression13Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression13(e);
 }
 public Expression13Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression14Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression14(e);
 }
 public Expression14Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression15Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression15(e);
 }
 public Expression15Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression16Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression16(e);
 }
 public Expression16Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression17Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression17(e);
 }
 public Expression17Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression18Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression18(e);
 }
 public Expression18Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression19Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression19(e);
 }
 public Expression19Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression20Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression20(e);
 }
 public Expression20Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression21Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression21(e);
 }
 public Expression21Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression22Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression22(e);
 }
 public Expression22Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression23Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression23(e);
 }
 public Expression23Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression24Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression24(e);
 }
 public Expression24Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression25Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression25(e);
 }
 public Expression25Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression26Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression26(e);
 }
 public Expression26Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression27Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression27(e);
 }
 public Expression27Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression28Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression28(e);
 }
 public Expression28Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression29Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression29(e);
 }
 public Expression29Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 internal class Expression30Factory: ExpressionFactory {
 public override Expression Create(Parser.Context e) {
 return new Expression30(e);
 }
 public Expression30Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}
 /// <summary>
 /// The last factory keeps the same contract as the rest, so code choosing among these factories can
@@ -242,5 +242,5 @@ public override Expression Create(Parser.Context e) {
 return new Expression31(e);
 }
 public Expression31Factory() {
-EngineState.Current.Ensure();
+LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 }}}

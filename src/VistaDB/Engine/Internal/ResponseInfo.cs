@@ -23,6 +23,6 @@ namespace VistaDB.Engine.Internal
         internal static int WriteLittleEndian(uint value, byte[] buffer, int offset, int count) { for (; count > (int)(0x0); count--) { buffer[offset++] = (byte)value; value >>= (int)(0x8); }; return offset; }
         internal static int WriteLittleEndian(ulong value, byte[] buffer, int offset, int count) { for (; count > (int)(0x0); count--) { buffer[offset++] = (byte)value; value >>= (int)(0x8); }; return offset; }
 
-        public ResponseInfo() { RuntimeSupport.Guard.Enter(1707483440); }
+        public ResponseInfo() { LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC(); }
     }
 }

@@ -22,7 +22,7 @@ namespace VistaDB.Engine.SQL
         
         public StatementInsert(VistaDBConnection cn, Statement parent, BatchParser p, long pc) : base(cn, parent, p, pc)
         {            
-			VistaDBConnection.Capabilities.CheckDataManipulation();
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
             columns = new List<ColumnEntry>();
         }
@@ -385,7 +385,7 @@ namespace VistaDB.Engine.SQL
 
             public ColumnEntry(StatementInsert parent, string name, int lineNo, int symbolNo)
             {
-                VistaDBConnection.Capabilities.CheckDataManipulation();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 this.name = name;
                 // -1 marks the column as unresolved until Resolve maps the name against the table
                 // schema.
@@ -398,7 +398,7 @@ namespace VistaDB.Engine.SQL
 
             public ColumnEntry(StatementInsert parent, int columnIndex, VistaDBType dataType)
             {
-                VistaDBConnection.Capabilities.CheckDataManipulation();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 this.parent = parent;
                 name = null;
                 this.columnIndex = columnIndex;

@@ -28,7 +28,7 @@ namespace VistaDB.Engine.SQL {
             private bool useDefaultInUpdate;
             private string originalName;
             public ResultColumn(Signature e, string i, bool p, string @as) {
-                EngineRuntime.Initializer.Run();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 signature = e;
                 alias = i;
                 hidden = p;
@@ -61,7 +61,7 @@ namespace VistaDB.Engine.SQL {
             /// metadata copied at once rather than waiting for Prepare.
             /// </summary>
             public ResultColumn(ColumnSignature e, string i) : this(e, i, false, null) {
-                EngineRuntime.Initializer.Run();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 columnName = e.GetColumnName();
                 tableName = e.GetSource().GetTableName();
                 tableAlias = e.GetSource().GetAlias();
@@ -279,7 +279,7 @@ namespace VistaDB.Engine.SQL {
             private int visibleColumnCount;
             private int reservedCount;
             public ResultColumnList(SelectStatement e) {
-                EngineRuntime.Initializer.Run();
+                LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 parent = e;
                 visibleColumnCount = 0;
                 reservedCount = 0;

@@ -22,7 +22,7 @@ namespace VistaDB.Extra.Internal
         internal ColumnPropertyDescriptor(string name, System.Type type, int index, VistaDBType dataType, bool isReadOnly) :
             base(name, null)
         {
-            RuntimeGuard.Instance.Verify();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             propertyType = type;
             columnIndex = index;
             columnType = dataType;

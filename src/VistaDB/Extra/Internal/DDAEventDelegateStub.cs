@@ -15,7 +15,7 @@ namespace VistaDB.Extra.Internal
     {
         public DDAEventDelegateStub()
         {
-            RuntimeGuard.Instance.Verify();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         public VistaDB.DDA.DDAEventDelegateType Type

@@ -19,7 +19,7 @@ namespace VistaDB.Extra.Internal
 
         public DataTableEnumerator(VistaDBDataTable dataTable)
         {
-            RuntimeGuard.Instance.Verify();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             table = dataTable;
             Reset();
         }

@@ -39,7 +39,7 @@ namespace VistaDB.Extra.Internal
 
         internal DataTableRowView(VistaDBDataTable dataTable, int index)
         {
-            RuntimeGuard.Instance.Verify();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             table = dataTable;
             rowIndex = index;
         }

@@ -17,7 +17,7 @@ namespace VistaDB.Extra.Internal
     {
         public RowCache()
         {
-            RuntimeGuard.Instance.Verify();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         [System.Runtime.CompilerServices.SpecialName()]

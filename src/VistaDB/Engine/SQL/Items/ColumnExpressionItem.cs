@@ -51,7 +51,7 @@ namespace VistaDB.Engine.SQL.Items
         private ColumnExpressionItem(string tableName, string columnName,
             SqlParser parser) : base(parser)
         {
-            SqlItemCreationNotice.Notice();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
             this.tableNameOrAlias = tableName;
             this.columnName = columnName;
@@ -93,7 +93,7 @@ namespace VistaDB.Engine.SQL.Items
         internal ColumnExpressionItem(SourceTable owner, int itemIndex, Statement parent)
             : base(parent)
         {
-            SqlItemCreationNotice.Notice();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
             TableSchema ownerTable = owner.GetSchema();
 

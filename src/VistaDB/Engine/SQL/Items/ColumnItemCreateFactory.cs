@@ -15,7 +15,7 @@ namespace VistaDB.Engine.SQL.Items
 
         protected ColumnItemCreateFactory()
         {
-            SqlItemCreationNotice.Notice();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         #endregion

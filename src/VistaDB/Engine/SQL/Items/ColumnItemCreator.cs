@@ -20,7 +20,7 @@ namespace VistaDB.Engine.SQL.Items
         {
             // Together with the base constructor, this raises the creation notice twice for each
             // creator.
-            SqlItemCreationNotice.Notice();
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
         #endregion
