@@ -126,8 +126,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     return databaseGuid;
                 }
                 byte[] bytes = new byte[16];
-                IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((ulong)(long)base[guidIndex].Value, bytes, 0, 8);
-                IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((ulong)(long)base[guidIndex + 1].Value, bytes, 8, 8);
+                VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((ulong)(long)base[guidIndex].Value, bytes, 0, 8);
+                VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((ulong)(long)base[guidIndex + 1].Value, bytes, 8, 8);
                 databaseGuid = new System.Guid(bytes);
                 return databaseGuid;
             }

@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
     using Initializer = LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI;
     using ColumnBase = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD;
-    using BufferWriter = IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP;
+    using BufferWriter = VistaDB.Engine.Internal.ResponseInfo;
 
     internal class DecimalColumn : ColumnBase
     {
@@ -109,9 +109,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             int[] bits = decimal.GetBits((decimal)Value);
 
-            offset = BufferWriter.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)bits[0], buffer, offset, Int32Size);
-            offset = BufferWriter.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)bits[1], buffer, offset, Int32Size);
-            offset = BufferWriter.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)bits[2], buffer, offset, Int32Size);
+            offset = BufferWriter.WriteLittleEndian((uint)bits[0], buffer, offset, Int32Size);
+            offset = BufferWriter.WriteLittleEndian((uint)bits[1], buffer, offset, Int32Size);
+            offset = BufferWriter.WriteLittleEndian((uint)bits[2], buffer, offset, Int32Size);
 
             Byte[] flags = BitConverter.GetBytes(bits[3]);
 

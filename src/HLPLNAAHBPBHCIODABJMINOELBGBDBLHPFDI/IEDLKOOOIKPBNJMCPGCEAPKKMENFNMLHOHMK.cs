@@ -2,7 +2,7 @@ using System;
 using PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
 using VistaDB;
 using static System.BitConverter;
-using static IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP;
+using static VistaDB.Engine.Internal.ResponseInfo;
 using static LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
@@ -79,7 +79,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // The value is reinterpreted as unsigned so its bit pattern is written unchanged. For
             // example -1 is written as 0xFFFF.
-            return IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((UInt16)(short)Value, buffer, offset, ValueSize);
+            return WriteLittleEndian((UInt16)(short)Value, buffer, offset, ValueSize);
         }
 
         internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)

@@ -352,7 +352,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			offset = base.AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL ( buffer, offset, column );
 
-			offset = IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ (
+			offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian (
 				(uint) contentLength, buffer, offset, IntSize );
 
 			buffer[ offset ] = paddingLength;
@@ -361,13 +361,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			buffer[ offset ] = storedInRow ? (byte) 1 : (byte) 0;
 			offset += ByteSize;
 
-			offset = IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ (
+			offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian (
 				(uint) packedDifference, buffer, offset, IntSize );
 
-			offset = IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ (
+			offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian (
 				pagesPerGroup, buffer, offset, ShortSize );
 
-			offset = IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ (
+			offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian (
 				groupCount, buffer, offset, ShortSize );
 
 			return offset;
@@ -679,7 +679,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private void
 			SetPageOffset ( int index, ulong offset )
 		{
-			IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ ( offset, (byte[]) base.Value, index * OffsetSize, OffsetSize );
+			VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian ( offset, (byte[]) base.Value, index * OffsetSize, OffsetSize );
 		}
 
 		#endregion

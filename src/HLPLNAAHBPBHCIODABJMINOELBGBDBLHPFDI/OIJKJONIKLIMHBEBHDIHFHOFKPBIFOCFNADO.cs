@@ -105,7 +105,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 toCode = (uint)(int)Value;
                 index = IntSize;
             }
-            return IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ(toCode, buffer, offset, index);
+            return VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian(toCode, buffer, offset, index);
         }
 
         internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)

@@ -16,8 +16,8 @@ namespace IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK
                 int item2 = BitConverter.ToInt32(source, num);
                 num += BlowfishEncryption.WordSize;
                 this.blowfish.HMAOGNEIGDLCCIGIKHGNDFKIJELDOGPGIDOJ(ref item, ref item2);
-                num2 = INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)item, destination, num2, BlowfishEncryption.WordSize);
-                num2 = INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)item2, destination, num2, BlowfishEncryption.WordSize);
+                num2 = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)item, destination, num2, BlowfishEncryption.WordSize);
+                num2 = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)item2, destination, num2, BlowfishEncryption.WordSize);
                 count -= BlowfishEncryption.ChunkSize;
             }
             if (count > 0)
@@ -38,8 +38,8 @@ namespace IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK
                 int item2 = BitConverter.ToInt32(source, num);
                 num += BlowfishEncryption.WordSize;
                 this.blowfish.JEFNHBJFHNLBACEKKCKLCMFGCIBDGCEHNFIM(ref item, ref item2);
-                num2 = INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)item, destination, num2, BlowfishEncryption.WordSize);
-                num2 = INBDBIOHNNCNPPCJKEBDAKKEPEKNHJMJMANP.IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((uint)item2, destination, num2, BlowfishEncryption.WordSize);
+                num2 = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)item, destination, num2, BlowfishEncryption.WordSize);
+                num2 = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)item2, destination, num2, BlowfishEncryption.WordSize);
                 count -= BlowfishEncryption.ChunkSize;
             }
             if (count > 0)

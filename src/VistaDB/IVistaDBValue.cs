@@ -1,9 +1,11 @@
 namespace VistaDB
 {
     /// <summary>
-    /// A typed value; its members come with the files that call them.
+    /// A typed value that may be null.
     /// </summary>
     public interface IVistaDBValue
     {
+        VistaDBType Type { get; }
+        bool IsNull { get; }
     }
 }

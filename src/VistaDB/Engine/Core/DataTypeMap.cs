@@ -8,13 +8,13 @@ namespace VistaDB.Engine.Core
 	/// DataTypeMap - support invoking a function that translates <see cref="VistaDB.VistaDBType" /> types
 	/// and "converts" one value to another
 	/// </summary>
-	internal class DataTypeMap : VistaDB.Engine.Interfaces.IConversion
+	internal class DataTypeMap : VistaDB.Engine.Internal.IVistaDBTransactibleSupport
 	{
 		/// <summary>
 		/// Signature of every table entry. The routine reads source.Value and writes
 		/// destination.Value, and the culture is used only by the date routines.
 		/// </summary>
-		internal delegate void ConversionMethod(VistaDB.Engine.Interfaces.IValue source, VistaDB.Engine.Interfaces.IValue destination, System.Globalization.CultureInfo culture);
+		internal delegate void ConversionMethod(VistaDB.Engine.Internal.IVistaDBValue source, VistaDB.Engine.Internal.IVistaDBValue destination, System.Globalization.CultureInfo culture);
 		private CultureInfo culture;
 		/// <summary>
 		/// The culture is kept for date parsing and formatting in Convert. Numbers use the
@@ -61,8 +61,8 @@ namespace VistaDB.Engine.Core
 		/// the invariant format. Values outside 0 to 255 make byte.Parse throw.
 		/// </summary>
 		private static void NCharToTinyInt(
-			VistaDB.Engine.Interfaces.IValue source,
-			VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+			VistaDB.Engine.Internal.IVistaDBValue source,
+			VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -77,8 +77,8 @@ namespace VistaDB.Engine.Core
 		}
 
 		private static void NCharToSmallInt(
-			VistaDB.Engine.Interfaces.IValue source,
-			VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+			VistaDB.Engine.Internal.IVistaDBValue source,
+			VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -92,8 +92,8 @@ namespace VistaDB.Engine.Core
 		}
 
 		private static void NCharToInt(
-			VistaDB.Engine.Interfaces.IValue source,
-			VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+			VistaDB.Engine.Internal.IVistaDBValue source,
+			VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -107,8 +107,8 @@ namespace VistaDB.Engine.Core
 		}
 
 		private static void NCharToBigInt(
-			VistaDB.Engine.Interfaces.IValue source,
-			VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+			VistaDB.Engine.Internal.IVistaDBValue source,
+			VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -126,8 +126,8 @@ namespace VistaDB.Engine.Core
 		/// FormatException rather than error 302. Blank text gives a boxed int 0.
 		/// </summary>
 		private static void NCharToReal(
-			VistaDB.Engine.Interfaces.IValue source,
-			VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+			VistaDB.Engine.Internal.IVistaDBValue source,
+			VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -145,9 +145,9 @@ namespace VistaDB.Engine.Core
 		/// error 302. Blank text gives 0d, boxed as a double so it matches the destination type.
 		/// </summary>
 		private static void
-			NCharToFloat(VistaDB.Engine.Interfaces.IValue
+			NCharToFloat(VistaDB.Engine.Internal.IVistaDBValue
 				source,
-			VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+			VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -172,8 +172,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			NCharToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -199,8 +199,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			NCharToDateTime(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -219,8 +219,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			NCharToUniqueIdentifier(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : new System.Guid((string) value));
 		}
@@ -231,8 +231,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			NCharToVarBinary(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			destination.Value =
 				System.Text.Encoding.GetEncoding(((VistaDB.Engine.Columns.NCharColumn)
 					source).CodePage).GetBytes((string) source.Value);
@@ -244,8 +244,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			NCharToBit(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			if (source.Value == null) {
 				destination.Value = null;
 				return;
@@ -263,56 +263,56 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			TinyIntToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) value).ToString());
 		}
 
 		private static void
 			TinyIntToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) ((byte) value)));
 		}
 
 		private static void
 			TinyIntToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) ((byte) value)));
 		}
 
 		private static void
 			TinyIntToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) ((byte) value)));
 		}
 
 		private static void
 			TinyIntToReal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) ((byte) value)));
 		}
 
 		private static void
 			TinyIntToFloat(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) ((byte) value)));
 		}
 
 		private static void
 			TinyIntToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) ((byte) value)));
 		}
@@ -322,16 +322,16 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			TinyIntToBit(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (((byte) value) != 0));
 		}
 
 		private static void
 			SmallIntToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) value).ToString(numberFormat));
 		}
@@ -342,64 +342,64 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			SmallIntToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) ((short) value)));
 		}
 
 		private static void
 			SmallIntToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) ((short) value)));
 		}
 
 		private static void
 			SmallIntToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) ((short) value)));
 		}
 
 		private static void
 			SmallIntToReal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) ((short) value)));
 		}
 
 		private static void
 			SmallIntToFloat(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) ((short) value)));
 		}
 
 		private static void
 			SmallIntToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) ((short) value)));
 		}
 
 		private static void
 			SmallIntToBit(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (((short) value) != 0));
 		}
 
 		private static void
 			IntToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) value).ToString(numberFormat));
 		}
@@ -409,64 +409,64 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			IntToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) ((int) value)));
 		}
 
 		private static void
 			IntToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) ((int) value)));
 		}
 
 		private static void
 			IntToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) ((int) value)));
 		}
 
 		private static void
 			IntToReal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) ((int) value)));
 		}
 
 		private static void
 			IntToFloat(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) ((int) value)));
 		}
 
 		private static void
 			IntToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) ((int) value)));
 		}
 
 		private static void
 			IntToBit(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (((int) value) != 0));
 		}
 
 		private static void
 			BigIntToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) value).ToString(numberFormat));
 		}
@@ -476,64 +476,64 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			BigIntToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) ((long) value)));
 		}
 
 		private static void
 			BigIntToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) ((long) value)));
 		}
 
 		private static void
 			BigIntToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) ((long) value)));
 		}
 
 		private static void
 			BigIntToReal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) ((long) value)));
 		}
 
 		private static void
 			BigIntToFloat(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) ((long) value)));
 		}
 
 		private static void
 			BigIntToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) ((long) value)));
 		}
 
 		private static void
 			BigIntToBit(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (((long) value) != 0));
 		}
 
 		private static void
 			RealToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) value).ToString(numberFormat));
 		}
@@ -544,40 +544,40 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			RealToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) ((float) value)));
 		}
 
 		private static void
 			RealToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) ((float) value)));
 		}
 
 		private static void
 			RealToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) ((float) value)));
 		}
 
 		private static void
 			RealToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) ((float) value)));
 		}
 
 		private static void
 			RealToFloat(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) ((float) value)));
 		}
@@ -588,56 +588,56 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			RealToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) ((float) value)));
 		}
 
 		private static void
 			FloatToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) value).ToString(numberFormat));
 		}
 
 		private static void
 			FloatToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) ((double) value)));
 		}
 
 		private static void
 			FloatToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) ((double) value)));
 		}
 
 		private static void
 			FloatToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) ((double) value)));
 		}
 
 		private static void
 			FloatToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) ((double) value)));
 		}
 
 		private static void
 			FloatToReal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) ((double) value)));
 		}
@@ -648,16 +648,16 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			FloatToDecimal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) ((double) value)));
 		}
 
 		private static void
 			DecimalToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((decimal) value).ToString(numberFormat));
 		}
@@ -668,48 +668,48 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			DecimalToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((byte) ((decimal) value)));
 		}
 
 		private static void
 			DecimalToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((short) ((decimal) value)));
 		}
 
 		private static void
 			DecimalToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((int) ((decimal) value)));
 		}
 
 		private static void
 			DecimalToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((long) ((decimal) value)));
 		}
 
 		private static void
 			DecimalToReal(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((float) ((decimal) value)));
 		}
 
 		private static void
 			DecimalToFloat(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((double) ((decimal) value)));
 		}
@@ -720,40 +720,40 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			BitToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (bool) source.Value ? "true" : "false");
 		}
 
 		private static void
 			BitToTinyInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (byte) ((bool) source.Value ? 1 : 0));
 		}
 
 		private static void
 			BitToSmallInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (short) ((bool) source.Value ? 1 : 0));
 		}
 
 		private static void
 			BitToInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (int) ((bool) source.Value ? 1 : 0));
 		}
 
 		private static void
 			BitToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : (long) ((bool) source.Value ? 1 : 0));
 		}
@@ -764,8 +764,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			DateTimeToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : ((System.DateTime) value).ToString(culture.DateTimeFormat));
 		}
@@ -776,8 +776,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			UniqueIdentifierToNChar(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			object value = source.Value;
 			destination.Value = ((value == null) ? value : value.ToString());
 		}
@@ -788,8 +788,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			VarBinaryToBigInt(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			byte[] bytes = (byte[]) source.Value;
 			destination.Value = ((bytes == null) || (bytes.Length != 8) ? null : (object) System.BitConverter.ToInt64(bytes, 0));
 		}
@@ -800,8 +800,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		private static void
 			BigIntToVarBinary(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination, CultureInfo culture) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			destination.Value = System.BitConverter.GetBytes((long) source.Value);
 		}
 
@@ -820,8 +820,8 @@ namespace VistaDB.Engine.Core
 		/// </summary>
 		public void
 			Convert(
-				VistaDB.Engine.Interfaces.IValue source,
-				VistaDB.Engine.Interfaces.IValue destination) {
+				VistaDB.Engine.Internal.IVistaDBValue source,
+				VistaDB.Engine.Internal.IVistaDBValue destination) {
 			if (source == null)
 				throw new VistaDB.Diagnostic.VistaDBException(302,
 					"Unable to cast a NULL source value to a " + destination.Type.ToString() + " output value.");
@@ -855,7 +855,7 @@ namespace VistaDB.Engine.Core
 		/// though Convert accepts them through the direct copy.
 		/// </summary>
 		bool
-			VistaDB.Engine.Interfaces.IConversion.
+			VistaDB.Engine.Internal.IVistaDBTransactibleSupport.
 				IsConvertible(VistaDB.VistaDBType source, VistaDB.VistaDBType destination) {
 			return (GetConversion(source, destination) != null);
 		}
