@@ -24,7 +24,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				throw new VistaDBSQLException(624, "Expected to read DataType and Scale values", (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo()), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
 			}
 			// int.Parse throws on a value outside the int range.
-			int length = int.Parse(OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue(), System.Globalization.NumberStyles.Integer, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.NDKEHGHMAAMGIJELOBGCDDAKNANAOECMODPP());
+			int length = int.Parse(OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue(), System.Globalization.NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
 			IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
 			return length;
 		}

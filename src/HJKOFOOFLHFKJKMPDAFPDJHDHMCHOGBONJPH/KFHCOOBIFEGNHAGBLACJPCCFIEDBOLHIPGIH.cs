@@ -531,7 +531,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             }
             else
             {
-                result = int.Parse(this.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(), NumberStyles.Integer, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.NDKEHGHMAAMGIJELOBGCDDAKNANAOECMODPP());
+                result = int.Parse(this.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(), NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
                 // A length above the type's maximum raises error 625, with that maximum as its
                 // text.
                 if (maxLength < result)

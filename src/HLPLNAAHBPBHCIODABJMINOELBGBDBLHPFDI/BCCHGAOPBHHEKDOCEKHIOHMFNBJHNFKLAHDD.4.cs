@@ -316,7 +316,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // A fresh instance is built from the header's culture before the header itself is
             // created.
-            ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND(cultureInfo);
+            ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new VistaDB.Engine.Core.DataTypeMap(cultureInfo);
 
             return DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(this, fieldCount, cultureInfo);
         }
@@ -326,7 +326,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             base.OnActivateHeader(headerSlice);
 
             // After activation it is rebuilt from the culture the activated header reports.
-            ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new VistaDB.Engine.Core.DataTypeMap(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
         }
 
         protected override void OnCreateHeader(ulong headerSlice)

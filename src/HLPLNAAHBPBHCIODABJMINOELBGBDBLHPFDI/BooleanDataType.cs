@@ -11,6 +11,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 		}
 
+		internal BooleanDataType() : base(null, VistaDB.VistaDBType.Bit, StorageSize)
+		{
+		}
+
+		internal BooleanDataType(bool e) : base(e, VistaDB.VistaDBType.Bit, StorageSize)
+		{
+		}
+
 		internal override object DummyNull
 		{
 			get {return false;}

@@ -31,6 +31,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return (DefaultCodePage);
 		}
 	    
+		internal CharField(string value, int maxLength, int codePage, System.Globalization.CultureInfo culture, bool caseInsensitive)
+            : base(value, maxLength, codePage, culture, caseInsensitive)
+        {
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            EDCHKNEPPPNHIFKDFABGEPHIKPFEKIHIEOBD(VistaDB.VistaDBType.Char);
+		}
+
 		internal CharField(CharField e)
             : base(e)
         {

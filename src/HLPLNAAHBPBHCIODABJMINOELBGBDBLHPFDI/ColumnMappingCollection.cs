@@ -30,7 +30,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // ContainsMapping look up by that name. The converter is chosen from the source and
             // target internal types and may be null.
             Add(sourceColumn.Name, new ColumnMapping(sourceColumn, targetColumn,
-                KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.HMLIJCAMHGGNMIELPEICADKFNIFENBGKDOGC(sourceColumn.InternalType, targetColumn.InternalType)));
+                VistaDB.Engine.Core.DataTypeMap.GetConversion(sourceColumn.InternalType, targetColumn.InternalType)));
         }
 
         internal void AddMapping(
@@ -68,12 +68,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn;
             private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn;
             private BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG generator;
-            private KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.KAEHCLPPBBPKNAAADCBOLDFHACFANGFBEKJP converter;
+            private VistaDB.Engine.Core.DataTypeMap.ConversionMethod converter;
 
             internal ColumnMapping
                 (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source,
                  PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
-                 KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.KAEHCLPPBBPKNAAADCBOLDFHACFANGFBEKJP convert)
+                 VistaDB.Engine.Core.DataTypeMap.ConversionMethod convert)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 sourceColumn = source;
@@ -84,7 +84,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             internal ColumnMapping
                 (BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG valueGenerator,
                  PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
-                 KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.KAEHCLPPBBPKNAAADCBOLDFHACFANGFBEKJP convert)
+                 VistaDB.Engine.Core.DataTypeMap.ConversionMethod convert)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 generator = valueGenerator;

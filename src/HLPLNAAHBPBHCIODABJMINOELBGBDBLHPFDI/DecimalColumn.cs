@@ -50,6 +50,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             Initializer.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         } // end constructor
 
+        internal DecimalColumn()
+            : this(VistaDB.VistaDBType.Decimal, TotalSize)
+        {
+        } // end constructor
+
+        internal DecimalColumn( decimal value )
+            : this()
+        {
+            GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = value;
+        } // end constructor
+
         protected DecimalColumn( VistaDB.VistaDBType type, int size )
             : base((object)null, type, size)
         {

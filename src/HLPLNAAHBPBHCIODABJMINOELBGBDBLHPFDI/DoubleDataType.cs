@@ -14,7 +14,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Parsing uses the provider returned by that call, and malformed text throws
 				// FormatException.
-				case VistaDBType.NChar:		return double.Parse((string)vt.Value, KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.NDKEHGHMAAMGIJELOBGCDDAKNANAOECMODPP() );
+				case VistaDBType.NChar:		return double.Parse((string)vt.Value, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat() );
 				case VistaDBType.TinyInt: 	return (byte)vt.Value;
 				case VistaDBType.SmallInt:	return (short)vt.Value;
 				case VistaDBType.Int:			return (int)vt.Value;
@@ -29,6 +29,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		
 		internal DoubleDataType(DoubleDataType source) : base(source)
+		{
+		}
+
+		internal DoubleDataType() : base(null, VistaDBType.Float, StorageSize)
+		{
+		}
+
+		internal DoubleDataType(double value) : base(value, VistaDBType.Float, StorageSize)
 		{
 		}
 

@@ -15,7 +15,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Parsing uses the provider returned by that call, and malformed text throws
 				// FormatException.
-				case VistaDBType.NChar:		return float.Parse((string)vt.Value, KIHLPAHPGGBIJPBAECDEEMCEEHDLPGKEMBND.NDKEHGHMAAMGIJELOBGCDDAKNANAOECMODPP() );
+				case VistaDBType.NChar:		return float.Parse((string)vt.Value, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat() );
 				case VistaDBType.TinyInt: 	return (byte)vt.Value;
 				case VistaDBType.SmallInt:	return (short)vt.Value;
 				case VistaDBType.Int:			return (int)vt.Value;
@@ -30,6 +30,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		
 		internal FloatDataType(FloatDataType source) : base(source)
+		{
+		}
+
+		internal FloatDataType() : base(null, VistaDBType.Real, StorageSize)
+		{
+		}
+
+		internal FloatDataType(float value) : base(value, VistaDBType.Real, StorageSize)
 		{
 		}
 

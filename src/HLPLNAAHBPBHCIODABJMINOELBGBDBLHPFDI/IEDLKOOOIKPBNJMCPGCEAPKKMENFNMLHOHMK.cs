@@ -1,5 +1,5 @@
 using System;
-using PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+using static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
 using VistaDB;
 using static System.BitConverter;
 using static VistaDB.Engine.Internal.ResponseInfo;
@@ -34,6 +34,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK(IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK source) : base(source) 
         { 
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK() : base(null, VistaDBType.SmallInt, ValueSize)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK(short value) : base(value, VistaDBType.SmallInt, ValueSize)
+        {
             LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 

@@ -2,6 +2,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal class NCharField : VarCharField
 	{
+		internal NCharField(string value, int maxLength, System.Globalization.CultureInfo culture, bool caseInsensitive, int codePage)
+            : base(value, maxLength, codePage, culture, caseInsensitive)
+        {
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            EDCHKNEPPPNHIFKDFABGEPHIKPFEKIHIEOBD(VistaDB.VistaDBType.NChar);
+		}
+
 		internal NCharField(NCharField e)
             : base(e)
         {

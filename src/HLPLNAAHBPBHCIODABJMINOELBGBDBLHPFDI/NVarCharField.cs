@@ -2,6 +2,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     internal class NVarCharField : NCharField
     {
+        internal NVarCharField(string value, int maxLength, System.Globalization.CultureInfo culture, bool caseInsensitive)
+            : base(value, maxLength, culture, caseInsensitive, CharField.UnicodeCodePage)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            EDCHKNEPPPNHIFKDFABGEPHIKPFEKIHIEOBD(VistaDB.VistaDBType.NVarChar);
+        }
+
         internal NVarCharField(NVarCharField e)
             : base(e)
         {

@@ -36,26 +36,26 @@ namespace VistaDB.Jet
             // This initial true value is always replaced by one of the branches below.
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.
                 BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD result =
-                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(true);
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(true);
 
             // A null mode gives true when the left value is null.
             if (rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull)
             {
                 result =
-                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(
                         leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull);
             }
             else if (!((bool)rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value))
             {
                 result =
-                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(
                         !leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull);
             }
             else
             {
                 // A true mode writes a value built with no argument instead of a bool.
                 result =
-                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH();
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType();
             }
 
             leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(result);

@@ -30,7 +30,7 @@ namespace VistaDB.Jet
             NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA rightOperand = operands[index + 1];
 
             leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(
-                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DNCPKLDDMCAOOBNGEEDIOLOPEENBGHMOFCKH(
+                    new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(
                         CompareValues(
                             leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
                             rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),

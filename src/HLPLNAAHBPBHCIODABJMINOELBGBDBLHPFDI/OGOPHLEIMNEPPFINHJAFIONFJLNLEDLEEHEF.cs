@@ -1,0 +1,68 @@
+using System;
+using VistaDB;
+using static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+using static LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    /// <summary>
+    /// Column value for a unique identifier, stored in its sixteen bytes.
+    /// </summary>
+    internal class OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    {
+        private static readonly int ValueSize = 16;
+
+        internal OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF() : base(null, VistaDBType.UniqueIdentifier, ValueSize)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF(Guid value) : base(value, VistaDBType.UniqueIdentifier, ValueSize)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF(OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF source) : base(source)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal override object DummyNull => Guid.Empty;
+
+        public override object MaxValue => new Guid(uint.MaxValue, ushort.MaxValue, ushort.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
+
+        public override Type SystemType => typeof(Guid);
+
+        public override object Value
+        {
+            set
+            {
+                base.Value = value == null ? value : (Guid)value;
+            }
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        {
+            return new OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF(this);
+        }
+
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        {
+            Array.Copy(((Guid)Value).ToByteArray(), 0, buffer, offset, ValueSize);
+            return offset + ValueSize;
+        }
+
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        {
+            byte[] bytes = new byte[ValueSize];
+            Array.Copy(buffer, offset, bytes, 0, ValueSize);
+            GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = new Guid(bytes);
+            return offset + ValueSize;
+        }
+
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            return ((Guid)Value).CompareTo((Guid)other.Value);
+        }
+    }
+}

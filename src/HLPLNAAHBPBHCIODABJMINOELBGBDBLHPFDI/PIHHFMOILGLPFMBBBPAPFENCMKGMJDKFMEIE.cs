@@ -1,0 +1,160 @@
+using System;
+using VistaDB;
+using static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+using static LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    /// <summary>
+    /// Column value for a signed 64-bit integer stored in eight bytes. Arithmetic wraps.
+    /// </summary>
+    internal class PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    {
+        private static readonly int ValueSize = 8;
+
+        /// <summary>
+        /// Text is parsed, narrower integers widen; any other operand must hold a boxed long.
+        /// </summary>
+        internal static long BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        {
+            switch (operand.InternalType)
+            {
+                case VistaDBType.NChar: return long.Parse((string)operand.Value);
+                case VistaDBType.TinyInt: return (byte)operand.Value;
+                case VistaDBType.SmallInt: return (short)operand.Value;
+                case VistaDBType.Int: return (int)operand.Value;
+            }
+
+            return (long)operand.Value;
+        }
+
+        internal PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE() : base(null, VistaDBType.BigInt, ValueSize)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE(long value) : base(value, VistaDBType.BigInt, ValueSize)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE(PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE source) : base(source)
+        {
+            LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+        }
+
+        internal override object DummyNull => long.MinValue;
+
+        public override object MaxValue => long.MaxValue;
+
+        public override Type SystemType => typeof(long);
+
+        /// <summary>
+        /// A timestamp column is declared as such and holds a BigInt.
+        /// </summary>
+        public override VistaDBType InternalType => VistaDBType.BigInt;
+
+        public override object Value
+        {
+            set
+            {
+                base.Value = value == null ? value : (long)value;
+            }
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        {
+            return new PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE(this);
+        }
+
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        {
+            return VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((ulong)(long)Value, buffer, offset, ValueSize);
+        }
+
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        {
+            GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = BitConverter.ToInt64(buffer, offset);
+            return offset + ValueSize;
+        }
+
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            long left = (long)Value;
+            long right = (long)other.Value;
+            return left > right ? 1 : left < right ? -1 : 0;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
+        {
+            Value = -(long)Value;
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value - BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value + BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value * BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value / BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other) / (long)Value;
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value % BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other) % (long)Value;
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
+        {
+            Value = ~(long)Value;
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value & BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value | BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+
+        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (long)Value ^ BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
+            return this;
+        }
+    }
+}

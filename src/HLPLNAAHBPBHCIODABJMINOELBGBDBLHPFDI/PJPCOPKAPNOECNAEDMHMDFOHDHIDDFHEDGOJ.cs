@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+
+using VistaDB;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    /// <summary>
+    /// A row: a list of typed column values, with the row id and the key order the engine sorts
+    /// by. Rows are built by the static factory, filled with columns, and written to and read
+    /// from page buffers.
+    /// </summary>
+    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ : List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, VistaDB.DDA.IVistaDBRow
+    {
+        private uint rowId;
+        private IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption;
+        /// <summary>
+        /// One entry a key column: its 1-based index, negative for a descending column. Null
+        /// until the layout is finished, which then orders by every column ascending.
+        /// </summary>
+        private int[] order;
+
+        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(uint rowId, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            this.rowId = rowId;
+            this.encryption = encryption;
+            this.order = order;
+        }
+
+        /// <summary>
+        /// Every caller passes true for the second argument; the row keeps no setting for it.
+        /// </summary>
+        internal static PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(uint rowId, bool active, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
+        {
+            return new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order);
+        }
+
+        internal uint CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG()
+        {
+            return rowId;
+        }
+
+        internal void CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(uint value)
+        {
+            rowId = value;
+        }
+
+        /// <summary>
+        /// Appends a column and returns its index in the row.
+        /// </summary>
+        internal int OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        {
+            column.RowIndex = Count;
+            Add(column);
+            return column.RowIndex;
+        }
+
+        /// <summary>
+        /// Removes every column.
+        /// </summary>
+        internal void PBLDFINPEMJLOCNCPDODKEFKCEHNBBNCKHOD()
+        {
+            Clear();
+        }
+
+        /// <summary>
+        /// Finishes the layout once the columns are in: without a given key order the row
+        /// orders by every column, ascending.
+        /// </summary>
+        internal void CNJHMDIEOPMACEGJLLMLLLAEGALJDPMEFKFL()
+        {
+            if (order != null)
+                return;
+
+            order = new int[Count];
+            for (int i = 0; i < Count; i++)
+                order[i] = i + 1;
+        }
+
+        internal int[] JOFKFKCAGLOKGPLHLFLOBMJJAOJDHDBAOCBI()
+        {
+            return order;
+        }
+
+        /// <summary>
+        /// A deep copy: the same id and key order, with copies of the columns.
+        /// </summary>
+        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ()
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ copy = new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order == null ? null : (int[])order.Clone());
+            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+                copy.Add(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(true));
+            return copy;
+        }
+
+        #region Buffer
+
+        private int NullFlagsSize
+        {
+            get { return (Count + 7) / 8; }
+        }
+
+        private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD PackedPrevious(int index, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            if (previous == null || !this[index].Packed || previous[index].IsNull)
+                return null;
+            return previous[index];
+        }
+
+        /// <summary>
+        /// Bytes the row takes in a buffer: the null flags, then each value that is not null,
+        /// packed against the previous row where the column is packed.
+        /// </summary>
+        public virtual int GetMemoryApartment(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            int size = NullFlagsSize;
+            for (int i = 0; i < Count; i++)
+            {
+                if (!this[i].IsNull)
+                    size += this[i].BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(PackedPrevious(i, previous));
+            }
+            return size;
+        }
+
+        /// <summary>
+        /// Writes the row at offset and returns the offset after it.
+        /// </summary>
+        internal int KAOEEJKOANIDMJKMLHAKOBDGKGFHBJKGPOLE(byte[] buffer, int offset, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            int flags = offset;
+            Array.Clear(buffer, flags, NullFlagsSize);
+            offset += NullFlagsSize;
+            for (int i = 0; i < Count; i++)
+            {
+                if (this[i].IsNull)
+                    buffer[flags + i / 8] |= (byte)(1 << (i % 8));
+                else
+                    offset = this[i].AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(buffer, offset, PackedPrevious(i, previous));
+            }
+            return offset;
+        }
+
+        /// <summary>
+        /// Reads the row written by KAOEEJ... into these columns and returns the offset after it.
+        /// The values read count as unedited.
+        /// </summary>
+        internal int HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(byte[] buffer, int offset, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        {
+            int flags = offset;
+            offset += NullFlagsSize;
+            for (int i = 0; i < Count; i++)
+            {
+                if ((buffer[flags + i / 8] & (1 << (i % 8))) != 0)
+                    this[i].GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = null;
+                else
+                    offset = this[i].PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(buffer, offset, PackedPrevious(i, previous));
+                this[i].Edited = false;
+            }
+            return offset;
+        }
+
+        #endregion
+
+        #region Comparing
+
+        /// <summary>
+        /// Compares two rows of one layout by the key order: nulls first, descending columns
+        /// reversed. Gives -1, 0 or 1.
+        /// </summary>
+        public static int operator -(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ left, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ right)
+        {
+            foreach (int key in left.order)
+            {
+                if (key == 0)
+                    continue;
+
+                int index = Math.Abs(key) - 1;
+                long result = left[index].CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ(right[index]);
+                if (result != 0)
+                    return (result > 0) == (key > 0) ? 1 : -1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Rows are equal when they hold the same number of columns and every value compares
+        /// equal.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ other = obj as PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+            if (other == null || other.Count != Count)
+                return false;
+
+            for (int i = 0; i < Count; i++)
+            {
+                if (this[i].CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ(other[i]) != 0)
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Equal rows may hold values that differ in case or trailing blanks, so only the column
+        /// count goes into the hash.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return Count;
+        }
+
+        #endregion
+    }
+}
