@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// A column value of the row: the base of every data type. Each type writes and reads
         /// its value in a buffer, compares it, and does its arithmetic in place on this value.
         /// </summary>
-        internal abstract class BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD : VistaDB.Engine.Internal.IVistaDBValue, VistaDB.DDA.IVistaDBColumn
+        internal abstract partial class BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD : VistaDB.Engine.Internal.IVistaDBValue, VistaDB.DDA.IVistaDBColumn
         {
             /// <summary>
             /// Type widening for arithmetic: of two operands the one of higher rank takes the
