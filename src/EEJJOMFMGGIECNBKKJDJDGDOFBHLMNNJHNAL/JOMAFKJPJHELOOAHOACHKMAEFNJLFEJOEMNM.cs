@@ -13,7 +13,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 	/// Shared list of open file entries. CreateItem, RemoveItem and Dispose all lock the static
 	/// lockObject, so every instance of this list waits on the same lock.
 	/// </summary>
-	internal class JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM : List<ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO>, IDisposable
+	internal class JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM : List<VistaDB.IO.StorageFile>, IDisposable
 	{
 		private static Random SENTINEL_KEY = new Random();
 		private static object lockObject = new object();
@@ -37,16 +37,16 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
         /// Matches on path, ignoring case, and on an equal creation mode. The first match wins.
         /// With no match, including an empty list, item is null and the result is false.
         /// </summary>
-        private bool Find(string path, ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD creationMode, bool exclusive, out ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO item)
+        private bool Find(string path, VistaDB.IO.StorageFile.AccessOptions creationMode, bool exclusive, out VistaDB.IO.StorageFile item)
         {
             {
                 int count = this.Count;
 
                 for (int i = 0; i < count; i++)
                 {
-                    ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO current = base[i];
+                    VistaDB.IO.StorageFile current = base[i];
 
-                    if (current.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH().Equals(path, StringComparison.OrdinalIgnoreCase) && current.OEKCJMFBBPCLLBMEOGHFLIILBFADIGBIBHJM() == creationMode)
+                    if (current.Name.Equals(path, StringComparison.OrdinalIgnoreCase) && current.Options == creationMode)
                     {
                         item = current;
                         return true;
@@ -59,7 +59,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
             return false;
         }
         
-        private ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO FindForExclusive(ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO item)
+        private VistaDB.IO.StorageFile FindForExclusive(VistaDB.IO.StorageFile item)
         {
             return null;
         }
@@ -69,16 +69,16 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
         /// compared. The first entry with that path gets the requested mode applied before it is
         /// returned. With no match the result is null.
         /// </summary>
-        private ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO FindForChange(string fullPath, ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD creationMode)
+        private VistaDB.IO.StorageFile FindForChange(string fullPath, VistaDB.IO.StorageFile.AccessOptions creationMode)
         {
-            ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO result = null;
+            VistaDB.IO.StorageFile result = null;
             for (int i = 0; i <= this.Count - 1; i++)
             {
                 result = base[i];
 
-                if (fullPath == result.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH())
+                if (fullPath == result.Name)
                 {
-                    result.KBMMGDHOOAOPBABBCPCBNLPOMELHMOEOJPJC(creationMode, true);
+                    result.CheckCompatibility(creationMode, true);
 
                     return result;
                 }
@@ -89,7 +89,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
         #region CreateTemporaryItem
 
-        internal ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO CreateTemporaryItem(int allowShareMode, bool random, bool sequental)
+        internal VistaDB.IO.StorageFile CreateTemporaryItem(int allowShareMode, bool random, bool sequental)
         {
             string tempFileName = null;
 
@@ -111,11 +111,11 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
             return this.CreateTemporaryItem(tempFileName, allowShareMode, random, sequental);
         }
 
-        internal ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO CreateTemporaryItem(string path, int allowShareMode, bool random, bool sequental)
+        internal VistaDB.IO.StorageFile CreateTemporaryItem(string path, int allowShareMode, bool random, bool sequental)
         {
             // CreateNew throws if the path already exists, so a temporary entry is never opened
             // over an existing file.
-            return this.CreateItem(path, new ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+            return this.CreateItem(path, new VistaDB.IO.StorageFile.AccessOptions(
                 FileMode.CreateNew,
                 FileShare.None,
                 FileAccess.ReadWrite,
@@ -134,12 +134,12 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
         #region CreateFileItem
         
-        internal ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO CreateFileItem(string path, bool readOnly, int allowShareMode, bool sequental, bool fastRandom) 
+        internal VistaDB.IO.StorageFile CreateFileItem(string path, bool readOnly, int allowShareMode, bool sequental, bool fastRandom) 
         {
             // readOnly lets other handles keep reading and writing the file, otherwise no sharing
             // is allowed. fastRandom is passed inverted inside the mode and also as
             // hasRandomAccess.
-            return CreateItem(path, new ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+            return CreateItem(path, new VistaDB.IO.StorageFile.AccessOptions(
                 FileMode.OpenOrCreate,
                 readOnly ? FileShare.ReadWrite : FileShare.None,
                 FileAccess.ReadWrite,
@@ -155,40 +155,40 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
         #region CreateItem
 
-        internal ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO CreateItem(string path, ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD creationMode, int exclusiveMode, bool hasRandomAccess) 
+        internal VistaDB.IO.StorageFile CreateItem(string path, VistaDB.IO.StorageFile.AccessOptions creationMode, int exclusiveMode, bool hasRandomAccess) 
         {
-            ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO result;
+            VistaDB.IO.StorageFile result;
 
-            ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO curItem = null;
-            ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO pItem = null;
+            VistaDB.IO.StorageFile curItem = null;
+            VistaDB.IO.StorageFile pItem = null;
             System.Object _lock;
 			// The lock covers the lookup, the construction and the Add, so two threads cannot both
 			// add an entry for the same path.
 			System.Threading.Monitor.Enter(_lock = lockObject);
 			try
 			{
-				if (insufficientPoolingPermission && (creationMode.FDJNJENLMJBONLJCGMCABPPPALICDCLDNDDH() & FileAttributes.Temporary) != FileAttributes.Temporary)
+				if (insufficientPoolingPermission && (creationMode.GetAttributes() & FileAttributes.Temporary) != FileAttributes.Temporary)
 				{
 					curItem = FindForChange(path, creationMode);
 
 					if (curItem != null) 
                     {
-                        curItem.AOIPEOECCOGMJCBCLJPPHKPKALAMAJBPPEIB();
+                        curItem.AddReference();
 						return curItem;
 					}
 
-                    creationMode.JMLHHIMCMECMEKFIJMNLINEIGKKCAADADPDK();
+                    creationMode.SetExclusive();
 				}
 
-                creationMode.OCGDAKEGHDIGJGHILBOAHIPNIJPAOABIAIMH(creationMode.ADHIFPJBIBMAFBFFGKHAKHNCEHMNJPBCPEHG() || this.InsufficientPoolingPermission);
+                creationMode.SetLockingDisabled(creationMode.IsLockingDisabled() || this.InsufficientPoolingPermission);
 
                 // If the constructor throws, nothing has been added and result stays unassigned,
                 // so the exception reaches the caller.
-                pItem = new ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO(path, creationMode, exclusiveMode, hasRandomAccess);
+                pItem = new VistaDB.IO.StorageFile(path, creationMode, exclusiveMode, hasRandomAccess);
 
                 Add(pItem);
 
-				pItem.AOIPEOECCOGMJCBCLJPPHKPKALAMAJBPPEIB();
+				pItem.AddReference();
 
 				result = pItem;
 			}
@@ -206,9 +206,9 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
         /// <summary>
         /// A null item, or one not in this list, is ignored. The entry is removed and disposed only
-        /// when AGCOPBHPKIBEPGBLKIOEICACGPCOAIHDPLIK returns true; otherwise it stays listed.
+        /// when ReleaseReference returns true; otherwise it stays listed.
         /// </summary>
-        internal void RemoveItem(ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO item)
+        internal void RemoveItem(VistaDB.IO.StorageFile item)
         {
             if (item == null)
                 return;
@@ -222,7 +222,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
                     return;
                 }
 
-				if (!item.AGCOPBHPKIBEPGBLKIOEICACGPCOAIHDPLIK())
+				if (!item.ReleaseReference())
 				{
 					return;
 				}
@@ -282,7 +282,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 		{
 			try
 			{
-                foreach(ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO items in this)
+                foreach(VistaDB.IO.StorageFile items in this)
 				{
 					if (items != null)
 						items.Dispose();

@@ -233,5 +233,41 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 			this.Clear();
 			this.ResetLength();
 		}
+
+		/// <summary>
+		/// Writes the dirty pages back while the stream is still open, then drops every page.
+		/// </summary>
+		internal void Release()
+		{
+			object obj = this.GetSyncRoot();
+			lock (obj)
+			{
+				this.Flush();
+				this.Reset();
+			}
+		}
+
+		/// <summary>
+		/// Drops the pages that hold no unwritten change, of every storage.
+		/// </summary>
+		internal void Trim()
+		{
+			object obj = this.GetSyncRoot();
+			lock (obj)
+			{
+				System.Collections.Generic.List<ulong> clean = new System.Collections.Generic.List<ulong>();
+				foreach (PageCache.Page current in this.Values)
+				{
+					if (!current.IsDirty())
+					{
+						clean.Add(current.GetOffset());
+					}
+				}
+				foreach (ulong offset in clean)
+				{
+					this.Remove(offset);
+				}
+			}
+		}
 	}
 }

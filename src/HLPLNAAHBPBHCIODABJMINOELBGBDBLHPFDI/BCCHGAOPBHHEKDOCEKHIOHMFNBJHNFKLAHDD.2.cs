@@ -250,7 +250,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// For Text and NText the stored maximum length is scaled by the ratio of
 						// the two sizes on this line before it goes to the DataColumn.
 						if (type == VistaDBType.Text || type == VistaDBType.NText)
-							maxLen *= OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK() / EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.PLKCGFCNJEPJHIKHALOBIMKAIBCOMDMMBNDO;
+							maxLen *= OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK() / VistaDB.IO.StorageFile.DefaultBlockSize;
 
 						column.MaxLength = maxLen;
 					}

@@ -347,7 +347,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO is declared instead.
             base.OnDeclareNewStorage(CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO());
         }
-        protected override void OnCreateStorage(EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD storageInterface, ulong diskPageSize)
+        protected override void OnCreateStorage(VistaDB.IO.StorageFile.AccessOptions storageInterface, ulong diskPageSize)
         {
             // The flag is raised for the whole base creation so OnLockRow can tell creation apart
             // from normal work. It is not reset if the base call throws.
@@ -358,7 +358,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             FPINJHKHJPHJNKALOFIAIGLDFNKFPIHCKPFK = false;
         }
 
-        protected override void OnOpenStorage(EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD storageInterface, ulong diskPageSize)
+        protected override void OnOpenStorage(VistaDB.IO.StorageFile.AccessOptions storageInterface, ulong diskPageSize)
         {
             // The object from CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO is disposed before opening, and
             // again afterwards only if the value from OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK changed

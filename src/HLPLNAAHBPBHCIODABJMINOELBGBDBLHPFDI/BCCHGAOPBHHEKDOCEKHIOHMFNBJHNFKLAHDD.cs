@@ -349,7 +349,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			bool columnFlag = PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK() != null;
 			// The catalog column sizes scale with the page-size unit count. Example: a sizeFactor
 			// of 8 gives description 800 and scriptValue 2000 characters, while name stays at 128.
-			int sizeFactor = OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK() / EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.PLKCGFCNJEPJHIKHALOBIMKAIBCOMDMMBNDO;
+			int sizeFactor = OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK() / VistaDB.IO.StorageFile.DefaultBlockSize;
 			int maximumLength = 128;
 			// For factors below 4, name shrinks to the raw size divided by 32, which keeps it
 			// within the smaller page.

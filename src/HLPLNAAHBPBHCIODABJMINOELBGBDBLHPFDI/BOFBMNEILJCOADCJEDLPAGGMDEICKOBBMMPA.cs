@@ -16,6 +16,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         private static readonly int DefaultLength = 8192;
 
+        private ulong storageId;
+
+        /// <summary>
+        /// The key the storage's pages are cached under.
+        /// </summary>
+        internal ulong StorageId
+        {
+            get { return storageId; }
+        }
+
         internal static PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType type, bool caseInsensitive, CultureInfo culture)
         {
             return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, DefaultLength, caseInsensitive, culture);

@@ -133,7 +133,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// cap is GroupDivisor entries of 8 bytes, giving 32 bytes.
 			MaxArraySizeValue = GroupDivisor * OffsetSize;
 			MaxPagesPerGroup = 32767;
-			MaxGroupLength = MaxPagesPerGroup * EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.PLKCGFCNJEPJHIKHALOBIMKAIBCOMDMMBNDO;
+			MaxGroupLength = MaxPagesPerGroup * VistaDB.IO.StorageFile.DefaultBlockSize;
 			// MaxLengthValue is GroupDivisor groups of MaxPagesPerGroup pages each, so it is the
 			// largest length whose page count still yields a per-group count within range.
 			MaxLengthValue = MaxGroupLength * GroupDivisor;

@@ -12,6 +12,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// </summary>
     internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ : List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, VistaDB.DDA.IVistaDBRow
     {
+        /// <summary>
+        /// The reference that points nowhere: no page, node or object. Position 0 is a real
+        /// place in a file, so it is not 0.
+        /// </summary>
+        internal static readonly ulong HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ = ulong.MaxValue;
+
         private uint rowId;
         private IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption;
         /// <summary>
@@ -19,6 +25,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// until the layout is finished, which then orders by every column ascending.
         /// </summary>
         private int[] order;
+        /// <summary>
+        /// A row kept in a page of the file has the page's buffer and its position there; other
+        /// rows have none.
+        /// </summary>
+        protected byte[] pageBuffer;
+        protected ulong pagePosition;
 
         private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(uint rowId, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
         {
@@ -34,6 +46,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal static PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(uint rowId, bool active, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
         {
             return new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order);
+        }
+
+        internal byte[] FIDHIENIGDDPGAAFHICGICIPEHGAMJKGAAJG()
+        {
+            return pageBuffer;
+        }
+
+        internal ulong OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA()
+        {
+            return pagePosition;
         }
 
         internal uint CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG()

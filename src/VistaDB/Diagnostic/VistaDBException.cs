@@ -69,4 +69,14 @@ namespace VistaDB.Diagnostic
         {
         }
     }
+
+    /// <summary>
+    /// Named error codes. A lock that is not free carries the code the storage file raises for a
+    /// region locked already.
+    /// </summary>
+    public enum VistaDBErrorCodes
+    {
+        LockNotFree = 162,
+        LockGeneralError
+    }
 }

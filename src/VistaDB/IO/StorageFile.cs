@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace VistaDB.IO
 {
-	internal class StorageFile : IDisposable
+	internal class StorageFile : IDisposable, VistaDB.DDA.NFileData.IDiskFile
 	{
 		#region Data
 
@@ -25,7 +25,7 @@ namespace VistaDB.IO
 		private LockManager lockManager;
 		private int referenceCount;
 
-		private StorageCache cache;
+		private EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.PageCache cache;
 
 		private bool directRead;
 		private bool directWrite;
@@ -192,7 +192,7 @@ namespace VistaDB.IO
 			// Temporary files get no cache, so every page read and write goes straight to the
 			// stream.
 			if (useCache)
-				cache = new StorageCache(cachePageSize, fileStream, syncRoot);
+				cache = new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.PageCache(cachePageSize, fileStream, syncRoot);
 		}
 
 		/// <summary>
@@ -237,7 +237,7 @@ namespace VistaDB.IO
 		private ulong GetSize()
 		{
 			if (!DirectWrite)
-				return cache.Size;
+				return cache.GetLength();
 
 			return (ulong) fileStream.Length;
 		}
@@ -249,7 +249,7 @@ namespace VistaDB.IO
 			else
 				lock(syncRoot)
 				{
-					cache.Size = size;
+					cache.SetLength(size);
 				}
 		}
 
@@ -345,7 +345,7 @@ namespace VistaDB.IO
 			{
 				freePosition = freeSpace.TakeFreeBlock(pageCount);
 
-				if (freePosition != DataStorage.StoragePage.EmptyReference)
+				if (freePosition != HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
 					return freePosition;
 
 				endPosition = Size;
@@ -365,33 +365,33 @@ namespace VistaDB.IO
 			}
 		}
 
-		internal void WritePage(DataStorage.StorageHandle handle, DataStorage.StoragePage page, int size)
+		internal void WritePage(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA handle, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ page, int size)
 		{
 			if (DirectWrite)
-				WriteAt(page.Position, page.Buffer, 0, size);
+				WriteAt(page.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA(), page.FIDHIENIGDDPGAAFHICGICIPEHGAMJKGAAJG(), 0, size);
 			else
-				cache.WritePage(handle, page, size);
+				cache.WriteField(handle, page, size);
 		}
 
-		internal void ReadPage(DataStorage.StorageHandle handle, DataStorage.StoragePage page, int size, bool flag)
+		internal void ReadPage(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA handle, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ page, int size, bool flag)
 		{
 			if (DirectRead)
-				ReadAt(page.Position, page.Buffer, 0, size);
+				ReadAt(page.OJOBEKOHCKMNMIJLDGIKFNKIBNCGBJCLCDDA(), page.FIDHIENIGDDPGAAFHICGICIPEHGAMJKGAAJG(), 0, size);
 			else
-				cache.ReadPage(handle, page, size, flag);
+				cache.ReadField(handle, page, size, flag);
 		}
 
 		/// <summary>
 		/// Writes at most one page per call; the caller loops until count reaches zero, using the
 		/// returned offset as the next start.
 		/// </summary>
-		internal int WriteBlock(DataStorage.StorageHandle handle, ulong position, byte[] buffer, int offset, ref int count)
+		internal int WriteBlock(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA handle, ulong position, byte[] buffer, int offset, ref int count)
 		{
 			int written = count > pageSize ? pageSize : count;
 
 			written = DirectWrite
 				? WriteAt(position, buffer, offset, written)
-				: cache.WriteBlock(handle, position, buffer, offset, written);
+				: cache.Write(handle, position, buffer, offset, written);
 
 			count -= written;
 			offset += written;
@@ -403,13 +403,13 @@ namespace VistaDB.IO
 		/// Reads at most one page per call; count drops and offset grows by the bytes actually
 		/// read, so a short read at end of file stops progress.
 		/// </summary>
-		internal int ReadBlock(DataStorage.StorageHandle handle, ulong position, byte[] buffer, int offset, ref int count)
+		internal int ReadBlock(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA handle, ulong position, byte[] buffer, int offset, ref int count)
 		{
 			int read = count > pageSize ? pageSize : count;
 
 			read = DirectRead
 				? ReadAt(position, buffer, offset, read)
-				: cache.ReadBlock(handle, position, buffer, offset, read);
+				: cache.Read(handle, position, buffer, offset, read);
 
 			count -= read;
 			offset += read;
@@ -507,7 +507,7 @@ namespace VistaDB.IO
 		internal void ExpireCachedPage(ulong position)
 		{
 			if (cache != null)
-				cache.ExpirePage(position);
+				cache.Remove(position);
 		}
 
 		internal void ResetCache(ulong position, bool clearFreeSpace)
@@ -516,7 +516,7 @@ namespace VistaDB.IO
 				freeSpace.Clear();
 
 			if (cache != null)
-				cache.Reset(position);
+				cache.RemovePages(position);
 		}
 
 		internal void TrimCache()
@@ -592,6 +592,39 @@ namespace VistaDB.IO
 					GC.SuppressFinalize(this);
 				}
 			}
+		}
+
+		#endregion
+
+		#region IDiskFile Members
+
+		string VistaDB.DDA.NFileData.IDiskFile.Name
+		{
+			get { return Name; }
+		}
+
+		/// <summary>
+		/// The record lock manager locks the file from a position (0, 0 for the whole file) and a
+		/// row by one byte at its offset.
+		/// </summary>
+		void VistaDB.DDA.NFileData.IDiskFile.LockExtend(int position, int size)
+		{
+			LockFile((ulong) position, size);
+		}
+
+		void VistaDB.DDA.NFileData.IDiskFile.UnlockExtend(int position, int size)
+		{
+			UnlockFile((ulong) position, size);
+		}
+
+		void VistaDB.DDA.NFileData.IDiskFile.LockWrite(uint rowOffset)
+		{
+			LockFile(rowOffset, 1);
+		}
+
+		void VistaDB.DDA.NFileData.IDiskFile.UnlockWrite(uint rowOffset)
+		{
+			UnlockFile(rowOffset, 1);
 		}
 
 		#endregion
@@ -1068,7 +1101,7 @@ namespace VistaDB.IO
 					}
 				}
 
-				return DataStorage.StoragePage.EmptyReference;
+				return HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 			}
 
 			/// <summary>

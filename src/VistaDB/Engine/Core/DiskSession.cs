@@ -160,7 +160,7 @@ namespace VistaDB.Engine.Core
             BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[] result = new BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[2];
             int index = 0;
             BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA triggerTable;
-            EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD openParameters;
+            VistaDB.IO.StorageFile.AccessOptions openParameters;
 
             string[] names = new string[2];
             names[0] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.NHNKIDHMFHLIPHOPIFODIGCEIMDLBAFFKIEN;
@@ -173,7 +173,7 @@ namespace VistaDB.Engine.Core
 
                 // FileMode.CreateNew makes the create fail if storage for this name already
                 // exists, rather than reusing old contents.
-                openParameters = new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+                openParameters = new VistaDB.IO.StorageFile.AccessOptions(
                     FileMode.CreateNew, false, false, FileAccess.ReadWrite, false, true);
 
                 // The position passed is 0, so the table is created at no existing record.
@@ -516,8 +516,8 @@ namespace VistaDB.Engine.Core
             if (recordPos == 0ul)
                 return null;
 
-            EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD openParameters =
-                new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+            VistaDB.IO.StorageFile.AccessOptions openParameters =
+                new VistaDB.IO.StorageFile.AccessOptions(
                     FileMode.Open, owner.EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), false,
                     owner.DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite,
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(),
@@ -554,8 +554,8 @@ namespace VistaDB.Engine.Core
             if (!AFDGFFPNPCOPOHMICJCMGHMHMBDPHJJBBOLG())
                 return null;
 
-            EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD openParameters =
-                new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.ECHKAAEIENAOMJHOGCBNCNCFBPHLMMMLDLIO.KNAJCIOMIGJEOEOLAJOAIBBOJCPEJHDBLPJD(
+            VistaDB.IO.StorageFile.AccessOptions openParameters =
+                new VistaDB.IO.StorageFile.AccessOptions(
                     FileMode.CreateNew, owner.EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), false,
                     owner.DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite,
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(),
