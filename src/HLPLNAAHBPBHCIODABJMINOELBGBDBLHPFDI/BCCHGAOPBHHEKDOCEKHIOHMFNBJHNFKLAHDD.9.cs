@@ -51,8 +51,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // passes.
                 if (BCMHJPKFGBANJJJIJMKHAMFPHNOEOMKFEDJN().LPLBMAGPJNMNMKMHEJGMOLFEFJPMHDEDEKDJ())
                 {
-                    if (database.EncryptionKey.JBLHMFAACGMJIIHLJAFDFCOBDADDPGFAKLEM() != null)
-                        if (database.EncryptionKey.JBLHMFAACGMJIIHLJAFDFCOBDADDPGFAKLEM().Length > 0)
+                    if (database.EncryptionKey.GetPassword() != null)
+                        if (database.EncryptionKey.GetPassword().Length > 0)
                             throw new VistaDB.Diagnostic.VistaDBException(116, database.Name);
                     database.DBLEOLFBCJIBDFADPLBNCABEEOAPGAKDHCEK();
                 }
@@ -61,7 +61,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.OMMABILLBJEPHJKFPDHNGEDKOFFKBJDNAAED.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM storage = BCMHJPKFGBANJJJIJMKHAMFPHNOEOMKFEDJN();
                     // On this branch the storage itself must accept the key, or error 116 is
                     // thrown.
-                    if (!storage.ANGLIFCPBAPMNFJEMNAAGGKIDDDOBKLJDMEO(database.EncryptionKey.KOAMILMGMOJFGGFKDIIJOCALJCIHIJDGECFA()))
+                    if (!storage.ANGLIFCPBAPMNFJEMNAAGGKIDDDOBKLJDMEO(database.EncryptionKey.GetKey()))
                         throw new VistaDB.Diagnostic.VistaDBException(116, database.Name);
                 }
 

@@ -4,6 +4,19 @@ namespace IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK
 {
     internal class BlowfishEncryption : AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN
     {
+        /// <summary>
+        /// The cipher is keyed with the password's bytes in a KeySize buffer, cut there and
+        /// zero-padded.
+        /// </summary>
+        internal BlowfishEncryption(EncryptionKey key) : base(BlowfishEncryption.BlockSize)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            byte[] bytes = System.Text.Encoding.Unicode.GetBytes(key.GetPassword());
+            byte[] array = new byte[BlowfishEncryption.KeySize];
+            Array.Copy(bytes, 0, array, 0, Math.Min(bytes.Length, BlowfishEncryption.KeySize));
+            this.blowfish = new JKINDOMDNJLCMLJFMGIFNCNLNAODDDMHEGFP(array);
+        }
+
         protected override void OnEncrypt(byte[] source, byte[] destination, int offset, int count)
         {
             int num = offset;

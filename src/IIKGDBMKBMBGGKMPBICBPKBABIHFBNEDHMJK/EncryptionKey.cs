@@ -1,6 +1,4 @@
 using System;
-using LDGDLGENKEEGBPIGLOIFHHNMHMHENIJMNOMK;
-using JLKEOMNGJNHAPKGCOCGOICMIAEIHGEPFLDLM;
 using System.Text;
 using VistaDB.Diagnostic;
 
