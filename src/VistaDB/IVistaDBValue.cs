@@ -7,5 +7,6 @@ namespace VistaDB
     {
         VistaDBType Type { get; }
         bool IsNull { get; }
+        object Value { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace VistaDB.DDA
@@ -12,17 +13,20 @@ namespace VistaDB.DDA
     }
 
     /// <summary>
-    /// A column's description; its members come with the files that call them.
+    /// A column of a row: its attributes and its value. Type is declared again here so that it
+    /// names one member, not the attribute's and the value's alike.
     /// </summary>
-    public interface IVistaDBColumn
+    public interface IVistaDBColumn : IVistaDBColumnAttributes, IVistaDBValue
     {
+        new VistaDBType Type { get; }
     }
 
     /// <summary>
-    /// A row of column values.
+    /// A row of column values, enumerable over its columns.
     /// </summary>
-    public interface IVistaDBRow
+    public interface IVistaDBRow : IEnumerable
     {
+        int Count { get; }
     }
 
     /// <summary>
