@@ -258,7 +258,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		public void LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD(FEPAPAGPHELJHPDFJKHMKDPIHEECPMADEHOG[] columns, bool removeDuplicates, bool skipDuplicateKeys)
 		{
 			skipDuplicates = skipDuplicateKeys;
-			NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.KOAHDABDKHCHOCOPPJPPEDGNLIEBOAGMJBEO sorter;
+			VistaDB.Diagnostic.dHolder sorter;
 			int[] order = patternRow.JOFKFKCAGLOKGPLHLFLOBMJJAOJDHDBAOCBI();
 			if (columns == null)
 			{
@@ -311,14 +311,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			// browsing.
 			sortColumns = columns;
 			int num = 0;
-			sorter = new NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.KOAHDABDKHCHOCOPPJPPEDGNLIEBOAGMJBEO(false, (uint)rowCount, ref num, patternRow, new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM(), true);
+			sorter = new VistaDB.Diagnostic.dHolder(false, (uint)rowCount, ref num, patternRow, new EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM(), true);
 			for (int row = 0; row < rowCount; row++)
 			{
 				// Rows are fed in their current order, and the sorter's output then overwrites
 				// rows slot by slot.
-				sorter.ALHOIMOMACDEDFDAGLIGNILECDBEKFIBPLMN(rows[row], false);
+				sorter.PQAdd(rows[row], false);
 			}
-			sorter.LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD();
+			sorter.Add_Sort();
 			int i2;
 			if (removeDuplicates)
 			{
@@ -330,7 +330,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				int num2 = 0;
 				while (num2 < rowCount)
 				{
-					HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ sortedRow = sorter.HMBFKMNDCONPELKNHEFBAMNKEPKIAOKDKHDN();
+					HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ sortedRow = sorter.Peek();
 					if (num2 == 0 || !sortedRow.Equals((object)rows[j - 1]))
 					{
 						rows[j] = sortedRow;
@@ -350,7 +350,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				i2 = 0;
 				while (i2 < rowCount)
 				{
-					rows[i2] = sorter.HMBFKMNDCONPELKNHEFBAMNKEPKIAOKDKHDN();
+					rows[i2] = sorter.Peek();
 					i2++;
 				}
 			}

@@ -317,7 +317,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		private ulong GetBatchSize(int weight)
 		{
-			ulong available = KOAHDABDKHCHOCOPPJPPEDGNLIEBOAGMJBEO.FOACIBHDGLDADCBKAHKEOCBPCBNIPHKEFGGA();
+			ulong available = VistaDB.Diagnostic.dHolder.MaxFreeManagedMemory();
 			ulong batchSize = available / (ulong)(weight + 1);
 			if (batchSize < 1000)
 			{

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+using VistaDB;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    {
+        /// <summary>
+        /// The columns whose values live in pages outside the row (Text, NText, Image,
+        /// VarBinary), or null when the row has none. Such a row is not whole in its own buffer.
+        /// </summary>
+        internal List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> Extensions
+        {
+            get
+            {
+                List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> extensions = null;
+                foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+                {
+                    switch (column.Type)
+                    {
+                        case VistaDBType.Text:
+                        case VistaDBType.NText:
+                        case VistaDBType.Image:
+                        case VistaDBType.VarBinary:
+                            if (extensions == null)
+                                extensions = new List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
+                            extensions.Add(column);
+                            break;
+                    }
+                }
+                return extensions;
+            }
+        }
+    }
+}
