@@ -2,9 +2,9 @@ using System;
 using VistaDB;
 namespace FilterOperators
 {
-    internal class FalseOperator : OperatorSignature
+    internal class FalseOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        internal static readonly Storage.Row.Column FalseValue;
+        internal static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD FalseValue;
 
         internal FalseOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.False, Priorities.Generator, VistaDBType.Bit)
@@ -12,17 +12,17 @@ namespace FilterOperators
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
-        protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ extraRow)
         {
             // A copy is pushed so that writes made into the stack entry never reach the shared
             // false constant.
-            stack[index].SetValue(FalseValue.Duplicate(false));
+            stack[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(FalseValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
         }
 
         static FalseOperator()
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-            FalseValue = new Storage.BitColumn(false);
+            FalseValue = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(false);
         }
     }
 }

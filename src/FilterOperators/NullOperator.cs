@@ -2,9 +2,9 @@ using System;
 using VistaDB;
 namespace FilterOperators
 {
-    internal class NullOperator : OperatorSignature
+    internal class NullOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        private static readonly Storage.Row.Column NullValue;
+        private static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NullValue;
 
         internal NullOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.Null, Priorities.Generator, VistaDBType.Bit)
@@ -12,11 +12,11 @@ namespace FilterOperators
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
-        protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ extraRow)
         {
             // A copy of the null bit is pushed so that later writes into the stack entry leave the
             // shared constant null.
-            stack[index].SetValue(NullValue.Duplicate(false));
+            stack[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(NullValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
         }
 
         static NullOperator()
@@ -24,7 +24,7 @@ namespace FilterOperators
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             // The parameterless constructor gives a null bit, so this operator yields a typed null
             // rather than false.
-            NullValue = new Storage.BitColumn();
+            NullValue = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType();
         }
     }
 }

@@ -2,9 +2,9 @@ using System;
 using VistaDB;
 namespace FilterOperators
 {
-    internal class TrueOperator : OperatorSignature
+    internal class TrueOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        internal static readonly Storage.Row.Column TrueValue;
+        internal static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD TrueValue;
 
         internal TrueOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.True, Priorities.Generator, VistaDBType.Bit)
@@ -12,11 +12,11 @@ namespace FilterOperators
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
-        protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ extraRow)
         {
             // A duplicate is pushed so that a later operator writing into this stack entry cannot
             // alter the shared constant.
-            stack[index].SetValue(TrueValue.Duplicate(false));
+            stack[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(TrueValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
         }
 
         static TrueOperator()
@@ -24,7 +24,7 @@ namespace FilterOperators
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             // The shared true constant is built once, here in the static constructor, and is also
             // read by other operators.
-            TrueValue = new Storage.BitColumn(true);
+            TrueValue = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(true);
         }
     }
 }

@@ -2,16 +2,16 @@ using System;
 using VistaDB;
 namespace FilterOperators
 {
-    internal class UnchangedOperator : OperatorSignature
+    internal class UnchangedOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ extraRow)
         {
-            StackEntry entry = stack[index];
-            System.Int32 rowIndex = entry.GetValue().RowIndex;
-            Storage.Row.Column original = table.GetOriginalRow()[rowIndex];
+            GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA entry = stack[index];
+            System.Int32 rowIndex = entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex;
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD original = table.GetOriginalRow()[rowIndex];
             // A column counts as unchanged only when its original-row entry is not marked edited;
             // the result is a non-null bit.
-            entry.SetValue(new Storage.BitColumn(!original.Edited));
+            entry.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(!original.Edited));
         }
 
     }

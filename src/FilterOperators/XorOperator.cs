@@ -2,26 +2,26 @@ using System;
 using VistaDB;
 namespace FilterOperators
 {
-    internal class XorOperator : OperatorSignature
+    internal class XorOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
         internal XorOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.Xor, Priorities.Bitwise, VistaDBType.Bit)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-            AddParameter(VistaDBType.Bit);
-            AddParameter(VistaDBType.Bit);
+            EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Bit);
+            EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Bit);
         }
 
-        protected override void Execute(EvaluationStack stack, System.Int32 index, Processing.Processor processor, Storage.Table table, Storage.Row resultRow, ref System.Boolean handled, Storage.Row extraRow)
+        protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ extraRow)
         {
-            StackEntry entry = stack[index];
-            StackEntry operand = stack[index + 1];
+            GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA entry = stack[index];
+            GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = stack[index + 1];
             // Null operands are read as false before comparing, so null XOR true gives true and
             // null XOR null gives false.
-            System.Boolean left = (System.Boolean)(entry.GetValue().IsNull ? (object)false : entry.GetValue().Value);
-            System.Boolean right = (System.Boolean)(operand.GetValue().IsNull ? (object)false : operand.GetValue().Value);
+            System.Boolean left = (System.Boolean)(entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
+            System.Boolean right = (System.Boolean)(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
             // The result replaces the left entry's value.
-            entry.GetValue().Value = left ^ right;
+            entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = left ^ right;
         }
     }
 }

@@ -132,10 +132,10 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column2 = SColumn2.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
 			// Converts the source value into the target column using the database's conversion
 			// rules. Any failure to convert surfaces here before the result is set.
-			Database.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(Column2, Column1);
+			Database.Conversion.Convert(Column2, Column1);
 			// The function's own result is a Bit, as declared in the constructor, so the value
 			// assigned goes to the target column and not to the expression.
-			SColumn1.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(MGFBHIDGNMKIBIEHLJHLEOMCGOOAJJEOHKGN.ODMIAFNBDAKJNFLJEJNMFJNGANEHAMIHAEDB);
+			SColumn1.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(FilterOperators.TrueOperator.TrueValue);
         }
     }
 

@@ -1,5 +1,5 @@
 using System;
-using VistaDB.Provider;
+using GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL;
 using VistaDB.Diagnostic;
 
 namespace VistaDB
@@ -8,12 +8,12 @@ namespace VistaDB
 	{
         private static char[] DELIMITER;
 
-		private GlaciusTypes mTypes;
-		private Glacius mEvaluator;
-		private EvalStack mEvalStack;
+		private EPOAPNJFAPLFIFOOPBEAAKGEBKIJGEFPGKHC mTypes;
+		private LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN mEvaluator;
+		private IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI mEvalStack;
 		private bool CaseInsensitive;
 		private int Index;
-		private GlacierFacade mFacade;
+		private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA mFacade;
 		private bool Disposed;
 
 		static Glacier()
@@ -22,7 +22,7 @@ namespace VistaDB
 			DELIMITER = new char[] { '\n' };
 		}
 
-		internal Glacier(Glacius evaluator)
+		internal Glacier(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN evaluator)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			mEvaluator = evaluator;
@@ -42,7 +42,7 @@ namespace VistaDB
 				// points at where parsing stopped; with no stack, the caller's text is used.
 				throw (mEvalStack == null)
 					? new VistaDBException(innerException, code, text)
-					: new VistaDBException(innerException, code, new string(mEvalStack.GetSource()).Substring(Index));
+					: new VistaDBException(innerException, code, new string(mEvalStack.GetExpression()).Substring(Index));
 			}
 			finally
 			{
@@ -59,11 +59,11 @@ namespace VistaDB
 		{
 			for (int i = bgn; i < end; i++)
 			{
-				GlacierToken token = mTypes[i];
-				int kvp = token.Compare(mEvalStack.GetSource(), Index, mFacade.GetComparer());
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM token = mTypes[i];
+				int kvp = token.Compare(mEvalStack.GetExpression(), Index, mFacade.GetComparer());
 				if (kvp > 0)
 				{
-					mEvalStack.Append(token);
+					mEvalStack.PushOperand(token);
 					Index += kvp;
 					return true;
 				}
@@ -73,15 +73,15 @@ namespace VistaDB
 
 		private char Peek(int offset)
 		{
-			return mEvalStack.GetSource()[Index + offset];
+			return mEvalStack.GetExpression()[Index + offset];
 		}
 
 		private int IndexOf(char value)
 		{
 			int bgn = Index;
-            for (int i = bgn, size = mEvalStack.GetSource().Length; i < size; i++)
+            for (int i = bgn, size = mEvalStack.GetExpression().Length; i < size; i++)
             {
-                if (value.Equals(mEvalStack.GetSource()[i]))
+                if (value.Equals(mEvalStack.GetExpression()[i]))
                 {
                     // Returns the distance to the character including it, or 0 when absent; e.g.
                     // "[ab]" from the '[' gives 4.
@@ -93,7 +93,7 @@ namespace VistaDB
 
 		private void SkipTo(char limit)
 		{
-			int eos = mEvalStack.GetSource().Length;
+			int eos = mEvalStack.GetExpression().Length;
 			// Skips every character at or below the limit; with ' ' this skips spaces and control
 			// characters.
 			while (Index < eos && limit.CompareTo(Peek(0)) >= 0)
@@ -114,8 +114,8 @@ namespace VistaDB
 
 		private void SkipTo(char[] marker)
 		{
-			int eos = mEvalStack.GetSource().Length;
-			while (Index < eos && !StartsWith(mEvalStack.GetSource(), Index, marker, 0, marker.Length))
+			int eos = mEvalStack.GetExpression().Length;
+			while (Index < eos && !StartsWith(mEvalStack.GetExpression(), Index, marker, 0, marker.Length))
 			{
 				Index++;
 			}
@@ -141,17 +141,17 @@ namespace VistaDB
 			return false;
 		}
 
-		private bool ParseDelimitedToken(char[] d1, char d2, GlacierFacade token)
+		private bool ParseDelimitedToken(char[] d1, char d2, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA token)
 		{
 			SkipTo(d2);
-			int eos = mEvalStack.GetSource().Length;
+			int eos = mEvalStack.GetExpression().Length;
 			int x = eos - Index;
 
 			if (d1 != null)
 			{
 				// When a prefix is given it must appear at the current position, otherwise this
 				// token form does not apply.
-				if (x <= 0 || !(StartsWith(d1, 0, mEvalStack.GetSource(), Index, d1.Length)))
+				if (x <= 0 || !(StartsWith(d1, 0, mEvalStack.GetExpression(), Index, d1.Length)))
 				{
                     return false;
 				}
@@ -165,7 +165,7 @@ namespace VistaDB
 			}
 
             // A line comment is skipped up to the newline; the newline itself is left in place.
-            if (mTypes[mTypes.LineCommentIndex].Compare(mEvalStack.GetSource(), Index, mFacade.GetComparer()) > 0)
+            if (mTypes[mTypes.LineCommentIndex].Compare(mEvalStack.GetExpression(), Index, mFacade.GetComparer()) > 0)
             {
                 SkipTo(DELIMITER);
                 x = eos - Index;
@@ -175,8 +175,8 @@ namespace VistaDB
                 return false;
 			}
 
-			GlacierToken blockComment = mTypes[mTypes.BlockCommentIndex];
-			if (blockComment.Compare(mEvalStack.GetSource(), Index, mFacade.GetComparer()) > 0)
+			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM blockComment = mTypes[mTypes.BlockCommentIndex];
+			if (blockComment.Compare(mEvalStack.GetExpression(), Index, mFacade.GetComparer()) > 0)
 			{
 				// Stops at the start of the end marker without consuming it.
 				SkipTo(blockComment.GetEndMarker());
@@ -190,13 +190,13 @@ namespace VistaDB
 			int zz = 0;
 			int yy = 0;
 			bool b = ParseVariable(ref zz, ref yy);
-			GlacierType p1;
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD p1;
 			if (b)
 			{
 				// Skips the opening bracket; Index then advances by name length plus both
 				// brackets.
-				string name = new string(mEvalStack.GetSource(), Index + 1, zz); // strip brackets
-				p1 = mFacade.Find(name);
+				string name = new string(mEvalStack.GetExpression(), Index + 1, zz); // strip brackets
+				p1 = mFacade.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 				if (p1 == null)
 				{
 				    return false;
@@ -204,7 +204,7 @@ namespace VistaDB
 			}
 			else
 			{
-				p1 = mFacade.Find(mEvalStack.GetSource(), Index, false);
+				p1 = mFacade.Find(mEvalStack.GetExpression(), Index, false);
 				if (p1 == null)
 				{
 				    return false;
@@ -213,24 +213,24 @@ namespace VistaDB
 				zz = p1.Name.Length;
 			}
 
-			mEvalStack.Append(token, p1);
+			mEvalStack.PushVariable(token, p1);
 			Index += zz + yy;
 			return true;
 		}
 
 		private bool ParsePattern()
 		{
-			return Index < mEvalStack.GetSource().Length && OnParsePatterns();
+			return Index < mEvalStack.GetExpression().Length && OnParsePatterns();
 		}
 
 		private bool ParseOperand()
 		{
-			return Index < mEvalStack.GetSource().Length && OnParseOperands();
+			return Index < mEvalStack.GetExpression().Length && OnParseOperands();
 		}
 
-		private bool ParseIdentifier(GlacierFacade facade, char skipChar)
+		private bool ParseIdentifier(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA facade, char skipChar)
 		{
-			int eos = mEvalStack.GetSource().Length;
+			int eos = mEvalStack.GetExpression().Length;
 			if (eos == Index)
 			{
 				return false;
@@ -246,8 +246,8 @@ namespace VistaDB
 			bool bracketed = ParseVariable(ref length, ref extra);
 			if (bracketed)
 			{
-				string name = new string(mEvalStack.GetSource(), Index + 1, length);
-				GlacierFacade found = mEvaluator.Lookup(name);
+				string name = new string(mEvalStack.GetExpression(), Index + 1, length);
+				HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA found = mEvaluator.Lookup(name);
 				if (found == null)
 				{
 					return false;
@@ -255,7 +255,7 @@ namespace VistaDB
 			}
 			else
 			{
-				GlacierFacade found = mEvaluator.Lookup(mEvalStack.GetSource(), Index, false);
+				HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA found = mEvaluator.Lookup(mEvalStack.GetExpression(), Index, false);
 				if (found == null)
 				{
 					return false;
@@ -267,36 +267,36 @@ namespace VistaDB
 			return true;
 		}
 
-		private bool Analyze(GlacierToken token, ref bool isIteration, ref bool isPattern)
+		private bool Analyze(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM token, ref bool isIteration, ref bool isPattern)
 		{
-			if (token.GetId() == mTypes.IterationStart)
+			if (token.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == mTypes.IterationStart)
 			{
 				// Registers the group that must close an iteration before it completes.
-				mEvalStack.PushExpected(mTypes.IterationGroup + 1);
+				mEvalStack.PushOperatorById(mTypes.IterationGroup + 1);
 			}
 			if (isIteration)
 			{
-				if (token.GetId() != mTypes.IterationBody)
+				if (token.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() != mTypes.IterationBody)
 				{
 					// Index is moved back over the token so the error text begins at the offending
 					// token.
-					Index -= token.GetText().Length;
+					Index -= token.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH().Length;
 					ThrowError(293);
 				}
 				isIteration = false;
 				isPattern = true;
 				return false;
 			}
-			if (token.GetId() == mTypes.IterationBody)
+			if (token.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == mTypes.IterationBody)
 			{
-				Index -= token.GetText().Length;
+				Index -= token.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH().Length;
 				ThrowError(294);
 			}
-			if (token.GetId() == mTypes.IterationEnd)
+			if (token.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == mTypes.IterationEnd)
 			{
 				if (!isPattern)
 				{
-					Index -= token.GetText().Length;
+					Index -= token.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH().Length;
 					ThrowError(295);
 				}
 				isPattern = false;
@@ -304,19 +304,19 @@ namespace VistaDB
 			}
 			if (isPattern)
 			{
-				mEvalStack.EndSentencePattern();
+				mEvalStack.EndPass();
 				isPattern = false;
 			}
 			return false;
 		}
 
-		private bool ParseLimitedToken(ref int count, GlacierFacade facade, char[] prefix, char skipChar, char[] delimiter)
+		private bool ParseLimitedToken(ref int count, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA facade, char[] prefix, char skipChar, char[] delimiter)
 		{
-			GlacierSentence b = null;
-			GlacierToken kvp = null;
-			GlacierToken p1 = null;
+			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA b = null;
+			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM kvp = null;
+			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM p1 = null;
 
-			mEvalStack.BeginSentence();
+			mEvalStack.PushTerminator();
 			bool isFirstGroupToken = true;
 			bool isIteration = false;
 			bool isPattern = false;
@@ -326,14 +326,14 @@ namespace VistaDB
 				// The prefix applies only to the first token of a group.
 				prefix = null;
 
-				b = mEvalStack.GetLastSentence();
-				kvp = b.GetTail();
+				b = mEvalStack.PopOperand();
+				kvp = b.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD();
 
-				switch (kvp.GetOperation())
+				switch (kvp.KODEADINNAJOMCHAJNODFKNLPLHNADCKHALC())
 				{
-					case GlacierToken.Operations.BgnGroup:
+					case AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM.Operations.BgnGroup:
 						bool isIter = Analyze(kvp, ref isIteration, ref isPattern);
-						mEvalStack.PushExpected(kvp.GetGroupEnd());
+						mEvalStack.PushOperatorById(kvp.KEPMPOEMFMDKAPKODAIHCKNOAELOHMDIPAJF());
 						int x = 0;
 						b.ParsingToken(Index);
 						if (!ParseLimitedToken(ref x, b.GetFacade() ?? facade, kvp.GetPrefix(), kvp.GetSkipChar(), kvp.GetDelimiter()))
@@ -341,32 +341,32 @@ namespace VistaDB
 							return false;
 						}
 						b.ParsedToken(Index);
-						GlacierToken closing = mEvalStack.GetLastSentence().GetTail();
+						AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM closing = mEvalStack.PopOperand().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD();
 						// The token that ended the nested group must be the exact closing token
 						// for this opener; otherwise the brackets do not match.
-						if (!object.ReferenceEquals(closing, mTypes[kvp.GetGroupEnd()]))
+						if (!object.ReferenceEquals(closing, mTypes[kvp.KEPMPOEMFMDKAPKODAIHCKNOAELOHMDIPAJF()]))
 						{
 							ThrowError(286);
 						}
 						// An iteration start whose group held no delimiters must be followed by
 						// the iteration body token, which Analyze enforces.
-						isIteration = (kvp.GetId() == mTypes.IterationStart && x == 0);
+						isIteration = (kvp.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == mTypes.IterationStart && x == 0);
 						b.SetPatternMatch(x);
-						mEvalStack.Push(b);
+						mEvalStack.PushOperator(b);
 						if (isIter)
 						{
-							mEvalStack.EndIteration();
+							mEvalStack.EndPass();
 						}
 						isFirstGroupToken = false;
 						break;
 
-					case GlacierToken.Operations.EndGroup:
-						mEvalStack.EndSentence();
-						mEvalStack.GetLastSentence();
-						mEvalStack.Append(b);
+					case AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM.Operations.EndGroup:
+						mEvalStack.FlushOperands();
+						mEvalStack.PopOperand();
+						mEvalStack.PushOperand(b);
 						return true;
 
-					case GlacierToken.Operations.Delimiter:
+					case AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM.Operations.Delimiter:
 						// A separator is only legal if it matches the delimiter of the enclosing
 						// group.
 						if (!kvp.Test(delimiter, 0, mFacade.GetComparer()))
@@ -374,26 +374,26 @@ namespace VistaDB
 							ThrowError(null, 287, new string(delimiter)); // parsing error
 						}
 						count = count + 1;
-						mEvalStack.EndSentence();
+						mEvalStack.FlushOperands();
 						break;
 
 					default:
-						p1 = mEvalStack.GetSequenceTail().GetTail();
+						p1 = mEvalStack.PeekOperand().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD();
 						// An operator becomes its unary form only at the start of a group and only
 						// after a token that allows a unary operand.
 						if (isFirstGroupToken && kvp.HasUnaryForm() && p1.AllowsUnary())
 						{
 							kvp = mTypes[kvp.GetUnaryIndex()];
-							b.UnTail(kvp);
+							b.PLJFIMJOEOCDFDGEBPINGBOBMDCKPIPICCBF(kvp);
 						}
 						// Pops pending operators whose precedence is at least the incoming one, so
 						// equal precedence associates left; the operator sentinel stops the loop.
-						while (p1.GetPrecedence() >= kvp.GetPrecedence() && p1.GetId() != mTypes.OperatorIndex)
+						while (p1.GetPriority() >= kvp.GetPriority() && p1.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() != mTypes.MOPGMBOFPIGCIOEDPCEFKPJCNLFMKBAHGEOJ)
 						{
-							mEvalStack.Push(mEvalStack.GetLastSentence());
-							p1 = mEvalStack.GetSequenceTail().GetTail();
+							mEvalStack.PushOperator(mEvalStack.PopOperand());
+							p1 = mEvalStack.PeekOperand().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD();
 						}
-						mEvalStack.Append(b);
+						mEvalStack.PushOperand(b);
 						break;
 				}
 			}
@@ -409,22 +409,22 @@ namespace VistaDB
 			}
 			if (isPattern)
 			{
-				mEvalStack.EndSentencePattern();
+				mEvalStack.EndPass();
 			}
-			mEvalStack.EndSentence();
-			mEvalStack.GetLastSentence();
+			mEvalStack.FlushOperands();
+			mEvalStack.PopOperand();
 			return true;
 		}
 
 		private int DeriveDialog(bool dialog, ref string text)
 		{
-			return mEvalStack.DeriveFromDialog(dialog, ref text);
+			return mEvalStack.Compile(dialog, ref text);
 		}
 
 		// === created signatures ===
-		protected virtual GlaciusTypes DoCreateSignatures()
+		protected virtual EPOAPNJFAPLFIFOOPBEAAKGEBKIJGEFPGKHC DoCreateSignatures()
 		{
-			return new GlaciusTypes();
+			return new EPOAPNJFAPLFIFOOPBEAAKGEBKIJGEFPGKHC();
 		}
 
 		protected virtual bool OnParsePatterns()
@@ -434,10 +434,10 @@ namespace VistaDB
 			int size;
 
 			// expression
-			if (chr == EvalStack.FrameMarker)
+			if (mEvalStack.GetSpecialFlag())
 			{
 				// A negative size means the frame could not be measured.
-				size = mEvalStack.MeasureFrame(Index, mFacade);
+				size = mEvalStack.ParseSpecial(Index, mEvalStack.GetExpression().Length);
 				if (size < 0)
 				{
 					ThrowError(296);
@@ -447,10 +447,10 @@ namespace VistaDB
 			}
 
 			// handle string/numeric
-			if (chr == EvalStack.QuoteMarker || char.IsNumber(chr))
+			if (chr == IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI.QuoteChar || char.IsNumber(chr))
 			{
 				// A size of 0 falls through to ordinary pattern matching.
-				size = mEvalStack.DeriveStringOrNumeric(Index);
+				size = (chr == IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI.QuoteChar) ? mEvalStack.ParseString(Index, mFacade) : mEvalStack.ParseNumber(Index);
 				if (size > 0)
 				{
 					Index += size;
@@ -464,7 +464,7 @@ namespace VistaDB
 
 		protected virtual bool OnParseOperands()
 		{
-			GlacierToken result = null;
+			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM result = null;
 			int maxlen = 0;
 			int pos = 0;
 			int oid = 0;
@@ -473,8 +473,8 @@ namespace VistaDB
 			// value wins, e.g. lengths 1 and 2 pick the 2-character token.
 			for (int i = mTypes.GetOperandStart(), size = mTypes.Count; i < size; i++)
 			{
-				GlacierToken kvp = mTypes[i];
-				int len = kvp.Compare(mEvalStack.GetSource(), Index, mFacade.GetComparer());
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM kvp = mTypes[i];
+				int len = kvp.Compare(mEvalStack.GetExpression(), Index, mFacade.GetComparer());
 				int kvp1 = kvp.GetPriority();
 				if (len > maxlen || (len == maxlen && kvp1 < pos))
 				{
@@ -495,17 +495,17 @@ namespace VistaDB
             {
                 result = mTypes[oid + mTypes.GetCaseInsensitiveOffset()];
             }
-            mEvalStack.Append(result);
+            mEvalStack.PushOperand(result);
 			return true;
 		}
 
 		// === public method ===
-		internal EvalStack Parse(string text, GlacierFacade facade, bool dialog)
+		internal IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI Parse(string text, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA facade, bool dialog)
 		{
 			return Parse(text, facade, false, dialog, facade.CaseSensitive, null);
 		}
 
-		internal EvalStack Parse(string text, GlacierFacade facade, bool caseInsensitive, bool dialog, bool caseSensitive, EvalStack stack)
+		internal IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI Parse(string text, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA facade, bool caseInsensitive, bool dialog, bool caseSensitive, IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI stack)
 		{
 			// Empty or null text is rejected before any state is set.
 			if (text == null || text.Length == 0)
@@ -519,8 +519,8 @@ namespace VistaDB
 				mEvalStack = (stack == null)
 					? CreateStackInstance()
 					: stack;
-				mEvalStack.Reset();
-				mEvalStack.BeginSentence(this.mTypes);
+				mEvalStack.Clear();
+				mEvalStack.SetSyntax(this.mTypes);
 			}
 			catch (Exception ex)
 			{
@@ -531,7 +531,7 @@ namespace VistaDB
 			this.CaseInsensitive = caseInsensitive;
 			try
 			{
-				mEvalStack.Scan(text);
+				mEvalStack.SetExpression(text);
 				this.Index = 0;
 
 				int count = 0;
@@ -539,7 +539,7 @@ namespace VistaDB
 				{
 					// An empty stack on failure gets the full text in the message; other failures
 					// report from the current Index.
-					if (mEvalStack != null && mEvalStack.isEmpty())
+					if (mEvalStack != null && mEvalStack.OperandsEmpty())
 					{
 						ThrowError(null, 297, text);
 					}
@@ -548,22 +548,22 @@ namespace VistaDB
 						ThrowError(298);
 					}
 				}
-				if (mEvalStack.IsIterating())
+				if (mEvalStack.GetSpecialFlag())
 				{
 					ThrowError(null, 285, text);
 				}
-				if (!mEvalStack.isEmpty())
+				if (!mEvalStack.OperandsEmpty())
 				{
 					ThrowError(null, 297, text);
 				}
 				// Any unparsed remainder is reported as text from Index to the end.
-				if (Index != mEvalStack.GetSource().Length)
+				if (Index != mEvalStack.GetExpression().Length)
 				{
-					ThrowError(null, 285, text.Substring(Index, mEvalStack.GetSource().Length - Index));
+					ThrowError(null, 285, text.Substring(Index, mEvalStack.GetExpression().Length - Index));
 				}
 
-				mEvalStack.BeginSentence();
-				mEvalStack.Push(mEvalStack.GetLastSentence());
+				mEvalStack.PushTerminator();
+				mEvalStack.PushOperator(mEvalStack.PopOperand());
 
 				int code = DeriveDialog(dialog, ref text);
 				if (code > 0)
@@ -587,14 +587,14 @@ namespace VistaDB
             }
 		}
 
-		private EvalStack CreateStackInstance()
+		private IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI CreateStackInstance()
 		{
 			return OnCreateEvalStackInstance(this.mEvaluator, this.mFacade);
 		}
 
-		protected virtual EvalStack OnCreateEvalStackInstance(Glacius ev, GlacierFacade ev1)
+		protected virtual IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI OnCreateEvalStackInstance(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN ev, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA ev1)
 		{
-			return new EvalStack(ev, ev1);
+			return new IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI(ev, ev1);
 		}
 
 		public void Dispose()

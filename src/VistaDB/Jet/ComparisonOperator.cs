@@ -1,6 +1,6 @@
 using System;
-using VistaDB.DBEngine;
-using VistaDB.DBEngine.SQL;
+using GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL;
+using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
@@ -54,7 +54,7 @@ namespace VistaDB.Jet
 				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD converted =
 					left.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false);
 
-			conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(right, converted);
+			conversion.Convert(right, converted);
 
 			return
 				left.CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ(converted);

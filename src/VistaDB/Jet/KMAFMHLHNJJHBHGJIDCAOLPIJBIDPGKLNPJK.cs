@@ -1,5 +1,5 @@
-using VistaDB.DBEngine;
-using VistaDB.DBEngine.SQL;
+using GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL;
+using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
@@ -51,8 +51,8 @@ namespace VistaDB.Jet
 
 			// A null value throws on ToString, so the operand must be non-null.
 			bool referenced = checker.JLMDKPBAJIOLFMJAODHGGDECNGBFDINAKGFC(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString());
-			operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? MGFBHIDGNMKIBIEHLJHLEOMCGOOAJJEOHKGN.ODMIAFNBDAKJNFLJEJNMFJNGANEHAMIHAEDB :
-				LHOHFMKMPLIEMGPAODABLEGGENBLMGNHCCCM.EKABEKDJIENAGMHAGPAKNBNKPCPIFFFCHKFD);
+			operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? FilterOperators.TrueOperator.TrueValue :
+				FilterOperators.FalseOperator.FalseValue);
 		}
 
 		/// <summary>
@@ -89,8 +89,8 @@ namespace VistaDB.Jet
 
 			bool referenced = checker.PNOJBHPPDPEAKCBJCIGEGKFKGAIKJPONGPNM(firstOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), secondOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), (VistaDB.DDA.VistaDBReferentialIntegrity)(short)integrityOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
 			// The result replaces the first operand; the other two slots are left as they are.
-			firstOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? MGFBHIDGNMKIBIEHLJHLEOMCGOOAJJEOHKGN.ODMIAFNBDAKJNFLJEJNMFJNGANEHAMIHAEDB :
-				LHOHFMKMPLIEMGPAODABLEGGENBLMGNHCCCM.EKABEKDJIENAGMHAGPAKNBNKPCPIFFFCHKFD);
+			firstOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? FilterOperators.TrueOperator.TrueValue :
+				FilterOperators.FalseOperator.FalseValue);
 		}
 
         /// <summary>

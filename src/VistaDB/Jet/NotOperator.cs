@@ -1,5 +1,5 @@
-using VistaDB.DBEngine;
-using VistaDB.DBEngine.SQL;
+using GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL;
+using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
