@@ -124,6 +124,35 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 set { edited = value; }
             }
 
+            /// <summary>
+            /// The type a value of the declared type is held in: the character types as NChar,
+            /// the binary ones as VarBinary, money as Decimal, dates as DateTime and a timestamp
+            /// as BigInt.
+            /// </summary>
+            internal static VistaDBType OPCKHACHEPDODOBFPJJOINFEHALOPEDFGAEA(VistaDBType type)
+            {
+                switch (type)
+                {
+                    case VistaDBType.Char:
+                    case VistaDBType.VarChar:
+                    case VistaDBType.NVarChar:
+                    case VistaDBType.Text:
+                    case VistaDBType.NText:
+                        return VistaDBType.NChar;
+                    case VistaDBType.Image:
+                        return VistaDBType.VarBinary;
+                    case VistaDBType.Money:
+                    case VistaDBType.SmallMoney:
+                        return VistaDBType.Decimal;
+                    case VistaDBType.SmallDateTime:
+                        return VistaDBType.DateTime;
+                    case VistaDBType.Timestamp:
+                        return VistaDBType.BigInt;
+                    default:
+                        return type;
+                }
+            }
+
             internal void EDCHKNEPPPNHIFKDFABGEPHIKPFEKIHIEOBD(VistaDBType declaredType)
             {
                 type = declaredType;

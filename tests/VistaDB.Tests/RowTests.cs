@@ -158,6 +158,19 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void DeclaredTypesAreCompatibleByTheTypesTheyAreHeldIn()
+        {
+            Func<VistaDBType, VistaDBType, bool> compatible = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE;
+
+            Assert.True(compatible(VistaDBType.Char, VistaDBType.NText));
+            Assert.True(compatible(VistaDBType.Money, VistaDBType.Decimal));
+            Assert.True(compatible(VistaDBType.VarChar, VistaDBType.Int));
+            Assert.True(compatible(VistaDBType.Unknown, VistaDBType.Image));
+            Assert.False(compatible(VistaDBType.SmallDateTime, VistaDBType.Int));
+            Assert.False(compatible(VistaDBType.UniqueIdentifier, VistaDBType.Timestamp));
+        }
+
+        [Fact]
         public void ArithmeticWorksInTheWiderOperand()
         {
             Column left = NewColumn(VistaDBType.Int);
