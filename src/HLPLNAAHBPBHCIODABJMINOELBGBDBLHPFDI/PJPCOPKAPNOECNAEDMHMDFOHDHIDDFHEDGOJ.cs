@@ -118,6 +118,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         #region Buffer
 
+        private static readonly int RowIdSize = 4;
+
         private int NullFlagsSize
         {
             get { return (Count + 7) / 8; }
@@ -131,12 +133,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Bytes the row takes in a buffer: the null flags, then each value that is not null,
-        /// packed against the previous row where the column is packed.
+        /// Bytes the row takes in a buffer: its id, the null flags, then each value that is not
+        /// null, packed against the previous row where the column is packed.
         /// </summary>
         public virtual int GetMemoryApartment(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
         {
-            int size = NullFlagsSize;
+            int size = RowIdSize + NullFlagsSize;
             for (int i = 0; i < Count; i++)
             {
                 if (!this[i].IsNull)
@@ -150,6 +152,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal int KAOEEJKOANIDMJKMLHAKOBDGKGFHBJKGPOLE(byte[] buffer, int offset, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
         {
+            offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian(rowId, buffer, offset, RowIdSize);
             int flags = offset;
             Array.Clear(buffer, flags, NullFlagsSize);
             offset += NullFlagsSize;
@@ -164,11 +167,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Reads the row written by KAOEEJ... into these columns and returns the offset after it.
+        /// Reads the row written by KAOEEJ... into this row and returns the offset after it.
         /// The values read count as unedited.
         /// </summary>
         internal int HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(byte[] buffer, int offset, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
         {
+            rowId = BitConverter.ToUInt32(buffer, offset);
+            offset += RowIdSize;
             int flags = offset;
             offset += NullFlagsSize;
             for (int i = 0; i < Count; i++)

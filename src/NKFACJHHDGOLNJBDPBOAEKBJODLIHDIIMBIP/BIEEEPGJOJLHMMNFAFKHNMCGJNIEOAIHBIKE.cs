@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Collections.Generic;
-using VistaDB.Provider;
 namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP {
 	[DefaultMember ("Item")] internal partial class BIEEEPGJOJLHMMNFAFKHNMCGJNIEOAIHBIKE : System.Collections.Generic.List <HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ>, IDisposable {
 		/// <summary>

@@ -158,16 +158,15 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 			}
 
 			/// <summary>
-			/// Appends a row: its length and id in four bytes each, then the row as it writes itself.
+			/// Appends a row: its length in four bytes, then the row as it writes itself.
 			/// Records run on across blocks.
 			/// </summary>
 			internal void ALHOIMOMACDEDFDAGLIGNILECDBEKFIBPLMN(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
 			{
 				HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ packedAgainst = owner.compress ? previous : null;
-				byte[] record = new byte[8 + row.GetMemoryApartment(packedAgainst)];
-				VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)(record.Length - 8), record, 0, 4);
-				VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian(row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG(), record, 4, 4);
-				row.KAOEEJKOANIDMJKMLHAKOBDGKGFHBJKGPOLE(record, 8, packedAgainst);
+				byte[] record = new byte[4 + row.GetMemoryApartment(packedAgainst)];
+				VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)(record.Length - 4), record, 0, 4);
+				row.KAOEEJKOANIDMJKMLHAKOBDGKGFHBJKGPOLE(record, 4, packedAgainst);
 				previous = row;
 				int offset = 0;
 				while (offset < record.Length)
@@ -228,12 +227,11 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 
 			private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Read()
 			{
-				byte[] header = new byte[8];
+				byte[] header = new byte[4];
 				Fill(header);
 				byte[] record = new byte[BitConverter.ToInt32(header, 0)];
 				Fill(record);
 				HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = owner.pattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-				row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(BitConverter.ToUInt32(header, 4));
 				row.HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(record, 0, owner.compress ? previous : null);
 				previous = row;
 				return row;
