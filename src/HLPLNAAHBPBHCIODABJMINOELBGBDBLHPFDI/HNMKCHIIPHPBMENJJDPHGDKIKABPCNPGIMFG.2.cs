@@ -12,8 +12,8 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 {
 	private void DeleteRow(bool commit)
 	{
-		DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
-		MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI();
+		SynchronizePosition();
+		MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = GetStorage();
 
 		// The row id is read before the delete so the error message can still name the row once it
 		// is gone.
@@ -24,15 +24,15 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		try
 		{
 			if(!table.KJHGOOPEPGDLLHOOPNBNPDIFMJCILGODDCOB(commit))
-				throw new VistaDBException(252, HKPPAPLIBAEFFBMKPKDMMLGMABJPBPMIAODM(rowId));
+				throw new VistaDBException(252, FormatRowInfo(rowId));
 		}
 		catch(Exception ex)
 		{
 			if(!table.SuppressErrors)
-				throw new VistaDBException(ex, 252, HKPPAPLIBAEFFBMKPKDMMLGMABJPBPMIAODM(rowId));
+				throw new VistaDBException(ex, 252, FormatRowInfo(rowId));
 		}
 
-		BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+		BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = GetActiveIndex();
 				
 		// The comparison is by reference: when the active index is the table itself there is no
 		// separate index to adjust after the delete.
@@ -41,63 +41,63 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 			if(!index.MAPNNFELOKFBOEDCNAHJIKNBNKLGGAPGBALF() && !index.NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK())
 				index.LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC();
 
-			CKPIDMOAEACHHJOPEIDOIIEBMHJIILMHICCD(table, index);
+			SynchronizeStorage(table, index);
 		}
 	}
 
 	public void PrepareTriggers(TriggerAction e)
 	{
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().JLADAKFFAPECIHAEAJBBMOJEJOACICECDOHD(e);
+		GetStorage().JLADAKFFAPECIHAEAJBBMOJEJOACICECDOHD(e);
 	}
 
 	public void ExecuteTriggers(TriggerAction e, bool i)
 	{
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().OPPHLKHEOKLONILNALBMPKAFOPIEJNCLNFOH(e, i);
+		GetStorage().OPPHLKHEOKLONILNALBMPKAFOPIEJNCLNFOH(e, i);
 	}
 
 	private void PostChanges(bool commit, bool owner)
 	{
 		// All posting is serialized on the object returned by the table, so the status test and
 		// the write happen as one step.
-		lock(FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA())
+		lock(GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA())
 		{
 			// With nothing pending there is nothing to write; SynchPosition only needs the
 			// repositioning call and skips the write path and its checks.
-			if(KKNAGGFBOFJGFENCHEFCELPGMIIDMCCEKHEN == Status.NoAction)
+			if(status == Status.NoAction)
 				return;
 
-			if(KKNAGGFBOFJGFENCHEFCELPGMIIDMCCEKHEN == Status.SynchPosition)
+			if(status == Status.SynchPosition)
 			{
-				DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
+				SynchronizePosition();
 				return;
 			}
 
 			// This check runs before any change is written, so rejecting the post leaves the table
 			// untouched.
-			if(!FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().POBEAPHHINGCCIDBMOAEIBNELPPJKNPBFMHA() && FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().GABCBDLBCEFAKCCBJIHHOIBNNIODAIJOACKP())
-				throw new VistaDBException(208, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+			if(!GetStorage().POBEAPHHINGCCIDBMOAEIBNELPPJKNPBFMHA() && GetStorage().GABCBDLBCEFAKCCBJIHHOIBNNIODAIJOACKP())
+				throw new VistaDBException(208, GetStorage().Name);
 
-            bool flag = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().HMCJBLDFBBGHAODNFEPOEJADOAFIIEHCNHCE();
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().GCHLHHOKBHIBPAAIBJHLEAOLGOAJKEEGKLIJ(owner);
+            bool flag = GetStorage().HMCJBLDFBBGHAODNFEPOEJADOAFIIEHCNHCE();
+			GetStorage().GCHLHHOKBHIBPAAIBJHLEAOLGOAJKEEGKLIJ(owner);
 
 			try
 			{
-				switch(KKNAGGFBOFJGFENCHEFCELPGMIIDMCCEKHEN)
+				switch(status)
 				{
 					case Status.Delete:
 						DeleteRow(commit);
 						break;
 
 					case Status.Update:
-						HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL(commit);
+						ApplyDelete(commit);
 						break;
 
 					case Status.Insert:
-						LDKKONNPECFLFEGOANAKMKALHDMBKAMHMIPO(commit, false);
+						ApplyWrite(commit, false);
 						break;
 
 					case Status.InsertBlank:
-						LDKKONNPECFLFEGOANAKMKALHDMBKAMHMIPO(commit, true);
+						ApplyWrite(commit, true);
 						break;
 				}
 			}
@@ -105,30 +105,30 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 			{
 				// The flag read before the switch is put back here even when the delete, update or
 				// insert throws, so a failure never leaves the owner setting of the post in place.
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().GCHLHHOKBHIBPAAIBJHLEAOLGOAJKEEGKLIJ(flag);
+				GetStorage().GCHLHHOKBHIBPAAIBJHLEAOLGOAJKEEGKLIJ(flag);
 				// Status returns to NoAction in every case, so a failed post is not retried by the
 				// next call.
-				DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(Status.NoAction);
+				SetStatus(Status.NoAction);
 
 				if (commit)
-					FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().LFMODJFIAKMBKGGMOPAHJKHDJOAIFGCOCEMK();
+					GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().LFMODJFIAKMBKGGMOPAHJKHDJOAIFGCOCEMK();
 			}
 
 			// Only committed changes bump the shared counter, so a non-committed post leaves this
 			// view's stamp equal to what it saw before.
 			if(commit)
-				JNBJBLNDBJJKMMGFNNFKOBGMNGGMCIPJHIOI = ++MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
+				rowCount = ++MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
 		}
 	}
 
 	private void DeleteKey(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ _key)
 	{
-		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI i = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI i = GetActiveIndex();
 
 		// When the active index is a separate object the table is prepared as well, and the
 		// finally below undoes it under the same reference test, so the two calls always pair up.
-		if((object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() != (object)i)
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+		if((object)GetStorage() != (object)i)
+			GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 
 		try
 		{
@@ -150,14 +150,14 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		}
 		finally
 		{
-			if((object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() != (object)i)
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+			if((object)GetStorage() != (object)i)
+				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 		}
 	}
 
 	private void PutColumn(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA e, string i)
 	{
-		PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD _field = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
+		PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD _field = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
 
 		// An unknown column name is ignored without error.
 		if(_field == null)
@@ -168,7 +168,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 	private void PutColumn(object e, int i)
 	{
-		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA editable = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[i];
+		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA editable = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[i];
 
 		if(editable == null)
 			return;
@@ -186,7 +186,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 		// When the value's type differs from the column type, a separate value of the value's type
 		// is used instead of the column's.
-		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA edit = _type == editable.Type ? editable : FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(_type);
+		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA edit = _type == editable.Type ? editable : storage.DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(_type);
 
 		edit.Value = e;
 		Put(edit, i);
@@ -206,13 +206,13 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
         name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
         if (ContainsKey(name))
-            throw new VistaDBException(146, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name + "." + name);
+            throw new VistaDBException(146, GetStorage().Name + "." + name);
 
         // A table may have only one primary key, so a second key index is rejected.
-        if (key && FOHDKILEFMKJBGAMGGIBFJHCFHMBAMMMKCDE() != null)
+        if (key && GetKeyIndexAlias() != null)
             throw new VistaDBException(143);
 
-        if (descending && AHMEFODJILJEHFPMHOPEIGCNICBPFPKKKBLB())
+        if (descending && AnyIndexFlagged())
             throw new VistaDBException(156);
 
         if(indexExpression == null || indexExpression.Length == 0)
@@ -226,52 +226,52 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
             // rejected as a repeated part. Lazy indexes skip this check and the part limit.
             string[] strs = indexExpression.Split(';');
 
-            if(strs.Length > LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.GJLCONFDCPFKOOAFNKOKAOHJFDFNBKCBPNJE())
-                throw new VistaDBException(154, LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.GJLCONFDCPFKOOAFNKOKAOHJFDFNBKCBPNJE().ToString());
+            if(strs.Length > database.GJLCONFDCPFKOOAFNKOKAOHJFDFNBKCBPNJE())
+                throw new VistaDBException(154, database.GJLCONFDCPFKOOAFNKOKAOHJFDFNBKCBPNJE().ToString());
 
             List<string> vs = new List<string>();
 
             foreach(string str in strs)
             {
-                if(vs.Contains(LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ToUpper(str)))
+                if(vs.Contains(database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ToUpper(str)))
                     throw new VistaDBException(147, str + "cannot contain occur more than once in index " + name);
 
-                vs.Add(LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ToUpper(str));
+                vs.Add(database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ToUpper(str));
             }
         }
 
         // Culture 0 means use the table's culture; any other value is a culture identifier.
-        CultureInfo cultureInfo = culture == 0 ? FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() : new CultureInfo(culture);
-        NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK("", name, indexExpression, descending, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG(), FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA(), cultureInfo, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
+        CultureInfo cultureInfo = culture == 0 ? GetStorage().JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() : new CultureInfo(culture);
+        NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK("", name, indexExpression, descending, GetStorage(), GetTableSchema(), GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA(), cultureInfo, GetStorage().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
 
         // A key index is always marked unique, even when unique is false.
-        IVistaDBIndexInformation ind = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.ODDHBKCNGDEBBJEEGCOPEHENELLJNBEKHHIB("", name, indexExpression, unique ? true : key, key, false, cil, cas, descending, lazy, 0ul, null);
+        IVistaDBIndexInformation ind = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation("", name, indexExpression, unique ? true : key, key, false, cil, cas, descending, lazy, 0ul, null);
         index.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(ind);
-        PNEJFBJEIFENEOJEFJLPDJJENAJDHMCBPDHC(index.Alias, index);
+        AddIndex(index.Alias, index);
     }
 
 	internal void AddIndex(string n, string e, string i, bool p, bool @as, bool by, bool b, bool @do, bool ex, bool id)
 	{
         CreateIndex(n, e, i, p, @as, by, b, @do, ex, id, 0);
-        LIAOHICILJEHMCAEKLFJICEDJNGDLJPFMKDF(false);
+        RebuildIndexes(false);
 	}
 
 	internal void AddIndex(string n, string e, string i, bool @as)
 	{
 		CreateIndex(n, e, i, false, @as, true, false, false, false, false, 0);
-        LIAOHICILJEHMCAEKLFJICEDJNGDLJPFMKDF(false);
+        RebuildIndexes(false);
 	}
 
 	internal void DropIndex(string n, bool e)
 	{
-		BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA i = HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(n);
+		BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA i = FindIndex(n);
 
 		// The table itself stands for the default order and cannot be dropped.
-		if((object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() == (object)i)
+		if((object)GetStorage() == (object)i)
 			throw new VistaDBException(127, n);
 
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i, e);
-        FHIFIDLDHLIFJEIHKHILNHIJPNGIBNPOIGOH((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i);
+		GetStorage().AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i, e);
+        RemoveIndex((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i);
 	}
 
 	private void DropMarkedIndex()
@@ -280,8 +280,8 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
         {
             if (i.NCONENLIMBENEDDEOOGIEKGBNNHNKACKDHDA())
             {
-                FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i, true);
-                FHIFIDLDHLIFJEIHKHILNHIJPNGIBNPOIGOH((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i);
+                GetStorage().AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i, true);
+                RemoveIndex((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)i);
                 // Only the first marked index is dropped per call, since the dictionary cannot
                 // change while it is being enumerated.
                 return;
@@ -298,13 +298,13 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		if(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(e, i))
 			return;
 
-		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(e);
+		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = FindIndex(e);
 
 		// The table itself cannot be renamed as an index; the call just returns.
-		if((object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() == (object)index)
+		if((object)GetStorage() == (object)index)
 			return;
 
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().EOCEAGPNBJGBFPGEKLDHJDELDIFHHLENICCG((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)index, e, i, true);
+		GetStorage().EOCEAGPNBJGBFPGEKLDHJDELDIFHHLENICCG((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)index, e, i, true);
 
 		// The dictionary entry is moved only after the rename call succeeds, so a failure keeps
 		// the old key.
@@ -314,14 +314,14 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 	internal void UpdateIndex(string n, bool e)
 	{
-		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP i = (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(n);
-        FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MACEJNJLLGMPAGAHAAKIIEMBICMMEFMKKDNP(this, i, n, e);
-        FHIFIDLDHLIFJEIHKHILNHIJPNGIBNPOIGOH(i);
+		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP i = (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)FindIndex(n);
+        GetStorage().MACEJNJLLGMPAGAHAAKIIEMBICMMEFMKKDNP(this, i, n, e);
+        RemoveIndex(i);
 	}
 
     internal NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI GetIndex(string n, bool detailed)
     {
-        return HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(n, detailed);
+        return FindIndex(n, detailed);
     }
 
 	private string AddMarkerColumn(string e)
@@ -330,8 +330,8 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		if(e == null)
 			return null;
 
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().BMAMJJOMGGFJFHFMMFIKAFHACEHJOKGBDNCL(FBPNCMFALFJAGEPKABFGKMJNOKACLCCOHOJK, e, 1, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), false);
-		return FBPNCMFALFJAGEPKABFGKMJNOKACLCCOHOJK;
+		GetStorage().BMAMJJOMGGFJFHFMMFIKAFHACEHJOKGBDNCL(sharedText, e, 1, GetStorage(), false);
+		return sharedText;
 	}
 
 	private void RemoveMarkerColumn(string e)
@@ -339,7 +339,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		if(e == null)
 			return;
 
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DBDNMIHAEKINFOKHANNKEKAJJDKPNDOAGMHE(e);
+		GetStorage().DBDNMIHAEKINFOKHANNKEKAJJDKPNDOAGMHE(e);
 	}
 
 	/// <summary>
@@ -349,10 +349,10 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 	{
 		string marker = null;
 
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(operation.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI());
-		FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
+		GetStorage().CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(operation.GetStorage());
+		GetStorage().EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
 
-        MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = operation.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI();
+        MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = operation.GetStorage();
 
         // The target's error setting is saved here and restored in the finally, whatever
         // bLockErrors sets during the copy.
@@ -374,13 +374,13 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 			// In primary mode rows are read in primary-key order, one at a time.
 			if(primary)
 			{
-				using(IVistaDBTableSchema schema = LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH(), false))
+				using(IVistaDBTableSchema schema = database.DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(GetTableName(), false))
 				{
 					foreach(IVistaDBIndexInformation i in schema.Indexes)
 					{
 						if(i.Primary)
 						{
-							LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.PFEHNPEFCIHOHFLAODCPPCOCKACPNPDONKEI(this, i);
+							database.PFEHNPEFCIHOHFLAODCPPCOCKACPNPDONKEI(this, i);
 							((IVistaDBTable)this).ActiveIndex = i.Name;
 							break;
 						}
@@ -390,21 +390,21 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 				table.LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
                 table.AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
 
-                LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
-                LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                GetActiveIndex().LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
+                GetActiveIndex().AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
 
 				First();
 
-                uint count = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().RowCount;
+                uint count = GetActiveIndex().RowCount;
 
 				// Checking count first avoids dividing by zero in the progress value when the
 				// index holds no rows.
 				while(count > 0 && !EndOfTable)
 				{
-					arrayKey.Add(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
-					arrayIndex.Add(LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[0].ToString());
+					arrayKey.Add(GetCurrentRow().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+					arrayIndex.Add(GetActiveIndex().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[0].ToString());
 
-                    FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), table.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
+                    GetStorage().IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(GetCurrentRow(), table.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
                     table.FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(true, false);
 
 					Next();
@@ -414,14 +414,14 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 				}
 			}
 			else
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DDJBHGNOJEPFDHBIEEBPFEHFGHEJGKPPEFID(table, !table.SuppressErrors);
+				GetStorage().DDJBHGNOJEPFDHBIEEBPFEHFGHEJGKPPEFID(table, !table.SuppressErrors);
 		}
 		finally
 		{
 			// The cleanup runs even when the copy fails partway, and the marker column added at
 			// 332 is removed as well.
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().CKMAHDKHDPCOKGJIHEKMAHGKLOPMFMJHBCKF();
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNFOJEAPMKGEEMAJAKNJKEBOMOBBNKBDEICC();
+			GetStorage().CKMAHDKHDPCOKGJIHEKMAHGKLOPMFMJHBCKF();
+			GetStorage().MNFOJEAPMKGEEMAJAKNJKEBOMOBBNKBDEICC();
 			operation.RemoveMarkerColumn(marker);
 
             table.JLNAEOEEADKKMKKAJANLPOGFADLILHFENAEM();

@@ -18,13 +18,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		internal void EJMHMBGMFMPKMFPBEPLLEIDCKEGCJHFONOCE(IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI foreignTable, string indexName, VistaDBReferentialIntegrity integrity)
 		{
-			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName);
+			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)FindIndex(indexName);
 			// Key columns are taken from the index's key row, so keyColumns[j] lines up with
 			// position j of the foreign table's row in the Cascade copy.
 			List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> keyColumns = index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB();
 			// The table is held from here until the outer finally, and released there even if the
 			// scan throws.
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
@@ -43,32 +43,32 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// Each pass posts an update that changes the indexed key columns. A row
 						// that now holds the new key no longer matches the probe, so the loop ends
 						// when no row matches.
-						while (GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(key, index, false, false, false))
+						while (TrySeek(key, index, false, false, false))
 						{
-							DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+							SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = keyColumns[j];
 								// Copies by position: foreign row column j goes into this row's
 								// column at keyColumns[j].RowIndex. Both sides must list the key
 								// columns in the same order.
-								FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[column.RowIndex].Value = foreignTable.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[j].Value;
+								GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[column.RowIndex].Value = foreignTable.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[j].Value;
 							}
-							NIIOBPBJPELBGHNKFPDNHKEDCNDJPBLIMALL(false, true);
+							PostChanges(false, true);
 						}
 						break;
 					case VistaDBReferentialIntegrity.SetNull:
 						// Once a row's key columns are null it stops matching the probe, which is
 						// what ends this loop.
-						while (GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(key, index, false, false, false))
+						while (TrySeek(key, index, false, false, false))
 						{
-							DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+							SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column2 = keyColumns[j];
-								FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[column2.RowIndex].Value = null;
+								GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[column2.RowIndex].Value = null;
 							}
-							NIIOBPBJPELBGHNKFPDNHKEDCNDJPBLIMALL(false, true);
+							PostChanges(false, true);
 						}
 						break;
 					default:
@@ -81,7 +81,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						while (num < keyColumns.Count)
 						{
 							string name = keyColumns[num].Name;
-							flag = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), name);
+							flag = GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(GetStorage(), name);
 							if (flag)
 							{
 								break;
@@ -90,23 +90,23 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						}
 						// Restrict branch. Each matching row gets its own current column values
 						// written back and is posted again.
-						while (GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(key, index, false, false, false))
+						while (TrySeek(key, index, false, false, false))
 						{
-							DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+							SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								int rowIndex = keyColumns[j].RowIndex;
-								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column3 = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
-								column3.Value = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[rowIndex].Value;
+								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column3 = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
+								column3.Value = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[rowIndex].Value;
 								// When flag is false the columns are marked edited, so the post
 								// re-checks them.
 								column3.Edited = !flag;
 							}
-							NIIOBPBJPELBGHNKFPDNHKEDCNDJPBLIMALL(false, true);
+							PostChanges(false, true);
 							// If the key under the index still equals the probe after the post,
 							// the row was not moved off the key. Breaking here stops the loop from
 							// running forever on the same row.
-							if (index.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(key, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().IsClustered))
+							if (index.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(key, GetStorage().IsClustered))
 							{
 								break;
 							}
@@ -122,7 +122,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
 			}
 		}
 		/// <summary>
@@ -131,8 +131,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		internal void ABKPCIFJHHAHPBMLDLJOHJFAJNPFMCBLEJOI(IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI foreignTable, string indexName)
 		{
-			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName);
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)FindIndex(indexName);
+			GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
@@ -143,9 +143,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// Each delete removes the row that matched, so the probe is repeated until no
 					// match is left.
-					while (GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(key, index, false, false, false))
+					while (TrySeek(key, index, false, false, false))
 					{
-						IFMLBNAICEAPAKNCDOANIMAFDAFAPKPAEHCB(false);
+						DeleteRow(false);
 					}
 				}
 				finally
@@ -155,23 +155,23 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
 			}
 		}
 		internal void HNDOHMGHPLELIDCIMJFOAABKFEMKNDOGJEOH()
 		{
-			FHBOENLOIAPMMKLMFHJIPKBIJNCIHHJMAKOA.EBHBIDLAFMLBHGENDBDANIHLEBAGLPNJONKH();
+			FHBOENLOIAPMMKLMFHJIPKBIJNCIHHJMAKOA.Push();
 		}
 		internal void IHFOGIFCBJDKJLBMLACMNFMPBDMFBFNKOFBC()
 		{
-			FHBOENLOIAPMMKLMFHJIPKBIJNCIHHJMAKOA.BPKCPECCGDBOOHLLHDFBGLEFLINMGOMPOBPL();
+			FHBOENLOIAPMMKLMFHJIPKBIJNCIHHJMAKOA.Pop();
 		}
 		/// <summary>
 		/// True while at least one nested call is open on the counter below.
 		/// </summary>
 		internal bool IBHIBJMKJJNIKIJBHOOKOBBNCLBCLPCEPCJD()
 		{
-			return CJPDJMDAGPBOFAKBNNNGDBKFNBLLGHBCLDKN > 0;
+			return counter > 0;
 		}
 		/// <summary>
 		/// Each increment must be matched by exactly one later call to the decrement method below,
@@ -179,7 +179,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		internal void EKGDMBCAGGLCCCNDEBGJLPGPPGKDBCPELDHA()
 		{
-			CJPDJMDAGPBOFAKBNNNGDBKFNBLLGHBCLDKN++;
+			counter++;
 			HNDOHMGHPLELIDCIMJFOAABKFEMKNDOGJEOH();
 		}
 		/// <summary>
@@ -188,9 +188,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		internal bool PIHCOBJNFBFEEBOEEKNJNDBDAJPFKOMEKIGM()
 		{
-			if (CJPDJMDAGPBOFAKBNNNGDBKFNBLLGHBCLDKN > 0)
+			if (counter > 0)
 			{
-				CJPDJMDAGPBOFAKBNNNGDBKFNBLLGHBCLDKN--;
+				counter--;
 				IHFOGIFCBJDKJLBMLACMNFMPBDMFBFNKOFBC();
 				return false;
 			}
@@ -202,23 +202,23 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		protected virtual void Put(IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA value, int columnIndex)
 		{
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
 			if (column == null)
 			{
 				return;
 			}
-			DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
+			SynchronizePosition();
 			try
 			{
-				DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(column.RowIndex, column.Type, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), value);
+				SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+				GetStorage().EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(column.RowIndex, column.Type, GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), value);
 			}
 			catch (System.Exception ex)
 			{
 				// On failure the status is reset to NoAction, so a failed write does not leave the
 				// row flagged for update.
-				DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.NoAction);
+				SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.NoAction);
 				// Rethrowing with "throw ex" resets the exception's stack trace to this method.
 				throw ex;
 			}
@@ -229,20 +229,20 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				throw new VistaDBException(180);
 			}
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
 			if (column == null)
 			{
 				throw new VistaDBException(182, columnIndex.ToString());
 			}
-			DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI();
+			SynchronizePosition();
+			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table = GetStorage();
 			// When an index other than the table itself is active and it holds a column with the
 			// same name, the value is read from the index's row instead of the table's row.
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA activeIndex = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA activeIndex = GetActiveIndex();
 			if ((object)table != (object)activeIndex)
 			{
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexColumn = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
+				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexColumn = GetActiveIndex().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
 				if (indexColumn != null)
 				{
 					table = activeIndex;
@@ -259,13 +259,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		protected virtual bool IsAllowPooling()
 		{
-			return LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI != null && !LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OEKCJMFBBPCLLBMEOGHFLIILBFADIGBIBHJM().JLHBDDNFBPIGLCJJNGNGNLDDGMCOKHIOFHFL();
+			return database != null && !database.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OEKCJMFBBPCLLBMEOGHFLIILBFADIGBIBHJM().JLHBDDNFBPIGLCJJNGNGNLDDGMCOKHIOFHFL();
 		}
 		string IVistaDBTable.Name
 		{
 			get
 			{
-				return LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH();
+				return GetTableName();
 			}
 		}
 		void IVistaDBTable.Close()
@@ -278,36 +278,36 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The cursor counts as closed once this field is null. Get checks this before
 				// touching the row.
-				return FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG == null;
+				return storage == null;
 			}
 		}
 		IVistaDBRow IVistaDBTable.CurrentKey
 		{
 			get
 			{
-				return PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+				return GetActiveIndexRow().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 			}
 			set
 			{
-				BJIEIPKINLAMENCCCEAEFEHHIKNFBMPFPICE((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)(object)value);
+				SetActiveIndexRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)(object)value);
 			}
 		}
 		IVistaDBRow IVistaDBTable.CurrentRow
 		{
 			get
 			{
-				return FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+				return GetCurrentRow().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 			}
 			set
 			{
-				KOIBAFAEGPNFAGOKALNGKGGLJOCPONOCDKDN((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)(object)value);
+				UpdateCurrentRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)(object)value);
 			}
 		}
 		string IVistaDBTable.ActiveIndex
 		{
 			get
 			{
-				IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+				IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = GetActiveIndex();
 				// When the index answers true to the first call, it is passed to the second call
 				// before its alias is read.
 				if (index != null && index.NCONENLIMBENEDDEOOGIEKGBNNHNKACKDHDA())
@@ -316,7 +316,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 				// Returns null when the table itself is the active order, so callers see "no
 				// index" instead of the table's name.
-				if ((object)index != (object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI())
+				if ((object)index != (object)GetStorage())
 				{
 					return index.Alias;
 				}
@@ -324,59 +324,59 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			set
 			{
-				IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(value);
+				IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = FindIndex(value);
 				// Setting the same index again is ignored, so the current index is not passed to
 				// the release call below without need.
-				if ((object)JLFKMENDCLKCINHPFJMOKDDFMJADDODELFAI == (object)index)
+				if ((object)activeIndex == (object)index)
 				{
 					return;
 				}
 				// The previous index gets this call before the field is replaced.
-				if (JLFKMENDCLKCINHPFJMOKDDFMJADDODELFAI != null)
+				if (activeIndex != null)
 				{
-					JLFKMENDCLKCINHPFJMOKDDFMJADDODELFAI.MHDFPALCFANOMAAOLOAJOPIDMHJONJKLJPNE();
+					activeIndex.MHDFPALCFANOMAAOLOAJOPIDMHJONJKLJPNE();
 				}
-				JLFKMENDCLKCINHPFJMOKDDFMJADDODELFAI = index;
+				activeIndex = index;
 			}
 		}
 		public bool StartOfTable
 		{
 			get
 			{
-				DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
-				return LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP();
+				SynchronizePosition();
+				return GetActiveIndex().DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP();
 			}
 		}
 		public bool EndOfTable
 		{
 			get
 			{
-				DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
-				return LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK();
+				SynchronizePosition();
+				return GetActiveIndex().NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK();
 			}
 		}
 		public long RowCount
 		{
 			get
 			{
-				DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
-				return LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().RowCount;
+				SynchronizePosition();
+				return GetActiveIndex().RowCount;
 			}
 		}
 		public void First()
 		{
-			LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
-			DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			GetActiveIndex().LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
+			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
 		}
 		public void Last()
 		{
-			LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().MDKOGJINEHIMGGHNJOHONFMNNHICPINOODEO();
-			DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			GetActiveIndex().MDKOGJINEHIMGGHNJOHONFMNNHICPINOODEO();
+			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
 		}
 		public void MoveBy(int rows)
 		{
-			LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().DFCLBMNCOFOMKNPMCFGNNDGDCKHDMEHIHGIJ(rows);
-			DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			GetActiveIndex().DFCLBMNCOFOMKNPMCFGNNDGDCKHDMEHIHGIJ(rows);
+			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
 		}
 		public void Next()
 		{
@@ -392,8 +392,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		private void FJMIPAMNFKGAJFDJIFOPCOCBHEBMLAFEPNLG(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ lowKey, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ highKey, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType scopeType, bool flag)
 		{
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI();
-			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = GetStorage();
+			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = GetActiveIndex();
 			table.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
@@ -420,11 +420,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				((IVistaDBTable)this).ResetScope();
 				return;
 			}
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = GetActiveIndex();
 			// A scope needs an active index. With the table itself as the order, this throws.
-			if ((object)index == (object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI())
+			if ((object)index == (object)GetStorage())
 			{
-				throw new VistaDBException(272, FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+				throw new VistaDBException(272, GetStorage().Name);
 			}
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ lowKey = index.NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(lowValue, true);
 			lowKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
@@ -438,49 +438,49 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		void IVistaDBTable.ResetScope()
 		{
-			LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().KCMNPMPHKJIFNFPHIHJNCOAMPHMAKFFMDGIJ(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope);
+			GetActiveIndex().KCMNPMPHKJIFNFPHIHJNCOAMPHMAKFFMDGIJ(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope);
 		}
 		long IVistaDBTable.ScopeKeyCount
 		{
 			get
 			{
-				IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
+				IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = GetActiveIndex();
 				// With no active index, the count of the whole table is returned.
-				if ((object)index == (object)FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI())
+				if ((object)index == (object)GetStorage())
 				{
-					return FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().RowCount;
+					return GetStorage().RowCount;
 				}
-				return LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().ELNMGLGEHEOCBPKPPIHOGMEPAJLFCMDFEPJI();
+				return GetActiveIndex().ELNMGLGEHEOCBPKPPIHOGMEPAJLFCMDFEPJI();
 			}
 		}
 		void IVistaDBTable.CreateIndex(string name, string keyExpression, bool primary, bool unique)
 		{
-			PPBLBEHNCHEBOKBJOANKHIOFMPFIMHKOLGLC(name, keyExpression, null, primary, unique, false, false, false, false, false);
+			AddIndex(name, keyExpression, null, primary, unique, false, false, false, false, false);
 		}
 		void IVistaDBTable.CreateTemporaryIndex(string name, string keyExpression, bool unique)
 		{
-			PPBLBEHNCHEBOKBJOANKHIOFMPFIMHKOLGLC(name, keyExpression, null, false, unique, false, false, false, false, true);
+			AddIndex(name, keyExpression, null, false, unique, false, false, false, false, true);
 		}
 		void IVistaDBTable.CreateFTSIndex(string name, string columns)
 		{
-			PPBLBEHNCHEBOKBJOANKHIOFMPFIMHKOLGLC(name, columns, null, false, false, false, false, false, true, false);
+			AddIndex(name, columns, null, false, false, false, false, false, true, false);
 		}
 		void IVistaDBTable.DropIndex(string name)
 		{
-			AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(name, true);
+			DropIndex(name, true);
 		}
 		void IVistaDBTable.DropFTSIndex()
 		{
-			GFHGLHMKMNFELBAAKIEILJNBCKIGJMNAKMJD();
+			DropMarkedIndex();
 		}
 		void IVistaDBTable.RenameIndex(string oldName, string newName)
 		{
-			EOCEAGPNBJGBFPGEKLDHJDELDIFHHLENICCG(oldName, newName);
+			RenameIndex(oldName, newName);
 		}
 		void IVistaDBTable.Insert()
 		{
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().InitTop();
-			DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.InsertBlank);
+			GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().InitTop();
+			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.InsertBlank);
 		}
 		void IVistaDBTable.Post()
 		{
@@ -488,13 +488,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		void IVistaDBTable.Post(bool flag)
 		{
-			NIIOBPBJPELBGHNKFPDNHKEDCNDJPBLIMALL(true, flag);
+			PostChanges(true, flag);
 		}
 		void IVistaDBTable.Delete()
 		{
-			DJABNMOAOPKEODKOCHFGENMNEMICMLMNHJKF();
-			DODEDDPLMFDHEOGKIGCNBJPFONIPHHDEBCDB(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Delete);
-			NIIOBPBJPELBGHNKFPDNHKEDCNDJPBLIMALL(true, false);
+			SynchronizePosition();
+			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Delete);
+			PostChanges(true, false);
 		}
 		void IVistaDBTable.Lock(long rowId)
 		{
@@ -502,29 +502,29 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// passed on. Unlock mirrors this.
 			if (rowId <= 0)
 			{
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+				GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 				rowId = 0L;
 			}
 			// After the check above, rowId is at least 1, and the cast to uint keeps only the low
 			// 32 bits of it.
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().IIJICDCAILCMBIJFIBKKFDLJIDMBNMPCPBHC((uint)rowId, true);
+			GetStorage().IIJICDCAILCMBIJFIBKKFDLJIDMBNMPCPBHC((uint)rowId, true);
 		}
 		void IVistaDBTable.Unlock(long rowId)
 		{
 			if (rowId <= 0)
 			{
-				FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 				rowId = 0L;
 			}
-			FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().BMHNHBIMEHHLMIPLFEBKFGMCGPDDJPAGALBB((uint)rowId, true, true);
+			GetStorage().BMHNHBIMEHHLMIPLFEBKFGMCGPDDJPAGALBB((uint)rowId, true, true);
 		}
 		void IVistaDBTable.Put(int columnIndex, object value)
 		{
-			EGFMIOJLGLAFMFOGIBAFOHABJEIBOMKCCJEE(value, columnIndex);
+			PutColumn(value, columnIndex);
 		}
 		void IVistaDBTable.Put(string columnName, IVistaDBValue value)
 		{
-			EGFMIOJLGLAFMFOGIBAFOHABJEIBOMKCCJEE((IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
+			PutColumn((IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
 		}
 		void IVistaDBTable.Put(int columnIndex, IVistaDBValue value)
 		{
@@ -532,7 +532,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		void IVistaDBTable.PutFromFile(string columnName, string fileName)
 		{
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 			// An unknown column name is ignored without error.
 			if (column == null)
 			{

@@ -12,10 +12,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     {
         static HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG() {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-            NHNKIDHMFHLIPHOPIFODIGCEIMDLBAFFKIEN = "INSERTED";
-            ICKPPKPOLICMIELLLLOOANHBHJCPEKLPIIFA = "DELETED";
+            RowIdColumnName = "INSERTED";
+            RowStateColumnName = "DELETED";
             KIMGDMFELCADIHEHPNPPFHLDIEHBKMEJMMPG = 0x400;
-            FBPNCMFALFJAGEPKABFGKMJNOKACLCCOHOJK = "___exporting___";
+            sharedText = "___exporting___";
         }
 
         void IVistaDBTable.SetScope(IVistaDBRow lowValue, IVistaDBRow highValue) {
@@ -33,13 +33,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         Boolean IVistaDBTable.Find(IVistaDBRow key, String indexName, Boolean partialMatching, Boolean softPosition) {
             // A null or empty name searches the current index instead of a named one.
-            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (String.IsNullOrEmpty(indexName) ? this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF() : this.HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName));
-            // Resolution falls back to FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() when no real index
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (String.IsNullOrEmpty(indexName) ? this.GetActiveIndex() : this.FindIndex(indexName));
+            // Resolution falls back to GetStorage() when no real index
             // matches; searching it is refused with error 272.
-            if ((Object)index == (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
-                throw new VistaDBException(272, this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+            if ((Object)index == (Object)this.GetStorage()) {
+                throw new VistaDBException(272, this.GetStorage().Name);
             }
-            return this.GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(
+            return this.TrySeek(
                 (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)key, index, partialMatching, softPosition, true);
         }
 
@@ -47,10 +47,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get {
                 DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
-                    // The FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() entry is always left out; the
+                    // The GetStorage() entry is always left out; the
                     // remaining indexes are split by JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB(), true
                     // ones listed here.
-                    if ((Object)index != (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                    if ((Object)index != (Object)this.GetStorage()) {
                         if (index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB()) {
                             indexes.Add(index.Alias, ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)index).CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK());
                         }
@@ -65,9 +65,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get {
                 DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
-                    if ((Object)index != (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+                    if ((Object)index != (Object)this.GetStorage()) {
                         // The complement of TemporaryIndexes: each
-                        // non-FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() index lands in exactly one of
+                        // non-GetStorage() index lands in exactly one of
                         // the two collections.
                         if (index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB() == false) {
                             indexes.Add(index.Alias, ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)index).CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK());
@@ -79,46 +79,46 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
         [System.Runtime.CompilerServices.SpecialName]
         public UInt64 PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() {
-            return this.GMEBKDJCGKKHLCJOKHAMLEHEICEBNACNFDNL;
+            return this.internalId;
         }
         LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CurrentKey {
-            get { return this.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP(); }
-            set { this.BJIEIPKINLAMENCCCEAEFEHHIKNFBMPFPICE((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
+            get { return this.GetActiveIndexRow(); }
+            set { this.SetActiveIndexRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
         }
 
         LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CurrentRow {
-            get { return this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(); }
-            set { this.KOIBAFAEGPNFAGOKALNGKGGLJOCPONOCDKDN((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
+            get { return this.GetCurrentRow(); }
+            set { this.UpdateCurrentRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
         }
 
         Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.SuppressErrors {
-            get { return this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().SuppressErrors; }
-            set { this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().SuppressErrors = value; }
+            get { return this.GetStorage().SuppressErrors; }
+            set { this.GetStorage().SuppressErrors = value; }
         }
 
         String LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.PKIndex {
             get {
-                return (this.ENEDMOAIJEHDLLHNIFMPLIJOFBFBLELBCOLN == null) ? null :
-                    this.ENEDMOAIJEHDLLHNIFMPLIJOFBFBLELBCOLN.Alias;
+                return (this.keyIndex == null) ? null :
+                    this.keyIndex.Alias;
             }
         }
 
         String LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.Alias {
             get {
-                return this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.Alias;
+                return this.storage.Alias;
             }
         }
 
         public Boolean IsReadOnly {
             get {
-                return this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF();
+                return this.GetStorage().DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF();
             }
         }
 
         Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.IsExclusive {
             get {
-                return (this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA() == false &&
-                    this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MMMCMONPLOJIMPGGBLAHKGKLNBJBEJOPIIGH() == false);
+                return (this.GetStorage().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA() == false &&
+                    this.GetStorage().MMMCMONPLOJIMPGGBLAHKGKLNBJBEJOPIIGH() == false);
             }
         }
 
@@ -131,9 +131,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.KeyStructure(String indexName) {
             // Unlike Find, only a null name selects the current index; an empty string is looked
             // up by name.
-            BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = (indexName == null ? this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF() : this.HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName));
+            BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = (indexName == null ? this.GetActiveIndex() : this.FindIndex(indexName));
             // A name that resolves to nothing real raises error 127 with the requested name.
-            if ((Object)index == (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
+            if ((Object)index == (Object)this.GetStorage()) {
                 throw new VistaDBException(127, indexName);
             }
 
@@ -143,33 +143,33 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal Boolean IOGDMHMDJALHPMFPNFFENOHMNNKDOLDGKJHM(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ key, String indexName) {
             // Same index resolution and check as Find, but the search is exact, not
             // soft-positioned, and passes false as the last flag where Find passes true.
-            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (String.IsNullOrEmpty(indexName) ? this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF() : this.HAJOONDHHJONNOKLDJJBOCEDHGDONMILHJPO(indexName));
-            if ((Object)index == (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) {
-                throw new VistaDBException(272, this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (String.IsNullOrEmpty(indexName) ? this.GetActiveIndex() : this.FindIndex(indexName));
+            if ((Object)index == (Object)this.GetStorage()) {
+                throw new VistaDBException(272, this.GetStorage().Name);
             }
-            return this.GPICLMPKDNBLHKGGKMPONDMECFLFGINKFCEG(
+            return this.TrySeek(
                 (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)key, index, false, false, false);
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CreateSparseIndex(String name, String keyExpression) {
-            this.PPBLBEHNCHEBOKBJOANKHIOFMPFIMHKOLGLC(name, keyExpression, (String)null, false, true, false, true, false, false, false);
+            this.AddIndex(name, keyExpression, (String)null, false, true, false, true, false, false, false);
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.FreezeSelfRelationships() {
-            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NBBGMCJJHAKFOFNNHHPBKFLCJGHLAIBDOEKC(this);
+            this.GetStorage().NBBGMCJJHAKFOFNNHHPBKFLCJGHLAIBDOEKC(this);
         }
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.DefreezeSelfRelationships()
         {
-            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().OOBJCEPNBKINEALBGNOMFEFAONHLMHPJNNPF(this);
+            this.GetStorage().OOBJCEPNBKINEALBGNOMFEFAONHLMHPJNNPF(this);
         }
         LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HFBDMNLNDOPOOOAGGDBCDKEMLKDCIGNDOOLF LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.BuildFilterMap(String indexName, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ lowValue, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ highValue, Boolean flag) {
             ((IVistaDBTable)this).ActiveIndex = indexName;
             // ActiveIndex has just been set, so this fetches the index named by indexName.
-            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF();
-            // Two nested pairs: FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG is entered first and left
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = this.GetActiveIndex();
+            // Two nested pairs: storage is entered first and left
             // last, the index inside it, so each release runs in reverse order even when the map
             // build throws.
-            this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            this.storage.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
             try {
                 index.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
                 try {
@@ -181,14 +181,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     index.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
                 }
             } finally {
-                this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                this.storage.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
             }
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.BeginOptimizedFiltering(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HFBDMNLNDOPOOOAGGDBCDKEMLKDCIGNDOOLF filterMap, String indexName) {
             // The filter map is installed before switching the active index, and the user scope is
             // dropped afterwards so the whole index range is filtered.
-            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().OELHADKIOKNCEIKAMNONCHAGNILKJLOGPBOF(filterMap);
+            this.GetStorage().OELHADKIOKNCEIKAMNONCHAGNILKJLOGPBOF(filterMap);
             ((IVistaDBTable)this).ActiveIndex = indexName;
             ((IVistaDBTable)this).ResetScope();
         }
@@ -198,8 +198,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.ResetOptimizedFiltering() {
-            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().HKPBNJGEBMCIJNBFEHDPGEGMLKEBLMNLNKOG();
-            // Every index, including FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), loses its user scope
+            this.GetStorage().HKPBNJGEBMCIJNBFEHDPGEGMLKEBLMNLNKOG();
+            // Every index, including GetStorage(), loses its user scope
             // along with the filter.
             foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index in this.Values) {
                 index.KCMNPMPHKJIFNFPHIHJNCOAMPHMAKFFMDGIJ(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope);
@@ -213,27 +213,27 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.PrepareFtsOptimization() {
-            this.LOEAAHOFICPEGALAIDDOLGDOAKNIAOPFHBKF().ALAPAGLFKEFNBFMDNHDIEGHHJPKCJDAJANFG();
+            this.GetActiveIndex().ALAPAGLFKEFNBFMDNHDIEGHHJPKCJDAJANFG();
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.Post() {
             // The flag is raised around the public Post and lowered in finally, so it never stays
             // set after a failure.
-            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(true);
+            this.GetStorage().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(true);
             try {
                 ((IVistaDBTable)this).Post();
             } finally {
-                this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(false);
+                this.GetStorage().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(false);
             }
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.Delete() {
             // Same bracket as Post, around the public Delete.
-            this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(true);
+            this.GetStorage().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(true);
             try {
                 ((IVistaDBTable)this).Delete();
             } finally {
-                this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(false);
+                this.GetStorage().MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(false);
             }
         }
 
@@ -242,19 +242,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// above zero and only a later call at zero releases it.
         /// </summary>
         public void Dispose() {
-            if (this.CJPDJMDAGPBOFAKBNNNGDBKFNBLLGHBCLDKN > 0) {
+            if (this.counter > 0) {
                 return;
             }
             // The flag guards against a second release; it is set before cleanup so a failure
             // inside cleanup still leaves the object marked as disposed and a retry does nothing.
-            if (this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA == false) {
-                this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA = true;
+            if (this.flag == false) {
+                this.flag = true;
                 // Suppressing finalization before cleanup means the finalizer never runs a second
                 // release, even when cleanup throws.
                 GC.SuppressFinalize(this);
                 // The name is captured before cleanup because cleanup nulls and clears the state
                 // it is read from, and the wrapped exception needs it.
-                String name = this.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH();
+                String name = this.GetTableName();
                 try {
                     GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(true);
                 } catch (Exception ex) {
@@ -266,34 +266,34 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Releases every owned index, then the object in FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG,
-        /// then empties the dictionary. A null FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG means release
+        /// Releases every owned index, then the object in storage,
+        /// then empties the dictionary. A null storage means release
         /// already happened, so a repeat call returns at once.
         /// </summary>
         private void GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(Boolean disposing)
         {
-            if (this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG == null) {
+            if (this.storage == null) {
                 return;
             }
 
             try {
                 foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index in this.Values) {
-                    // The entry equal to FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI() is skipped and not
+                    // The entry equal to GetStorage() is skipped and not
                     // disposed, and null entries are tolerated.
-                    if (((Object)index != (Object)this.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()) && (index != null)) {
+                    if (((Object)index != (Object)this.GetStorage()) && (index != null)) {
                         index.Dispose();
                     }
                 }
-                if (this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG != null) {
-                    this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG.Dispose();
+                if (this.storage != null) {
+                    this.storage.Dispose();
                 }
-                this.FNDAHDLGGMNNFJCJIEHELGKOJMMACMPGGHMG = null;
+                this.storage = null;
                 this.Clear();
             } finally {
                 // The owner link is read and cleared in the finally block, so the owner is
                 // notified exactly once even when disposing an index throws.
-                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = this.LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI;
-                this.LNOODHGMAAHPMCCGOKHENCNBNLNJMCJOBBLI = null;
+                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = this.database;
+                this.database = null;
                 if (owner != null) {
                     owner.IDEGJIFAGBLFOCOAIMJJLPGIDMFHIHKPNLHD(this);
                 }
@@ -305,8 +305,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// release path knows it is on the finalizer thread.
         /// </summary>
         ~HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG() {
-            if (this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA == false) {
-                this.OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA = true;
+            if (this.flag == false) {
+                this.flag = true;
                 this.GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(false);
             }
         }
@@ -330,9 +330,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD;
             private TableType BLHDFDENKLKCDOBEFEFELHBNOPKCLIMGILDF;
             private OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP;
-            private DBCBPEGKKMIELGHKLCIMJHJMONDEAMADHADE NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI;
-            private BEBHMEGALOPJMNAJIBHPINPLCDLCAIBEDDMA NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF;
-            private MBPLGBMAKGCNJFBIJECOMBKEAGHNCKJDHGIL LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD;
+            private IdentityCollection NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI;
+            private DefaultValueCollection NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF;
+            private ConstraintCollection LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD;
             private BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO MPNKGNIIAHGMDPPGLEHCNBNPBGJAKNGMOEDK;
             private BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG FBLOIEAJPFCANOIPLADHGLLIJGMAKJJANFNN;
             private UInt64 GMEBKDJCGKKHLCJOKHAMLEHEICEBNACNFDNL;
@@ -354,11 +354,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP =
                     new OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
                 this.NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI =
-                    new DBCBPEGKKMIELGHKLCIMJHJMONDEAMADHADE();
+                    new IdentityCollection();
                 this.NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF =
-                    new BEBHMEGALOPJMNAJIBHPINPLCDLCAIBEDDMA();
+                    new DefaultValueCollection();
                 this.LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD =
-                    new MBPLGBMAKGCNJFBIJECOMBKEAGHNCKJDHGIL();
+                    new ConstraintCollection();
                 this.MPNKGNIIAHGMDPPGLEHCNBNPBGJAKNGMOEDK =
                     new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
                 this.FBLOIEAJPFCANOIPLADHGLLIJGMAKJJANFNN =

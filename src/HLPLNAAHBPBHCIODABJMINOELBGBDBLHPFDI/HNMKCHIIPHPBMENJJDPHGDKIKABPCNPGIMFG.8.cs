@@ -22,7 +22,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			internal void Push()
 			{
-				Add(new SavedState(table.JLFKMENDCLKCINHPFJMOKDDFMJADDODELFAI, table.KKNAGGFBOFJGFENCHEFCELPGMIIDMCCEKHEN));
+				Add(new SavedState(table.activeIndex, table.status));
 			}
 
 			internal void Pop()
@@ -32,7 +32,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// Restores the top entry's row and context and writes its status back into the
 					// table through the ref parameter; the entry is removed only after that.
 					// Popping an empty stack does nothing.
-					table.JLFKMENDCLKCINHPFJMOKDDFMJADDODELFAI = this[Count - 1].Restore(ref table.KKNAGGFBOFJGFENCHEFCELPGMIIDMCCEKHEN);
+					table.activeIndex = this[Count - 1].Restore(ref table.status);
 					RemoveAt(Count - 1);
 				}
 			}

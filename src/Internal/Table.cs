@@ -6,9 +6,9 @@ using VistaDB;
 using VistaDB.Diagnostic;
 using VistaDB.DDA;
 
-namespace Internal
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Table : Dictionary<string, IndexCollection.IIndex>, DataAccess.ITable, IVistaDBTable, IDisposable
+	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
 	{					
 		#region ********************* PutXXX ********************* 			
 		/// <summary>
@@ -18,9 +18,9 @@ namespace Internal
 		/// </summary>
 		void IVistaDBTable.PutFromFile(int ordinal, string fileName)
 		{
-			Row.Column columnValue;
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue;
 
-			Row.Column column = GetRowset().GetColumns()[ordinal];
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[ordinal];
 
 			using (FileStream stream = new FileStream(fileName, FileMode.Open))
 			{
@@ -34,15 +34,15 @@ namespace Internal
 				// the same text.
 				if (column.InternalType == VistaDBType.NChar)
 				{
-					columnValue = GetRowset().NewColumn();
-					Encoding encoding = Encoding.GetEncoding(column.CodePage);
+					columnValue = GetStorage().NewColumn();
+					Encoding encoding = Encoding.GetEncoding(((CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ)column).CodePage);
 					columnValue.Value = encoding.GetString(buffer, 0, length);
 				}
 				else if (column.InternalType == VistaDBType.VarBinary)
 				{
 					// VarBinary content is wrapped in an Image-typed value, the same type
 					// PutBinary uses, so both paths reach Put with matching value types.
-					columnValue = GetRowset().NewColumn(VistaDBType.Image);
+					columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);
 					columnValue.Value = buffer;
 					buffer = null;
 				}
@@ -59,15 +59,15 @@ namespace Internal
 
 		void IVistaDBTable.PutString(string columnName, string value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn();			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().NewColumn();			
 			columnValue.Value = value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutString(int ordinal, string value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn();			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().NewColumn();			
 			columnValue.Value = value;						
 		
 			this.Put(columnValue, ordinal);
@@ -76,15 +76,15 @@ namespace Internal
 
 		void IVistaDBTable.PutByte(string columnName, byte value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.TinyInt);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutByte(int ordinal, byte value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.TinyInt);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -95,15 +95,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutInt16(string columnName, short value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.SmallInt);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutInt16(int ordinal, short value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.SmallInt);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -114,15 +114,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutInt32(string columnName, int value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Int);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutInt32(int ordinal, int value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Int);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -133,15 +133,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutInt64(string columnName, long value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.BigInt);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutInt64(int ordinal, long value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.BigInt);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -152,15 +152,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutSingle(string columnName, float value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Real);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutSingle(int ordinal, float value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Real);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -171,15 +171,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutDouble(string columnName, double value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Float);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutDouble(int ordinal, double value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Float);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -189,15 +189,15 @@ namespace Internal
 
 		void IVistaDBTable.PutDecimal(string columnName, decimal value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Decimal);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutDecimal(int ordinal, decimal value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Decimal);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -208,15 +208,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutBoolean(string columnName, bool value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Bit);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutBoolean(int ordinal, bool value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Bit);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -227,15 +227,15 @@ namespace Internal
 		
 		void IVistaDBTable.PutDateTime(string columnName, DateTime value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.DateTime);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutDateTime(int ordinal, DateTime value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.DateTime);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -245,15 +245,15 @@ namespace Internal
 
 		void IVistaDBTable.PutBinary(string columnName, byte[] value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Image);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
 			columnValue.Value = value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutBinary(int ordinal, byte[] value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Image);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
 			columnValue.Value = value;						
 		
 			this.Put(columnValue, ordinal);
@@ -263,15 +263,15 @@ namespace Internal
 
 		void IVistaDBTable.PutGuid(string columnName, Guid value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.UniqueIdentifier);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
 			columnValue.Value = (object) value;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutGuid(int ordinal, Guid value)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.UniqueIdentifier);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -285,15 +285,15 @@ namespace Internal
 		/// </summary>
 		void IVistaDBTable.PutNull(string columnName)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Int);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = null;						
 		
-			this.Put((DataAccess.IColumn)columnValue, columnName);
+			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutNull(int ordinal)
 		{
-			Row.Column columnValue = GetRowset().NewColumn(VistaDBType.Int);			
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = null;						
 		
 			this.Put(columnValue, ordinal);
@@ -313,7 +313,7 @@ namespace Internal
 			if (this.IsClosed)
 				throw new VistaDBException(180);
 
-			Row.Column column = GetRowset().GetColumn(columnName);
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 
 			if (column == null) 
 				throw new VistaDBException(181, columnName);
@@ -334,7 +334,7 @@ namespace Internal
 		/// </summary>
 		void IVistaDBTable.GetToFile(string columnName, string fileName)
 		{
-			Row.Column column = GetRowset().GetColumn(columnName);
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 
 			if (column == null)
 				return;
@@ -353,7 +353,7 @@ namespace Internal
 			if (columnValue.IsNull)
 				return;
 
-			Row.Column column = GetRowset().GetColumns()[ordinal];
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[ordinal];
 				
 			// OpenOrCreate alone would keep trailing bytes of a longer old file; SetLength(0)
 			// below prevents that. Example: a 10-byte file overwritten with 4 bytes ends up
@@ -368,7 +368,7 @@ namespace Internal
 				// truncated.
 				if (column.InternalType == VistaDBType.NChar)
 				{
-					Encoding encoding = Encoding.GetEncoding(column.CodePage);
+					Encoding encoding = Encoding.GetEncoding(((CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ)column).CodePage);
 					buffer = encoding.GetBytes((string)columnValue.Value);
 				}
 				else if (column.InternalType == VistaDBType.VarBinary)
@@ -394,7 +394,7 @@ namespace Internal
 		{
 			get
 			{
-				return GetRowset().GetLastRowByRowIndex();
+				return GetStorage().GetLastRowByRowIndex();
 			}
 		}
 
@@ -405,7 +405,7 @@ namespace Internal
 		{
 			get
 			{
-				return GetRowset().GetLastRow();
+				return GetStorage().GetLastRow();
 			}
 		}
 
@@ -413,7 +413,7 @@ namespace Internal
 		{
 			// Throws on a closed table before the expression is evaluated against the current row.
 			ThrowIfClosed();
-			return (IVistaDBRow)GetRowset().GetCurrentRow(expression, true);
+			return (IVistaDBRow)GetStorage().NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(expression, true);
 		}
 
 		/// <summary>
@@ -425,13 +425,13 @@ namespace Internal
 		{
 			if (expression == null || expression.Length == 0)
 			{
-				GetRowset().ClearFilter(Filter.FilterType.Ordinary);				
-				GetRowset().ClearFilter(Filter.FilterType.Optimized);
+				GetStorage().ClearFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Ordinary);				
+				GetStorage().ClearFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Optimized);
 			}
 			else
 			{
-				Signature.Condition unifiedCondition = GetRowset().NewParser().ParseCondition(expression, (ClusteredRowset)GetRowset(), true);
-				GetRowset().SetFilterInfo(new ConditionFilter(unifiedCondition));
+				Signature.Condition unifiedCondition = GetStorage().NewParser().ParseCondition(expression, (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)GetStorage(), true);
+				GetStorage().SetFilterInfo(new ConditionFilter(unifiedCondition));
 			}
 		}
 		
@@ -446,7 +446,7 @@ namespace Internal
 		string IVistaDBTable.GetFilter(bool optimized)
 		{
 			// Reads the effective ordinary filter at level 0.
-			return GetRowset().GetEffectiveFilterInfo(Filter.FilterType.Ordinary, 0).Expression;
+			return GetStorage().GetEffectiveFilterInfo(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Ordinary, 0).Expression;
 		}
 
 		/// <summary>
@@ -455,51 +455,51 @@ namespace Internal
 		/// </summary>
 		bool IVistaDBTable.Find(string expression, string indexName, bool ascending,bool sensitive)
 		{
-			IndexCollection.IIndex index = (indexName == null) ? this.GetDefaultIndex() : this.GetIndexByName(indexName);
-			if (object.ReferenceEquals(index, GetRowset()))
-				throw new VistaDBException(272, GetRowset().Name);
+			NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (indexName == null) ? this.GetActiveIndex() : this.FindIndex(indexName);
+			if (object.ReferenceEquals(index, GetStorage()))
+				throw new VistaDBException(272, GetStorage().Name);
 	
 			// The expression is evaluated into a key row shaped by the chosen index, so it must
 			// give values for that index's key columns.
-			Row key = index.GetCurrentRow(expression, true);
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = index.NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(expression, true);
 
-			return Find(key, index, ascending, sensitive, true);
+			return TrySeek(key, index, ascending, sensitive, true);
 		}
 
 
 		void IVistaDBTable.CreateIdentity(string expression,string initial,string step)
 		{
-			GetRowset().SetIdentity(expression, initial, step);
+			GetStorage().SetIdentity(expression, initial, step);
 		}
 
 		void IVistaDBTable.DropIdentity(string expression)
 		{
-			GetRowset().RemoveIdentity(expression);
+			GetStorage().RemoveIdentity(expression);
 		}
 
 		void IVistaDBTable.CreateDefaultValue(string columnName,string expression,bool overwrite,string constraintName)
 		{
-			GetRowset().SetDefaultValue(columnName, expression, overwrite, constraintName);
+			GetStorage().SetDefaultValue(columnName, expression, overwrite, constraintName);
 		}
 
 		void IVistaDBTable.DropDefaultValue(string columnName)
 		{
-			GetRowset().RemoveDefaultValue(columnName);
+			GetStorage().RemoveDefaultValue(columnName);
 		}
 	
 		void IVistaDBTable.CreateConstraint(string name,string columnName,string expression,bool notNull,bool unique,bool primaryKey)
 		{
-			GetRowset().AddConstraint(name, columnName, expression, notNull, unique, primaryKey);
+			GetStorage().AddConstraint(name, columnName, expression, notNull, unique, primaryKey);
 		}
 
 		void IVistaDBTable.DropConstraint(string name)
 		{
-			GetRowset().RemoveConstraint(name);
+			GetStorage().RemoveConstraint(name);
 		}
 
 		void IVistaDBTable.CreateForeignKey(string name, string columnNames, string foreignTable, VistaDBReferentialIntegrity updateAction, VistaDBReferentialIntegrity deleteAction, string foreignColumns)
 		{
-			GetRowset().AddForeignKey(this, name, columnNames, foreignTable, updateAction,deleteAction,foreignColumns);
+			GetStorage().AddForeignKey(this, name, columnNames, foreignTable, updateAction,deleteAction,foreignColumns);
 		}
 
 		void IVistaDBTable.DropForeignKey(string name)
@@ -512,35 +512,35 @@ namespace Internal
 		{
 			// The target is cast to Table, so it must be an instance of this class; any other
 			// IVistaDBTable throws InvalidCastException.
-			ExportData((Table)exportTable, filter, true, false);
+			CopyDataTo((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)exportTable, filter, true, false);
 		}
 
 		
 		void IVistaDBTable.SetOperationCallbackDelegate(OperationCallbackDelegate opDelegate)
 		{
 			// Assigning replaces any earlier callback; only one operation delegate is kept.
-			GetRowset().operationDelegate = opDelegate;
+			GetStorage().operationDelegate = opDelegate;
 		}
 
 		void IVistaDBTable.SetDDAEventDelegate(IVistaDBDDAEventDelegate eventDelegate)
 		{
-			GetRowset().SetEventDelegate(eventDelegate);
+			GetStorage().SetEventDelegate(eventDelegate);
 		}
 
 		void IVistaDBTable.ResetEventDelegate(DDAEventDelegateType eventType)
 		{
-			GetRowset().ResetEventDelegate(eventType);
+			GetStorage().ResetEventDelegate(eventType);
 		}
 
 		bool IVistaDBTable.EnforceConstraints 
 		{
 			get 
 			{ 
-				return GetRowset().AreConstraintsEnforced(); 
+				return GetStorage().AreConstraintsEnforced(); 
 			}
 			set 
 			{ 
-				GetRowset().SetConstraintsEnforced(value);		
+				GetStorage().SetConstraintsEnforced(value);		
 			}
 		}
 
@@ -548,18 +548,18 @@ namespace Internal
 		{
 			get 
 			{ 
-				return GetRowset().AreIdentitiesEnforced(); 
+				return GetStorage().AreIdentitiesEnforced(); 
 			}
 			set 
 			{ 
-				GetRowset().SetIdentitiesEnforced(value);		
+				GetStorage().SetIdentitiesEnforced(value);		
 			}
 		}
 
 		void IVistaDBTable.GetScope(out IVistaDBRow currentRow, out IVistaDBRow maxCursorRow)
 		{
 			// The scope is always taken from the default index, whatever index was used last.
-			this.GetDefaultIndex().GetScope(out currentRow, out maxCursorRow);
+			this.GetActiveIndex().GetScope(out currentRow, out maxCursorRow);
 		}
 
 	}
