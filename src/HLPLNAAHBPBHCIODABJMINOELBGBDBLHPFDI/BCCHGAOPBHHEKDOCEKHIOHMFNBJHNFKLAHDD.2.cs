@@ -20,7 +20,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			triggers.Clear();
 
-			LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE(VdbObjects.LocalTriggers,
+			IterateObjects(VdbObjects.LocalTriggers,
 				objectId,
 				new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(PJFBIPHDDILAAPDNFBDNIMADMHICHIGOBECC),
 				new object[] 
@@ -38,7 +38,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			relationships.Clear();
 
-			LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE(VdbObjects.FKRelationShips,
+			IterateObjects(VdbObjects.FKRelationShips,
 				objectId,
 				new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(GBEGEHOJBOJIMLMGDBILEGKPCLDEIHNFCEFK),
 				new object[] { relationships, objectId == 0 ? long.MaxValue : (long)objectId });
@@ -51,12 +51,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (relationships.Count == 0) return;
 
 			// check relationship tables
-			FKHEIAKFELLGBOPLOINDAMGHAFKGKJCPDMEJ database = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
+			TableNameCollection database = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
 
 			foreach (GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA relationship in relationships.Values)
 			{
-				relationship.IIJLKEBBPDDPEHFHCDAGICFDAOIAEHFCCALL(database.NFJNLMGAIKGPOEMBLGBGKDFOOILBKFOBGGNH(relationship.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC()));
-				relationship.MMANLAMAMFBCMHGIPFGKDFDDFMHCCDIIPIHH(database.NFJNLMGAIKGPOEMBLGBGKDFOOILBKFOBGGNH(relationship.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC()));
+				relationship.IIJLKEBBPDDPEHFHCDAGICFDAOIAEHFCCALL(database.GetName(relationship.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC()));
+				relationship.MMANLAMAMFBCMHGIPFGKDFDDFMHCCDIIPIHH(database.GetName(relationship.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC()));
 			}
 		}
 
@@ -138,10 +138,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Only tables that pass the same name check used when the schema was built are
 				// read. The upper-cased name is checked, in the same locale as the data set.
-				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(dt.TableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
+				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(dt.TableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
 					continue;
 
-				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = IPIMJNIHIAGPNLLPEKIAGGEIHIMGIDHEOMAP(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false);
+				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = _OpenTable(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false);
 				try
 				{
 					// read records
@@ -160,7 +160,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// Runs even when reading fails partway, so the opened table is always handed
 					// back.
-					AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+					ReleaseObjectLocks(table);
 				}
 			}
 		}
@@ -183,12 +183,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			extendedProperties.Add("specification", MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().DBFLCIALOJDJNOIHBOLPJJKBDPCDDKDIKKLO());
 
 			// read schema into dataset
-			FKHEIAKFELLGBOPLOINDAMGHAFKGKJCPDMEJ db = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
+			TableNameCollection db = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
 
-			foreach (string tableName in db.BDOEBHMMCOHBCECGNIHGIDGPOEKJADBCCKBB())
+			foreach (string tableName in db.Names)
 			{
 				// only legal tables to process, some database objects are system ones
-				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(tableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
+				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(tableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
 					continue;
 
 				// The name is checked first, so system objects are never opened here.
@@ -417,7 +417,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// Both ends must pass the legal-name check. If either end is skipped, there
 					// would be no data table or key columns to link.
-					if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(relship.PrimaryTable) && CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.HOFIDJPFLCLPLAFKLNCJFIEBJIMIEHKOKDIJ(relship.ForeignTable))
+					if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.PrimaryTable) && CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.ForeignTable))
 					{
 						DataTable child = dataSet.Tables[relship.ForeignTable];
 						// Throws KeyNotFoundException if the foreign table had no matching foreign
@@ -447,7 +447,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 					// views
 					{
-						LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF views = DBHLAEJGAOHPGIDGIJBCADHJIEIEFNHFDGGM();
+						LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF views = GetViews();
 
 						if (views != null && views.Count > 0)
 						{
@@ -499,7 +499,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						}
 
 						// clr host procedures
-						IVistaDBClrProcedureCollection clrProcsCol = LEJFBLJFLCNEJNPAIIAMMKALLFFCFDDLIAJA();
+						IVistaDBClrProcedureCollection clrProcsCol = GetClrProcedures();
 
 						if (clrProcsCol != null && clrProcsCol.Count > 0)
 						{

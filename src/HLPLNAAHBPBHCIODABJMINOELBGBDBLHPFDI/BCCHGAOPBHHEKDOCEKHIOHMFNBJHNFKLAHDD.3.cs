@@ -172,7 +172,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 									// The comparison ignores case, so renames that only change
 									// case leave the expression alone. The replacement also
 									// ignores case and rewrites every occurrence.
-									if (!BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(oldName, newName, true))
+									if (!DatabaseObject.EqualNames(oldName, newName, true))
 									{
 										expression = HAPKHEGBKBJIPBMCLNJAFDMGKFEEJFKOEANI.AAPGGDHMMGCNAKICHKMNLNGKELCPPDNGIJMH(expression, oldName, newName, StringComparison.InvariantCultureIgnoreCase, -1);
 										renamed = true;
@@ -217,7 +217,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// removed below.
 				if (alteration.ACABAINDHGELGDMGJNDCJFBPNFIDBBIODNBA().TryGetValue(relation.Name, out droppedIndex) && droppedIndex.FKConstraint)
 					relationsToDrop.Add(relation.Name, relation);
-				else if (BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(tableName, relation.FOFDJPLEOKAOIECJBNIEOBDBMDCBHJALAEMG()))
+				else if (DatabaseObject.EqualNames(tableName, relation.FOFDJPLEOKAOIECJBNIEOBDBMDCBHJALAEMG()))
 				{
 					updated = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(relation.Name, 
 						relation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC(), relation.IIJIGAEFDCBGLPGBENPEDDNKDFFHICJNENOG(),
@@ -226,7 +226,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (!updated.Equals(relation))
 						changedRelations.Add(relation.Name, updated);
 				}
-				else if (BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(tableName, relation.OJDLELGCKBDEMAGAKCGGAJKAJANALBOKNMAK()))
+				else if (DatabaseObject.EqualNames(tableName, relation.OJDLELGCKBDEMAGAKCGGAJKAJANALBOKNMAK()))
 				{
 					// The table is at the other end of the relation. The key expression is taken
 					// from the index with the same name in the new index set, so that index must
@@ -253,7 +253,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			foreach (GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA dropped in relationsToDrop.Values)
 			{
 				relationId = dropped.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC();
-				OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Relationship, relationId, dropped.Name, false);
+				DeleteObjects(VdbObjects.Relationship, relationId, dropped.Name, false);
 			}
 			// The returned collection holds only relations that were dropped here and must be
 			// recreated. Unchanged relations are not in it.
@@ -273,7 +273,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					continue;
 				}
 				oldRelationId = oldRelation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC();
-				OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Relationship, oldRelationId, oldRelation.Name, false);
+				DeleteObjects(VdbObjects.Relationship, oldRelationId, oldRelation.Name, false);
 				newRelations.Add(current.Name, (IVistaDBRelationshipInformation)current);
 			}
 			return newRelations;
@@ -343,7 +343,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 								.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[newKeyColumn.RowIndex].Name;
 							// Matching is by name only, not by position or direction. Reordered
 							// key columns therefore still pass.
-							if (BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(keyColumnName, newColumnName))
+							if (DatabaseObject.EqualNames(keyColumnName, newColumnName))
 							{
 								found = true;
 								break;
@@ -375,16 +375,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		private void JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(string tableName, ulong tableId, bool flag)
 		{
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Identity, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.DefaultValue, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Constraint, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Relationship, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Index, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Column, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.CLRTrigger, tableId, null, flag);
-			OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableName, flag);
-			JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.LOLNMGPLJJJKIPMJEJDIHAMHLNKIJKDEAENA(tableName);
-			ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.LOLNMGPLJJJKIPMJEJDIHAMHLNKIJKDEAENA(tableName);
+			DeleteObjects(VdbObjects.Identity, tableId, null, flag);
+			DeleteObjects(VdbObjects.DefaultValue, tableId, null, flag);
+			DeleteObjects(VdbObjects.Constraint, tableId, null, flag);
+			DeleteObjects(VdbObjects.Relationship, tableId, null, flag);
+			DeleteObjects(VdbObjects.Index, tableId, null, flag);
+			DeleteObjects(VdbObjects.Column, tableId, null, flag);
+			DeleteObjects(VdbObjects.CLRTrigger, tableId, null, flag);
+			DeleteObjects(VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableName, flag);
+			JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.RemoveKey(tableName);
+			ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.RemoveKey(tableName);
 		}
 
 

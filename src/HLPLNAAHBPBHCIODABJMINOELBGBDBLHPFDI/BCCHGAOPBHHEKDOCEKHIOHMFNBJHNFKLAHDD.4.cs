@@ -11,7 +11,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // An ID that the PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE collection still returns is
             // rejected with error 122 before any storage lookup is made.
-            if (PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CMGMLFCCNOMDLLIINBILOEHDIICIBJKMBDDE(ID) != null)
+            if (PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(ID) != null)
                 throw new VistaDBException(122, ID);
             try
             {
@@ -19,7 +19,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
 
-                ulong StorageSlice = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(ID, out DatabaseName, out TableType, HB);
+                ulong StorageSlice = LookupTable(ID, out DatabaseName, out TableType, HB);
 
                 // If the lookup returns the sentinel slice, nothing is dropped and the method
                 // returns without raising an error.
@@ -43,7 +43,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // on the next line builds the same string again, so both must stay in step.
                     string OID = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID;
 
-                    ulong OStorageSlice = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID, out DatabaseName, out TableType, false);
+                    ulong OStorageSlice = LookupTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID, out DatabaseName, out TableType, false);
 
                     // The companion is removed first, and only when it exists and is a tombstone.
                     // After that the object named by ID is removed.
@@ -59,7 +59,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // On error 126, a cleanup call is made for the table name using the sentinel
                 // slice. The original exception is then rethrown in every case.
                 if (vstDBException.ErrorId == 126)
-                    OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, Factor);
+                    DeleteObjects(VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, Factor);
 
                 // Using throw with the variable resets the stack trace to this point.
                 throw vstDBException;
@@ -73,7 +73,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             // The old and new records share one Kind, computed only from the new attributes, so a
             // change of column type is not reflected in the old record.
-            IFNCJMKJKNOOOKBOJNPNJMDDGEGANDMFPBCG(DDLTransaction, VdbObjects.Column, StorageSlice, oldColumnAttributes.Name, (ulong)oldColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, oldColumnAttributes.Caption, oldColumnAttributes.Description, null, null, VdbObjects.Column, StorageSlice, newColumnAttributes.Name, (ulong)newColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, newColumnAttributes.Caption, newColumnAttributes.Description, null, null);
+            ReplaceObject(DDLTransaction, VdbObjects.Column, StorageSlice, oldColumnAttributes.Name, (ulong)oldColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, oldColumnAttributes.Caption, oldColumnAttributes.Description, null, null, VdbObjects.Column, StorageSlice, newColumnAttributes.Name, (ulong)newColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, newColumnAttributes.Caption, newColumnAttributes.Description, null, null);
         }
 
         bool EODADMFOKEEOGMFCPMNFIEGCEEFAJFCDLOLI(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD database, string ID)
@@ -87,7 +87,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         void HBCNGKMIFPDPKJAPMMDMHOKFIJCDOGAEMCDA(GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA oldRelation, GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA newRelation, bool DDLTransaction)
         {
-            IFNCJMKJKNOOOKBOJNPNJMDDGEGANDMFPBCG(DDLTransaction, VdbObjects.Relationship, oldRelation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC(), oldRelation.Name, 0, oldRelation.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC(), oldRelation.IHKLCIPOGKEJDNLICOALFFOMJEEEPEADAAMN(), true, ((IVistaDBRelationshipInformation)oldRelation).ForeignKey, oldRelation.Description, null, null, VdbObjects.Relationship, newRelation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC(), newRelation.Name, 0, newRelation.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC(), newRelation.IHKLCIPOGKEJDNLICOALFFOMJEEEPEADAAMN(), true, ((IVistaDBRelationshipInformation)newRelation).ForeignKey, newRelation.Description, null, null);
+            ReplaceObject(DDLTransaction, VdbObjects.Relationship, oldRelation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC(), oldRelation.Name, 0, oldRelation.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC(), oldRelation.IHKLCIPOGKEJDNLICOALFFOMJEEEPEADAAMN(), true, ((IVistaDBRelationshipInformation)oldRelation).ForeignKey, oldRelation.Description, null, null, VdbObjects.Relationship, newRelation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC(), newRelation.Name, 0, newRelation.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC(), newRelation.IHKLCIPOGKEJDNLICOALFFOMJEEEPEADAAMN(), true, ((IVistaDBRelationshipInformation)newRelation).ForeignKey, newRelation.Description, null, null);
         }
 
         void PHLAEGBPPBIAELBEBBMPPKHNAIJCNAOFCPEK(string ID, string Assembly, string Namespace, string Class, string Method)
@@ -100,7 +100,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // The procedure is stored under the sentinel slice, with its namespace encoded as
                 // UTF-16 bytes by Encoding.Unicode.
-                DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, DNJAPPNDACKOLPHDKFONGJEKIMMLBEDGKKFI.KDCPPICDIAJBLCNFKAKLPDHNJMCKBKHNFGIC.HEIJOOIFINGDJLDCOCCINKHJHIMFMBMCGLMD(Assembly, Method), Class, System.Text.Encoding.Unicode.GetBytes(Namespace), null);
+                InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(Assembly, Method), Class, System.Text.Encoding.Unicode.GetBytes(Namespace), null);
 
                 Success = true;
             }
@@ -139,9 +139,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 case VdbObjects.CLRProcedure:
                     {
-                        DNJAPPNDACKOLPHDKFONGJEKIMMLBEDGKKFI Procedures = LEJFBLJFLCNEJNPAIIAMMKALLFFCFDDLIAJA();
+                        ClrProcedureCollection Procedures = GetClrProcedures();
 
-                        DNJAPPNDACKOLPHDKFONGJEKIMMLBEDGKKFI.KDCPPICDIAJBLCNFKAKLPDHNJMCKBKHNFGIC RegProcedure = (DNJAPPNDACKOLPHDKFONGJEKIMMLBEDGKKFI.KDCPPICDIAJBLCNFKAKLPDHNJMCKBKHNFGIC)Procedures[WhatOfThisDatabse];
+                        ClrProcedureCollection.ClrProcedureInformation RegProcedure = (ClrProcedureCollection.ClrProcedureInformation)Procedures[WhatOfThisDatabse];
 
                         if (RegProcedure == null)
                             throw new VistaDBException(383, WhatOfThisDatabse);
@@ -154,7 +154,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 case VdbObjects.CLRTrigger:
                     {
-                        EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG Triggers = JOMKLJIGGGMBHLGGONJMIFMLEOIAFELIPEEK();
+                        EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG Triggers = GetClrTriggers();
 
                         EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC Trigger = (EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)Triggers[WhatOfThisDatabse];
 
@@ -181,7 +181,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF returns true. The error is raised either
                 // way.
                 if (!DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
-                    OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(Type, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, WhatOfThisDatabse, true);
+                    DeleteObjects(Type, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, WhatOfThisDatabse, true);
 
                 throw new VistaDBException((Type == VdbObjects.CLRTrigger) ? 397 : 383, WhatOfThisDatabse);
             }
@@ -203,7 +203,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, VdbObjects.Assembly, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(CLRAssemblyName, CLRAssemblyFilename, CLRAssemblyFullFilename), CLRAssemblyRuntime, null, Data);
+                InsertObject(false, VdbObjects.Assembly, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(CLRAssemblyName, CLRAssemblyFilename, CLRAssemblyFullFilename), CLRAssemblyRuntime, null, Data);
 
                 Success = true;
             }
@@ -241,9 +241,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // The trigger is attached to the storage slice of its table. The lookup result is
                 // not checked before it is used.
-                ulong StorageSlice = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(TableName, out ProgramTable, out TableType, true);
+                ulong StorageSlice = LookupTable(TableName, out ProgramTable, out TableType, true);
 
-                DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, VdbObjects.CLRTrigger, StorageSlice, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (int)TriggerAction, true, DNJAPPNDACKOLPHDKFONGJEKIMMLBEDGKKFI.KDCPPICDIAJBLCNFKAKLPDHNJMCKBKHNFGIC.HEIJOOIFINGDJLDCOCCINKHJHIMFMBMCGLMD(CLRAssemblyName, CLRAssemblyMethod), CLRHostedName, System.Text.Encoding.Unicode.GetBytes(CLRAssemblyClass), null);
+                InsertObject(false, VdbObjects.CLRTrigger, StorageSlice, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (int)TriggerAction, true, ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(CLRAssemblyName, CLRAssemblyMethod), CLRHostedName, System.Text.Encoding.Unicode.GetBytes(CLRAssemblyClass), null);
 
                 success = true;
             }
@@ -267,7 +267,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         protected override bool OnNotifyChangedEnvironment(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN.Settings type, object message)
         {
-            return PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.HAILJGOJHLNNPGBGFCKMEDPAENGMOKCOPPKO(type, message);
+            return PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.ApplySetting(type, message);
         }
 
         protected override void OnLockRow(uint row, bool locked, ref bool canceled)
@@ -383,7 +383,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = null;
 
             if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH != null)
-                CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.PBLDFINPEMJLOCNCPDODKEFKCEHNBBNCKHOD();
+                CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ClearAll();
 
             CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH = null;
 
@@ -456,7 +456,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
 
-                ulong StorageSlice = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(ID, out DatabaseName, out TableType, true);
+                ulong StorageSlice = LookupTable(ID, out DatabaseName, out TableType, true);
 
                 // An unknown table yields null. The finally block still runs, so the lock is
                 // released.
@@ -498,7 +498,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
 
-            ulong StorageSlice = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(DatabaseName, out TableName, out TableType, true);
+            ulong StorageSlice = LookupTable(DatabaseName, out TableName, out TableType, true);
 
             // Only the index collection is filled here, not a full schema. The method returns true
             // as soon as one primary index is found, and false when there are none.
@@ -517,10 +517,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // The schema is applied in a fixed order. Step two takes its input from Entity rather
             // than from Entity itself.
-            ADLNOHIGDFFABPKJKEKPNOPDHMENPDPEJHPB(Entity, schemaTable);
-            CGOOIBCNJPFNFMKEEOEMEOLMFLAIMBEKENGB(Entity.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), schemaTable);
-            ICGPMMNFLLMHDIIKHFEIEGGBICKFBGFHBBAH(Entity, schemaTable);
-            GBNCJONHKHFOJHHFNCBENINKEBCEBIBMMGEK(Entity, schemaTable);
+            AddIndexesFromSchema(Entity, schemaTable);
+            AddColumnRulesFromSchema(Entity.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), schemaTable);
+            AddTableRelationshipsFromSchema(Entity, schemaTable);
+            AddIdentitiesAndDefaults(Entity, schemaTable);
         }
     }
 }

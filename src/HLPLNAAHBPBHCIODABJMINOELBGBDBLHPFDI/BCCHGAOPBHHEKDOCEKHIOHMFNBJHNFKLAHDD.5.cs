@@ -12,34 +12,34 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     {
         internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
         {
-            JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.DHANIBDMGHGDOFBPMCLCGJMBOIEFGGBGBNFH(name, item);
+            JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.AddColumn(name, item);
         }
 
         internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF DJIKIKDBPIFEBIJBOFHCPELOOKEKHGMPBANB(string name, string alias)
         {
-            return JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.DJIKIKDBPIFEBIJBOFHCPELOOKEKHGMPBANB(name, alias);
+            return JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.FindColumn(name, alias);
         }
 
         internal void IOGPAFNHNBPMLKEFFHLNDOEHKPOBFCAOJMGE(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ table)
         {
-            JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.IOGPAFNHNBPMLKEFFHLNDOEHKPOBFCAOJMGE(name, table);
+            JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.LoadValues(name, table);
         }
 
         internal void HENGLBGDLPIAGPLHLLAFIABDGEMIJMDKDGGH(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
         {
-            ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.DHANIBDMGHGDOFBPMCLCGJMBOIEFGGBGBNFH(name, item);
+            ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.AddColumn(name, item);
         }
 
         internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF GFGKPCIOFHOIIOBJNIFJGMLLFNCIDOOHKOAM(string name)
         {
             // This passes a null alias, unlike DJIKIKDBPIFEBIJBOFHCPELOOKEKHGMPBANB, which
             // forwards one.
-            return ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.DJIKIKDBPIFEBIJBOFHCPELOOKEKHGMPBANB(name, null);
+            return ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.FindColumn(name, null);
         }
 
         internal void DDCPDHBJJJGJCDENIIOOIBENMCHKMDKLFPIE(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ table)
         {
-            ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.IOGPAFNHNBPMLKEFFHLNDOEHKPOBFCAOJMGE(name, table);
+            ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.LoadValues(name, table);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG FEMDGNIIGEFOFFBEKFMIAFODDBFEAONFMPHC(string tableName, bool exclusive, bool readOnly, bool withRelations)
         {
-            PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.DDGBHEIJHMNDMOMOKCBMJJKAHKDOJOGHENLI(tableName, exclusive);
+            PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CheckNotInUse(tableName, exclusive);
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = null;
             VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(), IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
@@ -95,7 +95,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             KHMDOJLOIOLJOPMELDMDDBOEBIBBMGDFHLOI(table, schema.Indexes);
             PGFAOBIIKJIEGJKIGKEILEDBOADFKGOLKBHI(table, schema);
-            GBNCJONHKHFOJHHFNCBENINKEBCEBIBMMGEK(table, schema);
+            AddIdentitiesAndDefaults(table, schema);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         string foreignTableName = relation.ForeignTable;
                         if (!openTables.TryGetValue(foreignTableName, out foreignTable))
                         {
-                            foreignTable = IPIMJNIHIAGPNLLPEKIAGGEIHIMGIDHEOMAP(foreignTableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                            foreignTable = _OpenTable(foreignTableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
                             openTables.Add(foreignTableName, foreignTable);
                         }
                         string keyName = relation.Name;
@@ -208,7 +208,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG openTable in openTables.Values)
                 {
-                    AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(openTable);
+                    ReleaseObjectLocks(openTable);
                 }
                 openTables.Clear();
             }
@@ -247,7 +247,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 string existingName;
                 HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
-                ulong existingId = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(tableName, out existingName, out tableType, false);
+                ulong existingId = LookupTable(tableName, out existingName, out tableType, false);
                 nameChecked = true;
                 // Any id other than this sentinel means the name is already in use, which is error
                 // 145.
@@ -331,7 +331,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = null;
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)IPIMJNIHIAGPNLLPEKIAGGEIHIMGIDHEOMAP(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI();
                 // Unless usage is ignored, the restructure is refused with error 208 when either
                 // storage check reports true.
@@ -354,7 +354,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     }
                     HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
                     bool hasRelations;
-                    FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ difference = NBFMMCJBOAJEPBJBHAGGDPLLPIBAFCLFODPP(oldSchema, newSchema, out hasRelations);
+                    FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ difference = CompareSchemas(oldSchema, newSchema, out hasRelations);
                     HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tempSchema = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tempName, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default, newSchema.Description, 0, this);
                     bool needsRebuild = difference.DPPJNKFIOADKFJNEHFFICLDKAMHKJMGIBCIO(false, this);
                     CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(table, difference);
@@ -379,8 +379,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                             // removed from both collections, and this itself counts as a change.
                             if (JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.ContainsKey(oldSchema.Name) || ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.ContainsKey(oldSchema.Name))
                             {
-                                JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.LOLNMGPLJJJKIPMJEJDIHAMHLNKIJKDEAENA(oldSchema.Name);
-                                ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.LOLNMGPLJJJKIPMJEJDIHAMHLNKIJKDEAENA(oldSchema.Name);
+                                JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.RemoveKey(oldSchema.Name);
+                                ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.RemoveKey(oldSchema.Name);
                                 changed = true;
                             }
                         }
@@ -445,17 +445,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     }
                     // The table must be closed before it is reopened under newName. Otherwise the
                     // index creation below would work on the old handle.
-                    AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+                    ReleaseObjectLocks(table);
                     if (indexes != null)
                     {
-                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)IPIMJNIHIAGPNLLPEKIAGGEIHIMGIDHEOMAP(newName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(newName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
                         try
                         {
                             KHMDOJLOIOLJOPMELDMDDBOEBIBBMGDFHLOI(table, indexes);
                         }
                         finally
                         {
-                            AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+                            ReleaseObjectLocks(table);
                         }
                     }
                 }
@@ -493,7 +493,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void JMCIAGPHPOCFPJIDEMHANFDPNLBGJFBKLIKB(string tableName)
         {
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CMGMLFCCNOMDLLIINBILOEHDIICIBJKMBDDE(tableName);
+            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(tableName);
             if (table != null)
             {
                 table.Dispose();

@@ -1,7 +1,7 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
     internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
         internal partial class GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBRelationshipInformation>, VistaDB.DDA.IVistaDBKeyedCollection<string, VistaDB.DDA.IVistaDBRelationshipInformation>, VistaDB.DDA.IVistaDBRelationshipCollection, System.Collections.Generic.ICollection<VistaDB.DDA.IVistaDBRelationshipInformation>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<VistaDB.DDA.IVistaDBRelationshipInformation> {
-            internal partial class LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI, VistaDB.DDA.IVistaDBRelationshipInformation, VistaDB.DDA.IVistaDBDatabaseObject {
+            internal partial class LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, VistaDB.DDA.IVistaDBRelationshipInformation, VistaDB.DDA.IVistaDBDatabaseObject {
                 VistaDB.DDA.VistaDBReferentialIntegrity VistaDB.DDA.IVistaDBRelationshipInformation.DeleteIntegrity { get {
                     // Delete rule sits in bits 8..11 of the packed relationship value; e.g. 0x0310
                     // >> 8 & 15 gives 3.

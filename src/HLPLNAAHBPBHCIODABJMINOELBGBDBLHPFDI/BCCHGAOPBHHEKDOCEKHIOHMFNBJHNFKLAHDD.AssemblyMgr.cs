@@ -49,7 +49,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					}
 				}
 
-				DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
+				InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					name, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
@@ -108,20 +108,20 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// the new image before the record is replaced. If any entry point can no
 					// longer be found, the whole update fails with error 392 and the record is not
 					// rewritten.
-					IVistaDBClrProcedureCollection procedures = LEJFBLJFLCNEJNPAIIAMMKALLFFCFDDLIAJA();
+					IVistaDBClrProcedureCollection procedures = GetClrProcedures();
 					foreach (IVistaDBClrProcedureInformation procedure in procedures) 					{
 						if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(procedure.AssemblyName, name)) 						{
 							ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(procedure.FullHostedName, assembly); 						}
 					}
 
 					{
-						IVistaDBClrTriggerCollection triggers = JOMKLJIGGGMBHLGGONJMIFMLEOIAFELIPEEK();
+						IVistaDBClrTriggerCollection triggers = GetClrTriggers();
 						foreach (IVistaDBClrTriggerInformation trigger in triggers) 						{
 							if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(trigger.AssemblyName, name)) 							{
 								ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(trigger.FullHostedName, assembly); 							}
 						}
 
-						BBLEKKJLPMOMIOJFIKLIHOCOLDANDAFFIDNA(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
+						UpdateObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 							name, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
@@ -151,7 +151,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			bool dropped = false;
 
 			try 			{
-				IVistaDBClrProcedureCollection procedures = LEJFBLJFLCNEJNPAIIAMMKALLFFCFDDLIAJA();
+				IVistaDBClrProcedureCollection procedures = GetClrProcedures();
 				foreach (IVistaDBClrProcedureInformation procedure in procedures) 				{
 					if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(procedure.AssemblyName, name)) 					{
 						// Without force, the first dependent procedure aborts the drop before any
@@ -161,11 +161,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 						// Dependents are dropped with commit false, so they share the outcome of
 						// the finally block in this method.
-						DAPGNHEFHLKOCHJPEHAHKBEADDIDGEECBPIF(procedure.Name, false, procedure); 					}
+						_UnregisterClrProcedure(procedure.Name, false, procedure); 					}
 				}
 
 				{
-					IVistaDBClrTriggerCollection triggers = JOMKLJIGGGMBHLGGONJMIFMLEOIAFELIPEEK();
+					IVistaDBClrTriggerCollection triggers = GetClrTriggers();
 					foreach (IVistaDBClrTriggerInformation trigger in triggers) 					{
 						if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(trigger.AssemblyName, name)) 						{
 							if (!force) 							{
@@ -184,7 +184,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						if (assemblyInfo == null) 						{
 							throw new VistaDBException(390, name); 						}
 
-						OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
+						DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 	
 							name, 
 							false);
@@ -214,7 +214,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN loader = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(FGIJEOILGNGGKOIMOKOPFNLIEGGECIKHLEHE); 
 				object[] args = new object[] { collection };
 
-				LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects)objectType, parentId, loader, args); 
+				IterateObjects((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects)objectType, parentId, loader, args); 
 				result = collection; 			}
 			finally 			{
 				// This is the only place here that passes true. GetAssemblies does no commit or
@@ -227,7 +227,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void CopyViewsFrom(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD source)
 		{
-            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF views = source.DBHLAEJGAOHPGIDGIJBCADHJIEIEFNHFDGGM();
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF views = source.GetViews();
 			bool isValid;
 			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ query;
 			foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view in views) 			{
@@ -265,20 +265,20 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 
 				if (isValid) 
-					BPBACDHHNFMCOBCEDALENPOCBGCKGLFGCGDP(view); 			}
+					_CreateView(view); 			}
 		}
 
 		internal void CopySqlRoutinesFrom(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD source)
 		{
-            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM procedures = source.KBLGOPCFMIBLECLDNLKAHMBHEDIJPNEGBDBH();
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM procedures = source.GetStoredProcedures();
 			// There is no per-item error handling. The first procedure or routine that fails stops
 			// the copy, and the items before it remain added.
 			foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure in procedures) 			{
 				AddStoredProcedure(procedure); 			}
 
-            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA routines = source.FCFMPPINHHONPAJNNCKFKEDADJENFFHBBGII();
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA routines = source.GetUdfs();
 			foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP routine in routines) 			{
-				CAEPFDEKGLDNLIDKLHKIFDELFPCBANADHEFF(routine); 			}
+				CreateUdf(routine); 			}
 		}
 
 		#endregion
@@ -327,7 +327,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// names its assembly by name.
 			IVistaDBAssemblyInformation procedureAssembly, triggerAssembly;
 			{
-				IVistaDBClrProcedureCollection procedures = source.LEJFBLJFLCNEJNPAIIAMMKALLFFCFDDLIAJA();
+				IVistaDBClrProcedureCollection procedures = source.GetClrProcedures();
 				foreach (IVistaDBClrProcedureInformation procedure in procedures) 				{
 					// The indexer on the source collection can return null. Procedures and
 					// triggers whose assembly is missing from the source are skipped silently, not
@@ -337,7 +337,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 
 				{
-					IVistaDBClrTriggerCollection triggers = source.OICNGJLCGICFFAOCACIAPHGKLPBPLPJNODLA(null);
+					IVistaDBClrTriggerCollection triggers = source.GetTriggers(null);
 					foreach (IVistaDBClrTriggerInformation trigger in triggers) 					{
 						triggerAssembly = assemblies[trigger.AssemblyName]; if (triggerAssembly != null) 						{
 							JDJHMJAKOIFPJJCMHJGIAMBGBFGLCFCDNNBM(trigger.Name, trigger.FullHostedName, trigger.AssemblyName, trigger.TableName, 
@@ -368,7 +368,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
                 // The table is resolved first, so an unknown table fails before any name checks.
                 // The returned id becomes the trigger's parent.
-                UInt64 tableId = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(tableName, out resolvedTableName, out tableType, true);
+                UInt64 tableId = LookupTable(tableName, out resolvedTableName, out tableType, true);
 
 				// The name must be free both in the loaded cache and in the stored catalog. Both
 				// conditions raise error 394.
@@ -377,7 +377,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					throw new VistaDBException(394, name); 
 				}
 
-				IVistaDBClrTriggerCollection triggers = JOMKLJIGGGMBHLGGONJMIFMLEOIAFELIPEEK();
+				IVistaDBClrTriggerCollection triggers = GetClrTriggers();
 				if (triggers.ContainsKey(name)) 				{
 					throw new VistaDBException(394, name); 				}
 
@@ -389,7 +389,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // fullHostedName is not found in it, before anything is written.
                 ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH trigger = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(fullHostedName, assemblyInfo.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN()); 				
 
-				DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, 
+				InsertObject(false, 
 					BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
 					tableId, 
 					name, 
@@ -397,7 +397,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					(int)action, 
 					true, 
-                    BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DNJAPPNDACKOLPHDKFONGJEKIMMLBEDGKKFI.KDCPPICDIAJBLCNFKAKLPDHNJMCKBKHNFGIC.HEIJOOIFINGDJLDCOCCINKHJHIMFMBMCGLMD(fullHostedName, trigger.CJLOLMPABIIDLIOJLHBGACBGKJJEBFBALKOC().ToString()), 
+                    BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullHostedName, trigger.CJLOLMPABIIDLIOJLHBGACBGKJJEBFBALKOC().ToString()), 
 					description, 
                     Encoding.Unicode.GetBytes(assemblyName), 
 					null);
@@ -427,13 +427,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 
 				if (triggerInfo == null) 				{
-					IVistaDBClrTriggerCollection triggers = JOMKLJIGGGMBHLGGONJMIFMLEOIAFELIPEEK();
+					IVistaDBClrTriggerCollection triggers = GetClrTriggers();
 					// Without trigger info, an existing catalog entry raises error 397.
 					if (triggers.ContainsKey(name)) 					{
 						throw new VistaDBException(397, name); 					}
 				}
 
-				OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
+				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
 					((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)triggerInfo).IHIJFJGMNHGFBDILAMLFAEFOBNNLHGBHIKLD(), 
 					name, 
 					false);
@@ -470,7 +470,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try 			{
 				// This call runs on the procedure name before the record is written.
 				NIALEOEHPLMLDGAKIDFMJNMCDGOMIJDHEPNH(procedure.Name);
-				DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false,
+				InsertObject(false,
 					BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					procedure.Name, 
@@ -497,7 +497,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 
 			try 			{
-				OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
+				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					name, 
 					false);

@@ -9,7 +9,7 @@ using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
-    internal partial class Database : Table {
+    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
 
         /// <summary>
         /// Rebuilds the schema from a DataSet: one table per DataTable, then the relations between
@@ -20,18 +20,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         private void CreateDataSet(DataSet source) {
             // Lookup is case-insensitive, so two DataTables whose names differ only in case make
             // Add throw when the second one is created.
-            Dictionary<string, TableInfo.Schema> dictionary = new Dictionary<string, TableInfo.Schema>(StringComparer.OrdinalIgnoreCase);
+            Dictionary<string, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ> dictionary = new Dictionary<string, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ>(StringComparer.OrdinalIgnoreCase);
 
             foreach (DataTable dt in source.Tables) {
 
                 PropertyCollection tableProperties = dt.ExtendedProperties;
 
-                TableInfo.TableType type = TableInfo.ParseTableType((string)tableProperties["tableType"]);
-                IVistaDBTableSchema table = new TableInfo.Schema(dt.TableName, type, (string)tableProperties["description"], 0, this);
+                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType type = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.ParseTableType((string)tableProperties["tableType"]);
+                IVistaDBTableSchema table = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(dt.TableName, type, (string)tableProperties["description"], 0, this);
 
                 foreach (DataColumn dc in dt.Columns) {
                     PropertyCollection columnProperties = dc.ExtendedProperties;
-                    VistaDBType vdbType = Row.Column.ParseType((string)columnProperties["vdbType"]);
+                    VistaDBType vdbType = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.ParseType((string)columnProperties["vdbType"]);
                     object eString = columnProperties["encrypted"];
                     // Column flags are stored as strings. A missing key means false, and any value
                     // other than "true" or "false" makes bool.Parse throw.
@@ -55,9 +55,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                         case VistaDBType.NChar:
                         case VistaDBType.NVarChar:
                             cp = (string)dc.ExtendedProperties["codepage"];
-                            // Unicode character types default to Defaults.UnicodeCodePage instead
+                            // Unicode character types default to DCGGPEDCENCKKGOPOHNAMGJELIELLPJCOMIH.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF instead
                             // of 0.
-                            table.AddColumn(dc.ColumnName, vdbType, dc.MaxLength, cp == null ? Defaults.UnicodeCodePage : int.Parse(cp));
+                            table.AddColumn(dc.ColumnName, vdbType, dc.MaxLength, cp == null ? DCGGPEDCENCKKGOPOHNAMGJELIELLPJCOMIH.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF : int.Parse(cp));
                             break;
                         default:
                             // Sync columns skip the length and code page, so a sync column of a
@@ -65,7 +65,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                             if (!sync)
                                 table.AddColumn(dc.ColumnName, vdbType);
                             else {
-                                ((TableInfo.Schema)table).AddSyncColumn(dc.ColumnName, vdbType);
+                                ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table).AddSyncColumn(dc.ColumnName, vdbType);
                             }
                             break;
                     }
@@ -181,11 +181,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // Each table is created and its handle disposed straight away. The schema stays in
                 // the dictionary so relations can refer to it by id.
                 CreateTable(table, !IsShared(), GetOpenMode(), true).Dispose();
-                dictionary.Add(dt.TableName, (TableInfo.Schema)table);
+                dictionary.Add(dt.TableName, (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table);
             }
 
             if (source.Relations.Count > 0) {
-                RelationshipCollection relations = new RelationshipCollection();
+                GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relations = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
 
                 foreach (DataRelation dr in source.Relations) {
                     string toTable = dr.ParentTable.TableName;
@@ -193,8 +193,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                     // Both ends of a relation must be DataTables of this DataSet, or the lookup
                     // throws KeyNotFoundException.
-                    TableInfo.Schema toTableSchema = dictionary[toTable];
-                    TableInfo.Schema fromTableSchema = dictionary[fromTable];
+                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ toTableSchema = dictionary[toTable];
+                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ fromTableSchema = dictionary[fromTable];
 
                     string fkeys = string.Empty;
                     int idx = 0;
@@ -210,8 +210,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     ForeignKeyConstraint fk = dr.ChildKeyConstraint;
                     // The child table is the foreign side and the parent table is the primary side
                     // of the relationship.
-                    RelationshipCollection.Relationship rl = new RelationshipCollection.Relationship(dr.RelationName, fromTableSchema.GetId(), fkeys, toTableSchema.GetId(),
-                        RelationshipCollection.Relationship.GetIntegrity((VistaDBReferentialIntegrity)fk.UpdateRule, (VistaDBReferentialIntegrity)fk.DeleteRule), (string)fk.ExtendedProperties["description"]);
+                    GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA rl = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(dr.RelationName, fromTableSchema.GetId(), fkeys, toTableSchema.GetId(),
+                        GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA.GetIntegrity((VistaDBReferentialIntegrity)fk.UpdateRule, (VistaDBReferentialIntegrity)fk.DeleteRule), (string)fk.ExtendedProperties["description"]);
 
                     rl.SetForeignTable(fromTable);
                     rl.SetPrimaryTable(toTable);
@@ -219,7 +219,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 }
 
                 // All relationships are created in one call, after every table exists.
-                CreateRelationships(relations);
+                LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(relations);
             }
 
             PropertyCollection dbProperties = source.ExtendedProperties;
@@ -241,7 +241,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 // View rows are read by position: name, then expression.
                                 string name = (string)dr[0];
                                 string expr = (string)dr[1];
-                                DataObjects.ViewInfo view = new Views.View(name);
+                                LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view = new ViewList.ViewInfo(name);
                                 view.Expression = expr;
                                 CreateView(view);
                             }
@@ -284,7 +284,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// </summary>
         private void CopyData(DataSet source) {
             foreach (DataTable dt in source.Tables) {
-                IVistaDBTable dst = OpenTable(dt.TableName, GetOpenMode());
+                IVistaDBTable dst = _OpenTable(dt.TableName, GetOpenMode());
                 dst.EnforceConstraints = false;
                 dst.EnforceIdentities = false;
                 try {
@@ -300,14 +300,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                         // The row is captured before Insert and assigned back after filling, so
                         // the filled values are what gets posted.
                         dst.CurrentRow = row;
-                        ((DataObjects.TableCursor)dst).Post();
+                        ((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG)dst).Post();
                     }
                 } finally {
                     // The finally block turns enforcement back on and closes the table even if a
                     // row fails.
                     dst.EnforceConstraints = true;
                     dst.EnforceIdentities = true;
-                    CloseTable((DataObjects.TableCursor)dst);
+                    ReleaseObjectLocks((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG)dst);
                 }
             }
         }
@@ -321,13 +321,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// <summary>
         /// Out parameter: added is what Compare returns.
         /// </summary>
-        private SchemaComparer CompareSchemas(TableInfo.Schema container, TableInfo.Schema dv, out bool added) {
-            SchemaComparer sch = new SchemaComparer(container, dv);
+        private FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ CompareSchemas(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ container, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ dv, out bool added) {
+            FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ sch = new FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ(container, dv);
             added = sch.Compare();
             return sch;
         }
 
-        private bool UpdateTableEntry(TableInfo.Schema dst, TableInfo.Schema src, bool forceCreate) {
+        private bool UpdateTableEntry(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ dst, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ src, bool forceCreate) {
             // Nothing is written when the name (compared with false passed to TextCompare.IsEqual)
             // and the description both match.
             if (TextCompare.IsEqual(dst.Name, src.Name, false) && string.Compare(dst.Description, src.Description) == 0)
@@ -335,17 +335,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
             ulong tableId = dst.GetId();
             // A table with no stored id cannot be updated, so this throws error 126.
-            if (tableId == Row.EmptyReference)
+            if (tableId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 throw new VistaDBException(126, dst.Name);
 
             int dstRecordSize = (int)dst.GetRecordSize();
             int srcRecordSize = (int)src.GetRecordSize();
             // The first group of arguments gives the old entry and the second the new one. Both
             // keep the same table id.
-            UpdateDatabaseObject(forceCreate, VdbObjects.Table, Row.EmptyReference, dst.Name,
-                tableId, Row.EmptyReference, dstRecordSize,
+            ReplaceObject(forceCreate, VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dst.Name,
+                tableId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dstRecordSize,
                 true, null, dst.Description, null, null,
-                VdbObjects.Table, Row.EmptyReference, src.Name, tableId, Row.EmptyReference, srcRecordSize,
+                VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, src.Name, tableId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, srcRecordSize,
                 true, null, src.Description, null, null);
 
             return true;
@@ -355,33 +355,33 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// Applies differences in default values, identities and constraints from the comparer to
         /// dst. The result is true if anything was dropped or created.
         /// </summary>
-        private bool AddConstraintAndIdentityToNameSpace(Table dst, SchemaComparer src, bool forceCreate, Row dv) {
+        private bool AddConstraintAndIdentityToNameSpace(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ dv) {
             bool added = false;
             src.GetNewSchema();
             src.GetOldSchema().GetId();
 
             foreach (string s in src.GetDroppedDefaultValues().Keys) {
-                DropDefaultValue(dst, s, true);
+                JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(dst, s, true);
                 added = true;
             }
 
             foreach (string s in src.GetChangedDefaultValues().Keys) {
                 IVistaDBDefaultValueInformation condv = src.GetChangedDefaultValues()[s];
                 // A changed default is dropped and created again, not altered in place.
-                DropDefaultValue(dst, s, true);
-                CreateDefaultValue(dst, condv.ColumnName, condv.Expression, condv.UseInUpdate, condv.Description);
+                JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(dst, s, true);
+                IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(dst, condv.ColumnName, condv.Expression, condv.UseInUpdate, condv.Description);
                 added = true;
             }
 
             foreach (IVistaDBDefaultValueInformation condv in src.GetNewDefaultValues().Values) {
-                CreateDefaultValue(dst, condv.ColumnName, condv.Expression, condv.UseInUpdate, condv.Description);
+                IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(dst, condv.ColumnName, condv.Expression, condv.UseInUpdate, condv.Description);
                 added = true;
             }
 
             // Add Identity
             foreach (string s in src.GetDroppedIdentities().Keys)
             {
-                DropIdentity(dst, s, true);
+                NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(dst, s, true);
                 added = true;
             }
 
@@ -390,13 +390,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // The column is located through the old schema, so its row index reflects the
                 // layout before the change.
                 int rowIdx = src.GetOldSchema().FindColumn(s).RowIndex;
-                Row.Column destIndex = dst.GetCurrentRow()[rowIdx];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.GetCurrentRow()[rowIdx];
                 // Copies the value from dv into the current row and raises the row version before
                 // the identity is created.
                 Conversion.Convert(dv[destIndex.RowIndex], dst.GetCurrentRow()[destIndex.RowIndex]);
-                Row currentRow = dst.GetCurrentRow();
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.GetCurrentRow();
                 currentRow.SetVersion(currentRow.GetVersion() + 1);
-                CreateIdentity(dst, idId.ColumnName, idId.StepExpression);
+                PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
                 added = true;
             }
 
@@ -404,33 +404,33 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // New identities are located through the new schema, and the table is refreshed
                 // before the identity is created.
                 int rowIdx = src.GetNewSchema().FindColumn(idId.ColumnName).RowIndex;
-                Row.Column destIndex = dst.GetCurrentRow()[rowIdx];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.GetCurrentRow()[rowIdx];
                 Conversion.Convert(dv[destIndex.RowIndex], dst.GetCurrentRow()[destIndex.RowIndex]);
-                Row currentRow = dst.GetCurrentRow();
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.GetCurrentRow();
                 currentRow.SetVersion(currentRow.GetVersion() + 1);
                 dst.Refresh();
-                CreateIdentity(dst, idId.ColumnName, idId.StepExpression);
+                PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
                 added = true;
             }
 
             foreach (string s in src.GetDroppedConstraints().Keys)
             {
-                DropConstraint(dst, s, true);
+                LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(dst, s, true);
                 added = true;
             }
 
             // Add Constraints
             foreach (string s in src.GetChangedConstraints().Keys) {
                 IVistaDBConstraintInformation condv = src.GetChangedConstraints()[s];
-                CreateConstraint(dst, condv.Name, condv.Expression,
-                    ConstraintOptions.From(condv.AffectsInsertion, condv.AffectsUpdate, condv.AffectsDelete),
+                BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(dst, condv.Name, condv.Expression,
+                    BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(condv.AffectsInsertion, condv.AffectsUpdate, condv.AffectsDelete),
                     condv.Description);
                 added = true;
             }
 
             foreach (IVistaDBConstraintInformation cs in src.GetNewConstraints().Values) {
-                CreateConstraint(dst, cs.Name, cs.Expression,
-                    ConstraintOptions.From(cs.AffectsInsertion, cs.AffectsUpdate, cs.AffectsDelete),
+                BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(dst, cs.Name, cs.Expression,
+                    BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(cs.AffectsInsertion, cs.AffectsUpdate, cs.AffectsDelete),
                     cs.Description);
                 added = true;
             }
@@ -442,24 +442,24 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// Alters every column the comparer marks as changed. Returns true if at least one column
         /// was altered.
         /// </summary>
-        private bool CleanNameSpace(SchemaComparer src, bool onlyRemove) {
+        private bool CleanNameSpace(FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool onlyRemove) {
             ulong containerId = src.GetOldSchema().GetId();
             bool rv = false;
 
-            foreach (SchemaComparer.ColumnChange n in src.Values) {
+            foreach (FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ.FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG n in src.Values) {
 
                 if (!n.IsChanged())
                     continue;
 
                 rv = true;
-                Row.Column item = (Row.Column)n.GetColumn();
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)n.GetColumn();
                 // A column that must become NOT NULL has its nullable flag cleared before
                 // AlterColumn runs.
                 if (n.MustBeNotNull() && item.AllowNull) {
                     item.SetAttributes(item.Name, false, item.ReadOnly, item.Encrypted, item.Packed);
                 }
 
-                AlterColumn(n.GetOldColumn(), item, containerId, onlyRemove);
+                HFJKJHCHLEMNFADGKPLPHHMOONGBCKAOLGFK(n.GetOldColumn(), item, containerId, onlyRemove);
             }
 
             return rv;

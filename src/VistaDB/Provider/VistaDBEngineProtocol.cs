@@ -6,13 +6,13 @@ using System.Xml;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
-namespace VistaDB.Provider
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class VistaDBEngineProtocol : ProviderBase
+	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
-		internal bool _SeekRow( ProviderBase connection, Row key, string tableName, string indexName )
+		internal bool _SeekRow( MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
 		{
-			SpadeTable table = (SpadeTable) _OpenTable(tableName, IsReadOnly());
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
 			try
 			{
 				// A lock is taken only when the table belongs to another provider; a non-exclusive
@@ -31,10 +31,10 @@ namespace VistaDB.Provider
 		}
 		
 		
-		internal void _AddConstraint( bool isInitializing, RelationshipCollection.Relationship relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
+		internal void _AddConstraint( bool isInitializing, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
 		{
-			ProviderBase parent = relationship.ParentRowset;
-			SpadeTable table = (SpadeTable) _OpenTable(tableName, IsReadOnly());
+			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = relationship.ParentRowset;
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
 			try
 			{
 				if (table.GetProvider() != parent)
@@ -53,30 +53,30 @@ namespace VistaDB.Provider
 		}
 		
 		
-		internal Storage.ITable _OpenTable( string name, bool readOnly, bool cached )
+		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG _OpenTable( string name, bool readOnly, bool cached )
 		{
 			// A table that is already registered is reused; otherwise a new table object is
 			// created.
-			SpadeTable table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.RegisterAsTable(name, readOnly);
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(name, readOnly);
 			if (table == null)
-				table = (SpadeTable) CreateTable(name, false, readOnly, cached);
+				table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) CreateTable(name, false, readOnly, cached);
 			else
 				table.EnableOptimizations();
 			return table;
 		}
 		
 		
-		internal Storage.ITable _OpenTable( string name, bool readOnly )
+		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG _OpenTable( string name, bool readOnly )
 		{
 			return _OpenTable(name, readOnly, true);
 		}
 		
 		
-		internal void ReleaseObjectLocks( Storage.ITable table )
+		internal void ReleaseObjectLocks( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table )
 		{
 			if (table == null) 
 				return;
-			SpadeTable st = (SpadeTable) table;
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG st = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) table;
 			// Only temporary tables are disposed, and only when their provider is not shared;
 			// other tables stay open for reuse.
 			if (!st.IsTemporary())
@@ -174,20 +174,20 @@ namespace VistaDB.Provider
 			// Names are stored in upper case under the database culture, so lookups ignore case; a
 			// repeated name keeps its first index.
 			string upperName = tableName.ToUpper(GetCulture());
-			if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.Contains(upperName))
+			if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(upperName))
 				return;
 			// Each new name gets the next sequential index, starting at zero.
-			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.Add(upperName, (ulong) CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.GetCount());
+			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.AddTable(upperName, (ulong) CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.GetTableCount());
 		}
 		
 		
 		internal void ClearTableNames()
 		{
-			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.Clear();
+			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ClearAll();
 		}
 		
 		
-		internal void _CreateView( Storage.IViewInformation view )
+		internal void _CreateView( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view )
 		{
 			LockSystemCatalog();
 			try
@@ -216,9 +216,9 @@ namespace VistaDB.Provider
 				
 				// Any existing view of the same name is removed first, so creating a view replaces
 				// it instead of adding a duplicate entry.
-				RemoveVdb(VdbObjects.View, Row.EmptyReference, view.Name, false);
+				DeleteObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, false);
 
-				PutVdbInCollection(true, VdbObjects.View, Row.EmptyReference, view.Name, Row.EmptyReference, Row.EmptyReference, 0L,
+				InsertObject(true, VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L,
 					true, expression, view.Description, null, expressionTail == null ? null : Encoding.Unicode.GetBytes(expressionTail));
 
 			}
@@ -229,12 +229,12 @@ namespace VistaDB.Provider
 		}
 		
 		
-		internal void _DropView( Storage.IViewInformation view )
+		internal void _DropView( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view )
 		{
 			LockSystemCatalog();
 			try
 			{
-				RemoveVdb(VdbObjects.View, Row.EmptyReference, view.Name, true);
+				DeleteObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, true);
 			}
 			finally
 			{
@@ -243,24 +243,24 @@ namespace VistaDB.Provider
 		}
 		
 		
-		internal Storage.IViewList GetViews()
+		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF GetViews()
 		{
 			LockSystemCatalog();
 			try
 			{
 				// The cached list is returned while the catalog version is unchanged; any catalog
 				// change forces a new scan.
-				if (IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.IsValid(GetCatalogVersion()))
-					return IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.GetValue();
+				if (IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.IsCurrent(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
+					return IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.GetList();
 				
 				ViewList views = new ViewList();
-				EnumVdbCallback callback = new EnumVdbCallback(AddViewInformation);
+				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(AddViewInformation);
 				object[] o = new object[1];
 				o[0] = views;
 				
-				EnumVdbsOfType(VdbObjects.View, Row.EmptyReference, callback, o);
+				IterateObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, callback, o);
 				
-				IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.SetValue(GetCatalogVersion(), views);
+				IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), views);
 				return views;
 			}
 			finally
@@ -280,11 +280,11 @@ namespace VistaDB.Provider
 			if (procedures.ContainsKey(procedureName))
 				throw new VistaDBException(381, procedureName);
 			
-			Storage.IStoredProcedureCollection storedProcedures = GetStoredProcedures();
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM storedProcedures = GetStoredProcedures();
 			if (storedProcedures.ContainsKey(procedureName))
 				throw new VistaDBException(400, procedureName);
 			
-			Storage.IUserDefinedFunctionCollection functions = GetUserDefinedFunctions();
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA functions = GetUdfs();
 			if (functions.ContainsKey(procedureName))
 				throw new VistaDBException(400, procedureName);
 		}
@@ -304,13 +304,13 @@ namespace VistaDB.Provider
 					
 					ValidateClrProcedureName(procedureName);
 					
-					AssemblyCollection.AssemblyInformation assembly = GetAssemblyInformation(assemblyName, true);
+					FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP assembly = FCCIEGJGCDKLDNOMBMBEPBBBNDCAAICJNFAD(assemblyName, true);
 					if (assembly == null)
 						throw new VistaDBException(390, assemblyName);
 					
 					ClrHosting.ClrMethodElement dee = ClrHosting.CreateMethodElement(fullMethodName, assembly.GetAssembly());
 					
-					PutVdbInCollection(false, VdbObjects.CLRProcedure, Row.EmptyReference, procedureName, Row.EmptyReference, Row.EmptyReference, 0L, true,
+					InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true,
 						ClrProcedureCollection.ClrProcedureInformation.MakeSignature(fullMethodName, dee.GetSignature().ToString()), description,
 						Encoding.Unicode.GetBytes(assemblyName), null);
 					
@@ -354,7 +354,7 @@ namespace VistaDB.Provider
 							throw new VistaDBException(383, procedureName);
 					}
 					
-					RemoveVdb(VdbObjects.CLRProcedure, Row.EmptyReference, procedureName, false);
+					DeleteObjects(VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, false);
 					unregistered = true;
 				}
 				catch (Exception ex)
@@ -378,13 +378,13 @@ namespace VistaDB.Provider
 			try
 			{
 				ClrProcedureCollection coll = new ClrProcedureCollection();
-				EnumVdbCallback callback = new EnumVdbCallback(AddClrProcedureInformation);
+				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(AddClrProcedureInformation);
 				object[] o = new object[3];
 				o[0] = coll;
-				o[1] = Row.EmptyReference;
+				o[1] = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				o[2] = VdbObjects.CLRProcedure;
 				
-				EnumVdbsOfType(VdbObjects.CLRProcedure, Row.EmptyReference, callback, o);
+				IterateObjects(VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, callback, o);
 				
 				return coll;
 			}
@@ -395,19 +395,19 @@ namespace VistaDB.Provider
 		}
 		
 		
-		internal ClrTriggerCollection GetClrTriggers()
+		internal EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG GetClrTriggers()
 		{
 			LockSystemCatalog();
 			try
 			{
-				ClrTriggerCollection coll = new ClrTriggerCollection();
-				EnumVdbCallback callback = new EnumVdbCallback(AddClrTriggerInformation);
+				EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG coll = new EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
+				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(AddClrTriggerInformation);
 
 				object[] o = new object[3];
 				o[0] = coll;
 				o[1] = long.MaxValue;
 				o[2] = VdbObjects.CLRTrigger;
-				EnumVdbsOfType(VdbObjects.CLRTrigger, 0UL, callback, o);
+				IterateObjects(VdbObjects.CLRTrigger, 0UL, callback, o);
 				return coll;
 			}
 			finally
@@ -417,16 +417,16 @@ namespace VistaDB.Provider
 		}
 		
 		
-		internal ClrTriggerCollection GetTriggers( string tableName )
+		internal EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG GetTriggers( string tableName )
 		{
 			LockSystemCatalog();
 			try
 			{
-				ClrTriggerCollection coll;
+				EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG coll;
 				if (tableName == null)
 				{
 					coll = GetClrTriggers();
-					TableIdMap tableIdMap = GetTableIdMap();
+					TableIdMap tableIdMap = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
 					// With a null table name, table ids in every trigger are mapped to table
 					// names.
 					coll.ResolveTableNames(tableIdMap, tableName);
@@ -435,12 +435,12 @@ namespace VistaDB.Provider
 				else
 				{
 					string name;
-					SpadeTable.TableType childType;
+					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType childType;
 					// A named table is resolved to its object id, and only that table's triggers
 					// are collected.
 					ulong childId = GetObjectTypeAndObjectId(tableName, out name, out childType, true);
 					
-					coll = new ClrTriggerCollection();
+					coll = new EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
 					AddClassTriggersToCollection(childId, coll, tableName);
 					return coll;
 				}
@@ -470,7 +470,7 @@ namespace VistaDB.Provider
 		
 		internal ClrHosting.ClrMethodElement _GetClrProcedureElement( string procedureName )
 		{
-			return GetClrMethodElement(procedureName, KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK, VdbObjects.CLRProcedure);
+			return IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(procedureName, KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK, VdbObjects.CLRProcedure);
 		}
 		
 		

@@ -4,9 +4,9 @@ using System.Text;
 using System.Collections;
 using VistaDB.DDA;
 
-namespace VistaDB.Engine.Core
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class Database : DataStorage
+    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         internal partial class TableNameCollection
             : IVistaDBTableNameCollection
@@ -22,10 +22,10 @@ namespace VistaDB.Engine.Core
             /// </summary>
             internal void AddTable(string name, ulong id)
             {
-                GLAIAPIMOGBNPMAOBGPOOAAGDKLDNKODMHKE.Add(id, name);
+                namesById.Add(id, name);
                 // The name key is upper-cased with the culture's TextInfo, so lookups through
                 // ICollection<string>.Contains ignore case.
-                KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Add(OLBIMEILGNHGPBKMJGGDFJAAKFKNKBJGPPFG.TextInfo.ToUpper(name), name);
+                nameIndex.Add(culture.TextInfo.ToUpper(name), name);
             }
 
             /// <summary>
@@ -37,13 +37,13 @@ namespace VistaDB.Engine.Core
                 if (string.IsNullOrEmpty(name) == true)
                     return;
 
-                KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Add(OLBIMEILGNHGPBKMJGGDFJAAKFKNKBJGPPFG.TextInfo.ToUpper(name), name);
+                nameIndex.Add(culture.TextInfo.ToUpper(name), name);
             }
 
             internal void ClearAll()
             {
-                GLAIAPIMOGBNPMAOBGPOOAAGDKLDNKODMHKE.Clear();
-                KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Clear();
+                namesById.Clear();
+                nameIndex.Clear();
             }
 
             /// <summary>
@@ -53,12 +53,12 @@ namespace VistaDB.Engine.Core
             /// </summary>
             internal bool ContainsName(string name)
             {
-                return GLAIAPIMOGBNPMAOBGPOOAAGDKLDNKODMHKE.ContainsValue(name);
+                return namesById.ContainsValue(name);
             }
 
             internal bool ContainsId(ulong id)
             {
-                return GLAIAPIMOGBNPMAOBGPOOAAGDKLDNKODMHKE.ContainsKey(id);
+                return namesById.ContainsKey(id);
             }
 
             /// <summary>
@@ -66,7 +66,7 @@ namespace VistaDB.Engine.Core
             /// </summary>
             internal int GetTableCount()
             {
-                return GLAIAPIMOGBNPMAOBGPOOAAGDKLDNKODMHKE.Count;
+                return namesById.Count;
             }
 
             /// <summary>
@@ -85,17 +85,17 @@ namespace VistaDB.Engine.Core
 
             bool ICollection<string>.Contains(string item)
             {
-                return KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.ContainsKey(OLBIMEILGNHGPBKMJGGDFJAAKFKNKBJGPPFG.TextInfo.ToUpper(item));
+                return nameIndex.ContainsKey(culture.TextInfo.ToUpper(item));
             }
 
             void ICollection<string>.CopyTo(string[] array, int arrayIndex)
             {
-                KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Values.CopyTo(array, arrayIndex);
+                nameIndex.Values.CopyTo(array, arrayIndex);
             }
 
             int ICollection<string>.Count
             {
-                get { return KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Count; }
+                get { return nameIndex.Count; }
             }
 
             bool ICollection<string>.IsReadOnly
@@ -116,12 +116,12 @@ namespace VistaDB.Engine.Core
             /// </summary>
             IEnumerator<string> IEnumerable<string>.GetEnumerator()
             {
-                return (IEnumerator<string>)KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Values.GetEnumerator();
+                return (IEnumerator<string>)nameIndex.Values.GetEnumerator();
             }
 
             System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
             {
-                return (System.Collections.IEnumerator)KJPMEDMIOJFJFBHBOIIDBOAHHOBAPMKFHHPA.Values.GetEnumerator();
+                return (System.Collections.IEnumerator)nameIndex.Values.GetEnumerator();
             }
 
             /// <summary>
@@ -130,7 +130,7 @@ namespace VistaDB.Engine.Core
             /// </summary>
             public IEnumerator<KeyValuePair<ulong, string>> GetEnumerator()
             {
-                return (IEnumerator<KeyValuePair<ulong, string>>)GLAIAPIMOGBNPMAOBGPOOAAGDKLDNKODMHKE.GetEnumerator();
+                return (IEnumerator<KeyValuePair<ulong, string>>)namesById.GetEnumerator();
             }
         }
 
@@ -170,7 +170,7 @@ namespace VistaDB.Engine.Core
                 this.list = value;
             }
 
-            public bool IsCurrent(VersionStamp stamp)
+            public bool IsCurrent(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp)
             {
                 // A cache that has never been filled counts as stale, whatever the version is.
                 if (this.GetList() == null)
@@ -191,7 +191,7 @@ namespace VistaDB.Engine.Core
             /// Records the stamp's version together with the list. Only the version is stored,
             /// because freshness is later judged from the stamp passed to IsCurrent.
             /// </summary>
-            public void Update(VersionStamp stamp, T list)
+            public void Update(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T list)
             {
                 this.SetVersion(stamp.GetVersion());
                 this.SetList(list);
@@ -200,10 +200,10 @@ namespace VistaDB.Engine.Core
 
         /// <summary>
         /// Maps an id to a versioned snapshot of a dictionary. Each entry is checked against a
-        /// VersionStamp before its items are copied out.
+        /// BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC before its items are copied out.
         /// </summary>
         private class CachedMap<T>
-            : Dictionary<ulong, Database.CachedMap<T>.Entry>
+            : Dictionary<ulong, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry>
             where T : System.Collections.IDictionary
         {
             internal struct Entry
@@ -239,9 +239,9 @@ namespace VistaDB.Engine.Core
                 }
             }
 
-            public bool TryFill(ulong key, VersionStamp stamp, T target)
+            public bool TryFill(ulong key, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T target)
             {
-                Database.CachedMap<T>.Entry entry;
+                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry entry;
 
                 if (this.TryGetValue(key, out entry) == false)
                     return false;
@@ -263,12 +263,12 @@ namespace VistaDB.Engine.Core
             /// Stores a new entry or replaces the old one under this key with the stamp's version.
             /// The result is always true.
             /// </summary>
-            public bool Store(ulong key, VersionStamp stamp, T items)
+            public bool Store(ulong key, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T items)
             {
                 if (this.ContainsKey(key) == true)
-                    this[key] = new Database.CachedMap<T>.Entry(stamp.GetVersion(), items);
+                    this[key] = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry(stamp.GetVersion(), items);
                 else
-                    this.Add(key, new Database.CachedMap<T>.Entry(stamp.GetVersion(), items));
+                    this.Add(key, new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry(stamp.GetVersion(), items));
 
                 return true;
             }
@@ -280,12 +280,12 @@ namespace VistaDB.Engine.Core
         }
 
         internal class StoredProcedureCollection
-            : EngineSchema.NamedCollection<string, EngineSchema.IStoredProcedureInformation>
-                , IVistaDBKeyedCollection<string, EngineSchema.IStoredProcedureInformation>
-                , EngineSchema.IStoredProcedureCollection
-                , ICollection<EngineSchema.IStoredProcedureInformation>
+            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
+                , IVistaDBKeyedCollection<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
+                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM
+                , ICollection<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
                 , System.Collections.IEnumerable
-                , IEnumerable<EngineSchema.IStoredProcedureInformation>
+                , IEnumerable<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
         {
             internal void AddProcedure(string name, byte[] statement, string description, bool flag)
             {
@@ -293,9 +293,9 @@ namespace VistaDB.Engine.Core
             }
 
             internal partial class StoredProcedureInformation
-                : Database.DatabaseObjectBase
+                : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject
                 , IVistaDBDatabaseObject
-                , EngineSchema.IStoredProcedureInformation
+                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID
             {
                 private string statement;
 
@@ -312,7 +312,7 @@ namespace VistaDB.Engine.Core
                     LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 }
 
-                string EngineSchema.IStoredProcedureInformation.Statement
+                string LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID.Statement
                 {
                     get { return this.statement; }
                 }
@@ -321,7 +321,7 @@ namespace VistaDB.Engine.Core
                 /// The statement text is encoded as UTF-16 little-endian, matching
                 /// Encoding.Unicode.
                 /// </summary>
-                byte[] EngineSchema.IStoredProcedureInformation.GetStatementBytes()
+                byte[] LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID.GetStatementBytes()
                 {
                     return Encoding.Unicode.GetBytes(this.statement);
                 }
@@ -329,12 +329,12 @@ namespace VistaDB.Engine.Core
         }
 
         internal class UserDefinedFunctionCollection
-            : EngineSchema.NamedCollection<string, EngineSchema.IUserDefinedFunctionInformation>
-                , IVistaDBKeyedCollection<string, EngineSchema.IUserDefinedFunctionInformation>
-                , EngineSchema.IUserDefinedFunctionCollection
-                , ICollection<EngineSchema.IUserDefinedFunctionInformation>
+            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
+                , IVistaDBKeyedCollection<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
+                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA
+                , ICollection<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
                 , System.Collections.IEnumerable
-                , IEnumerable<EngineSchema.IUserDefinedFunctionInformation>
+                , IEnumerable<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
         {
             internal void AddFunction(string name, byte[] statement, bool scalarValued, string description, bool flag)
             {
@@ -343,8 +343,8 @@ namespace VistaDB.Engine.Core
 
             internal partial class UserDefinedFunctionInformation
                 : StoredProcedureCollection.StoredProcedureInformation
-                , EngineSchema.IUserDefinedFunctionInformation
-                , EngineSchema.IStoredProcedureInformation
+                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP
+                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID
                 , IVistaDBDatabaseObject
             {
                 private bool scalarValued;
@@ -357,7 +357,7 @@ namespace VistaDB.Engine.Core
                     this.scalarValued = scalarValued;
                 }
 
-                bool EngineSchema.IUserDefinedFunctionInformation.ScalarValued
+                bool LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP.ScalarValued
                 {
                     get { return this.scalarValued; }
                 }
@@ -365,7 +365,7 @@ namespace VistaDB.Engine.Core
         }
 
         internal class ClrProcedureCollection
-            : EngineSchema.NamedCollection<string, IVistaDBClrProcedureInformation>
+            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBClrProcedureInformation>
                 , IVistaDBKeyedCollection<string, IVistaDBClrProcedureInformation>
                 , IVistaDBClrProcedureCollection
                 , ICollection<IVistaDBClrProcedureInformation>
@@ -402,7 +402,7 @@ namespace VistaDB.Engine.Core
             {
                 foreach (IVistaDBClrProcedureInformation procedure in this.Values)
                 {
-                    if (TextHelper.EqualNames(procedure.FullHostedName, fullHostedName))
+                    if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(procedure.FullHostedName, fullHostedName))
                     {
                         this.Remove(procedure.Name);
                         break;
@@ -411,7 +411,7 @@ namespace VistaDB.Engine.Core
             }
 
             internal class ClrProcedureInformation
-                : Database.DatabaseObjectBase
+                : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject
                 , IVistaDBClrProcedureInformation
                 , IVistaDBDatabaseObject
             {
@@ -491,7 +491,7 @@ namespace VistaDB.Engine.Core
                 {
                     return base.Equals(obj) &&
                         string.Compare(this.signature, ((ClrProcedureInformation)obj).signature, false) == 0 &&
-                        TextHelper.EqualNames(this.assemblyName, ((ClrProcedureInformation)obj).assemblyName) &&
+                        ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(this.assemblyName, ((ClrProcedureInformation)obj).assemblyName) &&
                         string.Compare(this.fullHostedName, ((ClrProcedureInformation)obj).fullHostedName, false) == 0;
                 }
 
@@ -506,8 +506,8 @@ namespace VistaDB.Engine.Core
             }
         }
 
-        internal partial class ClrTriggerCollection
-            : EngineSchema.NamedCollection<string, IVistaDBClrTriggerInformation>
+        internal partial class EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG
+            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBClrTriggerInformation>
                 , IVistaDBKeyedCollection<string, IVistaDBClrTriggerInformation>
                 , IVistaDBClrTriggerCollection
                 , ICollection<IVistaDBClrTriggerInformation>
@@ -528,7 +528,7 @@ namespace VistaDB.Engine.Core
 
             internal void AddTrigger(string name, string hostedName, string description, byte[] assemblyName, bool flag, ulong tableId, long options)
             {
-                this.Add(name, new ClrTriggerInformation(name, hostedName, description, assemblyName, flag, tableId, options));
+                this.Add(name, new GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC(name, hostedName, description, assemblyName, flag, tableId, options));
             }
         }
     }

@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using VistaDB;
 using VistaDB.DDA;
+using VistaDB.Engine.Core;
 using VistaDB.Diagnostic;
 
-namespace VistaDB.Engine.Core
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class DiskSession : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
 		#region Database object enumeration
 
@@ -24,17 +26,17 @@ namespace VistaDB.Engine.Core
 
             try
             {
-                if (BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
-                    return BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.HALHNGGJDIBJALOIPKJFDMHJOJABGICMONCM();
+                if (BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.IsCurrent(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
+                    return BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.GetList();
 
-                DiskSession.HAJNAICDBNLBBPPPKCLALPHIAELFDAHEFIGP procedures = new DiskSession.HAJNAICDBNLBBPPPKCLALPHIAELFDAHEFIGP();
+                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.StoredProcedureCollection procedures = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.StoredProcedureCollection();
 
-                LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE(DiskSession.VdbObjects.StoredProcedure,
+                IterateObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure,
                     PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
-                    new DiskSession.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(HBNPNCEDHOLKKNMIMKODGMJFGAGLAJLPCLDE),
+                    new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(HBNPNCEDHOLKKNMIMKODGMJFGAGLAJLPCLDE),
                     new object[] { procedures });
 
-                BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), procedures);
+                BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), procedures);
 
                 return procedures;
             }
@@ -61,7 +63,7 @@ namespace VistaDB.Engine.Core
                     // Runs on the name before the new entry is written.
                     NIALEOEHPLMLDGAKIDFMJNMCDGOMIJDHEPNH(udf.Name);
 
-                    DJBKBNKIBJJOKGNOBGONPDLCPCGKNIBGNEEA(false, DiskSession.VdbObjects.UDF,
+                    InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, udf.Name,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
@@ -97,7 +99,7 @@ namespace VistaDB.Engine.Core
             {
                 try
                 {
-                    OLMBGDHGFANJDCPHOCNFBCKCCKMLMNGDIKFA(DiskSession.VdbObjects.UDF,
+                    DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, false);
 
                     success = true;
@@ -123,17 +125,17 @@ namespace VistaDB.Engine.Core
 
             try
             {
-                if (MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
-                    return MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.HALHNGGJDIBJALOIPKJFDMHJOJABGICMONCM();
+                if (MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.IsCurrent(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
+                    return MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.GetList();
 
-                DiskSession.KDCALODPCMAMIAFFNKEIHLBPJMMLJNJGLHDE udfs = new DiskSession.KDCALODPCMAMIAFFNKEIHLBPJMMLJNJGLHDE();
+                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.UserDefinedFunctionCollection udfs = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.UserDefinedFunctionCollection();
 
-                LDFDFJANGFOJAJBJDFGJEDMOBNIEFCCPCOPE(DiskSession.VdbObjects.UDF,
+                IterateObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
                     PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
-                    new DiskSession.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM),
+                    new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM),
                     new object[] { udfs });
 
-                MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), udfs);
+                MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), udfs);
 
                 return udfs;
             }
@@ -201,11 +203,11 @@ namespace VistaDB.Engine.Core
                 // Every table named by the session is opened here, but only those with a non-null
                 // header stay in the result. The rest are released at once so nothing is left
                 // open.
-                table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)IPIMJNIHIAGPNLLPEKIAGGEIHIMGIDHEOMAP(tableName, false);
+                table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, false);
 
                 if (table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() == null)
                 {
-                    AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+                    ReleaseObjectLocks(table);
                 }
                 else
                 {
@@ -226,7 +228,7 @@ namespace VistaDB.Engine.Core
             foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in instances)
             {
                 table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
-                AKBNPBGLEHMGPFAAHONMOFADMNDMHCOGFPED(table);
+                ReleaseObjectLocks(table);
             }
         }
 
@@ -468,7 +470,7 @@ namespace VistaDB.Engine.Core
         {
             get
             {
-                return ((DiskSession.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC)base.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()).JMDOCAOKIPLGAFFPEFFGLEBALANJCMNJFMLI();
+                return ((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC)base.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()).JMDOCAOKIPLGAFFPEFFGLEBALANJCMNJFMLI();
             }
         }
 
@@ -611,7 +613,7 @@ namespace VistaDB.Engine.Core
             string foundName;
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
 
-            ulong tablePosition = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(result, out foundName, out tableType, false);
+            ulong tablePosition = LookupTable(result, out foundName, out tableType, false);
 
             // selected_Tables is set before the not-found check, so the out value is always
             // assigned, even when null is returned.
@@ -629,7 +631,7 @@ namespace VistaDB.Engine.Core
             string foundName;
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
 
-            ulong tablePosition = NHKDGHDDGFBCNIHKGOBAIMNBFNKKJPIDAIEL(
+            ulong tablePosition = LookupTable(
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC,
                 out foundName, out tableType, false);
 

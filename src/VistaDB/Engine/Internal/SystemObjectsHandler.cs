@@ -6,30 +6,30 @@ using VistaDB;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
-namespace VistaDB.Engine.Internal
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class SystemObjectsHandler : TableEvents
+	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
 		#region sync tracking
 
 		private bool DropAnchorIfUnused()
 		{
-			IVistaDBTableNameCollection tableNames = GetTableNames();
-			Table.TableSchema anchorSchema = null;
+			IVistaDBTableNameCollection tableNames = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ anchorSchema = null;
 
 			foreach (string tableName in tableNames)
 			{
-				Table.TableSchema schema = GetTableSchema(tableName, false);
+				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
 				// The anchor is remembered instead of dropped at once, because a tracked table
 				// found later in the list must cancel the drop.
-				if (schema.GetTableType() == Table.TableType.Anchor)
+				if (schema.GetTableType() == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Anchor)
 					anchorSchema = schema;
 				else if (schema.IsSyncTracked())
 					return false;
 			}
 
 			if (anchorSchema != null)
-				DropTable(anchorSchema.Name, true, false, false, false);
+				IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(anchorSchema.Name, true, false, false, false);
 
 			return true;
 		}
@@ -43,10 +43,10 @@ namespace VistaDB.Engine.Internal
 
 		private void RegisterTrackedTable(string tableName)
 		{
-			DirectAccess.DdaTable trackingTable = OpenInternalTable(TableEvents.SystemNames.TrackedTablesTable, IsExclusive());
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TrackedTablesTable, IsExclusive());
 			try
 			{
-				trackingTable.SetFilter(TableEvents.SystemNames.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
+				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
 				trackingTable.First();
 				// A name that is already registered returns at once, so registering twice never
 				// adds a duplicate row.
@@ -54,25 +54,25 @@ namespace VistaDB.Engine.Internal
 					return;
 
 				trackingTable.Insert();
-				((IVistaDBTable)trackingTable).PutString(TableEvents.SystemNames.TableNameColumn, tableName);
+				((IVistaDBTable)trackingTable).PutString(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn, tableName);
 				trackingTable.Post();
 			}
 			finally
 			{
-				ReleaseTable(trackingTable);
+				ReleaseObjectLocks(trackingTable);
 			}
 		}
 
 		private void UnregisterTrackedTable(string tableName)
 		{
-			DirectAccess.DdaTable trackingTable = OpenInternalTable(TableEvents.SystemNames.TrackedTablesTable, IsExclusive());
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TrackedTablesTable, IsExclusive());
 			if (trackingTable == null)
 				return;
 
-			((Table)trackingTable).GetStorage().SetSystemOperation(true);
+			((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)trackingTable).GetStorage().SetSystemOperation(true);
 			try
 			{
-				trackingTable.SetFilter(TableEvents.SystemNames.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
+				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
 				trackingTable.First();
 				// Each Delete is expected to move the cursor on, so this loop ends once every row
 				// matching the filter is gone.
@@ -81,8 +81,8 @@ namespace VistaDB.Engine.Internal
 			}
 			finally
 			{
-				((Table)trackingTable).GetStorage().SetSystemOperation(false);
-				ReleaseTable(trackingTable);
+				((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)trackingTable).GetStorage().SetSystemOperation(false);
+				ReleaseObjectLocks(trackingTable);
 			}
 		}
 
@@ -93,34 +93,34 @@ namespace VistaDB.Engine.Internal
 			{
 				try
 				{
-					Table.TableSchema schema = GetTableSchema(tableName, false);
-					if (schema.GetTableType() != Table.TableType.Default)
+					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+					if (schema.GetTableType() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
 					bool isTombstone;
-					string tombstoneName = FindTombstoneTable(tableName, out isTombstone);
+					string tombstoneName = GetSelectedFileName(tableName, out isTombstone);
 					// A table with the tombstone name that is not itself a tombstone table would
 					// be overwritten, so tracking is refused.
 					if ((tombstoneName != null) && (!isTombstone))
 						throw new VistaDBException(212, tableName);
 
 					if (AddSyncColumns(schema))
-						AlterTable(schema.Name, schema, true, false);
+						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(schema.Name, schema, true, false);
 
 					// The tombstone table copies every column of the tracked table, including the
 					// sync columns just added, so a deleted row can be kept with all its values.
-					Table.TableSchema tombstoneSchema = new Table.TableSchema(TableEvents.SystemNames.TombstonePrefix + schema.Name, Table.TableType.Tombstone, TableEvents.SystemNames.TombstoneDescriptionPrefix + schema.Name, 0, this);
-					foreach (Row.Column column in schema)
+					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Tombstone, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
+					foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
 						tombstoneSchema.AddColumn(column.Duplicate(false));
 
 					// An existing tombstone is altered to the new column layout instead of being
 					// recreated.
 					if (tombstoneName != null)
-						AlterTable(tombstoneName, tombstoneSchema, true, false);
+						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tombstoneName, tombstoneSchema, true, false);
 					else
 						CreateTable(tombstoneSchema, true, IsExclusive(), false).Dispose();
 
-					EnsureAnchorTable();
+					CheckAnchorTable();
 					RegisterTrackedTable(tableName);
 				}
 				catch (Exception ex)
@@ -145,21 +145,21 @@ namespace VistaDB.Engine.Internal
 			{
 				try
 				{
-					Table.TableSchema schema = GetTableSchema(tableName, false);
-					if (schema.GetTableType() != Table.TableType.Default)
+					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+					if (schema.GetTableType() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
 					if (RemoveSyncColumns(schema))
-						AlterTable(schema.Name, schema, true, false);
+						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(schema.Name, schema, true, false);
 
 					bool isTombstone;
-					string tombstoneName = FindTombstoneTable(tableName, out isTombstone);
+					string tombstoneName = GetSelectedFileName(tableName, out isTombstone);
 					if (tombstoneName != null)
 					{
 						// Only a real tombstone table is dropped; a table that just has the
 						// tombstone name is kept.
 						if (isTombstone)
-							DropTable(tombstoneName, true, false, false, false);
+							IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(tombstoneName, true, false, false, false);
 					}
 
 					// The anchor table is dropped only when no other table is still sync tracked.
@@ -179,9 +179,9 @@ namespace VistaDB.Engine.Internal
 			}
 		}
 
-		internal DirectAccess.IColumnValue GetLastTimestamp(string tableName)
+		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF GetLastTimestamp(string tableName)
 		{
-			Table table = (Table)OpenInternalTable(tableName, true);
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, true);
 			if (table == null)
 				return null;
 
@@ -192,14 +192,14 @@ namespace VistaDB.Engine.Internal
 				if ((!table.GetStorage().GetHeader().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
 					return null;
 
-				Row.Column timestamp = CreateColumn(VistaDBType.Timestamp);
+				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateColumn(VistaDBType.Timestamp);
 				// This is the generator's current value, not a value read from the table's rows.
 				timestamp.Value = (long)table.GetStorage().GetTimestampGenerator().GetCurrentValue();
 				return timestamp;
 			}
 			finally
 			{
-				ReleaseTable(table);
+				ReleaseObjectLocks(table);
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace VistaDB.Engine.Internal
 			#endregion
 		}
 
-		private class OpenTableList : Dictionary<ulong, Table>
+		private class OpenTableList : Dictionary<ulong, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG>
 		{
 			#region internal methods
 
@@ -301,12 +301,12 @@ namespace VistaDB.Engine.Internal
 			{
 			}
 
-			internal Table FindTable(string tableName, bool includeReadOnly)
+			internal HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG FindTable(string tableName, bool includeReadOnly)
 			{
 				ulong latestTransactionId = 0;
-				Table found = null;
+				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG found = null;
 
-				foreach (Table table in Values)
+				foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in Values)
 				{
 					if (table.IsClosed)
 						continue;
@@ -327,9 +327,9 @@ namespace VistaDB.Engine.Internal
 				return found;
 			}
 
-			internal Table FindTable(string tableName)
+			internal HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG FindTable(string tableName)
 			{
-				foreach (Table table in Values)
+				foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in Values)
 				{
 					if (table.IsClosed)
 						continue;
@@ -342,7 +342,7 @@ namespace VistaDB.Engine.Internal
 
 			internal void CheckNotInUse(string tableName, bool exclusive)
 			{
-				Table table = FindTable(tableName);
+				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = FindTable(tableName);
 				if (table != null)
 				{
 					// An open table blocks an exclusive request, and it blocks any request when it
@@ -354,9 +354,9 @@ namespace VistaDB.Engine.Internal
 				}
 			}
 
-			internal bool ApplySetting(DirectAccess.DdaDatabase.Settings setting, object value)
+			internal bool ApplySetting(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN.Settings setting, object value)
 			{
-				foreach (Table table in Values)
+				foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in Values)
 				{
 					if (table == null)
 						continue;
@@ -374,14 +374,14 @@ namespace VistaDB.Engine.Internal
 			#endregion
 		}
 
-		private class ColumnValueCache : Dictionary<string, List<Row.Column>>
+		private class ColumnValueCache : Dictionary<string, List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>>
 		{
 			private string currentKey;
 
 			#region internal methods
 
 
-			internal Row.Column FindColumn(string key, string columnName)
+			internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD FindColumn(string key, string columnName)
 			{
 				// A null key falls back to the key last loaded through LoadValues.
 				if (key == null)
@@ -394,7 +394,7 @@ namespace VistaDB.Engine.Internal
 				if (!ContainsKey(key))
 					return null;
 
-				List<Row.Column> columns = this[key];
+				List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
 
 				if (columns == null)
 					return null;
@@ -404,7 +404,7 @@ namespace VistaDB.Engine.Internal
 				if ((columnName == null) && (columns.Count > 0))
 					return columns[0];
 
-				foreach (Row.Column column in columns)
+				foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
 				{
 					if (DatabaseObject.EqualNames(column.Name, columnName))
 					{
@@ -415,16 +415,16 @@ namespace VistaDB.Engine.Internal
 				return null;
 			}
 
-			internal void LoadValues(string key, Row row)
+			internal void LoadValues(string key, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
 			{
 				if (key == null)
 					return;
 				if (!ContainsKey(key))
 					return;
 
-				List<Row.Column> columns = this[key];
+				List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
 
-				foreach (Row.Column column in columns)
+				foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
 				{
 					// The values are copied from the row by each column's RowIndex, so the row
 					// must have the same layout as when the columns were cached.
@@ -433,17 +433,17 @@ namespace VistaDB.Engine.Internal
 				currentKey = key;
 			}
 
-			internal void AddColumn(string key, Row.Column column)
+			internal void AddColumn(string key, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
 			{
-				List<Row.Column> columns;
+				List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns;
 				if (!ContainsKey(key))
 				{
-					columns = new List<Row.Column>();
+					columns = new List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
 					Add(key, columns);
 				} else 
 					columns = this[key];
 
-				foreach (Row.Column existing in columns)
+				foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD existing in columns)
 				{
 					// Columns are unique per RowIndex within a key; a second column with the same
 					// index is ignored even if its name differs.
@@ -467,7 +467,7 @@ namespace VistaDB.Engine.Internal
 			#endregion
 		}
 
-		internal class ViewList : ObjectDictionary, System.Collections.IDictionary, DirectAccess.IViewCollection, System.Collections.IEnumerable, System.Collections.ICollection
+		internal class ViewList : ObjectDictionary, System.Collections.IDictionary, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF, System.Collections.IEnumerable, System.Collections.ICollection
 		{
 			#region internal methods
 
@@ -484,7 +484,7 @@ namespace VistaDB.Engine.Internal
 
 			#region internal class
 
-			internal class ViewInfo : DatabaseObject, DirectAccess.IView, IVistaDBDatabaseObject
+			internal class ViewInfo : DatabaseObject, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO, IVistaDBDatabaseObject
 			{
 				#region private fields
 

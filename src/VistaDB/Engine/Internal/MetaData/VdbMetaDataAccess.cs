@@ -3,16 +3,16 @@ using System.Collections;
 using VistaDB.Diagnostic;
 using VistaDB.DDA;
 
-namespace VistaDB.Engine.Internal.MetaData
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	/// <summary>
 	/// Provides helper methods for executing common metadata queries
 	/// </summary>
-	internal partial class VdbMetaDataAccess : VdbObject
+	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
-        internal void AddIndexFromTable(VdbMetaDataProvider metaData, IVistaDBIndexInformation i)
+        internal void AddIndexFromTable(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBIndexInformation i)
         {
-            IndexSchema.TableIndexSchemaRecord recordSchema = IndexSchema.TableIndexSchemaRecord.Create(string.Empty, i.Name, i.KeyExpression,
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.Create(string.Empty, i.Name, i.KeyExpression,
                 i.FullTextSearch,
                 metaData.GetDatabase(), this.GetPageDataSize(), this,
                 this.GetCodePage(), this.GetCulture());
@@ -35,7 +35,7 @@ namespace VistaDB.Engine.Internal.MetaData
                 // The cast requires the index information to be the provider's own
                 // IndexInformation type.
                 recordSchema.AllocateColumns(metaData.GetDatabase().GetDevice().GetPageSize(),
-                    ((VdbMetaDataProvider.TableSchema.IndexCollection.IndexInformation)i).GetOptions());
+                    ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IndexCollection.IndexInformation)i).GetOptions());
                 metaData.AddSchema(recordSchema.Alias, recordSchema);
             }
             catch (Exception)
@@ -47,7 +47,7 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private void AddIndexesFromSchema(VdbMetaDataProvider metaData, IVistaDBTableSchema i)
+        private void AddIndexesFromSchema(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
         {
             IVistaDBIndexCollection indexes = i.Indexes;
             // The returned database is not used here.
@@ -58,13 +58,13 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private void AddColumnRulesFromSchema(VdbObject table, IVistaDBTableSchema i)
+        private void AddColumnRulesFromSchema(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, IVistaDBTableSchema i)
         {
             IVistaDBIdentityCollection identities = i.Identities;
             foreach (IVistaDBIdentityInformation identity in identities.Values)
             {
                 string name = identity.ColumnName;
-                Row.Column col = table.GetColumn(name);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.GetColumn(name);
 
                 // A missing column is always an error, even with lenient loading; only failures
                 // while applying the rule are ignored.
@@ -86,7 +86,7 @@ namespace VistaDB.Engine.Internal.MetaData
             foreach (IVistaDBDefaultValueInformation defValue in defaults.Values)
             {
                 string name = defValue.ColumnName;
-                Row.Column col = table.GetColumn(name);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.GetColumn(name);
 
                 if (col == null)
                     throw new VistaDBException(181, name);
@@ -108,7 +108,7 @@ namespace VistaDB.Engine.Internal.MetaData
                 try
                 {
                     table.AddTableCheck(check.Name, check.Expression,
-                        ((VdbMetaDataProvider.TableSchema.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
+                        ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
                 }
                 catch (Exception)
                 {
@@ -130,26 +130,26 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private void AddTableRelationshipsFromSchema(VdbMetaDataProvider metaData, IVistaDBTableSchema i)
+        private void AddTableRelationshipsFromSchema(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
         {
-            VdbObject accessTable = metaData.GetDatabase();
+            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD accessTable = metaData.GetDatabase();
             IVistaDBRelationshipCollection relationships = i.ForeignKeys;
             foreach (IVistaDBRelationshipInformation rel in relationships.Values)
             {
                 try
                 {
                     // add parent relationships
-                    if (NameComparer.IsSame(rel.PrimaryTable, accessTable.Name))
+                    if (DatabaseObject.EqualNames(rel.PrimaryTable, accessTable.Name))
                         accessTable.AddForeignKey(metaData, rel.ForeignTable, rel.Name, rel.UpdateIntegrity, rel.DeleteIntegrity);
 
                     // add child and aggregate relationships
-                    if (NameComparer.IsSame(rel.ForeignTable, accessTable.Name))
+                    if (DatabaseObject.EqualNames(rel.ForeignTable, accessTable.Name))
                     {
                         // only to child
                         accessTable.AddPrimaryKey(metaData, rel.Name, rel.PrimaryTable);
 
                         // two-way aggregate relationship
-                        if (NameComparer.IsSame(rel.PrimaryTable, rel.ForeignTable))
+                        if (DatabaseObject.EqualNames(rel.PrimaryTable, rel.ForeignTable))
                             accessTable.AddTwoWayRelationship(rel);
                     }
                 }
@@ -161,9 +161,9 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private void AddIdentitiesAndDefaults(VdbMetaDataProvider metaData, IVistaDBTableSchema i)
+        private void AddIdentitiesAndDefaults(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
         {
-            foreach (Row.Column c in metaData.GetDatabase().CurrentRow())
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetDatabase().CurrentRow())
             {
                 // Read-only columns without an identity lose their timestamp setting.
                 if (c.ReadOnly)
@@ -188,8 +188,8 @@ namespace VistaDB.Engine.Internal.MetaData
             this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             // Minimum row id and version make the seek position before any stored version of the
             // same key.
-            this.WorkingRow().SetRowId(Row.MinRowId);
-            this.WorkingRow().SetVersion(Row.MinVersion);
+            this.WorkingRow().SetRowId(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinRowId);
+            this.WorkingRow().SetVersion(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
             this.MoveToRow(this.WorkingRow());
             this.WorkingRow().SetRowId(this.CurrentRow().GetRowId());
             this.WorkingRow().SetVersion(this.CurrentRow().GetVersion());
@@ -211,8 +211,8 @@ namespace VistaDB.Engine.Internal.MetaData
             VdbObjects newObjectType, ulong newObjectId, string newName, ulong newParentId, ulong newRelatedId, long newSubType, bool newOption, string newDescription, string newReferenceName, byte[] newData, byte[] newScript)
         {
             this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
-            this.WorkingRow().SetRowId(Row.MinRowId);
-            this.WorkingRow().SetVersion(Row.MinVersion);
+            this.WorkingRow().SetRowId(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinRowId);
+            this.WorkingRow().SetVersion(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
             this.MoveToRow(this.WorkingRow());
             this.WorkingRow().SetRowId(this.CurrentRow().GetRowId());
             this.WorkingRow().SetVersion(this.CurrentRow().GetVersion());
@@ -235,7 +235,7 @@ namespace VistaDB.Engine.Internal.MetaData
             // Names are normalized the same way FillRow stores them, otherwise the range bounds
             // would miss stored records.
             if (name != null)
-                name = Row.Column.NormalizeName(name);
+                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.NormalizeName(name);
 
             bool succeeded = false;
             try
@@ -271,21 +271,21 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private ulong LookupTable(string name, out string primaryTable, out VdbMetaDataProvider.TableType tableType, bool throwIfMissing)
+        private ulong LookupTable(string name, out string primaryTable, out HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType, bool throwIfMissing)
         {
             // Only the key columns matter for the seek; the remaining values are placeholders for
             // the probe row.
-            this.FillRow(this.CurrentRow(), VdbObjects.Table, Row.EmptyReference, name, 0, Row.EmptyReference, 0, true, null, null, null, null);
-            this.CurrentRow().SetRowId(Row.MinRowId);
-            this.CurrentRow().SetVersion(Row.MinVersion);
+            this.FillRow(this.CurrentRow(), VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
+            this.CurrentRow().SetRowId(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinRowId);
+            this.CurrentRow().SetVersion(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
             this.MoveToRow(this.CurrentRow());
-            ulong objRec = Row.EmptyReference;
+            ulong objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             primaryTable = null;
-            tableType = VdbMetaDataProvider.TableType.Default;
+            tableType = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default;
 
             try
             {
-                Row.Column typeColumn = this.CurrentRow()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.CurrentRow()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN];
 
                 if (typeColumn.IsNull)
                     return objRec;
@@ -295,29 +295,29 @@ namespace VistaDB.Engine.Internal.MetaData
                 if ((int)typeColumn.Value != 1)
                     return objRec;
 
-                if (!NameComparer.IsSame(name, (string)this.CurrentRow()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value))
+                if (!DatabaseObject.EqualNames(name, (string)this.CurrentRow()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value))
                     return objRec;
 
                 objRec = (ulong)(long)this.CurrentRow()[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
 
                 // Both EmptyReference and zero are treated as no table, and the method returns
                 // EmptyReference for either.
-                if (objRec == Row.EmptyReference || objRec == 0)
+                if (objRec == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || objRec == 0)
                 {
-                    objRec = Row.EmptyReference;
+                    objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
                     return objRec;
                 }
 
                 primaryTable = (string)this.CurrentRow()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
                 // The stored sub-type is read as long and narrowed through int to the enum.
-                tableType = (VdbMetaDataProvider.TableType)(int)(long)this.CurrentRow()[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
+                tableType = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType)(int)(long)this.CurrentRow()[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
                 return objRec;
             }
             finally
             {
                 // The throw sits in finally so every early return with no table found raises error
                 // 126 when throwIfMissing is set.
-                if (objRec == Row.EmptyReference)
+                if (objRec == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 {
                     if (throwIfMissing)
                         throw new VistaDBException(126, name);
@@ -325,10 +325,10 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private void FillRow(Row row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
+        private void FillRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
         {
             if (name != null)
-                name = Row.Column.NormalizeName(name);
+                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.NormalizeName(name);
 
             row[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
             row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
@@ -343,7 +343,7 @@ namespace VistaDB.Engine.Internal.MetaData
             row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value = script;
         }
 
-        private void IterateObjects(VdbObjects objectType, ulong objectId, ObjectHandler handler, params object[] hints)
+        private void IterateObjects(VdbObjects objectType, ulong objectId, PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN handler, params object[] hints)
         {
             try
             {
@@ -352,7 +352,7 @@ namespace VistaDB.Engine.Internal.MetaData
                 this.ScopeTop()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
                 this.ScopeTop()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
                 this.ScopeBottom()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
-                Row.Column idColumn = this.ScopeBottom()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD idColumn = this.ScopeBottom()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG];
 
                 // For relationships and CLR triggers the upper id bound comes from hints[1],
                 // widening the range beyond the single objectId; hints[1] must then hold a boxed
@@ -378,7 +378,7 @@ namespace VistaDB.Engine.Internal.MetaData
             }
         }
 
-        private bool EnumeratePrimaryKeys(Row row, params object[] parms)
+        private bool EnumeratePrimaryKeys(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
         {
             // parms[0] must be the ArrayList that collects the referenced table names.
             string referenceName = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
@@ -387,7 +387,7 @@ namespace VistaDB.Engine.Internal.MetaData
             return true;
         }
 
-        private bool LoadReferences(Row row, params object[] parms)
+        private bool LoadReferences(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
         {
             string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
             string description = (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value;
@@ -398,7 +398,7 @@ namespace VistaDB.Engine.Internal.MetaData
             return true;
         }
 
-        private bool LoadChecks(Row row, params object[] parms)
+        private bool LoadChecks(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
         {
             string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
             byte[] rawCheck = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
