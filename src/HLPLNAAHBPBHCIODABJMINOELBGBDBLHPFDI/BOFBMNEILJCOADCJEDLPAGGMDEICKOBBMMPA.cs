@@ -75,6 +75,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     break;
                 case VistaDBType.UniqueIdentifier:
                     return new OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF();
+                case VistaDBType.VarBinary:
+                case VistaDBType.Image:
+                    column = new VarBinaryField();
+                    break;
+                case VistaDBType.Text:
+                    column = new TextField(CharField.DefaultCodePage, culture, caseInsensitive);
+                    break;
+                case VistaDBType.NText:
+                    column = new TextField(CharField.UnicodeCodePage, culture, caseInsensitive);
+                    break;
                 default:
                     throw new VistaDBException(179, type.ToString());
             }

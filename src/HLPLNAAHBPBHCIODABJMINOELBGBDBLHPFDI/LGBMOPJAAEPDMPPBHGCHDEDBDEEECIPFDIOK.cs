@@ -778,7 +778,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 						while ( page < pagesPerGroup && remaining > 0 )
 						{
-							position = storage.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO ().FGFECDOMOPMGABFLOOGIMFJIGDJHDLKILOMO ( storage, offset, data, position, ref remaining );
+							position = storage.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO ().ReadBlock ( storage, offset, data, position, ref remaining );
 
 							page ++;
 
@@ -831,7 +831,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                     while ( page < pagesPerGroup && length > 0 )
                     {
-                        position = storage.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO ().CEAEOOOGGCIKNDHMGKHPHKJMIAGPCMMPMEBO ( storage, offset, data, position, ref length );
+                        position = storage.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO ().WriteBlock ( storage, offset, data, position, ref length );
 
                         page ++;
 

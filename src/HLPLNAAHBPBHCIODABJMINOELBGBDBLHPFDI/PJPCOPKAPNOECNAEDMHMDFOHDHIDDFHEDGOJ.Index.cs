@@ -149,7 +149,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
             {
-                GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML extension = column as GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML;
+                LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK extension = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
                 if (extension != null)
                     extension.BKIDKLLHIMIDEBJCMAAOPCLMCFDJBEIOFMFB(storage);
             }
@@ -157,7 +157,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         /// <summary>
         /// After a read: the key's extension columns take their values from their pages in the
-        /// storage. The plain extension column reads at once, whatever lazy says.
+        /// storage, at once or on first use when lazy.
         /// </summary>
         internal void ENNAKPPBHJOFKHOHDAAMGCHNOJNOGLIGDKNH(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage, bool lazy)
         {
@@ -166,7 +166,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
             {
-                GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML extension = column as GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML;
+                LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK extension = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
                 if (extension != null)
                     extension.IMHIDCACDMGDEKFAAEJFLCBBNNLHCCFCMPAC(storage, lazy, this, false);
             }
