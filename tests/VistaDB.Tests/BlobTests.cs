@@ -19,33 +19,17 @@ namespace VistaDB.Tests
 {
     public class BlobTests : IDisposable
     {
-        private const int PageSize = 1024;
-
-        /// <summary>
-        /// No concrete storage is in the build yet: the index rowset, as the index tests use it.
-        /// </summary>
-        private class Storage : IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
-        {
-            internal Storage(StorageFile file, Encryption encryption, Row pattern = null) : base(file, 1UL, PageSize, encryption, pattern ?? Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null), null)
-            {
-            }
-
-            internal override DataTypeMap Conversion => new DataTypeMap(CultureInfo.InvariantCulture);
-            internal override bool CaseSensitive => false;
-            internal override string Name => "Blobs";
-            internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() => CultureInfo.InvariantCulture;
-            internal override Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN() => CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ();
-        }
+        private const int PageSize = TestStorage.PageSize;
 
         private readonly string path = Path.Combine(Path.GetTempPath(), "vdb-blob-" + Guid.NewGuid().ToString("N") + ".vdb");
         private readonly JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM files = new JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM();
         private readonly StorageFile file;
-        private readonly Storage storage;
+        private readonly TestStorage storage;
 
         public BlobTests()
         {
             file = files.CreateItem(path, new StorageFile.AccessOptions(FileMode.CreateNew, FileShare.ReadWrite, FileAccess.ReadWrite, FileAttributes.Normal, false, false, false), PageSize, false);
-            storage = new Storage(file, null);
+            storage = new TestStorage(file, null, Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
         }
 
         public void Dispose()
@@ -73,7 +57,7 @@ namespace VistaDB.Tests
         /// <summary>
         /// As the engine saves a row: the value to its pages, then the row to a buffer.
         /// </summary>
-        private static byte[] Save(Storage into, Row row, bool allowInRow)
+        private static byte[] Save(TestStorage into, Row row, bool allowInRow)
         {
             ((Blob)row[0]).IOFMGDOFOOGFMIALLDLFOMPEJOOHFABJKHOH(into, allowInRow);
             byte[] buffer = new byte[row.GetMemoryApartment(null)];
@@ -103,7 +87,7 @@ namespace VistaDB.Tests
         /// As the engine reads a row: the buffer into a new row of the layout, then the value from
         /// its pages.
         /// </summary>
-        private static Row Load(Storage from, byte[] buffer, VistaDBType type, bool lazy, bool encrypted = false, bool packed = false)
+        private static Row Load(TestStorage from, byte[] buffer, VistaDBType type, bool lazy, bool encrypted = false, bool packed = false)
         {
             Row row = NewRow(type, encrypted, packed);
             row.HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(buffer, 0, null);
@@ -143,14 +127,14 @@ namespace VistaDB.Tests
         [Fact]
         public void EncryptedValueReadsBackOnlyWithItsKey()
         {
-            Storage encrypted = new Storage(file, Encryption.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(EncryptionKey.Create("secret")));
+            TestStorage encrypted = new TestStorage(file, Encryption.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(EncryptionKey.Create("secret")), Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
             Row row = NewRow(VistaDBType.VarBinary, encrypted: true);
             byte[] value = Bytes(3001);
             row[0].Value = value;
             byte[] buffer = Save(encrypted, row, true);
 
-            Storage sameKey = new Storage(file, Encryption.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(EncryptionKey.Create("secret")));
-            Storage otherKey = new Storage(file, Encryption.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(EncryptionKey.Create("Secret")));
+            TestStorage sameKey = new TestStorage(file, Encryption.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(EncryptionKey.Create("secret")), Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
+            TestStorage otherKey = new TestStorage(file, Encryption.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(EncryptionKey.Create("Secret")), Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
             Assert.Equal(value, Load(sameKey, buffer, VistaDBType.VarBinary, false, encrypted: true)[0].Value);
             Assert.NotEqual(value, Load(otherKey, buffer, VistaDBType.VarBinary, false, encrypted: true)[0].Value);
         }
@@ -250,7 +234,7 @@ namespace VistaDB.Tests
             // Keys of over 800 bytes: a page of 1024 keeps one, its node the others in pages of
             // its extension column.
             Row pattern = NewRow(VistaDBType.NVarChar);
-            Tree tree = new Tree(new Storage(file, null, pattern));
+            Tree tree = new Tree(new TestStorage(file, null, pattern));
             tree.KMJIAOFFJJLFBJANGMOBCAJOJBANPNKJFMKB();
             Row top = pattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
             top.InitTop();
@@ -265,7 +249,7 @@ namespace VistaDB.Tests
             }
             tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
 
-            Tree reader = new Tree(new Storage(file, null, pattern));
+            Tree reader = new Tree(new TestStorage(file, null, pattern));
             reader.GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(tree.MPPFALEHDIJMFEICMHAMMBLPKDJDNLNEGPNF().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             reader.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(top, null);
             Array.Sort(keys, StringComparer.Ordinal);

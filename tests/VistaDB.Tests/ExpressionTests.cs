@@ -13,20 +13,7 @@ namespace VistaDB.Tests
 {
     public class ExpressionTests
     {
-        /// <summary>
-        /// The table storage is not in the build yet: this one gives the parser the columns and
-        /// the culture a table's storage gives it.
-        /// </summary>
-        private class Storage : BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA
-        {
-            internal override DataTypeMap Conversion => new DataTypeMap(CultureInfo.InvariantCulture);
-            internal override bool CaseSensitive => false;
-            internal override string Name => "Goods";
-            internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() => CultureInfo.InvariantCulture;
-            internal override Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN() => NewRow(null, null, null, null);
-        }
-
-        private static readonly Storage Goods = new Storage();
+        private static readonly TestStorage Goods = new TestStorage(null, null, NewRow(null, null, null, null));
 
         private static Row NewRow(string name, decimal? price, int? qty, bool? flag)
         {

@@ -15,24 +15,7 @@ namespace VistaDB.Tests
 {
     public class IndexTests : IDisposable
     {
-        private const int PageSize = 1024;
-
-        /// <summary>
-        /// The index rowset is abstract and no concrete one is in the build yet: this one gives
-        /// what the storage base asks of every storage.
-        /// </summary>
-        private class Index : IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
-        {
-            internal Index(StorageFile file, Row pattern) : base(file, 1UL, PageSize, null, pattern, null)
-            {
-            }
-
-            internal override DataTypeMap Conversion => new DataTypeMap(CultureInfo.InvariantCulture);
-            internal override bool CaseSensitive => false;
-            internal override string Name => "ByNumber";
-            internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() => CultureInfo.InvariantCulture;
-            internal override Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN() => CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ();
-        }
+        private const int PageSize = TestStorage.PageSize;
 
         private readonly string path = Path.Combine(Path.GetTempPath(), "vdb-index-" + Guid.NewGuid().ToString("N") + ".vdb");
         private readonly JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM files = new JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM();
@@ -55,7 +38,7 @@ namespace VistaDB.Tests
 
         private Tree NewTree()
         {
-            Tree tree = new Tree(new Index(file, pattern));
+            Tree tree = new Tree(new TestStorage(file, null, pattern));
             tree.KMJIAOFFJJLFBJANGMOBCAJOJBANPNKJFMKB();
             return tree;
         }
@@ -144,12 +127,12 @@ namespace VistaDB.Tests
             Insert(tree, Shuffled(1000));
             ulong root = tree.MPPFALEHDIJMFEICMHAMMBLPKDJDNLNEGPNF().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
 
-            Tree reader = new Tree(new Index(file, pattern));
+            Tree reader = new Tree(new TestStorage(file, null, pattern));
             reader.GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(root);
 
             Assert.Equal(Enumerable(0, 1000), Scan(reader, pattern));
             Assert.Equal(501u, reader.NLMLAFJBCBKADGIJHHAMELKADDFFPNOPMAEH(Key(500)));
-            Assert.Throws<VistaDB.Diagnostic.VistaDBException>(() => new Tree(new Index(file, pattern)).GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ));
+            Assert.Throws<VistaDB.Diagnostic.VistaDBException>(() => new Tree(new TestStorage(file, null, pattern)).GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ));
         }
 
         private static List<int> Enumerable(int start, int count)

@@ -53,6 +53,35 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void PagesAreCachedAndWrittenBackOnFlush()
+        {
+            StorageFile file = files.CreateItem(path, new StorageFile.AccessOptions(FileMode.CreateNew, FileShare.ReadWrite, FileAccess.ReadWrite, FileAttributes.Normal, false, false, false), TestStorage.PageSize, false);
+            TestStorage storage = new TestStorage(file, null, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
+            byte[] data = { 1, 2, 3, 4, 5 };
+            ulong position = storage.GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
+            int count = data.Length;
+            file.WriteBlock(storage, position + 10, data, 0, ref count);
+
+            byte[] onDisk = new byte[data.Length];
+            using (FileStream reader = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                reader.Position = (long)position + 10;
+                reader.Read(onDisk, 0, onDisk.Length);
+                Assert.Equal(new byte[data.Length], onDisk);
+
+                file.FlushCache();
+                reader.Position = (long)position + 10;
+                reader.Read(onDisk, 0, onDisk.Length);
+                Assert.Equal(data, onDisk);
+            }
+
+            byte[] cached = new byte[data.Length];
+            count = cached.Length;
+            file.ReadBlock(storage, position + 10, cached, 0, ref count);
+            Assert.Equal(data, cached);
+        }
+
+        [Fact]
         public void EachOpenerIsListedUntilReleasedAndFreePagesAreReused()
         {
             StorageFile first = Open(FileMode.CreateNew);
