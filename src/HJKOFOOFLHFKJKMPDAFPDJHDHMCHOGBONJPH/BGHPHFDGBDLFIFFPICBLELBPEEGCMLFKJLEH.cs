@@ -56,7 +56,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// same length, since ColumnCount uses the names.
     /// </summary>
     private void BuildColumns() {
-      LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF column;
+      VistaDB.Engine.Internal.IVistaDBColumnEx column;
       LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG factory = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ();
       VistaDB.VistaDBType[] types = source.HFJKIBGNLKAFMBIBABCJJAEEKDFKOFIFPPPC();
       columnNames = source.LIEFACDCAMPPDLHLOLIHJKEGDPAEGEDHABIF();
@@ -69,7 +69,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// <summary>
     /// Returns the shared row's column, whose value is overwritten by the next fetch.
     /// </summary>
-    public override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF AGGFGFJICCIGPAALKINLDFDGLAGDCFEHNIJA(int columnIndex) {
+    public override VistaDB.Engine.Internal.IVistaDBColumnEx AGGFGFJICCIGPAALKINLDFDGLAGDCFEHNIJA(int columnIndex) {
       return row[columnIndex];
     }
     public override void Post() {
@@ -92,7 +92,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     public override VistaDB.DDA.IVistaDBTableSchema DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC() {
       return null;
     }
-    public override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF GetLastIdentity(string columnName) {
+    public override VistaDB.Engine.Internal.IVistaDBColumnEx GetLastIdentity(string columnName) {
       return null;
     }
     public override string CreateIndex(string expression, bool flag) {
@@ -136,7 +136,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     protected override void ELPAOKNMBGKBNPLMGPICINPAIGFBHNONCBDH() {
       throw new VistaDB.Diagnostic.VistaDBSQLException(609, "", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
     }
-    protected override void BLBDPNNMABPMHBFMEALOHFIJFDFEKLJOFBAK(int columnIndex, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF value) {
+    protected override void BLBDPNNMABPMHBFMEALOHFIJFDFEKLJOFBAK(int columnIndex, VistaDB.Engine.Internal.IVistaDBColumnEx value) {
       throw new VistaDB.Diagnostic.VistaDBSQLException(609, "", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
     }
     protected override void KJOKGLCFLHICNKOGFEPOKMAOGHEDBIDOHNPO() {

@@ -203,7 +203,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             /// Evaluates the expression again on each call, so every row gets a value computed
             /// against that row.
             /// </summary>
-            public IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF GetValue()
+            public VistaDB.Engine.Internal.IVistaDBColumnEx GetValue()
             {
                 return this.expression.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
             }

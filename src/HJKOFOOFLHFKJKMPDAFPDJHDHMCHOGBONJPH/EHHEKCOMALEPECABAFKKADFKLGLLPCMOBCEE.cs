@@ -62,7 +62,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             return null;
         }
 
-        public override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF
+        public override VistaDB.Engine.Internal.IVistaDBColumnEx
         GetLastIdentity(string tableName)
         {
             // Returns null for every table name.
@@ -94,7 +94,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         }
 
         protected override void
-        BLBDPNNMABPMHBFMEALOHFIJFDFEKLJOFBAK(int ordinal, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF value)
+        BLBDPNNMABPMHBFMEALOHFIJFDFEKLJOFBAK(int ordinal, VistaDB.Engine.Internal.IVistaDBColumnEx value)
         {
             // The updatability check runs before the value is handed to the table for this
             // ordinal.

@@ -5,7 +5,7 @@ using VistaDB;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal class EOPHIPFIAJAOPBADHIJDJDLOOBKEDHDHHMLG : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FNGMJNLDJMKEBKFBDKILMBDNEICEHOAFPOAJ
+	internal class EOPHIPFIAJAOPBADHIJDJDLOOBKEDHDHHMLG : VistaDB.Engine.Internal.IQueryResult
 	{
 		protected List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> rows;
 		protected int rowCount;
@@ -184,7 +184,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Writes a value into the current row. A type mismatch goes through database conversion
 		/// instead of a direct assignment. Nothing happens on an empty table.
 		/// </summary>
-		public void JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF column, int index)
+		public void JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(VistaDB.Engine.Internal.IVistaDBColumnEx column, int index)
 		{
 			if (rowCount == 0)
 			{
@@ -207,7 +207,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// returns the current row itself rather than a copy. Otherwise builds a new key row from
 		/// the current row.
 		/// </summary>
-		public LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ PIGPGGLEPLIGJFBKMMFKJHEGAECKGIHGIPIF()
+		public VistaDB.Engine.Internal.IRowBufferInternal PIGPGGLEPLIGJFBKMMFKJHEGAECKGIHGIPIF()
 		{
 			if (skipDuplicates)
 			{
@@ -228,7 +228,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			return key;
 		}
 
-		public LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ JIOINDJKIHOHIALOKEPACBALLLLMJIINBLBC()
+		public VistaDB.Engine.Internal.IRowBufferInternal JIOINDJKIHOHIALOKEPACBALLLLMJIINBLBC()
 		{
 			if (currentRow != null)
 			{
@@ -302,7 +302,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				while (keyIndex < keyLength)
 				{
 					int columnIndex = columns[keyIndex].ABNJGOPJJNCGBNOMMLILCJPMBFNPKNEJGPGN;
-					LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF column = database.CreateEmptyColumn(patternRow[columnIndex].Type);
+					VistaDB.Engine.Internal.IVistaDBColumnEx column = database.CreateEmptyColumn(patternRow[columnIndex].Type);
 					keyRow.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column);
 					keyIndex++;
 				}
@@ -432,17 +432,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			{
 				return null;
 			}
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF column = currentRow[index];
+			VistaDB.Engine.Internal.IVistaDBColumnEx column = currentRow[index];
 			if (type == VistaDBType.Unknown || column.InternalType == type)
 			{
 				return column.Value;
 			}
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF converted = database.CreateEmptyColumn(type);
+			VistaDB.Engine.Internal.IVistaDBColumnEx converted = database.CreateEmptyColumn(type);
 			database.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(column, converted);
 			return converted.Value;
 		}
 
-		public LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF GetColumn(int index)
+		public VistaDB.Engine.Internal.IVistaDBColumnEx GetColumn(int index)
 		{
 			if (rowCount != 0)
 			{

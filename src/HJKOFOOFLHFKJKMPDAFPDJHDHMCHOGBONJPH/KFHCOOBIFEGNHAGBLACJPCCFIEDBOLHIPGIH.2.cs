@@ -257,7 +257,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			{
 				EJKGACPDLGIKLNOHEBHCANOCAIOAFLBDKGEL();
 				string name = OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue();
-				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA defaultValue = null;
+				VistaDB.Engine.Internal.IVistaDBValue defaultValue = null;
 				ParameterDirection direction = ParameterDirection.Input;
 				IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
 				if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(GCIMMLOOACNEFGNKJJBKFIOMNDIJIKLAGMAG))
@@ -410,7 +410,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 			public ParameterDirection Direction;
 
-			public LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA DefaultValue;
+			public VistaDB.Engine.Internal.IVistaDBValue DefaultValue;
 
 			public ParameterDeclaration(string name, VistaDBType dataType)
 			{
@@ -426,7 +426,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				Direction = direction;
 			}
 
-			public ParameterDeclaration(string name, VistaDBType dataType, ParameterDirection direction, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA defaultValue)
+			public ParameterDeclaration(string name, VistaDBType dataType, ParameterDirection direction, VistaDB.Engine.Internal.IVistaDBValue defaultValue)
 				: this(name, dataType, direction)
 			{
 				DefaultValue = defaultValue;

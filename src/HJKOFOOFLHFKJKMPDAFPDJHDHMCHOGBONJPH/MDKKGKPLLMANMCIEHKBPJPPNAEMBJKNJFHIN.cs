@@ -27,7 +27,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
       KLDOKBAIIHGCBHPCIEKDMJEFOOBFJDINIFCH++;
       row = newRow;
     }
-    public override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF AGGFGFJICCIGPAALKINLDFDGLAGDCFEHNIJA(int columnIndex) {
+    public override VistaDB.Engine.Internal.IVistaDBColumnEx AGGFGFJICCIGPAALKINLDFDGLAGDCFEHNIJA(int columnIndex) {
       return row[columnIndex];
     }
     public override void Post() {
@@ -39,7 +39,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     public override VistaDB.DDA.IVistaDBTableSchema DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC() {
       return null;
     }
-    public override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF GetLastIdentity(string columnName) {
+    public override VistaDB.Engine.Internal.IVistaDBColumnEx GetLastIdentity(string columnName) {
       return null;
     }
     public override string CreateIndex(string expression, bool flag) {
@@ -72,7 +72,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// </summary>
     protected override void ELPAOKNMBGKBNPLMGPICINPAIGFBHNONCBDH() {
     }
-    protected override void BLBDPNNMABPMHBFMEALOHFIJFDFEKLJOFBAK(int columnIndex, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF value) {
+    protected override void BLBDPNNMABPMHBFMEALOHFIJFDFEKLJOFBAK(int columnIndex, VistaDB.Engine.Internal.IVistaDBColumnEx value) {
     }
     protected override void KJOKGLCFLHICNKOGFEPOKMAOGHEDBIDOHNPO() {
     }

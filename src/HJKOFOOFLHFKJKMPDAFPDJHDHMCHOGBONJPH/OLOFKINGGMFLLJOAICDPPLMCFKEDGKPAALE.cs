@@ -44,7 +44,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             {
                 // Evaluated against the current row pair, so the right source must already be
                 // positioned before this call.
-                IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF value = condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+                VistaDB.Engine.Internal.IVistaDBColumnEx value = condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
                 // A NULL condition result counts as no match, as SQL requires. Only a non-null
                 // true accepts the pair.
                 if (!value.IsNull && (bool)value.Value)

@@ -9,7 +9,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		private string			parameterToken;
 		private string			parameterName;
 		private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM valueExpression;
-		private LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF valueColumn;
+		private VistaDB.Engine.Internal.IVistaDBColumnEx valueColumn;
 		private VistaDBType	   dataType;
 		
 		public SetVariableStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC e, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA i, 
@@ -33,7 +33,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		
 		protected override VistaDBType OnPrepareQuery()
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA p = DoGetParam(parameterName);
+			VistaDB.Engine.Internal.IParameter p = DoGetParam(parameterName);
 			if (p == null)
 				throw new VistaDBSQLException(616, 
 					parameterToken, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
@@ -45,7 +45,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			return dataType;
 		}
 		
-		protected override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FNGMJNLDJMKEBKFBDKILMBDNEICEHOAFPOAJ OnExecuteQuery()
+		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
 			// The column is created once with the type from preparing and reused on later runs.
 			if (valueColumn == null)
@@ -55,7 +55,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			valueExpression.SetChanged();
 			
 			// Fetched again so the stored value keeps the parameter's existing direction.
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA p = DoGetParam(parameterName);
+			VistaDB.Engine.Internal.IParameter p = DoGetParam(parameterName);
 			DoSetParam(
 				parameterName,
 				valueColumn.Value,

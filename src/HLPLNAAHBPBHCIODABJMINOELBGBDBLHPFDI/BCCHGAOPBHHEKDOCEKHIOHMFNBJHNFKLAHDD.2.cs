@@ -147,7 +147,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// read records
 					for (table.First(); !table.EndOfTable; table.Next())
 					{
-						LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.NLFJFBNBABMOFPCJFJMLFJCEDHDPFEBCMBHJ enumerator = table.CurrentRow;
+						VistaDB.Engine.Internal.IRowBufferInternal enumerator = table.CurrentRow;
 						DataRow dr = dt.NewRow();
 
 						foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in enumerator)

@@ -273,11 +273,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM procedures = source.GetStoredProcedures();
 			// There is no per-item error handling. The first procedure or routine that fails stops
 			// the copy, and the items before it remain added.
-			foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure in procedures) 			{
+			foreach (VistaDB.Engine.Internal.IVistaDBObject procedure in procedures) 			{
 				AddStoredProcedure(procedure); 			}
 
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA routines = source.GetUdfs();
-			foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP routine in routines) 			{
+			foreach (VistaDB.Engine.Internal.IVistaDBProcedure routine in routines) 			{
 				CreateUdf(routine); 			}
 		}
 
@@ -462,7 +462,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDBException(error, 388, name); 			}
 		}
 
-		internal void AddStoredProcedure(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure)
+		internal void AddStoredProcedure(VistaDB.Engine.Internal.IVistaDBObject procedure)
 		{
 			bool added = false;
 			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
@@ -481,7 +481,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					null, 
 					procedure.Description, 
 					null, 
-					procedure.LBJDJILOIKJHNNOEFOBDAHJBKLKIMGONKNPC());
+					procedure.GetCompiledStatement());
 				added = true; 			}
 			catch (Exception error) 			{
 				// All failures, including those from the call above, are rethrown as error 401

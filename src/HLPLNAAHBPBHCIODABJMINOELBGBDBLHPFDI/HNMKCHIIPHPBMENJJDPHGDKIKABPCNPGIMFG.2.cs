@@ -155,7 +155,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		}
 	}
 
-	private void PutColumn(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA e, string i)
+	private void PutColumn(VistaDB.Engine.Internal.IVistaDBValue e, string i)
 	{
 		PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD _field = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
 
@@ -168,7 +168,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 	private void PutColumn(object e, int i)
 	{
-		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA editable = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[i];
+		VistaDB.Engine.Internal.IVistaDBValue editable = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[i];
 
 		if(editable == null)
 			return;
@@ -186,7 +186,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 		// When the value's type differs from the column type, a separate value of the value's type
 		// is used instead of the column's.
-		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA edit = _type == editable.Type ? editable : storage.DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(_type);
+		VistaDB.Engine.Internal.IVistaDBValue edit = _type == editable.Type ? editable : storage.DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(_type);
 
 		edit.Value = e;
 		Put(edit, i);

@@ -200,7 +200,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// A null entry in the column array is skipped without error, unlike Get, which throws for
 		/// it.
 		/// </summary>
-		protected virtual void Put(IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA value, int columnIndex)
+		protected virtual void Put(VistaDB.Engine.Internal.IVistaDBValue value, int columnIndex)
 		{
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
@@ -524,7 +524,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		void IVistaDBTable.Put(string columnName, IVistaDBValue value)
 		{
-			PutColumn((IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
+			PutColumn((VistaDB.Engine.Internal.IVistaDBValue)(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
 		}
 		void IVistaDBTable.Put(int columnIndex, IVistaDBValue value)
 		{

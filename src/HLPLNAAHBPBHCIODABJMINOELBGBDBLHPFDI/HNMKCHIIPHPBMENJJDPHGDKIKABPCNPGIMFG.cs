@@ -168,9 +168,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				SynchronizePosition();
 				SetStatus(Status.Update);
 				GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().LFBFMCOLHMDLGMGFMDNIFEGLICGJKDFGJEHO();
-				foreach (IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF column in row)
+				foreach (VistaDB.Engine.Internal.IVistaDBColumnEx column in row)
 				{
-					if (column.Modified)
+					if (column.Edited)
 					{
 						GetStorage().EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(column.RowIndex, column.Type, GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), column);
 					}

@@ -62,7 +62,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().NewColumn();			
 			columnValue.Value = value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutString(int ordinal, string value)
@@ -79,7 +79,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutByte(int ordinal, byte value)
@@ -98,7 +98,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutInt16(int ordinal, short value)
@@ -117,7 +117,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutInt32(int ordinal, int value)
@@ -136,7 +136,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutInt64(int ordinal, long value)
@@ -155,7 +155,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutSingle(int ordinal, float value)
@@ -174,7 +174,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutDouble(int ordinal, double value)
@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutDecimal(int ordinal, decimal value)
@@ -211,7 +211,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutBoolean(int ordinal, bool value)
@@ -230,7 +230,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutDateTime(int ordinal, DateTime value)
@@ -248,7 +248,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
 			columnValue.Value = value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutBinary(int ordinal, byte[] value)
@@ -266,7 +266,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
 			columnValue.Value = (object) value;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutGuid(int ordinal, Guid value)
@@ -288,7 +288,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = null;						
 		
-			this.PutColumn((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IKABJOGOJLDPHBJFDMNBNCEGHGCIALAECIEA)columnValue, columnName);
+			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
 		}
 
 		void IVistaDBTable.PutNull(int ordinal)

@@ -19,7 +19,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// OnExecute overrides method
 		/// </summary>
 		/// <returns>A method containing the resultset</returns>
-		protected override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF InternalExecute() {
+		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute() {
 			// When this check fails, nothing is evaluated and the result object is returned
 			// unchanged from the previous run.
 			if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()) {

@@ -18,7 +18,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// OnExecute overrides method
 		/// </summary>
 		/// <returns>A method containing the resultset</returns>
-		protected override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF InternalExecute() {
+		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute() {
 			// If this check is false, the earlier result is returned again without evaluating
 			// either side.
 			if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()) {

@@ -11,13 +11,13 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 	/// </summary>
 	class StoredProcedureCall : ProcedureCallBase {
 		#region Fields
-		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure ;
+		VistaDB.Engine.Internal.IVistaDBObject procedure ;
 		HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA procedureBatch ;
 		#endregion
 
 		#region .ctor
 		internal StoredProcedureCall(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID procedure)
+			VistaDB.Engine.Internal.IVistaDBObject procedure)
 			: base(parser, -1, false) {
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.procedure = procedure;
@@ -53,9 +53,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 				return;
 			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = BuildArguments();
 			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType [procedureParameters.Count] ;
-			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF[procedureParameters.Count] ;
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[procedureParameters.Count] ;
 			int index = 0;
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA existing;
+			VistaDB.Engine.Internal.IParameter existing;
 			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
 				// A declared parameter name already present in the procedure batch throws error
 				// 620.
@@ -83,7 +83,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// the positional argument if it is a parameter reference, else a caller variable with the
 		/// declared name.
 		/// </summary>
-		LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA GetOutputParameter(string name, int index) {
+		VistaDB.Engine.Internal.IParameter GetOutputParameter(string name, int index) {
 			string paramName = name ;
 			if(namedArguments.ContainsKey(name))
 				paramName = ((LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC) namedArguments[name]).MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().Substring(1);
@@ -103,7 +103,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		bool IsOutputArgument(int index, string name) {
 			if(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] != null)
 				return index < outputFlags.Count && outputFlags[index];
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA parameter = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(name);
+			VistaDB.Engine.Internal.IParameter parameter = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(name);
 			if(parameter == null)
 				return false;
 			return parameter.Direction == ParameterDirection.Output || parameter.Direction == ParameterDirection.InputOutput;
@@ -123,8 +123,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> arguments = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(procedureParameters.Count);
 			int position = 0;
 			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument;
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LOGNFIEOKJAJEJIECHLEANBCCIGCOGFIMMFA existing;
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF defaultValue ;
+			VistaDB.Engine.Internal.IParameter existing;
+			VistaDB.Engine.Internal.IVistaDBColumnEx defaultValue ;
 			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
 				if (namedArguments.ContainsKey(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH))
 					arguments.Add(namedArguments[parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH]);
@@ -184,7 +184,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 				}
 			}
 			procedureBatch.DoSetReturnParameter(EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID) ;
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FNGMJNLDJMKEBKFBDKILMBDNEICEHOAFPOAJ result = procedureBatch.ExecuteQuery();
+			VistaDB.Engine.Internal.IQueryResult result = procedureBatch.ExecuteQuery();
 			// Only a positive count is added to the caller's total.
 			if (procedureBatch.AffectedRows > 0)
 				OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.AffectedRows += procedureBatch.AffectedRows ;

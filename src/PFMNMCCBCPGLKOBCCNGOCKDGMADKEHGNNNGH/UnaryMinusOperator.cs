@@ -18,7 +18,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// OnExecute overrides method
 		/// </summary>
 		/// <returns>A method containing the resultset</returns>
-		protected override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF InternalExecute() {
+		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute() {
 			if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()) {
 				// The operand's value is negated through the cast type's own minus operator.
 				var val = -(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)ELBKJEFPFBLJMCBILEDPOMJICLMOEKOJNEJA.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();

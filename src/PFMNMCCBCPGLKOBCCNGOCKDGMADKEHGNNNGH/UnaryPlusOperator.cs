@@ -17,7 +17,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// OnExecute overrides method
 		/// </summary>
 		/// <returns>A method containing the resultset</returns>
-		protected override LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.IBEFIDJOCKLALAEOJFDOAOCMBCLDPCINEFAF InternalExecute() {
+		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute() {
 			// When this check fails, the previous result is returned as it is.
 			if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()) {
 				// The operand's value is copied across unchanged, with no negation, conversion or

@@ -280,12 +280,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         internal class StoredProcedureCollection
-            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
-                , IVistaDBKeyedCollection<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
+            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.Engine.Internal.IVistaDBObject>
+                , IVistaDBKeyedCollection<string, VistaDB.Engine.Internal.IVistaDBObject>
                 , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM
-                , ICollection<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
+                , ICollection<VistaDB.Engine.Internal.IVistaDBObject>
                 , System.Collections.IEnumerable
-                , IEnumerable<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID>
+                , IEnumerable<VistaDB.Engine.Internal.IVistaDBObject>
         {
             internal void AddProcedure(string name, byte[] statement, string description, bool flag)
             {
@@ -295,7 +295,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             internal partial class StoredProcedureInformation
                 : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject
                 , IVistaDBDatabaseObject
-                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID
+                , VistaDB.Engine.Internal.IVistaDBObject
             {
                 private string statement;
 
@@ -312,7 +312,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 }
 
-                string LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID.Statement
+                string VistaDB.Engine.Internal.IVistaDBObject.Statement
                 {
                     get { return this.statement; }
                 }
@@ -321,7 +321,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 /// The statement text is encoded as UTF-16 little-endian, matching
                 /// Encoding.Unicode.
                 /// </summary>
-                byte[] LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID.GetStatementBytes()
+                byte[] VistaDB.Engine.Internal.IVistaDBObject.GetCompiledStatement()
                 {
                     return Encoding.Unicode.GetBytes(this.statement);
                 }
@@ -329,12 +329,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         internal class UserDefinedFunctionCollection
-            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
-                , IVistaDBKeyedCollection<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
+            : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.Engine.Internal.IVistaDBProcedure>
+                , IVistaDBKeyedCollection<string, VistaDB.Engine.Internal.IVistaDBProcedure>
                 , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA
-                , ICollection<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
+                , ICollection<VistaDB.Engine.Internal.IVistaDBProcedure>
                 , System.Collections.IEnumerable
-                , IEnumerable<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP>
+                , IEnumerable<VistaDB.Engine.Internal.IVistaDBProcedure>
         {
             internal void AddFunction(string name, byte[] statement, bool scalarValued, string description, bool flag)
             {
@@ -343,8 +343,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             internal partial class UserDefinedFunctionInformation
                 : StoredProcedureCollection.StoredProcedureInformation
-                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP
-                , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.FAABKLMDAAEHGHNJMLMEDJJAOHAGAPCAFFID
+                , VistaDB.Engine.Internal.IVistaDBProcedure
+                , VistaDB.Engine.Internal.IVistaDBObject
                 , IVistaDBDatabaseObject
             {
                 private bool scalarValued;
@@ -357,7 +357,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     this.scalarValued = scalarValued;
                 }
 
-                bool LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP.ScalarValued
+                bool VistaDB.Engine.Internal.IVistaDBProcedure.ScalarValued
                 {
                     get { return this.scalarValued; }
                 }

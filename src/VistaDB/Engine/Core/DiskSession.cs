@@ -50,7 +50,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Registers a user function and commits on success. Any failure is wrapped as error 401
         /// with the function name, and the work is rolled back in the finally block.
         /// </summary>
-        internal void CreateUdf(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BIPGDJEJPHLCOCKIIAGGLMLMNBEKEHDLADBP udf)
+        internal void CreateUdf(VistaDB.Engine.Internal.IVistaDBProcedure udf)
         {
             bool success = false;
 
@@ -68,7 +68,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                         udf.ScalarValued ? 0 : 1, true, null, udf.Description, null,
-                        udf.LBJDJILOIKJHNNOEFOBDAHJBKLKIMGONKNPC());
+                        udf.GetCompiledStatement());
 
                     success = true;
                 }

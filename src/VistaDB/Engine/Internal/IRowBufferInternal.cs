@@ -13,5 +13,14 @@ namespace VistaDB.Engine.Internal
         IRowBufferInternal CopyInstance();
 
         uint RowId { get; set; }
+
+        /// <summary>
+        /// Compare orders by the key and then by the row id; CompareKey by the key values only.
+        /// </summary>
+        int Compare(IRowBufferInternal row);
+        int CompareKey(IRowBufferInternal row);
+
+        void InitTop();
+        void InitBottom();
     }
 }
