@@ -10,6 +10,15 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ keyPattern;
         private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow;
         private IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI parentRowset;
+        private GGMCOCMFPPMKPPKABFLBCCPANJPGBMIAKDCK tree;
+        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ scopeLow;
+        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ scopeHigh;
+        private object lockRoot = new object();
+
+        internal enum Type
+        {
+            Unique
+        }
 
         protected IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI(VistaDB.IO.StorageFile file, ulong storageId, int pageSize, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI parent)
         {
@@ -18,6 +27,15 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             keyPattern = pattern;
             currentRow = pattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
             parentRowset = parent;
+            tree = new GGMCOCMFPPMKPPKABFLBCCPANJPGBMIAKDCK(this);
+        }
+
+        /// <summary>
+        /// The B+tree of the keys; its current key is the cursor's row.
+        /// </summary>
+        internal GGMCOCMFPPMKPPKABFLBCCPANJPGBMIAKDCK Tree
+        {
+            get { return tree; }
         }
 
         /// <summary>
@@ -83,5 +101,243 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         {
             return VistaDB.Engine.Core.TpStatus.Active;
         }
+
+        #region Cursor
+
+        internal virtual string Alias
+        {
+            get { return Name; }
+        }
+
+        /// <summary>
+        /// The keys of the whole index, whatever the scope.
+        /// </summary>
+        internal virtual uint RowCount
+        {
+            get { return (uint)CountKeys(null, null); }
+        }
+
+        /// <summary>
+        /// Whether this is the primary key index of its table.
+        /// </summary>
+        internal virtual bool BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Whether the index is a temporary one.
+        /// </summary>
+        internal virtual bool JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB()
+        {
+            return false;
+        }
+
+        internal void FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN()
+        {
+            System.Threading.Monitor.Enter(lockRoot);
+        }
+
+        /// <summary>
+        /// Releases the lock; with flush set, the changed pages of the tree are written first.
+        /// </summary>
+        internal void KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(bool flush)
+        {
+            try
+            {
+                if (flush)
+                {
+                    tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(lockRoot);
+            }
+        }
+
+        private bool PastLastKey()
+        {
+            return tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG;
+        }
+
+        private bool BeforeFirstKey()
+        {
+            return tree.BKJCOEAAFKNIMBKEHHIAPBGMLPALPKPMPLAJ().JDMBDLPCHNGDOOJHCDPHEEGABOBFCCJKPCPA() < 0;
+        }
+
+        /// <summary>
+        /// Puts the cursor on the first key not below key, or past the last key.
+        /// </summary>
+        private void SeekNotBefore(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key)
+        {
+            tree.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(key, null);
+            while (!PastLastKey() && tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP() - key < 0)
+            {
+                tree.MEPEIKIPBMOCMHCGMHEHBBIBCMDOOMBFHKFP();
+            }
+        }
+
+        /// <summary>
+        /// Past the last key, or past the high key of the scope.
+        /// </summary>
+        internal override bool NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK()
+        {
+            return PastLastKey() || (scopeHigh != null && tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP() - scopeHigh > 0);
+        }
+
+        /// <summary>
+        /// Before the first key, or before the low key of the scope.
+        /// </summary>
+        internal bool DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP()
+        {
+            return BeforeFirstKey() || (scopeLow != null && tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP() - scopeLow < 0);
+        }
+
+        internal override void LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN()
+        {
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ low = scopeLow;
+            if (low == null)
+            {
+                low = keyPattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                low.InitTop();
+            }
+            SeekNotBefore(low);
+        }
+
+        /// <summary>
+        /// Moves the cursor to the last key of the set; before the first key when the set is
+        /// empty.
+        /// </summary>
+        internal void MDKOGJINEHIMGGHNJOHONFMNNHICPINOODEO()
+        {
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ high = scopeHigh;
+            if (high == null)
+            {
+                high = keyPattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                high.InitBottom();
+            }
+            tree.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(high, null);
+            while (!BeforeFirstKey() && (PastLastKey() || tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP() - high > 0))
+            {
+                tree.EHJOPOAFFHLGFBBFNEEIIJHMCDKCHGGHJBNF();
+            }
+        }
+
+        internal override void LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC()
+        {
+            tree.MEPEIKIPBMOCMHCGMHEHBBIBCMDOOMBFHKFP();
+        }
+
+        /// <summary>
+        /// Moves the cursor rows keys forward, or back when negative, stopping at either end of
+        /// the set.
+        /// </summary>
+        internal void DFCLBMNCOFOMKNPMCFGNNDGDCKHDMEHIHGIJ(int rows)
+        {
+            for (; rows > 0 && !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); rows--)
+            {
+                tree.MEPEIKIPBMOCMHCGMHEHBBIBCMDOOMBFHKFP();
+            }
+            for (; rows < 0 && !DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP(); rows++)
+            {
+                tree.EHJOPOAFFHLGFBBFNEEIIJHMCDKCHGGHJBNF();
+            }
+        }
+
+        /// <summary>
+        /// Puts the cursor on the first key not below key; true when that key equals it within
+        /// the scope. The search copy has row id 0, so it lands before every row of the key.
+        /// </summary>
+        internal bool NFDLBFOJHPDECBOOFLKEPIPIHEFBELJEJGEB(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, bool partial)
+        {
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ searchKey = key.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            searchKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
+            SeekNotBefore(searchKey);
+            return !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK() && !DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP() && key - tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP() == 0;
+        }
+
+        internal override void AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA()
+        {
+            currentRow.CPDAEPHOGNLBDKAKMFCMMNMPOIOAODMPDEGF(tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP());
+        }
+
+        internal override bool MAPNNFELOKFBOEDCNAHJIKNBNKLGGAPGBALF()
+        {
+            AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+            return !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK() && !DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP();
+        }
+
+        /// <summary>
+        /// Limits the cursor to the keys from low to high and puts it on the first of them.
+        /// </summary>
+        internal void GOJOPKJEGONAKBAMHCJIDGAHDKPDANEMIKKK(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ low, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ high, ScopeType scopeType, bool flag)
+        {
+            scopeLow = low.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            scopeHigh = high.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
+        }
+
+        internal override void KCMNPMPHKJIFNFPHIHJNCOAMPHMAKFFMDGIJ(ScopeType scopeType)
+        {
+            scopeLow = null;
+            scopeHigh = null;
+        }
+
+        internal void GetScope(out VistaDB.DDA.IVistaDBRow currentRow, out VistaDB.DDA.IVistaDBRow maxCursorRow)
+        {
+            currentRow = (VistaDB.DDA.IVistaDBRow)(object)scopeLow;
+            maxCursorRow = (VistaDB.DDA.IVistaDBRow)(object)scopeHigh;
+        }
+
+        /// <summary>
+        /// The keys within the scope.
+        /// </summary>
+        internal long ELNMGLGEHEOCBPKPPIHOGMEPAJLFCMDFEPJI()
+        {
+            return CountKeys(scopeLow, scopeHigh);
+        }
+
+        /// <summary>
+        /// Counts the keys from low to high (the ends of the index for null) and puts the cursor
+        /// back where it was.
+        /// </summary>
+        private long CountKeys(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ low, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ high)
+        {
+            BIEEEPGJOJLHMMNFAFKHNMCGJNIEOAIHBIKE node = tree.BKJCOEAAFKNIMBKEHHIAPBGMLPALPKPMPLAJ();
+            int position = node.JDMBDLPCHNGDOOJHCDPHEEGABOBFCCJKPCPA();
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ savedLow = scopeLow;
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ savedHigh = scopeHigh;
+            scopeLow = low;
+            scopeHigh = high;
+            long count = 0;
+            try
+            {
+                for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); tree.MEPEIKIPBMOCMHCGMHEHBBIBCMDOOMBFHKFP())
+                {
+                    count++;
+                }
+            }
+            finally
+            {
+                scopeLow = savedLow;
+                scopeHigh = savedHigh;
+                tree.BDGCDOPIJBFEMFMBBGKCNPGLNFAFBAAIHHLM(node);
+                node.CHNCEOECNGIBJGGJNDGMMJDLPEIALKMLKNGM(position);
+            }
+            return count;
+        }
+
+        internal override bool NKGNBKHPKCOFCPGDMIIPBLNFHMNKHGGBEBEB(bool aggressive)
+        {
+            return tree.KODDDEJKCBICGIEMGHFKNMBOPEHIHHGEIHHL(aggressive);
+        }
+
+        internal virtual void Dispose()
+        {
+            tree.Dispose();
+        }
+
+        #endregion
     }
 }
