@@ -125,9 +125,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// and class for a CLR procedure or trigger, builds the entry and caches it under the same
         /// name.
         /// </summary>
-        ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(string WhatOfThisDatabse, ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM Store, VdbObjects Type)
+        Hosting.ClrHosting.ClrMethod IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(string WhatOfThisDatabse, Hosting.ClrHosting Store, VdbObjects Type)
         {
-            ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH Existence = Store.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(WhatOfThisDatabse);
+            Hosting.ClrHosting.ClrMethod Existence = Store.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(WhatOfThisDatabse);
 
             if (Existence != null)
                 return Existence;
@@ -186,7 +186,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 throw new VistaDBException((Type == VdbObjects.CLRTrigger) ? 397 : 383, WhatOfThisDatabse);
             }
 
-            Existence = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(ClassName, HostedAssembly.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN());
+            Existence = Hosting.ClrHosting.CreateMethod(ClassName, HostedAssembly.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN());
 
             // The entry is cached only after it has been built successfully, so a failed
             // resolution is never stored.

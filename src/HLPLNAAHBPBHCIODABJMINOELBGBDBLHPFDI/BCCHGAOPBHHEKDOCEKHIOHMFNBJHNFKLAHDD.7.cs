@@ -20,7 +20,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // Removes at most the first trigger whose full hosted name matches, then stops.
                 // The break also avoids enumerating Values after it has been changed.
                 foreach (GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC trigger in this.Values) {
-                    if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(trigger.JHKGPFHMCPKEKACEPIFNJEEEIGGENAEDBCIA(), hostedName)) {
+                    if (Hosting.ClrHosting.NamesEqual(trigger.JHKGPFHMCPKEKACEPIFNJEEEIGGENAEDBCIA(), hostedName)) {
                         this.Remove(trigger.Name);
                         break;
                     }
@@ -169,7 +169,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     // throws InvalidCastException if obj is another type that base.Equals still
                     // accepts.
                     return base.Equals(obj) && String.Compare(this.signature, ((GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)obj).signature, false) == 0
-                        && ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(this.assemblyName, ((GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)obj).assemblyName)
+                        && Hosting.ClrHosting.NamesEqual(this.assemblyName, ((GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)obj).assemblyName)
                         && String.Compare(this.fullHostedName, ((GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)obj).fullHostedName) == 0;
                 }
 
@@ -216,7 +216,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                         }
                         // When load is false the assembly stays null and is loaded lazily by
                         // Procedures or Triggers, which repeat the same version check.
-                        this.assembly = !load ? null : ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.ADHEFELPPAPBIGIHIIIBKIFFGKODAEAOKLJG(image, resolver);
+                        this.assembly = !load ? null : Hosting.ClrHosting.LoadAssembly(image, resolver);
                 }
 
                 internal Assembly HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN() {
@@ -263,10 +263,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                             if (!String.IsNullOrEmpty(this.runtimeVersion) && !this.runtimeVersion.StartsWith("4.0.")) {
                                 throw new VistaDBException(390, "Assembly " + this.Name + " references as different version of VistaDB and cannot be loaded.");
                             }
-                            this.assembly = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.ADHEFELPPAPBIGIHIIIBKIFFGKODAEAOKLJG(this.coffImage, this.resolver);
+                            this.assembly = Hosting.ClrHosting.LoadAssembly(this.coffImage, this.resolver);
                         }
 
-                        this.procedures = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.KOKPMIGBPOKJLMAFHMGIAKBEBMIGNONCJBJN(this.Name, this.assembly);
+                        this.procedures = Hosting.ClrHosting.ListProcedures(this.Name, this.assembly);
                         return this.procedures;
                     }
                 }
@@ -283,10 +283,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                             if (!String.IsNullOrEmpty(this.runtimeVersion) && !this.runtimeVersion.StartsWith("4.0.")) {
                                 throw new VistaDBException(390, "Assembly " + this.Name + " references as different version of VistaDB and cannot be loaded.");
                             }
-                            this.assembly = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.ADHEFELPPAPBIGIHIIIBKIFFGKODAEAOKLJG(this.coffImage, this.resolver);
+                            this.assembly = Hosting.ClrHosting.LoadAssembly(this.coffImage, this.resolver);
                         }
 
-                        this.triggers = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.GBPHCCLGALFGKJOLJGIIHJDKAKCMOEDBHBAE(this.Name, this.assembly);
+                        this.triggers = Hosting.ClrHosting.ListTriggers(this.Name, this.assembly);
                         return this.triggers;
                     }
                 }

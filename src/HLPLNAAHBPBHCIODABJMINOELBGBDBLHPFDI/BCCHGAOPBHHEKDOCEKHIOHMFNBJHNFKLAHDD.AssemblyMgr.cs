@@ -23,7 +23,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The name is checked against two places, and both checks raise the same error
 				// 389. A name that is already taken in either place is rejected.
-				if (KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.MJBCOGHPDOKGKAJNFMCEKGDBPGALEFMKFLHP(name)) 				{
+				if (KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.ContainsAssembly(name)) 				{
 					throw new VistaDBException(389, name); 				}
 
 				IVistaDBAssemblyCollection assemblies = GetAssemblies(false);
@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// reflection-only. That is enough to read its references and metadata, but not to
 				// run it.
 				try 				{
-					assembly = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.ADHEFELPPAPBIGIHIIIBKIFFGKODAEAOKLJG(image, LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG()); 				}
+					assembly = Hosting.ClrHosting.LoadAssembly(image, LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG()); 				}
 				catch (FileNotFoundException) 				{
 					assembly = Assembly.ReflectionOnlyLoad(image); 				}
 	    
@@ -89,7 +89,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 				Assembly assembly;
 				try 				{
-					assembly = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.ADHEFELPPAPBIGIHIIIBKIFFGKODAEAOKLJG(image, LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG()); 				}
+					assembly = Hosting.ClrHosting.LoadAssembly(image, LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG()); 				}
 				catch (FileNotFoundException) 				{
 					assembly = Assembly.ReflectionOnlyLoad(image); 				}
 				catch (Exception loadError) 				{
@@ -110,15 +110,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// rewritten.
 					IVistaDBClrProcedureCollection procedures = GetClrProcedures();
 					foreach (IVistaDBClrProcedureInformation procedure in procedures) 					{
-						if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(procedure.AssemblyName, name)) 						{
-							ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(procedure.FullHostedName, assembly); 						}
+						if (Hosting.ClrHosting.NamesEqual(procedure.AssemblyName, name)) 						{
+							Hosting.ClrHosting.CreateMethod(procedure.FullHostedName, assembly); 						}
 					}
 
 					{
 						IVistaDBClrTriggerCollection triggers = GetClrTriggers();
 						foreach (IVistaDBClrTriggerInformation trigger in triggers) 						{
-							if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(trigger.AssemblyName, name)) 							{
-								ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(trigger.FullHostedName, assembly); 							}
+							if (Hosting.ClrHosting.NamesEqual(trigger.AssemblyName, name)) 							{
+								Hosting.ClrHosting.CreateMethod(trigger.FullHostedName, assembly); 							}
 						}
 
 						UpdateObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
@@ -153,7 +153,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try 			{
 				IVistaDBClrProcedureCollection procedures = GetClrProcedures();
 				foreach (IVistaDBClrProcedureInformation procedure in procedures) 				{
-					if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(procedure.AssemblyName, name)) 					{
+					if (Hosting.ClrHosting.NamesEqual(procedure.AssemblyName, name)) 					{
 						// Without force, the first dependent procedure aborts the drop before any
 						// dependent or the assembly record is removed.
 						if (!force) 						{
@@ -167,7 +167,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					IVistaDBClrTriggerCollection triggers = GetClrTriggers();
 					foreach (IVistaDBClrTriggerInformation trigger in triggers) 					{
-						if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(trigger.AssemblyName, name)) 						{
+						if (Hosting.ClrHosting.NamesEqual(trigger.AssemblyName, name)) 						{
 							if (!force) 							{
 								throw new VistaDBException(398, trigger.Name); 							}
 
@@ -387,7 +387,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // Resolving the entry point against the loaded assembly fails early when
                 // fullHostedName is not found in it, before anything is written.
-                ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH trigger = ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.AOPLNINLHFIPBJAJCJNDMDFMOGAHLOAIMOMH(fullHostedName, assemblyInfo.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN()); 				
+                Hosting.ClrHosting.ClrMethod trigger = Hosting.ClrHosting.CreateMethod(fullHostedName, assemblyInfo.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN()); 				
 
 				InsertObject(false, 
 					BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
@@ -420,7 +420,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try 			{
 				// Any cached instance is removed first, so a dropped trigger cannot keep running
 				// from the cache.
-				ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH trigger = IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name);
+				Hosting.ClrHosting.ClrMethod trigger = IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name);
 				if (trigger != null)
 				{
 					IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.IGHENCDCDHGCFKIGMOIGPKNJMAAEFPFDIDMA(name); 
@@ -444,7 +444,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, commit); 			}
 		}
 
-		internal ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH GetClrTrigger(string name)
+		internal Hosting.ClrHosting.ClrMethod GetClrTrigger(string name)
 		{
 			return IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(name, 
 				IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL, 
@@ -456,7 +456,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void OpenClrTrigger(string name)
 		{
 			try 			{
-				ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBGFDAPIEJLAHDGBJPPCAIFKJPNKAGFELJOH trigger = GetClrTrigger(name);
+				Hosting.ClrHosting.ClrMethod trigger = GetClrTrigger(name);
 				trigger.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(); 			}
 			catch (Exception error) 			{
 				throw new VistaDBException(error, 388, name); 			}

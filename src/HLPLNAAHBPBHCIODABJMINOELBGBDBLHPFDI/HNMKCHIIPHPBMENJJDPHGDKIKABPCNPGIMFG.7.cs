@@ -11,7 +11,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			internal partial class OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBIndexInformation>, IVistaDBIndexCollection
 			{
-				internal class IndexInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI, IVistaDBIndexInformation, IVistaDBDatabaseObject
+				internal class IndexInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBIndexInformation, IVistaDBDatabaseObject
 				{
 					private string tableName;
 					private string keyExpression;
@@ -196,7 +196,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			
 			internal class DefaultValueCollection: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBDefaultValueInformation>, IVistaDBDefaultValueCollection
 			{
-				internal class DefaultValueInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI, IVistaDBDefaultValueInformation, IVistaDBDatabaseObject
+				internal class DefaultValueInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBDefaultValueInformation, IVistaDBDatabaseObject
 				{
 					private string expression;
 					private bool useInUpdate;
@@ -254,7 +254,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			
 			internal class IdentityCollection: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBIdentityInformation>, IVistaDBIdentityCollection
 			{
-				internal class IdentityInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI, IVistaDBIdentityInformation, IVistaDBDatabaseObject
+				internal class IdentityInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBIdentityInformation, IVistaDBDatabaseObject
 				{
 					internal string stepExpression;
 					internal string seedValue;
@@ -311,7 +311,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// The seed is compared by its stored field, not through SeedValue, so an
 						// unresolved empty seed does not match a resolved one even if the provider
 						// would return that value.
-						return base.Equals(obj) && string.Compare(seedValue, other.seedValue) == 0 && string.Compare(stepExpression, other.stepExpression) == 0 && BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(tableName, other.tableName);
+						return base.Equals(obj) && string.Compare(seedValue, other.seedValue) == 0 && string.Compare(stepExpression, other.stepExpression) == 0 && BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(tableName, other.tableName);
 					}
 					public override int GetHashCode()
 					{
@@ -327,7 +327,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			
 			internal class ConstraintCollection: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBConstraintInformation>, IVistaDBConstraintCollection
 			{
-				internal class ConstraintInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.BFMFODDNDCFGFEIMODDJGKPPNINGDKHCKCCI, IVistaDBConstraintInformation, IVistaDBDatabaseObject
+				internal class ConstraintInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBConstraintInformation, IVistaDBDatabaseObject
 				{
 					private string expression;
 					private int options;

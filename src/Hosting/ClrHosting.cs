@@ -10,7 +10,7 @@ using VistaDB;
 namespace Hosting
 {
     [DefaultMember("Item")]
-	internal class ClrHosting : NameKeyedTable
+	internal class ClrHosting : HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BKABNKBECONICABJJFNGIPDDFOIMJMJPPBBO
 	{
 		private List<string> systemProcedureNames;
 		

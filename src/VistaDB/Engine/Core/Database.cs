@@ -402,7 +402,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 foreach (IVistaDBClrProcedureInformation procedure in this.Values)
                 {
-                    if (ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(procedure.FullHostedName, fullHostedName))
+                    if (Hosting.ClrHosting.NamesEqual(procedure.FullHostedName, fullHostedName))
                     {
                         this.Remove(procedure.Name);
                         break;
@@ -491,7 +491,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     return base.Equals(obj) &&
                         string.Compare(this.signature, ((ClrProcedureInformation)obj).signature, false) == 0 &&
-                        ADJLAFIDDEICBGPPHHNOGHJEIJAAEFABOAHM.IBNLFCEEFFKICMDMGMCEODLEJPOMEGCJCKCF(this.assemblyName, ((ClrProcedureInformation)obj).assemblyName) &&
+                        Hosting.ClrHosting.NamesEqual(this.assemblyName, ((ClrProcedureInformation)obj).assemblyName) &&
                         string.Compare(this.fullHostedName, ((ClrProcedureInformation)obj).fullHostedName, false) == 0;
                 }
 

@@ -467,7 +467,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			#endregion
 		}
 
-		internal class ViewList : ObjectDictionary, System.Collections.IDictionary, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF, System.Collections.IEnumerable, System.Collections.ICollection
+		internal class ViewList : BKABNKBECONICABJJFNGIPDDFOIMJMJPPBBO, System.Collections.IDictionary, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF, System.Collections.IEnumerable, System.Collections.ICollection
 		{
 			#region internal methods
 
