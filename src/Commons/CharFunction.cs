@@ -4,7 +4,7 @@ namespace Commons {
 	/// CHAR: turns an integer code into a one-character string. The width is fixed at 1 because the
 	/// result is always a single UTF-16 unit.
 	/// </summary>
-	internal class CharFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+	internal class CharFunction : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
 		public CharFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
 			: base(e, 1, true)
 		{

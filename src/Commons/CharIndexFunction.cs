@@ -8,7 +8,7 @@ namespace Commons {
 	/// CHARINDEX(search, text [, start]) returns the 1-based position of search in text, or 0 when
 	/// there is no match.
 	/// </summary>
-	internal class CharIndexFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+	internal class CharIndexFunction : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
 		public CharIndexFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
 			: base(e, -1, true)
 		{

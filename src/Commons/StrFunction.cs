@@ -8,7 +8,7 @@ namespace Commons {
 	/// STR(number [, length [, decimals]]) formats a decimal right-aligned in a field of length
 	/// characters. The length defaults to 10.
 	/// </summary>
-	internal class StrFunction : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+	internal class StrFunction : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
 		public StrFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
 			: base(e, -1, true)
 		{

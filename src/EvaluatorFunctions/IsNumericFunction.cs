@@ -4,32 +4,32 @@ namespace EvaluatorFunctions
 	/// Returns 1 when the argument is a numeric type or text that parses as a number, otherwise 0;
 	/// null gives 0.
 	/// </summary>
-	internal class IsNumericFunction : Function
+	internal class IsNumericFunction : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		internal IsNumericFunction(ExpressionParser.Context e) : base(e, 1, true)
+		internal IsNumericFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e) : base(e, 1, true)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			// Nulls are not propagated, so a null argument yields 0 instead of null.
-			this.propagateNulls = false;
-			this.parameterTypes[0] = VistaDB.VistaDBType.Unknown;
-			this.dataType = VistaDB.VistaDBType.Int;
-			this.resultColumn = CreateColumn(this.dataType);
+			this.PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+			this.HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Unknown;
+			this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
+			this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
 		}
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
 		{
 			VistaDB.Engine.SQL.SignatureType result = base.OnPrepare();
-			Signature parameter = this.GetParameter(0);
-			if (result != VistaDB.Engine.SQL.SignatureType.Constant && parameter.GetDataType() != this.dataType && parameter.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant)
+			PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0);
+			if (result != VistaDB.Engine.SQL.SignatureType.Constant && parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() != this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP && parameter.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant)
 			{
-				this.SetParameter(0, ConversionSignature.Create(parameter, this.dataType));
+				this.BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(0, PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.AJLNDEDOMDMGDGBCBGGLJBPGOLDGJBFOPOIF(parameter, this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP));
 			}
 			// Always reports a constant signature, whatever the argument's own signature is.
 			return VistaDB.Engine.SQL.SignatureType.Constant;
 		}
-		protected override object ExecuteFunction()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
 			bool value = false;
-			Row.Column column = this.GetParameter(0).Execute();
+			VistaDB.Engine.Internal.IVistaDBColumnEx column = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
 			if (!column.IsNull)
 			{
 				switch (column.Type)
@@ -64,8 +64,8 @@ namespace EvaluatorFunctions
 					break;
 				}
 			}
-			this.resultColumn.Value = (value ? 1 : 0);
-			return this.resultColumn.Value;
+			this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = (value ? 1 : 0);
+			return this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value;
 		}
 	}
 }

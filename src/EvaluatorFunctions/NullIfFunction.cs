@@ -5,35 +5,35 @@ namespace EvaluatorFunctions
 	/// <summary>
 	/// Returns the first argument, or null when both arguments compare equal.
 	/// </summary>
-	internal class NullIfFunction : Function
+	internal class NullIfFunction : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public NullIfFunction(ExpressionParser.Context e) : base(e, 2, true)
+		public NullIfFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e) : base(e, 2, true)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-			this.propagateNulls = false;
-			this.parameterTypes[0] = VistaDB.VistaDBType.Unknown;
-			this.parameterTypes[1] = VistaDB.VistaDBType.Unknown;
+			this.PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+			this.HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Unknown;
+			this.HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Unknown;
 		}
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
 		{
 			VistaDB.Engine.SQL.SignatureType signatureType = base.OnPrepare();
-			this.dataType = this.GetParameter(0).GetDataType();
-			Signature parameter = this.GetParameter(1);
+			this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+			PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(1);
 			// Only a constant second argument is wrapped in a conversion to the first argument's
 			// type.
-			if (signatureType != VistaDB.Engine.SQL.SignatureType.Constant && parameter.GetDataType() != this.dataType && parameter.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant)
+			if (signatureType != VistaDB.Engine.SQL.SignatureType.Constant && parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() != this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP && parameter.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant)
 			{
-				parameter = ConversionSignature.Create(parameter, this.dataType);
-				this.SetParameter(1, parameter);
+				parameter = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.AJLNDEDOMDMGDGBCBGGLJBPGOLDGJBFOPOIF(parameter, this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
+				this.BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(1, parameter);
 			}
-			this.parameterValues[0] = CreateColumn(this.dataType);
-			this.parameterValues[1] = CreateColumn(parameter.GetDataType());
+			this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
+			this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED());
 			return signatureType;
 		}
-		protected override object ExecuteFunction()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			Row.Column first = this.parameterValues[0];
-			Row.Column second = this.parameterValues[1];
+			VistaDB.Engine.Internal.IVistaDBColumnEx first = this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0];
+			VistaDB.Engine.Internal.IVistaDBColumnEx second = this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1];
 			// A null on either side can never match, so the first value is returned unchanged.
 			if (first.IsNull || second.IsNull)
 			{
@@ -55,10 +55,10 @@ namespace EvaluatorFunctions
 				{
 					return first.Value;
 				}
-				Row.Column converted = CreateColumn(this.dataType);
+				VistaDB.Engine.Internal.IVistaDBColumnEx converted = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
 				try
 				{
-					ConvertColumn(second, converted);
+					ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(second, converted);
 				}
 				catch (Exception)
 				{

@@ -18,55 +18,55 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
         protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
-            KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.BKIMGGALLGLDDAOBHHIPLKEPFGEEEJKJPFGC token;
-            token = parser.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP();
-            parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+            KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token;
+            token = parser.TokenCurrent;
+            parser.MoveNextToken(true);
             // A zero token type is accepted alongside simple and qualified names. Any other token
             // where the table name should be raises error 585.
-            if ((((int)token.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != 0) && (token.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != VistaDB.Engine.SQL.TokenType.Name)) && (token.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != VistaDB.Engine.SQL.TokenType.ComplexName))
+            if ((((int)token.GetTokenType() != 0) && (token.GetTokenType() != VistaDB.Engine.SQL.TokenType.Name)) && (token.GetTokenType() != VistaDB.Engine.SQL.TokenType.ComplexName))
             {
-                throw new VistaDB.Diagnostic.VistaDBSQLException(585, token.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(), base.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, base.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+                throw new VistaDB.Diagnostic.VistaDBSQLException(585, token.GetValue(), base.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, base.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
             }
-            string tableName = parser.MPKHKDJJLEEAMLNIPDCPNEFEJMPOIENHLAMJ(this);
+            string tableName = parser.ParseTableName(this);
             // The table name doubles as its own alias, and the token's line and column are kept
             // for error reporting.
-            this.PDEKBFGMFFNNJLHEABHDHJFFHICKCDPBAMBL = new EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK(this, tableName, tableName, 0, token.KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL(), token.MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ());
-            parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+            this.PDEKBFGMFFNNJLHEABHDHJFFHICKCDPBAMBL = new EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK(this, tableName, tableName, 0, token.GetLineNo(), token.GetSymbolNo());
+            parser.MoveNextToken(true);
             // The keyword SET must follow the table name. The assignment list is then parsed
             // before the base class parses the rest of the statement.
-            parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("SET", new string[0]);
+            parser.ErrorExpected("SET", new string[0]);
             this.ParseSetList(parser);
             base.OnParse(database, parser);
         }
 
         private void ParseSetList(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
-            KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.BKIMGGALLGLDDAOBHHIPLKEPFGEEEJKJPFGC token;
-            token = parser.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP();
+            KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token;
+            token = parser.TokenCurrent;
             // Loops once per comma-separated assignment, so there is always at least one. Each
             // target must be a simple or qualified name, otherwise error 586 is raised.
             do
             {
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-                if ((((int)token.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != 0) && (token.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != VistaDB.Engine.SQL.TokenType.Name)) && (token.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != VistaDB.Engine.SQL.TokenType.ComplexName))
+                parser.MoveNextToken(true);
+                if ((((int)token.GetTokenType() != 0) && (token.GetTokenType() != VistaDB.Engine.SQL.TokenType.Name)) && (token.GetTokenType() != VistaDB.Engine.SQL.TokenType.ComplexName))
                 {
-                    throw new VistaDB.Diagnostic.VistaDBSQLException(586, token.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(), base.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, base.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+                    throw new VistaDB.Diagnostic.VistaDBSQLException(586, token.GetValue(), base.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, base.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
                 }
                 int line;
                 int column;
                 string columnName;
                 AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression;
-                line = token.KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL();
-                column = token.MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ();
-                string tableName = parser.DLGHPNMBDBDLCMDILFHOIGEOGPFIMBEEFFPC(out columnName);
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("=", new string[0]);
+                line = token.GetLineNo();
+                column = token.GetSymbolNo();
+                string tableName = parser.ParseColumnName(out columnName);
+                parser.MoveNextToken(true);
+                parser.ErrorExpected("=", new string[0]);
                 // The value expression is parsed after the mandatory "=". The arguments passed to
                 // the expression parser are kept exactly as they are.
-                expression = parser.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(true, true, 6);
+                expression = parser.ScanValueTokenEx(true, true, 6);
                 this.setClauses.Add(new SetClause(this, tableName, columnName, expression, line, column));
             }
-            while (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(","));
+            while (parser.CheckTokenCurrent(","));
         }
 
         protected override void PGAOBJBMFNNEIGFEHKGMJCBACMFOGGDJOBOB()

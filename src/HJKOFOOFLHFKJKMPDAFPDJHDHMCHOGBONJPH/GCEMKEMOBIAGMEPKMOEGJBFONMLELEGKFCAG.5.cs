@@ -4,27 +4,27 @@ using VistaDB.Diagnostic;
 using HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH;
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
-        internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG> {
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH statement) {
-                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG column = null;
+        internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn> {
+            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH statement) {
+                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = null;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ columnSignature;
                 string alias;
                 int foundIndex = -1;
                 for (int index = 0; index < Count; index++) {
-                    column = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG)this[index];
+                    column = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
                     // With no table name, a match on the column's alias is accepted at once,
                     // before the signature kind is looked at.
-                    if (tableName == null && OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, column.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(), true) == 0) {
+                    if (tableName == null && parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, column.GetAlias(), true) == 0) {
                         foundIndex = index;
                         break;
                     }
-                    signature = column.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD();
+                    signature = column.GetSignature();
                     if (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Column || signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.ExternalColumn) {
                         columnSignature = (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature;
                         // With a table name, both the table and the column name must match,
                         // ignoring case. Without one, only the column name must match.
-                        if (tableName != null && OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, column.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL(), true) != 0 || OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, column.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(), true) != 0) {
+                        if (tableName != null && parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, column.GetTableName(), true) != 0 || parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, column.GetAlias(), true) != 0) {
                             continue;
                         }
                         foundIndex = index;
@@ -34,7 +34,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         columnSignature = (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature;
                         // A "*" entry covers the reference when no table is given, when the "*" is
                         // not tied to a table, or when its table matches.
-                        if (tableName == null || column.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL() == null || OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, column.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL(), true) == 0) {
+                        if (tableName == null || column.GetTableName() == null || parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, column.GetTableName(), true) == 0) {
                             foundIndex = index;
                             break;
                         }
@@ -44,13 +44,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                     // A matching column found past the leading block is moved into it and flagged
                     // false, so a column referenced again joins the counted part instead of being
                     // added twice.
-                    if (foundIndex > CJBIIBNFAMDPCBLBFNMNAOFCLFDDKLJCGPJM) {
+                    if (foundIndex > visibleColumnCount) {
                         column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(foundIndex);
-                        column.NANNAOMPJCBMFAHGICMDFJFANNIICLNPMNAH(false);
+                        column.SetHidden(false);
                         // It is removed before being inserted again so the list never holds the
                         // same column object twice.
                         RemoveAt(foundIndex);
-                        LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM(CJBIIBNFAMDPCBLBFNMNAOFCLFDDKLJCGPJM, column);
+                        InsertColumn(visibleColumnCount, column);
                     }
                     return column;
                 }
@@ -58,11 +58,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // the end of the leading block under a unique alias.
                 columnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(tableName, columnName, statement);
                 alias = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(columnSignature);
-                column = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
-                LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM(CJBIIBNFAMDPCBLBFNMNAOFCLFDDKLJCGPJM, column);
+                column = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
+                InsertColumn(visibleColumnCount, column);
                 // Only newly created columns raise this counter, while columns that are moved
                 // leave it unchanged.
-                FCGFEOANKHKIHJKIOPBDEILJGOHAHHCLKLAK++;
+                reservedCount++;
                 return column;
             }
             /// <summary>
@@ -76,7 +76,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 int index = 0;
                 int count = Count;
                 while (index < count) {
-                    if (!NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).HLILMCHBIPLGBNDGBMCKBECIFPEMFFIBGCGI(other.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index))) {
+                    if (!NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).IsEqual(other.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index))) {
                         return false;
                     }
                     index++;
@@ -87,7 +87,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 int index = 0;
                 int count = Count;
                 while (index < count) {
-                    NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+                    NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
                     index++;
                 }
             }
@@ -100,13 +100,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 int index = 0;
                 int count = Count;
                 while (index < count) {
-                    GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
-                    if (!column.IJIAOHKMKFKMCNKIGHMHGOKBFPJJEHHCGJLO()) {
+                    GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
+                    if (!column.Prepare()) {
                         // The removed entry was counted in the leading visible block, so that
                         // count drops by one here. Each inserted expansion is added at index +
                         // offset, which the insert helper places relative to that count.
-                        CJBIIBNFAMDPCBLBFNMNAOFCLFDDKLJCGPJM--;
-                        ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD()).OOCNAHIJPMOKKGLHNPACINONBKIKJFJMFOLB(expanded);
+                        visibleColumnCount--;
+                        ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.GetSignature()).OOCNAHIJPMOKKGLHNPACINONBKIKJFJMFOLB(expanded);
                         // The entry is removed only after its signature has filled the expanded
                         // list, because the signature is read from the entry still in the list.
                         RemoveAt(index);
@@ -115,7 +115,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         while (offset < expandedCount) {
                             PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ expandedColumn = expanded[offset];
                             string name = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(expandedColumn);
-                            LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM(index + offset, new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG(expandedColumn, name));
+                            InsertColumn(index + offset, new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn(expandedColumn, name));
                             offset++;
                         }
                         // One slot came from the removed entry, so only the extra inserted columns
@@ -132,28 +132,28 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 }
                 // The column count check runs only when this flag on the owning statement is set,
                 // and otherwise expansion alone is done.
-                if (!OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.AFODAKPPJJFDKMEFMPOIIPDMEKHKADMDBPBC) {
+                if (!parent.AFODAKPPJJFDKMEFMPOIIPDMEKHKADMDBPBC) {
                     return;
                 }
                 index = 0;
                 // Only the leading visible block is checked, because columns added later for
                 // references are not output columns.
-                count = CJBIIBNFAMDPCBLBFNMNAOFCLFDDKLJCGPJM;
+                count = visibleColumnCount;
                 while (index < count) {
-                    GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
-                    if (column.LLCCLLAHGIFABICMKFJPIAHNGAENILELFIHC()) {
+                    GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
+                    if (column.GetHasAggregate()) {
                         // The column count this aggregate expression allows is compared with how
                         // many non-aggregate columns it uses.
-                        int columnCount = column.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().ColumnCount;
+                        int columnCount = column.GetSignature().ColumnCount;
                         int usedCount = 0;
                         System.Collections.IEnumerator enumerator = GetEnumerator();
                         try {
                             while (enumerator.MoveNext()) {
-                                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG other = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG)enumerator.Current;
-                                if (!other.LLCCLLAHGIFABICMKFJPIAHNGAENILELFIHC()) {
+                                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn other = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)enumerator.Current;
+                                if (!other.GetHasAggregate()) {
                                     // The call advances usedCount by reference for every
                                     // non-aggregate column the expression depends on.
-                                    column.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().HIHBJHGLHLBMEFDJEPDCHACHCMBPIOEEMJEG(other.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), ref usedCount);
+                                    column.GetSignature().HIHBJHGLHLBMEFDJEPDCHACHCMBPIOEEMJEG(other.GetSignature(), ref usedCount);
                                 }
                             }
                         } finally {
@@ -164,7 +164,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         // An aggregate that needs more columns than it is given raises error 562
                         // with its name and counts.
                         if (usedCount > columnCount) {
-                            throw new VistaDB.Diagnostic.VistaDBSQLException(562, column.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(), column.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), column.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+                            throw new VistaDB.Diagnostic.VistaDBSQLException(562, column.GetAlias(), column.GetSignature().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), column.GetSignature().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                         }
                     }
                     index++;
@@ -192,7 +192,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                     baseName = "Column";
                     name = "Column_" + counter.ToString();
                 }
-                while (HGIAMDFCMBABLEJLFPDBNIBJOAGKCKFIKNMB(name) >= 0) {
+                while (IndexOfColumn(name) >= 0) {
                     counter++;
                     name = baseName + "_" + counter.ToString();
                 }
@@ -204,29 +204,29 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// with an empty or matching table, then alias with a matching table alias. It returns
             /// null when none matches.
             /// </summary>
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG DFPIFMFNFJJOPIBBHPFEAAPHGJJOOHIIOKLF(string tableName, string columnName) {
-                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG result = null;
+            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn DFPIFMFNFJJOPIBBHPFEAAPHGJJOOHIIOKLF(string tableName, string columnName) {
+                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn result = null;
                 System.Collections.IEnumerator enumerator = GetEnumerator();
                 try {
                     while (enumerator.MoveNext()) {
-                        GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG column = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG)enumerator.Current;
-                        if (OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.LDPNNFECGBCEIMEMLNOEPBEKKGIGDKKAOJOM(), tableName, true) == 0 && OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.HECGBBOCLBBIDFOBEOACOPKDHPGLLHHLJEBC(), columnName, true) == 0) {
+                        GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)enumerator.Current;
+                        if (parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetTableAlias(), tableName, true) == 0 && parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetColumnName(), columnName, true) == 0) {
                             result = column;
                             return result;
                         }
-                        if (OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL(), tableName, true) == 0 && OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.HECGBBOCLBBIDFOBEOACOPKDHPGLLHHLJEBC(), columnName, true) == 0) {
+                        if (parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetTableName(), tableName, true) == 0 && parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetColumnName(), columnName, true) == 0) {
                             result = column;
                             return result;
                         }
-                        if (OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(), columnName, true) == 0) {
+                        if (parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetAlias(), columnName, true) == 0) {
                             // An alias match is accepted when the column has no table, so
                             // unqualified expression columns can be found with any table prefix.
-                            if (string.IsNullOrEmpty(column.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL()) || OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL(), tableName, true) == 0) {
+                            if (string.IsNullOrEmpty(column.GetTableName()) || parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetTableName(), tableName, true) == 0) {
                                 result = column;
                                 return result;
                             }
                         }
-                        if (OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(), columnName, true) == 0 && OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.LDPNNFECGBCEIMEMLNOEPBEKKGIGDKKAOJOM(), tableName, true) == 0) {
+                        if (parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetAlias(), columnName, true) == 0 && parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetTableAlias(), tableName, true) == 0) {
                             result = column;
                             return result;
                         }
@@ -242,7 +242,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 int index = 0;
                 int count = Count;
                 while (index < count) {
-                    NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().SetChanged();
+                    NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).GetSignature().SetChanged();
                     index++;
                 }
             }
@@ -250,7 +250,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 int index = 0;
                 int count = Count;
                 while (index < count) {
-                    NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().ClearChanged();
+                    NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).GetSignature().ClearChanged();
                     index++;
                 }
             }
@@ -258,27 +258,27 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// Out-of-range positions return null rather than throwing, so callers check for null.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index) {
+            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index) {
                 if (index < 0 || index >= Count) {
                     return null;
                 }
-                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG)this[index];
+                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string name) {
-                int index = HGIAMDFCMBABLEJLFPDBNIBJOAGKCKFIKNMB(name);
+            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string name) {
+                int index = IndexOfColumn(name);
                 if (index < 0) {
                     return null;
                 }
-                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG)this[index];
+                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature) {
-                int index = HGIAMDFCMBABLEJLFPDBNIBJOAGKCKFIKNMB(signature);
+            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature) {
+                int index = IndexOfColumn(signature);
                 if (index < 0) {
                     return null;
                 }
-                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG)this[index];
+                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
             }
             public bool ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP() {
                 int index = 0;
@@ -293,11 +293,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             }
             [System.Runtime.CompilerServices.SpecialName]
             public int FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB() {
-                return CJBIIBNFAMDPCBLBFNMNAOFCLFDDKLJCGPJM;
+                return visibleColumnCount;
             }
             [System.Runtime.CompilerServices.SpecialName]
             public int JKGDFHGLIPMCIBPHDFCDHOEKFGFKMPJCJCPD() {
-                return FCGFEOANKHKIHJKIOPBDEILJGOHAHHCLKLAK;
+                return reservedCount;
             }
         }
         /// <summary>
@@ -305,7 +305,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
         /// </summary>
         private class ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD {
             private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF owner;
-            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG column;
+            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column;
             private VistaDB.Engine.SQL.OrderDirection direction;
             private int lineNo;
             private int symbolNo;
@@ -336,7 +336,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 if (column == null || other.column == null) {
                     return byOrdinal == other.byOrdinal && ordinal == other.ordinal && owner.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG().IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, other.columnName, true) == 0 && owner.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG().IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, other.tableName, true) == 0 && direction == other.direction;
                 }
-                return column.HLILMCHBIPLGBNDGBMCKBECIFPEMFFIBGCGI(other.column) && direction == other.direction;
+                return column.IsEqual(other.column) && direction == other.direction;
             }
             public void IJIAOHKMKFKMCNKIGHMHGOKBFPJJEHHCGJLO() {
                 if (byOrdinal) {
@@ -358,7 +358,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 columnIndex = owner.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG().NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.IndexOf(column);
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG PLKHOCGKNHHLMFOJIKCPMJNGJMOKOFAHOHBD() {
+            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn PLKHOCGKNHHLMFOJIKCPMJNGJMOKOFAHOHBD() {
                 return column;
             }
             [System.Runtime.CompilerServices.SpecialName]

@@ -16,14 +16,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
     {
         private void FEONKOPIKLKDDJFBCBPNBPDHMJFDBJKNNNHA(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
         {
-            PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG p;
+            ResultColumn p;
             string sFieldName;
             bool bHasNonBooleanAgregateFunc;
 
             // Without GROUP BY, only a query flagged as grouped needs checking: every aggregate
             // column must take no table columns, and every other column must evaluate to the one
             // type tested below. Any other column raises error 569.
-            if (!e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("GROUP"))
+            if (!e.CheckTokenCurrent("GROUP"))
             {
                 if (!AFODAKPPJJFDKMEFMPOIIPDMEKHKADMDBPBC)
                 {
@@ -32,37 +32,37 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 for (int i = 0; i < NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.Count; i++)
                 {
                     p = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
-                    if (p.LLCCLLAHGIFABICMKFJPIAHNGAENILELFIHC())
+                    if (p.GetHasAggregate())
                     {
                         // An aggregate column that still references table columns cannot be
                         // answered without grouping, so it is rejected.
-                        if (p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().ColumnCount > 0)
+                        if (p.GetSignature().ColumnCount > 0)
                         {
-                            throw new VistaDBSQLException(569, p.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(),
-                                                                p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
-                                                                p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+                            throw new VistaDBSQLException(569, p.GetAlias(),
+                                                                p.GetSignature().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
+                                                                p.GetSignature().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                         }
                     }
-                    else if (p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != MKDPBLMGEOJDOIEBCCDEJOHKPABLLGKIMILA.DNDBIFPLFJFAELEGGLLEBJLJAHHGADFDGCON)
+                    else if (p.GetSignature().FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != MKDPBLMGEOJDOIEBCCDEJOHKPABLLGKIMILA.DNDBIFPLFJFAELEGGLLEBJLJAHHGADFDGCON)
                     {
-                        throw new VistaDBSQLException(569, p.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ(),
-                                                            p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
-                                                            p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+                        throw new VistaDBSQLException(569, p.GetAlias(),
+                                                            p.GetSignature().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
+                                                            p.GetSignature().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                     }
                 }
                 return;
             }
             // Remember where the GROUP keyword starts, so errors found later while preparing the
             // query can point back to this clause.
-            GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH = e.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL();
-            CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP = e.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ();
-            e.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-            e.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("BY");
+            GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH = e.TokenCurrent.GetLineNo();
+            CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP = e.TokenCurrent.GetSymbolNo();
+            e.MoveNextToken(true);
+            e.ErrorExpected("BY");
             do
             {
                 // Each GROUP BY item is parsed as an expression with the same arguments used for
                 // the HAVING condition.
-                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e1 = e.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(true, true, 6);
+                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e1 = e.ScanValueTokenEx(true, true, 6);
                 // An aggregate function inside a GROUP BY expression is never allowed (error 574).
                 if (e1.HasAggregateFunction(out bHasNonBooleanAgregateFunc))
                 {
@@ -83,14 +83,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (p == null)
                 {
                     sFieldName = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(e1);
-                    p = new PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG(e1, sFieldName, true, null);
-                    NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(p);
+                    p = new ResultColumn(e1, sFieldName, true, null);
+                    NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.AddColumn(p);
                 }
 
                 // The group list keeps the expression's position so later errors can refer to it.
                 KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(p, e1.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), e1.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
 
-            } while (e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(","));
+            } while (e.CheckTokenCurrent(","));
 
             // A GROUP BY clause makes the query grouped even when the select list has no
             // aggregates.
@@ -101,7 +101,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         }
         private void ECONGBPKAAPILJDFCGIFBGDPMFMEHBICMPBO(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
         {
-            if (!e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("HAVING"))
+            if (!e.CheckTokenCurrent("HAVING"))
             {
                 return;
             }
@@ -110,10 +110,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             if (!AFODAKPPJJFDKMEFMPOIIPDMEKHKADMDBPBC)
             {
                 throw new VistaDBSQLException(575, "",
-                                                    e.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL(),
-                                                    e.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ());
+                                                    e.TokenCurrent.GetLineNo(),
+                                                    e.TokenCurrent.GetSymbolNo());
             }
-            LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.PLJFIMJOEOCDFDGEBPINGBOBMDCKPIPICCBF(e.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(true, true, 6));
+            LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.PLJFIMJOEOCDFDGEBPINGBOBMDCKPIPICCBF(e.ScanValueTokenEx(true, true, 6));
         }
         /// <summary>
         /// Gathers every aggregate function used in the aggregate result columns into a fresh list,
@@ -121,7 +121,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// </summary>
         private void GABPNEDCAOBDCGMJCKFJGFLEENKBDKCCHJIN()
         {
-            PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG p;
+            ResultColumn p;
             PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP aggFunc;
             string sFieldName;
 
@@ -137,16 +137,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             for (int i = 0; i < NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
             {
                 p = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
-                if (p.LLCCLLAHGIFABICMKFJPIAHNGAENILELFIHC())
+                if (p.GetHasAggregate())
                 {
-                    p.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().GetAggregateFunctions(aggFuncs);
+                    p.GetSignature().GetAggregateFunctions(aggFuncs);
                     foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP func in aggFuncs)
                     {
                         aggFunc = func;
                         sFieldName = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(null);
                         NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.Add(new EJAFMPMNOHMIKOHALDJMNEEBIDAKKCICKPPN(aggFunc, sFieldName));
                     }
-                    if (p.INDBNAIIJPEDKGAPLIKHINBHCNOKDMHHHEHF())
+                    if (p.GetAggregateOnly())
                     {
                         KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII = true;
                     }
@@ -158,19 +158,19 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         }
         private void KJDBOEIEKCMAPBIIMFIHCDCEHPFNCIBDFPED(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
         {
-            if (!e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("UNION"))
+            if (!e.CheckTokenCurrent("UNION"))
             {
                 return;
             }
             // After UNION, an optional ALL sets the flag that keeps duplicate rows, and a SELECT
             // keyword is required next.
-            e.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-            if (e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("ALL"))
+            e.MoveNextToken(true);
+            if (e.CheckTokenCurrent("ALL"))
             {
                 MIDEFFFDKFAFABILFPNPAMFHMFPEKEJDJDCP = true;
-                e.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                e.MoveNextToken(true);
             }
-            e.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("SELECT");
+            e.ErrorExpected("SELECT");
             // The right-hand SELECT is parsed as its own statement with this one as its parent, so
             // a chain of unions nests one statement per UNION.
             LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH = new FGMCHEGNLIMLGECHBECILCHHONGOKFMLBEPH(CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML, this, e);
@@ -232,9 +232,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             {
                 string sParamName;
                 VistaDB.Engine.Internal.IParameter par;
-                foreach (PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG field in NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC)
+                foreach (ResultColumn field in NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC)
                 {
-                    sParamName = field.NODJGNMJCBFPMEJKJJPCKNFFLDDPFMDDCLEC();
+                    sParamName = field.GetOriginalName();
                     par = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(sParamName);
 
                     if (par == null)
@@ -260,12 +260,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             // Each column's width starts from its expression's width. A union may then widen it.
             for (int i = 0; i < NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.Count; i++)
             {
-                NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i).NFILOGOAADPACMPKOLCDICGJAPLDEHFBAEFC(NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().GetWidth());
+                NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i).NFILOGOAADPACMPKOLCDICGJAPLDEHFBAEFC(NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i).GetSignature().GetWidth());
             }
             if (LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH != null)
             {
-                PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG col1;
-                PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG col2;
+                ResultColumn col1;
+                ResultColumn col2;
                 int nLength;
 
                 LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.PrepareQuery();
@@ -274,8 +274,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB() != LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB())
                 {
                     throw new VistaDBSQLException(577, "",
-                                                        LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
-                                                        LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+                                                        LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetSignature().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
+                                                        LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetSignature().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                 }
                 for (int i = 0; i < NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
                 {
@@ -283,11 +283,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     col2 = LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
                     // The types are checked per position, and the right-hand type must be
                     // compatible with the left-hand type (error 578).
-                    if (!LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(col2.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED(), col1.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED()))
+                    if (!LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(col2.GetDataType(), col1.GetDataType()))
                     {
                         throw new VistaDBSQLException(578, "",
-                                                            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
-                                                            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+                                                            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetSignature().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
+                                                            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetSignature().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                     }
                     // The result column takes the larger width of the two sides. For example,
                     // widths 10 and 25 become 25, so values from either side fit.
@@ -303,7 +303,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             // Unknown.
             if (NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.Count - NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.JKGDFHGLIPMCIBPHDFCDHOEKFGFKMPJCJCPD() == 1)
             {
-                return NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+                return NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).GetDataType();
             }
             else
             {
@@ -385,7 +385,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (table.EndOfTable)
                     return;
 
-                PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG desc;
+                ResultColumn desc;
                 VistaDB.Engine.Internal.IParameter param;
                 VistaDB.Engine.Internal.IVistaDBColumnEx val;
 
@@ -401,14 +401,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 for (int i = 0, j = table.GetColumnCount(); i < j; i++)
                 {
                     desc = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
-                    param = DoGetParam(desc.NODJGNMJCBFPMEJKJJPCKNFFLDDPFMDDCLEC());
+                    param = DoGetParam(desc.GetOriginalName());
                     // Each value is converted to the target parameter's data type before it is
                     // assigned.
-                    val = desc.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(param.DataType);
+                    val = desc.GetSignature().HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(param.DataType);
 
                     // A grouped query takes the value from the column expression, because its
                     // table columns may not line up with the result columns.
-                    MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(JMGAAOIGMBFODIMLDEPMABIJMILPMHKLANBI() ? desc.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN() : table.GetColumn(i), val);
+                    MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(JMGAAOIGMBFODIMLDEPMABIJMILPMHKLANBI() ? desc.GetSignature().FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN() : table.GetColumn(i), val);
                     param.Value = val.Value;
                 }
             }
@@ -427,7 +427,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// Does nothing when no source or no inner object exists. Otherwise the column is
         /// redirected to the temporary table.
         /// </summary>
-        internal void IPAADFICHLJEBCFBJABDCHCEGKPLIHPAKAOO(AFJMHCGCLHDOEMHLDBBCLBOIEGFEMFJAHOFD e, int i, PCAOIBEFMNMCHIPAPAOELEHPFDCKPGOKGLMG p)
+        internal void IPAADFICHLJEBCFBJABDCHCEGKPLIHPAKAOO(AFJMHCGCLHDOEMHLDBBCLBOIEGFEMFJAHOFD e, int i, ResultColumn p)
         {
             if (AHBCCMFMBAPAJAKHDABJIKBDDAMJBGLEFFFI == null || AHBCCMFMBAPAJAKHDABJIKBDDAMJBGLEFFFI.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD() == null)
             {

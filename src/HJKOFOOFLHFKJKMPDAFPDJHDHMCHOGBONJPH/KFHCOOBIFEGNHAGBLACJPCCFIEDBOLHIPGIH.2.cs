@@ -16,7 +16,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	{
 		private int ParseTypeLength(SqlDataType dataType)
 		{
-			IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+			MoveNextToken(true);
 			// This throws 624 unless the table holds a non-negative entry for this type and the
 			// token is an integer.
 			if (OCBGALGPHPDAHKHDJMCFCKHLHDEGCICBHLDF[(int)dataType] < 0 || IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() != TokenType.Integer)
@@ -24,17 +24,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				throw new VistaDBSQLException(624, "Expected to read DataType and Scale values", (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo()), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
 			}
 			// int.Parse throws on a value outside the int range.
-			int length = int.Parse(OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue(), System.Globalization.NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
-			IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+			int length = int.Parse(TokenCurrent.GetValue(), System.Globalization.NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
+			MoveNextToken(true);
 			return length;
 		}
 
 		public string ParseColumnName(out string columnName)
 		{
-			bool isTemporary = CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("#");
+			bool isTemporary = CheckTokenCurrent("#");
 			if (isTemporary)
 			{
-				IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+				MoveNextToken(true);
 			}
 			string tableName = SplitColumnName(IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo(), out columnName, IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.IsUnquoted());
 			// Names marked with '#' skip ResolveTableName and get the '#' put back. A null table
@@ -55,9 +55,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			string tableName = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
 			// The '#' and the value read after it are joined into one name, such as "#t", before
 			// the owner is checked.
-			if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("#"))
+			if (CheckTokenCurrent("#"))
 			{
-				IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+				MoveNextToken(true);
 				tableName += IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
 			}
 			tableName = ParseTableName(tableName, IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
@@ -248,21 +248,21 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		internal List<ParameterDeclaration> ParseParameterDeclarations()
 		{
 			// Null, rather than an empty list, is returned when the list does not start.
-			if (!PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue()))
+			if (!PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(TokenCurrent.GetValue()))
 			{
 				return null;
 			}
 			List<ParameterDeclaration> parameters = new List<ParameterDeclaration>();
-			while (!DANLHCDEAKFGJMNKJPHDHMMEDFGEINEMLDLM() && PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue()))
+			while (!EndOfText && PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(TokenCurrent.GetValue()))
 			{
-				EJKGACPDLGIKLNOHEBHCANOCAIOAFLBDKGEL();
-				string name = OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().GetValue();
+				CheckParameterName();
+				string name = TokenCurrent.GetValue();
 				VistaDB.Engine.Internal.IVistaDBValue defaultValue = null;
 				ParameterDirection direction = ParameterDirection.Input;
-				IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-				if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(GCIMMLOOACNEFGNKJJBKFIOMNDIJIKLAGMAG))
+				MoveNextToken(true);
+				if (CheckTokenCurrent(GCIMMLOOACNEFGNKJJBKFIOMNDIJIKLAGMAG))
 				{
-					IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+					MoveNextToken(true);
 				}
 				int size;
 				VistaDBType dataType = ICLILKNFOBFADKIGBEDJLMHFFJFIHEBOEDBG(out size);
@@ -273,26 +273,26 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 					OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoRegisterTemporaryTableName(name.Substring(1), KAHIFBCJFJKALAPNMDGINOPGCOMPCAIBOEAC);
 					KAHIFBCJFJKALAPNMDGINOPGCOMPCAIBOEAC = null;
 				}
-				if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("="))
+				if (CheckTokenCurrent("="))
 				{
-					defaultValue = NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(true, true, 6).EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+					defaultValue = ScanValueTokenEx(true, true, 6).EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
 				}
-				if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(LGAMGHJNDHPBNIEBJONAIPMMJFEEECAMPKLI))
+				if (CheckTokenCurrent(LGAMGHJNDHPBNIEBJONAIPMMJFEEECAMPKLI))
 				{
 					direction = ParameterDirection.Output;
-					IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+					MoveNextToken(true);
 				}
 				// If both direction keywords appear, ReturnValue wins because it is checked last.
-				if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(HPHGOGHNIIKHCGAJJCLOFBEHJDFFLAHHNPFM))
+				if (CheckTokenCurrent(HPHGOGHNIIKHCGAJJCLOFBEHJDFFLAHHNPFM))
 				{
 					direction = ParameterDirection.ReturnValue;
-					IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+					MoveNextToken(true);
 				}
 				parameters.Add(new ParameterDeclaration(name, dataType, direction, defaultValue));
 				// The comma between parameters is optional here.
-				if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(","))
+				if (CheckTokenCurrent(","))
 				{
-					IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+					MoveNextToken(true);
 				}
 			}
 			return parameters;

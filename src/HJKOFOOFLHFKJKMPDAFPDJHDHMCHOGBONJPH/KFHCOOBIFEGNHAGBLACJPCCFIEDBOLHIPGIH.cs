@@ -187,28 +187,28 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// Parses by operator priority. Operators above maxPriority stop the loop, so a caller can
         /// limit how far the expression extends; bracketed subexpressions pass 6.
         /// </summary>
-        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ParseExpression(int maxPriority)
+        private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ParseExpression(int maxPriority)
         {
-            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM operand;
+            PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM operand;
             string operatorText;
             // If the expression starts with an unknown token, that token's text, with a suffix
             // appended, is looked up as an operator. This lets a leading symbol resolve to a
             // prefix form.
-            if (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != VistaDB.Engine.SQL.TokenType.Unknown)
+            if (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() != VistaDB.Engine.SQL.TokenType.Unknown)
             {
                 operand = ParseOperand();
-                operatorText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+                operatorText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
             }
             else
             {
                 operand = null;
-                operatorText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD() + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD;
+                operatorText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue() + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD;
             }
             // Priority starts at 0, so any operator found first is accepted.
             int currentPriority = 0;
-            while (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() == VistaDB.Engine.SQL.TokenType.Unknown && !DANLHCDEAKFGJMNKJPHDHMMEDFGEINEMLDLM())
+            while (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() == VistaDB.Engine.SQL.TokenType.Unknown && !EndOfText)
             {
-                HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ op = EDNNLNGGEPCCKEBOLKMJJOEAEGHNEBOALGOC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(operatorText);
+                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ op = EDNNLNGGEPCCKEBOLKMJJOEAEGHNEBOALGOC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(operatorText);
                 // An operator that is not found, or whose priority is below the last one applied
                 // or above maxPriority, ends this level once an operand exists. Otherwise an
                 // operand is parsed in its place.
@@ -227,7 +227,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     operand = op.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(operand, this);
                     currentPriority = op.Priority;
                 }
-                operatorText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+                operatorText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
             }
             return operand;
         }
@@ -237,22 +237,22 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// unknown token as one of two operand kinds, a routine call, or a fallback parse. Returns
         /// null for any other token type.
         /// </summary>
-        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ParseOperand()
+        private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ParseOperand()
         {
             string tokenText;
-            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM operand;
+            PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM operand;
             bool advance = true;
-            operand = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
+            operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
             if (operand == null)
             {
-                switch (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA())
+                switch (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType())
                 {
                     case VistaDB.Engine.SQL.TokenType.LeftBracket:
-                        IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                        MoveNextToken(true);
                         // Inside brackets any priority up to 6 is allowed, and the closing bracket
                         // is required.
                         operand = ParseExpression(6);
-                        HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL(")", new string[0]);
+                        ErrorExpected(")", new string[0]);
                         break;
                     case VistaDB.Engine.SQL.TokenType.Name:
                     case VistaDB.Engine.SQL.TokenType.ComplexName:
@@ -265,12 +265,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                             }
                             if (operand == null)
                             {
-                                operand = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
+                                operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
                             }
                             break;
                         }
                     case VistaDB.Engine.SQL.TokenType.Unknown:
-                        tokenText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+                        tokenText = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
                         if (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(tokenText))
                         {
                             operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
@@ -289,7 +289,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                                 operand = ParseRoutineCall(true);
                                 if (operand == null)
                                 {
-                                    operand = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
+                                    operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
                                 }
                             }
                         }
@@ -301,7 +301,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             }
             if (advance)
             {
-                IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                MoveNextToken(false);
             }
             return operand;
         }
@@ -310,11 +310,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// Returns null when the name is neither a known routine nor a database routine. Position
         /// and token are then restored, so the caller can parse the same name another way.
         /// </summary>
-        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ParseRoutineCall(bool allowFunction)
+        private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ParseRoutineCall(bool allowFunction)
         {
             string name;
-            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.BLLPBJDHNIABPNLMGLDLJLLPIJPEPDOHIADK routine;
-            name = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+            PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.BLLPBJDHNIABPNLMGLDLJLLPIJPEPDOHIADK routine;
+            name = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
             if (allowFunction)
             {
                 routine = BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name);
@@ -328,31 +328,31 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             int position = this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP;
             int line = this.ABNDFFGFKHEODDLLIHPBOCACNNDMPHLPEHOO;
             int column = this.KEIPKHBLFFNOBOCIEDGLPOACAMPIBOBFLCMM;
-            int tokenPosition = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD();
-            int tokenLine = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL();
-            int tokenColumn = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ();
-            bool tokenFlag = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OBBGHGDGAFLJDGICCGKMHPPOLEABFECFHDMC();
-            VistaDB.Engine.SQL.TokenType tokenType = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA();
-            IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+            int tokenPosition = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetCursorPos();
+            int tokenLine = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo();
+            int tokenColumn = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo();
+            bool tokenFlag = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.IsUnquoted();
+            VistaDB.Engine.SQL.TokenType tokenType = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType();
+            MoveNextToken(false);
             if (this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ() != null)
             {
                 LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM procedures;
                 LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA functions;
                 // A '(' after the name selects the user-defined function lookup; without one,
                 // stored procedures are searched.
-                if (CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("("))
+                if (CheckTokenCurrent("("))
                 {
                     functions = this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().GetUserDefinedFunctions();
                     if (functions.ContainsKey(name))
                     {
-                        routine = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.DDPPCDJEMDDGLIDILPKMJJIGLCNNGGDKMLDH(functions[name]);
+                        routine = new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.DDPPCDJEMDDGLIDILPKMJJIGLCNNGGDKMLDH(functions[name]);
                     }
-                    else if (JJOJMBPIIBLPKMCCPALJJJKBKBPCKIDHGMPA(name))
+                    else if (InStoredFunction(name))
                     {
                         this.NONHGPNLADOLANDINKELCCPCMAPOMMPJFKNJ();
                         // This path and the two returns for found procedures below leave the
                         // parser after the lookahead; no restore is done.
-                        return this.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(true, true, 6);
+                        return this.ScanValueTokenEx(true, true, 6);
                     }
                 }
                 else
@@ -360,18 +360,18 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     procedures = this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().GetStoredProcedures();
                     if (procedures.ContainsKey(name))
                     {
-                        routine = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.EMBPIEILFHOBPOEMFGADPELLCLDPEIHBJAJG(procedures[name]);
+                        routine = new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.EMBPIEILFHOBPOEMFGADPELLCLDPEIHBJAJG(procedures[name]);
                     }
                 }
                 Hosting.ClrHosting.ClrMethod procedure;
                 if (this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().TryGetProcedure(name, out procedure))
                 {
-                    return new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, name);
+                    return new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, name);
                 }
                 VistaDB.DDA.IVistaDBClrProcedureCollection vistaDBClrProcedureCollection = this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().GetClrProcedures();
                 if (vistaDBClrProcedureCollection.ContainsKey(name))
                 {
-                    return new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, name);
+                    return new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, name);
                 }
             }
             // State is rewound to the name token before a function or procedure builds its node.
@@ -389,7 +389,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             this.ABNDFFGFKHEODDLLIHPBOCACNNDMPHLPEHOO = line;
             this.KEIPKHBLFFNOBOCIEDGLPOACAMPIBOBFLCMM = column;
             this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP = position;
-            IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.HGGIEBAGBJBFCCFBJEBIAACLLDHAODMIHONK(tokenLine, tokenColumn, tokenPosition, tokenText, tokenType, tokenFlag);
+            IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.Init(tokenLine, tokenColumn, tokenPosition, tokenText, tokenType, tokenFlag);
         }
         
         /// <summary>
@@ -400,21 +400,21 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         {
             VistaDB.Engine.SQL.SqlDataType sqlType = this.ParseSqlDataType();
             length = 0;
-            if (!this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("("))
+            if (!this.CheckTokenCurrent("("))
             {
                 return HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA[(int)sqlType];
             }
             VistaDB.VistaDBType vistaType;
             length = this.ParseTypeLength(sqlType, out vistaType);
-            if (this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(")"))
+            if (this.CheckTokenCurrent(")"))
             {
-                this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                this.MoveNextToken(false);
                 return vistaType;
             }
-            this.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL(",", new string[0]);
-            this.INDBPIDDCPGLJDCCNHOLICEGILANPEFFLNHP(sqlType);
-            this.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL(")", new string[0]);
-            this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+            this.ErrorExpected(",", new string[0]);
+            this.ParseTypeLength(sqlType);
+            this.ErrorExpected(")", new string[0]);
+            this.MoveNextToken(false);
             return vistaType;
         }
         
@@ -422,52 +422,52 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         {
             // Cleared on every call, so it holds a value only after a TABLE type in this call.
             KAHIFBCJFJKALAPNMDGINOPGCOMPCAIBOEAC = null;
-            string typeName = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+            string typeName = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
             if (!KNGDJIIOCNIBPMJJAMMGFDMBILDMKMLGKBPM.ContainsKey(typeName))
             {
-                throw new VistaDBSQLException(624, "Expected to find Sql Data Type", IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ());
+                throw new VistaDBSQLException(624, "Expected to find Sql Data Type", IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
             }
             VistaDB.Engine.SQL.SqlDataType dataType = KNGDJIIOCNIBPMJJAMMGFDMBILDMKMLGKBPM[typeName];
-            this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+            this.MoveNextToken(false);
             VistaDB.Engine.SQL.SqlDataType selected = dataType;
             switch (selected)
             {
                 case VistaDB.Engine.SQL.SqlDataType.Double:
                     {
-                        this.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.EHLKAJPHGJDNFHEHEJEMFKLDACFDIHGLFKFK, new string[0]);
-                        this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                        this.ErrorExpected(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.EHLKAJPHGJDNFHEHEJEMFKLDACFDIHGLFKFK, new string[0]);
+                        this.MoveNextToken(false);
                         break;
                     }
                 case VistaDB.Engine.SQL.SqlDataType.Binary:
-                    if (this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
+                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
                     {
-                        this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                        this.MoveNextToken(false);
                         dataType = VistaDB.Engine.SQL.SqlDataType.VarBinary;
                     }
                     break;
                 case VistaDB.Engine.SQL.SqlDataType.Char:
-                    if (this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
+                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
                     {
-                        this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                        this.MoveNextToken(false);
                         dataType = VistaDB.Engine.SQL.SqlDataType.VarChar;
                     }
                     break;
                 // Accepts either of two word forms. The MAX-style third word turns NCHAR into
                 // NVARCHAR; both forms go through the same advance.
                 case VistaDB.Engine.SQL.SqlDataType.National:
-                    if (this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.EBPIHPJNBICBFGOICALKOLCOHBKGGEMDBFDC))
+                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.EBPIHPJNBICBFGOICALKOLCOHBKGGEMDBFDC))
                     {
                         dataType = VistaDB.Engine.SQL.SqlDataType.NText;
                     }
                     else
                     {
-                        if (!this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.JNKKLNIMFMOILBEKHFNFMCKFPNBGEHJMIPFE))
+                        if (!this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.JNKKLNIMFMOILBEKHFNFMCKFPNBGEHJMIPFE))
                         {
-                            this.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KANAPCMNGMOCGBOMPEALHKNAAGEEPGDJCOII, new string[0]);
+                            this.ErrorExpected(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KANAPCMNGMOCGBOMPEALHKNAAGEEPGDJCOII, new string[0]);
                         }
-                        if (this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false) && this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
+                        if (this.MoveNextToken(false) && this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
                         {
-                            this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                            this.MoveNextToken(false);
                             dataType = VistaDB.Engine.SQL.SqlDataType.NVarChar;
                         }
                         else
@@ -488,16 +488,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// </summary>
         internal void NONHGPNLADOLANDINKELCCPCMAPOMMPJFKNJ()
         {
-            this.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("(", new string[0]);
-            this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+            this.ErrorExpected("(", new string[0]);
+            this.MoveNextToken(true);
             uint depth = 0U;
-            while (!this.DANLHCDEAKFGJMNKJPHDHMMEDFGEINEMLDLM())
+            while (!this.EndOfText)
             {
-                if (this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("("))
+                if (this.CheckTokenCurrent("("))
                 {
                     depth += 1U;
                 }
-                else if (this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(")"))
+                else if (this.CheckTokenCurrent(")"))
                 {
                     if (depth == 0U)
                     {
@@ -505,7 +505,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     }
                     depth -= 1U;
                 }
-                this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                this.MoveNextToken(true);
             }
         }
         
@@ -515,13 +515,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// </summary>
         private int ParseTypeLength(VistaDB.Engine.SQL.SqlDataType dataType, out VistaDB.VistaDBType vistaType)
         {
-            this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-            bool isMax = this.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("MAX");
+            this.MoveNextToken(true);
+            bool isMax = this.CheckTokenCurrent("MAX");
             VistaDB.VistaDBType vistaDBType = isMax ? HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.OJHFMHBANMCCEFIHCOEJHAAGJGNPFFNPEALF[(int)dataType] : VistaDB.VistaDBType.Integer;
             int maxLength = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.PHLBJLFFNNKGFIOIBNABCJABJBAONFCHAFKH[(int)dataType];
-            if (maxLength < 0 || vistaDBType == VistaDB.VistaDBType.Unknown || (!isMax && this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.AAGOAABDCJHELDFNFPCNJGEBDHDJAJCOHLBA() != VistaDB.Engine.SQL.TokenType.Integer))
+            if (maxLength < 0 || vistaDBType == VistaDB.VistaDBType.Unknown || (!isMax && this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() != VistaDB.Engine.SQL.TokenType.Integer))
             {
-                throw new VistaDBSQLException(624, "Expected to find DataType and Length", this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ());
+                throw new VistaDBSQLException(624, "Expected to find DataType and Length", this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
             }
             int result;
             if (isMax)
@@ -531,12 +531,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             }
             else
             {
-                result = int.Parse(this.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(), NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
+                result = int.Parse(this.TokenCurrent.GetValue(), NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
                 // A length above the type's maximum raises error 625, with that maximum as its
                 // text.
                 if (maxLength < result)
                 {
-                    throw new VistaDBSQLException(625, maxLength.ToString(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ());
+                    throw new VistaDBSQLException(625, maxLength.ToString(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
                 }
                 // FLOAT with precision 24 or less becomes Real: FLOAT(24) gives Real, and
                 // FLOAT(25) uses the table type.
@@ -549,7 +549,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     vistaType = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA[(int)dataType];
                 }
             }
-            this.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+            this.MoveNextToken(true);
             return result;
         }
     }

@@ -59,7 +59,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ statement;
                 // The context must be read here, before the call below hands the parser a
                 // UsualText token.
-                switch (parser.DIJFGNEAOKKJLFJEDHBEICLGNKIGDCNOFBLH().NMKPKADMPHPJGKNPICGFBJHJBMONCHACGOFB())
+                switch (parser.CurrentContext.NMKPKADMPHPJGKNPICGFBJHJBMONCHACGOFB())
                 {
                     case HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO.TokenContext.StoredFunction:
                         statement = new DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN(connection, parent, parser, id);
@@ -70,17 +70,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     default:
                         statement = new MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ(connection, parent, parser, id);
                         break;
-                }       // switch ( parser.DIJFGNEAOKKJLFJEDHBEICLGNKIGDCNOFBLH().NMKPKADMPHPJGKNPICGFBJHJBMONCHACGOFB() )
+                }       // switch ( parser.CurrentContext.NMKPKADMPHPJGKNPICGFBJHJBMONCHACGOFB() )
 
                 // The call in the finally block runs even when a nested statement fails to parse,
                 // so this step is always paired with it.
-                parser.HNDOHMGHPLELIDCIMJFOAABKFEMKNDOGJEOH(new HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO(HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO.TokenContext.UsualText, string.Empty));
+                parser.PushContext(new HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO(HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO.TokenContext.UsualText, string.Empty));
                 try
                 {
                     // Reads nested statements until END or the end of input. Each one is built
                     // with this block as its parent and the same id. An empty body adds nothing.
-                    while (!parser.PMDJENONLABLKCKAEOGDAJAPJOJOCLNLNNNM() &&
-                            !parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("END")
+                    while (!parser.ScanStatements() &&
+                            !parser.CheckTokenCurrent("END")
                     )
                     {
                         statement.IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(
@@ -89,17 +89,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                                 id
                             )
                         );
-                    }       // while ( !parser.PMDJENONLABLKCKAEOGDAJAPJOJOCLNLNNNM() && !parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("END") )
+                    }       // while ( !parser.ScanStatements() && !parser.CheckTokenCurrent("END") )
                 }
                 finally
                 {
-                    parser.IHFOGIFCBJDKJLBMLACMNFMPBDMFBFNKOFBC();
+                    parser.PopContext();
                 }       // try
 
                 // The closing END is checked only after the finally step has run.
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("END");
+                parser.ErrorExpected("END");
 
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                parser.MoveNextToken(false);
                 return statement;
             }       // KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA
 
@@ -146,12 +146,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
                 // Every advance inside the construct passes true. Only the final one, after the
                 // closing CATCH, passes false, as the plain block's last call does.
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                parser.MoveNextToken(true);
 
 
-                while (!parser.PMDJENONLABLKCKAEOGDAJAPJOJOCLNLNNNM() &&
+                while (!parser.ScanStatements() &&
 
-                        !parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("END")
+                        !parser.CheckTokenCurrent("END")
                 )
                 {
                     statement.IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(
@@ -160,37 +160,37 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                             id
                         )
                     );
-                }       // while ( !parser.PMDJENONLABLKCKAEOGDAJAPJOJOCLNLNNNM() && !parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("END") )
+                }       // while ( !parser.ScanStatements() && !parser.CheckTokenCurrent("END") )
 
                 // The separator must appear as END, TRY, BEGIN, CATCH in exactly this order, each
                 // check followed by an advance.
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("END");
+                parser.ErrorExpected("END");
 
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                parser.MoveNextToken(true);
 
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("TRY");
+                parser.ErrorExpected("TRY");
 
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                parser.MoveNextToken(true);
 
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("BEGIN");
+                parser.ErrorExpected("BEGIN");
 
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                parser.MoveNextToken(true);
 
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("CATCH");
+                parser.ErrorExpected("CATCH");
 
                 // The boundary recorded next is the count taken once the TRY body is complete and
                 // before any CATCH statement is added. With two TRY statements that each add one
                 // sub-query, the boundary is 2.
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                parser.MoveNextToken(true);
 
                 // Begin Catch
                 statement.KLOKHEGDJCMHBDNEMDDBHDDEAMLIPOBKGOFO(statement.SubQueryCount);
 
                 // The CATCH body is read the same way as the TRY body. An empty one adds nothing
                 // and leaves the boundary equal to the final count.
-                while (!parser.PMDJENONLABLKCKAEOGDAJAPJOJOCLNLNNNM() &&
+                while (!parser.ScanStatements() &&
 
-                        !parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("END")
+                        !parser.CheckTokenCurrent("END")
                 )
                 {
                     statement.IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(
@@ -199,16 +199,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                             id
                         )
                     );
-                }       // while ( !parser.PMDJENONLABLKCKAEOGDAJAPJOJOCLNLNNNM() && !parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("END") )
+                }       // while ( !parser.ScanStatements() && !parser.CheckTokenCurrent("END") )
 
                 // The closing pair is END then CATCH, mirroring the separator checked above.
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("END");
+                parser.ErrorExpected("END");
 
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
+                parser.MoveNextToken(true);
 
-                parser.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("CATCH");
+                parser.ErrorExpected("CATCH");
 
-                parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+                parser.MoveNextToken(false);
 
                 return statement;
             }       // KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA

@@ -21,14 +21,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		
 		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC e, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH i)
 		{
-			parameterToken = i.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
-			i.EJKGACPDLGIKLNOHEBHCANOCAIOAFLBDKGEL();
+			parameterToken = i.TokenCurrent.GetValue();
+			i.CheckParameterName();
 			// Drops the token's first character so lookups use the bare name; the full token is
 			// kept for the error message.
 			parameterName = parameterToken.Substring(1);
-            i.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-            i.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL("=");
-            valueExpression = i.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(true, true, 6);
+            i.MoveNextToken(true);
+            i.ErrorExpected("=");
+            valueExpression = i.ScanValueTokenEx(true, true, 6);
 		}						
 		
 		protected override VistaDBType OnPrepareQuery()

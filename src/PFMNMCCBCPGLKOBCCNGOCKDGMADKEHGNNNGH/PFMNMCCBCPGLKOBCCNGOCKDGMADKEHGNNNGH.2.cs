@@ -240,8 +240,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             // This call must run before the token text is read on the next line, because the
             // keyword is taken from whatever token this call leaves current. Moving the read above
             // it would test a different token.
-            i.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-            string op = i.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+            i.MoveNextToken(true);
+            string op = i.TokenCurrent.GetValue();
             // The match ignores case under the invariant culture, so "in", "In" and "IN" all
             // select the same node, and the result does not depend on the thread's current
             // culture. A keyword that matches none of the three falls through to the throw below.
@@ -249,7 +249,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             {
                 // The left operand e and the token source i are passed on together, so the node
                 // built for the keyword can read the rest of its own syntax from i.
-                return new EHGDFBAMAMEJLOJFPHLJNMOIFHMDFIOKIGNH(e, i);
+                return new SqlEngine.InOperator(e, i);
             }
             if (String.Compare("LIKE", op, true, CultureInfo.InvariantCulture) == 0)
             {
@@ -262,9 +262,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             // Any keyword other than IN, LIKE or BETWEEN ends here with error 507. The message
             // lists the three accepted keywords, and the two values read from the current token go
             // in as the last arguments.
-            throw new VistaDBSQLException(507, "LIKE, IN, BETWEEN", i.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().
-                KBHHFJEFMNKCFHALDMLGHGPNMEFEGADGFGBL(), i.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().
-                MAEONHGLMAHHDOHEGNKECDMKMKNHPIJGKDDJ());
+            throw new VistaDBSQLException(507, "LIKE, IN, BETWEEN", i.TokenCurrent.
+                GetLineNo(), i.TokenCurrent.
+                GetSymbolNo());
         }
         public InLikeBetweenOperatorFactory() { LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC(); }
     }

@@ -272,21 +272,21 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		public CastFunction( HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e ) : base( e )
 		{
-			e.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD( true );
+			e.MoveNextToken( true );
 
-			if (!e.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN( "(" ))
+			if (!e.CheckTokenCurrent( "(" ))
 				throw new VistaDBSQLException( 500, "\"(\"", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP );
 
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add( e.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO( true, true, 6 ) );
-			e.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL( "AS", new string[0] );
-			e.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD( true );
+			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add( e.ScanValueTokenEx( true, true, 6 ) );
+			e.ErrorExpected( "AS", new string[0] );
+			e.MoveNextToken( true );
 
 			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = e.ICLILKNFOBFADKIGBEDJLMHFFJFIHEBOEDBG( out length );
 			// A length of 0 means none was given, so CAST falls back to a length of 30.
 			if (length == 0)
 				length = 30;
 
-			e.HKDDGNBFEHIIPLCKINKIIBFDPHNPGMBKAHAL( ")", new string[0] );
+			e.ErrorExpected( ")", new string[0] );
 
 			// CAST has exactly one parameter, and its expected type is the target type.
 			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[1];

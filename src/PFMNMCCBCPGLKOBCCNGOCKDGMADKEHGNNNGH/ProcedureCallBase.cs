@@ -6,8 +6,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 	/// Base for procedure calls: parses the argument list into positional arguments, named
 	/// arguments keyed without their leading character, and one output flag per parsed argument.
 	/// </summary>
-	abstract class ProcedureCallBase : KJAJNNEJFPJOJAEPHAHPJINPAJFNOADLMNBL {
-		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF> procedureParameters ;
+	abstract class ProcedureCallBase : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
+		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> procedureParameters ;
 		protected Dictionary<string, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> namedArguments ;
 		protected List<bool> outputFlags ;
 		#region .ctor
@@ -29,25 +29,25 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			bool namedSeen = false; 
 			// An empty argument list (a ";" or end of input right away) leaves all three
 			// collections empty.
-			if (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(";") || 
-				parser.DANLHCDEAKFGJMNKJPHDHMMEDFGEINEMLDLM())
+			if (parser.CheckTokenCurrent(";") || 
+				parser.EndOfText)
 				return;
 			// Each pass consumes one argument; the loop continues only while a "," follows.
 			do {
-				string token = parser.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD();
+				string token = parser.TokenCurrent.GetValue();
 				if (LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(token)) {
-					LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC parameter = parser.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(false,
+					LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC parameter = parser.ScanValueTokenEx(false,
 						true, -1) as LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC;
-					if (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("=")) {
-						parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true);
-						if (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("DEFAULT")) {
+					if (parser.CheckTokenCurrent("=")) {
+						parser.MoveNextToken(true);
+						if (parser.CheckTokenCurrent("DEFAULT")) {
 							// A named "= DEFAULT" adds null to the positional list rather than the
 							// named map, so it takes a positional slot.
 							NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(null);
-							parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+							parser.MoveNextToken(false);
 						}
 						else {
-							AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM value = parser.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(false, true, 6);
+							AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM value = parser.ScanValueTokenEx(false, true, 6);
 							// Dictionary.Add throws if the same name is given twice; lookups
 							// ignore case under the current culture.
 							namedArguments.Add(parameter.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().Substring(1), value) ;
@@ -56,39 +56,39 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 					}
 					else {
 						if (namedSeen)
-							throw new VistaDBSQLException(638, parser.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(),
+							throw new VistaDBSQLException(638, parser.TokenCurrent.GetValue(),
 								FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
 						NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parameter);
 					}
 					// OUT or OUTPUT is only recognised after a parameter-style argument; a literal
 					// or DEFAULT always gets a false flag.
-					if (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("OUT") || 
-						parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("OUTPUT")) {
-						parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+					if (parser.CheckTokenCurrent("OUT") || 
+						parser.CheckTokenCurrent("OUTPUT")) {
+						parser.MoveNextToken(false);
 						outputFlags.Add(true) ;
 					}
 					else
 						outputFlags.Add(false);
 				}
-				else if (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN("DEFAULT")) {
+				else if (parser.CheckTokenCurrent("DEFAULT")) {
 					if (namedSeen)
-						throw new VistaDBSQLException(638, parser.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(),
+						throw new VistaDBSQLException(638, parser.TokenCurrent.GetValue(),
 							FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
 					// Null marks a DEFAULT slot, resolved later from the procedure's declared
 					// default.
 					NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(null) ;
 					outputFlags.Add(false);
-					parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+					parser.MoveNextToken(false);
 				}
 				else {
 					if(namedSeen)
-						throw new VistaDBSQLException(638, parser.OHKAEKAKOOKILOMPHJOEGGBALCONLNHEHEMP().OGAALGIONFDDDFBGAMOLMCBNHIFNAECKOOGD(),
+						throw new VistaDBSQLException(638, parser.TokenCurrent.GetValue(),
 							FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
-					NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.NDCCPMHCJMNLOHMODKDNNNMJJJFLBHAMOOHO(false, true, 6)) ;
+					NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(false, true, 6)) ;
 					outputFlags.Add(false);
 				}
-			} while (parser.CIMDFFIGCAAEABGBBBJKCJEGOJNCKAFHDLNN(",") &&
-				parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(true)) ;
+			} while (parser.CheckTokenCurrent(",") &&
+				parser.MoveNextToken(true)) ;
 		}
 		#endregion
 	}

@@ -27,7 +27,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 
 		#region Methods
 		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) {
-			parser.IIOKFIOABFMIDFHJDEKAMLLJALIKHJBAEMJD(false);
+			parser.MoveNextToken(false);
 			base.FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(parser);
 		}
 
@@ -56,25 +56,25 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[procedureParameters.Count] ;
 			int index = 0;
 			VistaDB.Engine.Internal.IParameter existing;
-			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
 				// A declared parameter name already present in the procedure batch throws error
 				// 620.
-				existing = procedureBatch.DoGetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+				existing = procedureBatch.DoGetParam(parameter.Name);
 				if (existing != null)
-					throw new VistaDBSQLException(620, '@' + parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+					throw new VistaDBSQLException(620, '@' + parameter.Name,
 						GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) ;
-				if (IsOutputArgument(index, parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH)) {
+				if (IsOutputArgument(index, parameter.Name)) {
 					// Asking for output on a parameter declared Input-only throws error 639.
-					if (parameter.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB == ParameterDirection.Input)
-						throw new VistaDBSQLException(639, parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
+					if (parameter.Direction == ParameterDirection.Input)
+						throw new VistaDBSQLException(639, parameter.Name, FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
 							CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) ;
-					procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
-						GetOutputParameter(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, index));
+					procedureBatch.DoSetParam(parameter.Name,
+						GetOutputParameter(parameter.Name, index));
 				}
 				else
-					procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH, null,
-						parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ, ParameterDirection.Input);
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[index++] = parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ ;
+					procedureBatch.DoSetParam(parameter.Name, null,
+						parameter.DataType, ParameterDirection.Input);
+				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[index++] = parameter.DataType ;
 			}
 		}
 
@@ -125,9 +125,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument;
 			VistaDB.Engine.Internal.IParameter existing;
 			VistaDB.Engine.Internal.IVistaDBColumnEx defaultValue ;
-			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
-				if (namedArguments.ContainsKey(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH))
-					arguments.Add(namedArguments[parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH]);
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
+				if (namedArguments.ContainsKey(parameter.Name))
+					arguments.Add(namedArguments[parameter.Name]);
 				else {
 					argument = null ;
 					// The position only advances for parameters not given by name, e.g. for
@@ -135,19 +135,19 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 					if (position < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
 						argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[position++];
 					if (argument == null) {
-						existing = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH) ;
+						existing = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.Name) ;
 						if (existing != null)
 							arguments.Add(null) ;
 						else {
 							// A parameter with no argument, no matching caller variable and no
 							// default throws error 641.
-							if (parameter.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE == null)
-								throw new VistaDBSQLException(641, parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
+							if (parameter.DefaultValue == null)
+								throw new VistaDBSQLException(641, parameter.Name,
 									FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD()) ;
-							defaultValue = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ);
+							defaultValue = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(parameter.DataType);
 							// The default text is converted into a value of the parameter's
 							// declared type before it is wrapped as an argument.
-							OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(parameter.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE, defaultValue);
+							OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(parameter.DefaultValue, defaultValue);
 							arguments.Add(CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(defaultValue, OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI));
 						}
 					}
@@ -168,18 +168,18 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF() {
 			if (procedureParameters != null) {
 				int index = 0;
-				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KGPMLFNLIABIKPJNCLCHIDHKCLLHIKINOGBF parameter in procedureParameters) {
+				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
 					// Slots with a parsed argument pass its evaluated value; null slots read the
 					// caller's variable of the same name.
 					if (index < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count &&
 						NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] != null)
-						procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
-							COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[index].Value, parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ,
-							parameter.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB) ;
+						procedureBatch.DoSetParam(parameter.Name,
+							COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[index].Value, parameter.DataType,
+							parameter.Direction) ;
 					else
-						procedureBatch.DoSetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH,
-							OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH).Value,
-							parameter.BIDCFELFGHAIDIEHLOKGJALJJEGDINIAAKHJ, parameter.IDJPFNFEAPLKGHIFBINJAPNGIEEEOCCBFAPB) ;
+						procedureBatch.DoSetParam(parameter.Name,
+							OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.Name).Value,
+							parameter.DataType, parameter.Direction) ;
 					index++ ;
 				}
 			}

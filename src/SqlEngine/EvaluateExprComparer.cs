@@ -4,34 +4,34 @@ namespace SqlEngine
 {
 	internal class BitwiseAndOperator : BinaryOperator
 	{
-		public BitwiseAndOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser, 1)
+		public BitwiseAndOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser, 1)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
-		protected override Row.Column InternalExecute()
+		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute()
 		{
 			// An unchanged input reuses the last result without running either operand again.
-			if (!this.GetIsChanged())
+			if (!this.ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP())
 			{
-				return this.result;
+				return this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
 			}
-			Row.Column leftColumn = this.leftOperand.Execute();
-			Row.Column rightColumn = this.rightOperand.Execute();
+			VistaDB.Engine.Internal.IVistaDBColumnEx leftColumn = this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+			VistaDB.Engine.Internal.IVistaDBColumnEx rightColumn = this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
 			// NULL comes out only when both sides are NULL. With just one NULL side the value
 			// still goes through ConvertValue and Compute, so how that case ends depends on those
 			// calls.
 			if (leftColumn.IsNull && rightColumn.IsNull)
 			{
-				this.result.Value = null;
-				return this.result;
+				this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = null;
+				return this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
 			}
 			// Both operands are converted into the columns made in OnPrepare, so the BigIntColumn
 			// operator always sees one shared integer type.
-			this.ConvertValue(leftColumn, this.leftValue);
-			this.ConvertValue(rightColumn, this.rightValue);
-			this.result.Value = this.Compute();
-			return this.result;
+			this.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(leftColumn, this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN);
+			this.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(rightColumn, this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF);
+			this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = this.Compute();
+			return this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
 		}
 
 		/// <summary>
@@ -40,22 +40,22 @@ namespace SqlEngine
 		/// </summary>
 		protected virtual object Compute()
 		{
-			return ((ColumnTypes.Numeric.BigIntColumn)this.leftValue & (ColumnTypes.Numeric.BigIntColumn)this.rightValue).Value;
+			return ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN & (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF).Value;
 		}
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
 		{
-			VistaDB.Engine.SQL.SignatureType signatureType = SignatureHelper.PrepareBinaryOperands(ref this.leftOperand, ref this.rightOperand, out this.dataType, true, false, this.text.ToUpper(), this.lineNo, this.symbolNo);
+			VistaDB.Engine.SQL.SignatureType signatureType = SignatureHelper.PrepareBinaryOperands(ref this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, ref this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN, out this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, true, false, this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), this.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			// Bitwise operators accept only integer result types; anything else raises SQL error
 			// 558 while the statement is being prepared, not while it runs.
-			if (!Sql.TypeUtils.IsIntegerType(this.dataType))
+			if (!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.IHANIPNDDIOCKPINDMCDCPJONDDNENIEKFAF(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP))
 			{
-				throw new VistaDB.Diagnostic.VistaDBSQLException(558, this.text.ToUpper(), this.lineNo, this.symbolNo);
+				throw new VistaDB.Diagnostic.VistaDBSQLException(558, this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), this.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 			// The working columns are built once per prepare from the settled type and are reused
 			// on every execution.
-			this.leftValue = this.CreateColumn(this.dataType);
-			this.rightValue = this.CreateColumn(this.dataType);
+			this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN = this.HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
+			this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF = this.HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
 			return signatureType;
 		}
 	}
@@ -64,14 +64,14 @@ namespace SqlEngine
 	/// </summary>
 	internal class BitwiseOrOperator : BitwiseAndOperator
 	{
-		public BitwiseOrOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public BitwiseOrOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		protected override object Compute()
 		{
-			return ((ColumnTypes.Numeric.BigIntColumn)this.leftValue | (ColumnTypes.Numeric.BigIntColumn)this.rightValue).Value;
+			return ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN | (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF).Value;
 		}
 	}
 	/// <summary>
@@ -79,19 +79,19 @@ namespace SqlEngine
 	/// </summary>
 	internal class BitwiseXorOperator : BitwiseAndOperator
 	{
-		public BitwiseXorOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public BitwiseXorOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 
 		protected override object Compute()
 		{
-			return ((ColumnTypes.Numeric.BigIntColumn)this.leftValue ^ (ColumnTypes.Numeric.BigIntColumn)this.rightValue).Value;
+			return ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN ^ (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF).Value;
 		}
 	}
 	internal class EqualOperator : CompareOperator
 	{
-		public EqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public EqualOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
@@ -107,11 +107,11 @@ namespace SqlEngine
 		{
 			if (!this.compareWithSet)
 			{
-				return this.leftValue.Compare(this.rightValue) == 0;
+				return this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN.Compare(this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF) == 0;
 			}
 			// With a set on the right (ANY, ALL and the like), the subquery applies the quantifier
 			// itself; only the left value is converted here.
-			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Equal);
+			return ((SubQuerySignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).CompareValue(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Equal);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -133,7 +133,7 @@ namespace SqlEngine
 	/// </summary>
 	internal class NotEqualOperator : EqualOperator
 	{
-		public NotEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public NotEqualOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
@@ -142,9 +142,9 @@ namespace SqlEngine
 		{
 			if (!this.compareWithSet)
 			{
-				return this.leftValue.Compare(this.rightValue) != 0;
+				return this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN.Compare(this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF) != 0;
 			}
-			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.NotEqual);
+			return ((SubQuerySignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).CompareValue(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, this.quantifier, VistaDB.Engine.Internal.CompareOperation.NotEqual);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -159,7 +159,7 @@ namespace SqlEngine
 	}
 	internal class LessOperator : CompareOperator
 	{
-		public LessOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public LessOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
@@ -175,9 +175,9 @@ namespace SqlEngine
 		{
 			if (!this.compareWithSet)
 			{
-				return this.leftValue.Compare(this.rightValue) < 0;
+				return this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN.Compare(this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF) < 0;
 			}
-			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Less);
+			return ((SubQuerySignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).CompareValue(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Less);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -195,7 +195,7 @@ namespace SqlEngine
 	}
 	internal class LessOrEqualOperator : CompareOperator
 	{
-		public LessOrEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public LessOrEqualOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
@@ -211,9 +211,9 @@ namespace SqlEngine
 		{
 			if (!this.compareWithSet)
 			{
-				return this.leftValue.Compare(this.rightValue) <= 0;
+				return this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN.Compare(this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF) <= 0;
 			}
-			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.LessOrEqual);
+			return ((SubQuerySignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).CompareValue(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, this.quantifier, VistaDB.Engine.Internal.CompareOperation.LessOrEqual);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -232,7 +232,7 @@ namespace SqlEngine
 	}
 	internal class GreaterOperator : CompareOperator
 	{
-		public GreaterOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public GreaterOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
@@ -248,9 +248,9 @@ namespace SqlEngine
 		{
 			if (!this.compareWithSet)
 			{
-				return this.leftValue.Compare(this.rightValue) > 0;
+				return this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN.Compare(this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF) > 0;
 			}
-			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Greater);
+			return ((SubQuerySignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).CompareValue(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, this.quantifier, VistaDB.Engine.Internal.CompareOperation.Greater);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -265,7 +265,7 @@ namespace SqlEngine
 	}
 	internal class GreaterOrEqualOperator : CompareOperator
 	{
-		public GreaterOrEqualOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public GreaterOrEqualOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
@@ -281,9 +281,9 @@ namespace SqlEngine
 		{
 			if (!this.compareWithSet)
 			{
-				return this.leftValue.Compare(this.rightValue) >= 0;
+				return this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN.Compare(this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF) >= 0;
 			}
-			return ((SubQuerySignature)this.rightOperand).CompareValue(this.leftValue, this.quantifier, VistaDB.Engine.Internal.CompareOperation.GreaterOrEqual);
+			return ((SubQuerySignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).CompareValue(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, this.quantifier, VistaDB.Engine.Internal.CompareOperation.GreaterOrEqual);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -298,30 +298,30 @@ namespace SqlEngine
 	}
 	internal class InOperator : CompareOperator
 	{
-		public InOperator(Signature parent, Sql.SqlParser parser) : base(parent, parser)
+		public InOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			// Construction consumes the whole "( ... )" tail from the parser, which is why
 			// ParseRightOperand below is left empty.
-			parser.SkipToken(true);
-			parser.ExpectedExpression("(", new string[0]);
-			parser.SkipToken(true);
-			if (SubQuerySignature.IsSubQuery(parser.GetCurrentToken().GetText()))
+			parser.MoveNextToken(true);
+			parser.ErrorExpected("(", new string[0]);
+			parser.MoveNextToken(true);
+			if (SubQuerySignature.IsSubQuery(parser.TokenCurrent.GetValue()))
 			{
-				this.rightOperand = SubQuerySignature.CreateSignature(parser);
+				this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN = SubQuerySignature.CreateSignature(parser);
 			}
 			else
 			{
-				this.rightOperand = ValueListSignature.CreateSignature(parser);
+				this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN = ValueListSignature.CreateSignature(parser);
 			}
-			parser.ExpectedExpression(")", new string[0]);
-			parser.SkipToken(false);
+			parser.ErrorExpected(")", new string[0]);
+			parser.MoveNextToken(false);
 			// Marks the right side as a set, so CompareOperands checks membership instead of
 			// comparing two scalar values.
 			this.compareWithSet = true;
 		}
 
-		protected override void ParseRightOperand(Sql.SqlParser parser, int priority)
+		protected override void ParseRightOperand(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, int priority)
 		{
 		}
 
@@ -329,28 +329,28 @@ namespace SqlEngine
 		{
 			// The left side is prepared with no target type, so the operand type comes from the
 			// expression itself and not from the list.
-			this.leftOperand = SignatureHelper.PrepareOperand(this.leftOperand, VistaDB.VistaDBType.Unknown);
-			this.rightOperand.OnPrepare();
-			this.operandType = this.leftOperand.GetDataType();
-			this.rightIsConstant = (this.rightOperand.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant);
+			this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC = SignatureHelper.PrepareOperand(this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, VistaDB.VistaDBType.Unknown);
+			this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.OnPrepare();
+			this.operandType = this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+			this.rightIsConstant = (this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant);
 			// A null operand on either side, or a constant left side, lets the whole IN be folded
 			// to a constant.
-			if (this.leftOperand.AlwaysNull || this.rightOperand.AlwaysNull || (this.leftOperand.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant && this.leftOperand.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Constant))
+			if (this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.AlwaysNull || this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.AlwaysNull || (this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant && this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant))
 			{
 				return VistaDB.Engine.SQL.SignatureType.Constant;
 			}
-			return this.signatureType;
+			return this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 		}
 
 		protected override bool CompareOperands()
 		{
 			// Membership cannot be tested until the right side has a known type; an untyped set
 			// raises SQL error 637 at run time instead.
-			if (this.rightOperand.GetDataType() == VistaDB.VistaDBType.Unknown)
+			if (this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() == VistaDB.VistaDBType.Unknown)
 			{
-				throw new VistaDB.Diagnostic.VistaDBSQLException(637, this.GetText().ToUpper(), this.GetLineNo(), this.GetSymbolNo());
+				throw new VistaDB.Diagnostic.VistaDBSQLException(637, this.GetText().ToUpper(), this.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), this.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
 			}
-			return ((Sql.IValueList)this.rightOperand).IsValuePresent(this.leftValue);
+			return ((Sql.IValueList)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).IsValuePresent(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -363,11 +363,11 @@ namespace SqlEngine
 			return VistaDB.Engine.Internal.CompareOperation.Equal;
 		}
 
-		protected override bool OnOptimize(Sql.ConstraintOperations constraintOperations)
+		protected override bool OnOptimize(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.ConstraintOperations constraintOperations)
 		{
 			// Only a value list can reach here: a subquery right operand would fail this cast, so
 			// the subquery form of IN never becomes an index lookup.
-			ValueListSignature valueList = (ValueListSignature)this.rightOperand;
+			ValueListSignature valueList = (ValueListSignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN;
 			// Lists longer than three stay as a row-by-row IN test; each item adds one equality
 			// constraint plus one OR, so the constraint set grows with the list.
 			if (valueList.GetCount() > 3)
@@ -375,11 +375,11 @@ namespace SqlEngine
 				return false;
 			}
 			int num = 0;
-			foreach (Signature item in valueList)
+			foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM item in valueList)
 			{
 				// Any item that cannot become a constraint ends the whole optimization with false,
 				// so the caller evaluates IN row by row instead.
-				if (!constraintOperations.AddLogicalCompare(this.leftOperand, item, VistaDB.Engine.Internal.CompareOperation.Equal, VistaDB.Engine.Internal.CompareOperation.Equal, false))
+				if (!constraintOperations.AddLogicalCompare(this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, item, VistaDB.Engine.Internal.CompareOperation.Equal, VistaDB.Engine.Internal.CompareOperation.Equal, false))
 				{
 					return false;
 				}

@@ -9,25 +9,25 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for Max.
 	/// </summary>
-	internal class Max : GenericFunction
+	internal class Max : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
 		/// <summary>
 		/// Takes any number of arguments but at least one; Min reuses all of this except the
 		/// comparison test.
 		/// </summary>
-		public Max(VistaDB.Provider.SQLSourceSelector source)
+		public Max(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, -1, true)
 		{
 			Debug.Assert(true);
 
-			if (ArgCount() < 1)
+			if (AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() < 1)
 			{
-				throw new VistaDBSQLException(501, "MAXOF", StatementID, FunctionLine);
+				throw new VistaDBSQLException(501, "MAXOF", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
-			for (int i = 0; i < ArgCount(); ++i)
+			for (int i = 0; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); ++i)
 			{
-				m_ArgType[i] = VistaDBType.Unknown;
+				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] = VistaDBType.Unknown;
 			}
 		}
 
@@ -40,26 +40,26 @@ namespace VistaDB.Provider
 			VistaDBType type;
 			SignatureType ret = base.OnPrepare();
 
-			m_OutputType = Arg(0).GetSignature();
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 
-			for (int i = 1; i < ArgCount(); ++i)
+			for (int i = 1; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); ++i)
 			{
-				type = Arg(i).GetSignature();
+				type = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 
-				if (!SQLEngine.TypesCompatible(type, m_OutputType))
+				if (!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(type, IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP))
 				{
-					throw new VistaDBSQLException(550, m_Name.ToUpper(), StatementID, FunctionLine);
+					throw new VistaDBSQLException(550, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 				}
 
-				if (SQLEngine.CompareTypes(m_OutputType, type) < 0)
+				if (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.MNDDBLDFDGIFLPHKPEENHBBEBMHHKEDLGMAA(IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, type) < 0)
 				{
-					m_OutputType = type;
+					IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = type;
 				}
 			}
 
-			for (int i = 0; i < ArgCount(); ++i)
+			for (int i = 0; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); ++i)
 			{
-				_args[i] = CreateArgument(m_OutputType);
+				COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
 			}
 
 			return ret;
@@ -73,19 +73,19 @@ namespace VistaDB.Provider
 			return compareResult > 0;
 		}
 
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			_tempValue.Value = _args[0].Value;
+			CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
 
-			for (int i = 1; i < ArgCount(); ++i)
+			for (int i = 1; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); ++i)
 			{
-				if (MatchValue(_args[i].Compare(_tempValue)))
+				if (MatchValue(COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i].Compare(CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD)))
 				{
-					_tempValue.Value = _args[i].Value;
+					CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i].Value;
 				}
 			}
 
-			return _tempValue.Value;
+			return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value;
 		}
 	}
 
@@ -94,7 +94,7 @@ namespace VistaDB.Provider
 	/// </summary>
 	internal class Min : Max
 	{
-		public Min(VistaDB.Provider.SQLSourceSelector source)
+		public Min(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source)
 		{
 			Debug.Assert(true);

@@ -9,23 +9,23 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for Ln.
 	/// </summary>
-	internal class Ln : GenericFunction
+	internal class Ln : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public Ln(VistaDB.Provider.SQLSourceSelector source)
+		public Ln(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, 1, true)
 		{
 			Debug.Assert(true);
 
-			m_OutputType = VistaDBType.Float;
-			m_ArgType[0] = VistaDBType.Float;
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
 		}
 
 		/// <summary>
 		/// Math.Log gives NaN for negative input and negative infinity for zero, not an error.
 		/// </summary>
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			return Math.Log((double)_args[0].Value);
+			return Math.Log((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value);
 		}
 	}
 }

@@ -9,23 +9,23 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for Log.
 	/// </summary>
-	internal class Log : GenericFunction
+	internal class Log : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public Log(VistaDB.Provider.SQLSourceSelector source)
+		public Log(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, 1, true)
 		{
 			Debug.Assert(true);
 
-			m_OutputType = VistaDBType.Float;
-			m_ArgType[0] = VistaDBType.Float;
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
 		}
 
 		/// <summary>
 		/// Base-10 logarithm: 1000 gives 3, zero gives negative infinity and negatives give NaN.
 		/// </summary>
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			return Math.Log10((double)_args[0].Value);
+			return Math.Log10((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value);
 		}
 	}
 }

@@ -7,17 +7,17 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for PI.
 	/// </summary>
-	internal class PI : GenericFunction
+	internal class PI : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public PI(VistaDB.Provider.SQLSourceSelector source)
+		public PI(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, 0, true)
 		{
 			Debug.Assert(true);
 
-			m_OutputType = VistaDBType.Float;
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
 		}
 
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
 			return Math.PI;
 		}

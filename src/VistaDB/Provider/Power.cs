@@ -7,24 +7,24 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for Power.
 	/// </summary>
-	internal class Power : GenericFunction
+	internal class Power : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public Power(VistaDB.Provider.SQLSourceSelector source)
+		public Power(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, 2, true)
 		{
 			Debug.Assert(true);
 
-			m_OutputType = VistaDBType.Float;
-			m_ArgType[0] = VistaDBType.Float;
-			m_ArgType[1] = VistaDBType.Float;
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDBType.Float;
 		}
 
 		/// <summary>
 		/// Math.Pow turns 2 and 10 into 1024; a negative base with a fractional exponent gives NaN.
 		/// </summary>
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			return Math.Pow((double)_args[0].Value, (double)_args[1].Value);
+			return Math.Pow((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value, (double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value);
 		}
 	}
 }

@@ -7,21 +7,21 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for Radians.
 	/// </summary>
-	internal class Radians : GenericFunction
+	internal class Radians : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public Radians(VistaDB.Provider.SQLSourceSelector source)
+		public Radians(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, 1, true)
 		{
 			Debug.Assert(true);
 
-			m_OutputType = VistaDBType.Float;
-			m_ArgType[0] = VistaDBType.Float;
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
 		}
 
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
 			// Degrees times pi over 180, so 180 gives about 3.14159 and 90 about 1.5708.
-			return (double)(((double)_args[0].Value) * Math.PI/(double)180);
+			return (double)(((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value) * Math.PI/(double)180);
 		}
 	}
 }

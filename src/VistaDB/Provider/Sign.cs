@@ -9,15 +9,15 @@ namespace VistaDB.Provider
 	/// <summary>
 	/// Summary description for Sign.
 	/// </summary>
-	internal class Sign : GenericFunction
+	internal class Sign : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public Sign(VistaDB.Provider.SQLSourceSelector source)
+		public Sign(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
 		  : base(source, 1, true)
 		{
 			Debug.Assert(true);
 
-			m_OutputType = VistaDBType.Unknown;
-			m_ArgType[0] = VistaDBType.Unknown;
+			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Unknown;
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Unknown;
 		}
 
 		/// <summary>
@@ -28,29 +28,29 @@ namespace VistaDB.Provider
 		{
 			SignatureType type = base.OnPrepare();
 
-			if (SQLEngine.GetNumericRank(Arg(0).GetSignature()))
+			if (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.PIFPJIAPMIKEEMJKBIFOJBPHHGIKIAOIDFOM(NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED()))
 			{
-				m_OutputType = VistaDBType.Float;
+				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
 			}
-			else if (SQLEngine.IsTimeSpanArgument(Arg(0).GetSignature()))
+			else if (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.AALDNOGOKOANCCKKLBICPCEKIKGNCHEHEKBM(NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED()))
 			{
-				m_OutputType = Arg(0).GetSignature();
+				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 			}
 			else
 			{
-				throw new VistaDBSQLException(550, "SIGN", StatementID, FunctionLine);
+				throw new VistaDBSQLException(550, "SIGN", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
-			_args[0] = CreateArgument(m_OutputType);
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
 
 			return type;
 		}
 
-		protected override object InternalEvaluate()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			object lValue = _args[0].Value;
+			object lValue = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
 
-			switch (m_OutputType)
+			switch (IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP)
 			{
 				case VistaDBType.TinyInt:
 					// A byte is never negative, so TinyInt only yields 0 or 1.
@@ -78,7 +78,7 @@ namespace VistaDB.Provider
 				case VistaDBType.SmallMoney:
 					return (decimal)Math.Sign((decimal)lValue);
 				default:
-					throw new VistaDBSQLException(556, "Unknown data type", StatementID, FunctionLine);
+					throw new VistaDBSQLException(556, "Unknown data type", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 		}
 	}

@@ -7,16 +7,16 @@ using System.Globalization;
 using VistaDB.Provider;
 using VistaDB.DDA;
 
-namespace VistaDB.Engine.SQL
+namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-    internal partial class SqlScanner
+    internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
     {
-		internal static SqlScanner Create(string sql, CultureInfo culture)
+		internal static KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH Create(string sql, CultureInfo culture)
 		{
-			return new SqlScanner(sql, culture);
+			return new KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH(sql, culture);
 		}
 
-		private SqlScanner(string sql, CultureInfo culture)
+		private KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH(string sql, CultureInfo culture)
 		{
 			this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = null;
 			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO = new Token();
@@ -64,7 +64,7 @@ namespace VistaDB.Engine.SQL
 
 		public bool EndOfText
 		{
-			get { return (this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenText == null); }
+			get { return (this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue() == null); }
 		}
 
 		/// <summary>
@@ -141,7 +141,7 @@ namespace VistaDB.Engine.SQL
 		{
 			// This accepts only when the current token equals term, ignoring case, and is not a
 			// string literal. The alternatives are joined onto the message text only.
-			if ((this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenType == TokenType.String) || (String.Compare(term, this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenText, true, CultureInfo.InvariantCulture) != 0))
+			if ((this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() == TokenType.String) || (String.Compare(term, this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue(), true, CultureInfo.InvariantCulture) != 0))
 			{
 				if (alternative != null)
 				{
@@ -152,30 +152,30 @@ namespace VistaDB.Engine.SQL
 					}
 				}
 
-				throw new VistaDBSQLException(507, term, this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.Row, this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.Column);
+				throw new VistaDBSQLException(507, term, this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
 			}
 		}
 
 		internal bool CheckTokenCurrent(string term)
 		{
-			return ((this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenType != TokenType.String) &&
-				(String.Compare(this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenText, term, true, CultureInfo.InvariantCulture) == 0));
+			return ((this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() != TokenType.String) &&
+				(String.Compare(this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue(), term, true, CultureInfo.InvariantCulture) == 0));
 		}
 
 		internal bool EndsWithTokenCurrent(string term)
 		{
-			return ((this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenType != TokenType.String) &&
-				(this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenText.EndsWith(term, true, CultureInfo.InvariantCulture)));
+			return ((this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() != TokenType.String) &&
+				(this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue().EndsWith(term, true, CultureInfo.InvariantCulture)));
 		}
 
 		internal bool IsStoredFunction()
 		{
-			return BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.ContainsKey(this.TokenCurrent.TokenText);
+			return BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.ContainsKey(this.TokenCurrent.GetValue());
 		}
 
 		internal FunctionExpression ScanFunction(string func, int startPos, int startRow, int startColumn)
 		{
-			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.SetPosition(startPos, startRow, startColumn);
+			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.SetPosition(startRow, startColumn, startPos);
 
 			// Built-in functions are looked up first, then user-defined functions from the schema.
 			// This lookup needs Connection to be set.
@@ -199,14 +199,14 @@ namespace VistaDB.Engine.SQL
 
 		internal void CheckParameterName()
 		{
-			string value = this.TokenCurrent.TokenText;
+			string value = this.TokenCurrent.GetValue();
 
 			// This assumes the token text is not empty; a lone @ is rejected as error 621.
 			if (value[0] != '@')
-				throw new VistaDBSQLException(500, "@", this.TokenCurrent.Row, this.TokenCurrent.Column);
+				throw new VistaDBSQLException(500, "@", this.TokenCurrent.GetLineNo(), this.TokenCurrent.GetSymbolNo());
 
 			if (value.Length == 1)
-				throw new VistaDBSQLException(621, value, this.TokenCurrent.Row, this.TokenCurrent.Column);
+				throw new VistaDBSQLException(621, value, this.TokenCurrent.GetLineNo(), this.TokenCurrent.GetSymbolNo());
 		}
 
 		/*
@@ -242,12 +242,12 @@ namespace VistaDB.Engine.SQL
 			// as its start position.
 			int initialPos = this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP;
 
-			while (SkipComments());
+			while (SkipComment());
 
 			// At the end of input the current token gets null text, and EndOfText relies on that.
 			if (this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH == this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP)
 			{
-				this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.SetTokenData(0, 0, 0, null, TokenType.Unknown);
+				this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.Init(0, 0, 0, null, TokenType.Unknown);
 
 				if (errEOF == true)
 					throw new VistaDBSQLException(502, "end of text", this.ABNDFFGFKHEODDLLIHPBOCACNNDMPHLPEHOO, this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1);
@@ -277,7 +277,7 @@ namespace VistaDB.Engine.SQL
 			{
 				type = ScanNumberToken(currentChar);
 			}
-			else if (IsLetter(currentChar))
+			else if (IsNameChar(currentChar))
 			{
 				type = ScanNameToken(currentChar, ref indirect);
 			}
@@ -316,7 +316,7 @@ namespace VistaDB.Engine.SQL
 					break;
 			}
 
-			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.SetTokenData(startRow, startColumn, initialPos, text, type, indirect);
+			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.Init(startRow, startColumn, initialPos, text, type, indirect);
 
 			return true;
 		}
@@ -327,7 +327,7 @@ namespace VistaDB.Engine.SQL
 		/// <param name="separator">The separator char.</param>
 		public string GetCurrentValue(char separator)
 		{
-			while (SkipComments());
+			while (SkipComment());
 
 			// A quoted value is read as a full string token, so escaped quotes are handled.
 			// Otherwise raw characters are gathered up to the separator.
@@ -336,13 +336,13 @@ namespace VistaDB.Engine.SQL
 				if (MoveNextToken(false) == false)
 					return null;
 
-				return this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.TokenText;
+				return this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
 			}
 
 			int startPos = this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP;
 
 			while ((this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH > this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) && (this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP] != separator))
-				SkipChar(true);
+				AdvanceChar(true);
 
 			// Returns null when nothing comes before the separator or when the end of text is
 			// reached.
@@ -359,11 +359,11 @@ namespace VistaDB.Engine.SQL
 		/// </summary>
 		private TokenType ScanBinaryToken()
 		{
-			SkipChar(false);
+			AdvanceChar(false);
 
 			do
 			{
-			} while (SkipChar(false) && 
+			} while (AdvanceChar(false) && 
 				IsHexDigit(OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP])
 				);
 
@@ -380,7 +380,7 @@ namespace VistaDB.Engine.SQL
 		{
 			bool finish = false;
 
-			if (SkipChar(true) || (this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH != this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP))
+			if (AdvanceChar(true) || (this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH != this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP))
 			{
 				startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
 
@@ -390,7 +390,7 @@ namespace VistaDB.Engine.SQL
 					{
                         // A quote followed by a second quote is an escaped quote and scanning goes
                         // on. Any other character, or the end of text, closes the string.
-                        if (!SkipChar(false) || this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP] != '\'')
+                        if (!AdvanceChar(false) || this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP] != '\'')
 						{
 							finish = true;
 							break;
@@ -399,7 +399,7 @@ namespace VistaDB.Engine.SQL
 					
 					// The loop stops without closing only when the text runs out, and the check
 					// after the loop then reports an unterminated string.
-					if (!SkipChar(true) && (this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH == this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP))
+					if (!AdvanceChar(true) && (this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH == this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP))
 						break;
 
 					startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
@@ -422,11 +422,11 @@ namespace VistaDB.Engine.SQL
 		{
 			TokenType tokenType = (startChar == '.') ? TokenType.Float : TokenType.Integer;
 
-			if (SkipChar(false))
+			if (AdvanceChar(false))
 			{
 				startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
 
-				while (IsNumberContinuation(startChar))
+				while (IsNumberChar(startChar))
 				{
 					if (startChar == '.')
 					{
@@ -448,7 +448,7 @@ namespace VistaDB.Engine.SQL
 							break;
 					}
 
-					if (SkipChar(false) == false)
+					if (AdvanceChar(false) == false)
 						break;
 
 					startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
@@ -467,15 +467,15 @@ namespace VistaDB.Engine.SQL
 		/// <param name="indirect">Set when a bracketed part follows.</param>
 		private TokenType ScanNameToken(char nextChar, ref bool indirect)
 		{
-			if (SkipChar(false))
+			if (AdvanceChar(false))
 			{
 				char tmpChar = '\0';
 				nextChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
 				// tmpChar holds the previous character. This lets the loop go past a dot, so a
 				// dotted name such as a.b stays one token.
-				while (IsLetter(nextChar) || IsDigit(nextChar) || (tmpChar == '.'))
+				while (IsNameChar(nextChar) || IsDigit(nextChar) || (tmpChar == '.'))
 				{
-					if (SkipChar(false) == false)
+					if (AdvanceChar(false) == false)
 						break;
 
 					tmpChar = nextChar;
@@ -521,23 +521,23 @@ namespace VistaDB.Engine.SQL
 						((this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1] == '>') || 
 						(this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1] == '=')))
 					{
-						SkipChar(false);
+						AdvanceChar(false);
 					}
 					break;
 
 				case '>':
 					if ((this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH > this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1) && (this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1] == '='))
-						SkipChar(false);
+						AdvanceChar(false);
 					break;
 
 				case '!':
 					if ((this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH > this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1) && (this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1] == '='))
-						SkipChar(false);
+						AdvanceChar(false);
 					break;
 
 				case '|':
 					if ((this.MFNGMMLNNEBJOFFJGFAEBNMMAAFGPKJLAHJH > this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1) && (this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP + 1] == '|'))
-						SkipChar(false);
+						AdvanceChar(false);
 					break;
 
 				case '=':
@@ -546,7 +546,7 @@ namespace VistaDB.Engine.SQL
 
 			// This skip applies to every operator, so single-character operators such as ( and =
 			// also advance past their character.
-			SkipChar(false);	/* skip after recognising the token */
+			AdvanceChar(false);	/* skip after recognising the token */
 
 			return retVal;
 		}
@@ -565,7 +565,7 @@ namespace VistaDB.Engine.SQL
 			do
 			{
 				// Running out of text before the closing delimiter is reported as error 504.
-				if (SkipChar(false) == false)
+				if (AdvanceChar(false) == false)
 					throw new VistaDBSQLException(504, "", this.ABNDFFGFKHEODDLLIHPBOCACNNDMPHLPEHOO, this.KEIPKHBLFFNOBOCIEDGLPOACAMPIBOBFLCMM + 1);
 
 				startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
@@ -576,9 +576,9 @@ namespace VistaDB.Engine.SQL
 
 			// A delimited name followed by a dot joins the next part, bracketed or plain, into one
 			// ComplexName. A dot at the end of text is reported as error 505.
-			if ((SkipChar(false) == true) && (this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP] == '.'))
+			if ((AdvanceChar(false) == true) && (this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP] == '.'))
 			{
-				if (SkipChar(false) == false)
+				if (AdvanceChar(false) == false)
 					throw new VistaDBSQLException(505, "", this.ABNDFFGFKHEODDLLIHPBOCACNNDMPHLPEHOO, this.KEIPKHBLFFNOBOCIEDGLPOACAMPIBOBFLCMM + 1);
 
 				startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
@@ -587,14 +587,14 @@ namespace VistaDB.Engine.SQL
 					endChar = ((startChar == '"') ? startChar : ']');
 					do
 					{
-						if (SkipChar(false) == false)
+						if (AdvanceChar(false) == false)
 							throw new VistaDBSQLException(505, "", this.ABNDFFGFKHEODDLLIHPBOCACNNDMPHLPEHOO, this.KEIPKHBLFFNOBOCIEDGLPOACAMPIBOBFLCMM + 1);
 
 						startChar = this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB[this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP];
 					}
 					while (startChar != endChar);
 				
-					SkipChar(false);
+					AdvanceChar(false);
 				}
 				else
 				{

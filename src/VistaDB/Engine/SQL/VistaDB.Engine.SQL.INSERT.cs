@@ -10,63 +10,63 @@ using VistaDB.Engine.SQL.Expression;
 
 namespace VistaDB.Engine.SQL
 {
-    internal class StatementInsert : Statement
+    internal class StatementInsert : HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
     {
-        private StatementSelect selectStatement;
+        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG selectStatement;
         private VistaDBTable insertTable;
         private List<ColumnEntry> columns;
-        private List<Expression.Expression> setExpressions;
+        private List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> setExpressions;
         private string tableName;
         private int pos;
         private int row;
         
-        public StatementInsert(VistaDBConnection cn, Statement parent, BatchParser p, long pc) : base(cn, parent, p, pc)
+        public StatementInsert(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC cn, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH p, long pc) : base(cn, parent, p, pc)
         {            
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
             columns = new List<ColumnEntry>();
         }
 
-        protected override void OnParse(VistaDBConnection cn, BatchParser p)
+        protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC cn, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH p)
         {
 			bool bParen = false;
-            BatchParser.Token r = p.GetToken();
+            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token r = p.TokenCurrent;
 
-            p.GetNextToken(true);
+            p.MoveNextToken(true);
 
-            if (p.IsTokenKeyword("INTO"))
-                p.GetNextToken(true);
+            if (p.CheckTokenCurrent("INTO"))
+                p.MoveNextToken(true);
 
             // The table name must be a plain or qualified name, or an unknown token. Other token
             // types, such as literals, are rejected with the token's position.
-            if (r.Type != TokenType.Unknown && r.Type != TokenType.Name && r.Type != TokenType.ComplexName)
-                throw new VistaDBSQLException(585, r.Value, r.Line, r.Column);
+            if (r.GetTokenType() != TokenType.Unknown && r.GetTokenType() != TokenType.Name && r.GetTokenType() != TokenType.ComplexName)
+                throw new VistaDBSQLException(585, r.GetValue(), r.GetLineNo(), r.GetSymbolNo());
             else
-                tableName = p.NormalizeTableName(this);
+                tableName = p.ParseTableName(this);
 
             // The position of the table name is kept so that errors raised later, when the table
             // is prepared, point at the name in the source text.
-            row = r.Line;
-            pos = r.Column;
+            row = r.GetLineNo();
+            pos = r.GetSymbolNo();
 
-            p.GetNextToken(true);
+            p.MoveNextToken(true);
 
-            if (p.IsTokenKeyword("DEFAULT"))
+            if (p.CheckTokenCurrent("DEFAULT"))
             {
-                p.GetNextToken(true);
-                p.AssertKeyword("VALUES");
+                p.MoveNextToken(true);
+                p.ErrorExpected("VALUES");
             }
             else
             {
-                if (p.IsTokenKeyword("("))
+                if (p.CheckTokenCurrent("("))
                 {
-                    p.GetNextToken(true);
+                    p.MoveNextToken(true);
 
                     // A "(" directly after the table name starts either a column list or a
                     // parenthesised SELECT. It is treated as a SELECT only when the next token is
                     // the SELECT keyword with an unknown token type; otherwise it is parsed as a
                     // column list.
-                    if (r.Type != TokenType.Unknown || !p.IsTokenKeyword("SELECT"))
+                    if (r.GetTokenType() != TokenType.Unknown || !p.CheckTokenCurrent("SELECT"))
                         Columns(p);
                     else
                         bParen = true;
@@ -74,82 +74,82 @@ namespace VistaDB.Engine.SQL
 
                 if (bParen)
                 {
-                    selectStatement = new StatementSelect(cn, this, p, 0);
+                    selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(cn, this, p, 0);
 
                     p.EndParseChild(this);
                     
-                    p.AssertKeyword(")");
+                    p.ErrorExpected(")");
                 }
                 else
                     OnParseValuesList(p);
             }
 
-            p.GetNextToken(false);
+            p.MoveNextToken(false);
         }
 
-        private void Columns(BatchParser p)
+        private void Columns(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH p)
         {
-            BatchParser.Token r = p.GetToken();
+            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token r = p.TokenCurrent;
 
             do
             {
-                if (r.Type != TokenType.Unknown && r.Type != TokenType.Name && r.Type != TokenType.ComplexName)
-                    throw new VistaDBSQLException(586, r.Value, r.Line, r.Column);
+                if (r.GetTokenType() != TokenType.Unknown && r.GetTokenType() != TokenType.Name && r.GetTokenType() != TokenType.ComplexName)
+                    throw new VistaDBSQLException(586, r.GetValue(), r.GetLineNo(), r.GetSymbolNo());
 
-                columns.Add(new ColumnEntry(this, r.Value, r.Line, r.Column));
+                columns.Add(new ColumnEntry(this, r.GetValue(), r.GetLineNo(), r.GetSymbolNo()));
 
-                p.GetNextToken(true);
+                p.MoveNextToken(true);
 
                 // A comma continues the column list; any other token ends it and must be ")".
-                if (!p.IsTokenKeyword(","))
+                if (!p.CheckTokenCurrent(","))
                     break;
 
-                p.GetNextToken(true);
+                p.MoveNextToken(true);
             }
             while (true);
 
-            p.AssertKeyword(")");
-            p.GetNextToken(true);
+            p.ErrorExpected(")");
+            p.MoveNextToken(true);
         }
 
-        private void OnParseValuesList(BatchParser p)
+        private void OnParseValuesList(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH p)
         {
-			BatchParser.Token r = p.GetToken();
+			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token r = p.TokenCurrent;
 
-			if (p.IsTokenKeyword("("))
+			if (p.CheckTokenCurrent("("))
 			{
-				p.GetNextToken(true);
+				p.MoveNextToken(true);
 
-				selectStatement = new StatementSelect(connection, this, p, 0);
+				selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, p, 0);
 
 				p.EndParseChild(this);
 
-				p.AssertKeyword(")");
+				p.ErrorExpected(")");
 			}
-			else if (r.Type == TokenType.Unknown && p.IsTokenKeyword("SELECT"))
+			else if (r.GetTokenType() == TokenType.Unknown && p.CheckTokenCurrent("SELECT"))
 			{
-                selectStatement = new StatementSelect(connection, this, p, 0);
+                selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, p, 0);
                 p.EndParseChild(this);
             }
             else
             {
-				if (!p.IsTokenKeyword("VALUES")) 
-					throw new VistaDBSQLException(576, "VALUES", r.Line, r.Column);
+				if (!p.CheckTokenCurrent("VALUES")) 
+					throw new VistaDBSQLException(576, "VALUES", r.GetLineNo(), r.GetSymbolNo());
 
-                p.GetNextToken(true);
-                p.AssertKeyword("(");
+                p.MoveNextToken(true);
+                p.ErrorExpected("(");
 
-                setExpressions = new List<Expression.Expression>();
+                setExpressions = new List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
 
                 do
                 {
                     // Values are read as a comma-separated list until the closing parenthesis. An
                     // empty list "()" is not accepted by this loop.
-                    setExpressions.Add(p.GetExpression(true, true, 6));
+                    setExpressions.Add(p.ScanValueTokenEx(true, true, 6));
                 }
-                while (p.IsTokenKeyword(","));
+                while (p.CheckTokenCurrent(","));
 
-                p.AssertKeyword(")");
+                p.ErrorExpected(")");
             }
 		}
 
@@ -271,7 +271,7 @@ namespace VistaDB.Engine.SQL
 
                 for (int i = 0; i < setExpressions.Count; i++)
                 {
-                    Expression.Expression e = setExpressions[i];
+                    PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e = setExpressions[i];
                     SignatureType type = e.Prepare();
 
                     // A constant expression with a known type is evaluated once here and replaced
@@ -312,7 +312,7 @@ namespace VistaDB.Engine.SQL
 
             for (int i = 0; i < setExpressions.Count; i++)
             {
-                Expression.Expression e = setExpressions[i];
+                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e = setExpressions[i];
                 IColumn value = e.Execute();
                 
                 int columnIndex = columns[i].Index;

@@ -1,9 +1,9 @@
-namespace VistaDB.Engine.SQL {
+namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     using VistaDB.Engine.SQL.Signatures;
 
-    internal partial class SelectStatement : BaseSelectStatement, VistaDB.Engine.Core.IQueryStatement, VistaDB.Engine.Core.IQuerySchemaInfo {
+    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
         internal class ResultColumn {
-            private Signature signature;
+            private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
             private string alias;
             private bool hidden;
             private bool hasAggregate;
@@ -27,7 +27,7 @@ namespace VistaDB.Engine.SQL {
             private string checkConstraint;
             private bool useDefaultInUpdate;
             private string originalName;
-            public ResultColumn(Signature e, string i, bool p, string @as) {
+            public ResultColumn(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e, string i, bool p, string @as) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 signature = e;
                 alias = i;
@@ -130,7 +130,7 @@ namespace VistaDB.Engine.SQL {
                 return true;
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public Signature GetSignature() {
+            public PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM GetSignature() {
                 return signature;
             }
             [System.Runtime.CompilerServices.SpecialName]
@@ -270,15 +270,15 @@ namespace VistaDB.Engine.SQL {
                 return signature.IsNull();
             }
         }
-        internal partial class ResultColumnList : System.Collections.Generic.List<ResultColumn> {
-            private SelectStatement parent;
+        internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<ResultColumn> {
+            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG parent;
             /// <summary>
             /// Counts only entries added while not hidden; changing a column's hidden flag later
             /// through SetHidden does not update this count.
             /// </summary>
             private int visibleColumnCount;
             private int reservedCount;
-            public ResultColumnList(SelectStatement e) {
+            public AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG e) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 parent = e;
                 visibleColumnCount = 0;
@@ -320,7 +320,7 @@ namespace VistaDB.Engine.SQL {
             /// Matches by signature reference, not by expression text; -1 when no column holds that
             /// exact signature.
             /// </summary>
-            public int IndexOfColumn(Signature e) {
+            public int IndexOfColumn(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e) {
                 for (System.Int32 i = 0; i < Count; i++) {
                     if (base[i].GetSignature() == e) {
                         return i;

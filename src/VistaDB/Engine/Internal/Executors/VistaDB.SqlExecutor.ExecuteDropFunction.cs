@@ -10,7 +10,7 @@ namespace VistaDB.Engine.Internal.Executors
 	/// </summary>
 	internal class ExecuteDropFunction : ExecuteDropStatement
 	{
-		public ExecuteDropFunction(Database.DBSession session, ExecuteStatement parent, Parser parser,
+		public ExecuteDropFunction(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
 			long queryStartOffset)
 			: base(session, parent, parser,
 			queryStartOffset)

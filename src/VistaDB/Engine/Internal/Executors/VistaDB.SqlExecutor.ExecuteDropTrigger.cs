@@ -10,7 +10,7 @@ namespace VistaDB.Engine.Internal.Executors
 	/// </summary>
 	internal class ExecuteDropTrigger : ExecuteDropStatement
 	{
-		internal ExecuteDropTrigger(Database.DBSession session, ExecuteStatement parent, Parser parser,
+		internal ExecuteDropTrigger(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
 			long queryStartOffset)
 			: base(session, parent, parser,
 			queryStartOffset)

@@ -9,17 +9,17 @@ namespace VistaDB.Engine.Internal.Executors
 	/// </summary>
 	internal class ExecuteGetTriggers : ExecuteSelect
 	{
-		internal ExecuteGetTriggers(Database.DBSession session, ExecuteStatement parent, Parser parser,
+		internal ExecuteGetTriggers(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
 			long queryStartOffset)
 			: base(session, parent, parser, queryStartOffset)
 		{
 		}
 
-		protected override void OnParse(Database.DBSession session, Parser parser)
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
 		{
-			parser.SetStartSearchKey(true);
+			parser.MoveNextToken(true);
 			// Requires the TABLE keyword first, so the inherited select parsing starts after it.
-			parser.IfNextStatementCompareOneOfKeywords("TABLE", null);
+			parser.ErrorExpected("TABLE", null);
 			base.OnParse (session, parser);
 		}
 	}

@@ -6,31 +6,31 @@ namespace VistaDB.Engine.Internal.Executors
 	/// <summary>
 	/// Summary description for ExecuteLogTableInfo.
 	/// </summary>
-	internal class ExecuteLogTableInfo : ExecuteStatement
+	internal class ExecuteLogTableInfo : HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
 	{
 		private bool onOff;
 
-		public ExecuteLogTableInfo(Database.DBSession session, ExecuteStatement parent, Parser parser,
+		public ExecuteLogTableInfo(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
 			long queryStartOffset)
 			: base(session, parent, parser,
 			queryStartOffset)
 		{
 		}
 
-		protected override void OnParse(Database.DBSession session, Parser parser)
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
 		{
-			parser.SetStartSearchKey(true);
+			parser.MoveNextToken(true);
 			// ON turns logging on. Any other word must be OFF, and ON is passed as the other
 			// accepted keyword.
-			if (parser.IfAheadCompareKeyword("ON"))
+			if (parser.CheckTokenCurrent("ON"))
 				this.onOff = true;
 			else
 			{
-				parser.IfNextStatementCompareOneOfKeywords("OFF", new string[] {"ON"});
+				parser.ErrorExpected("OFF", new string[] {"ON"});
 				this.onOff = false;
 			}
 			// Key-search mode is switched off again after the single ON/OFF keyword has been read.
-			parser.SetStartSearchKey(false);
+			parser.MoveNextToken(false);
 		}
 
 		protected override VistaDBType OnPrepareQuery()

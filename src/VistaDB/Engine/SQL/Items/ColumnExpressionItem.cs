@@ -49,7 +49,7 @@ namespace VistaDB.Engine.SQL.Items
         /// the type is Unknown.
         /// </summary>
         private ColumnExpressionItem(string tableName, string columnName,
-            SqlParser parser) : base(parser)
+            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parser)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
@@ -90,7 +90,7 @@ namespace VistaDB.Engine.SQL.Items
         /// Builds one already-resolved column of a "*" expansion, copying all of its metadata from
         /// the owner's schema at itemIndex.
         /// </summary>
-        internal ColumnExpressionItem(SourceTable owner, int itemIndex, Statement parent)
+        internal ColumnExpressionItem(SourceTable owner, int itemIndex, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent)
             : base(parent)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -125,14 +125,14 @@ namespace VistaDB.Engine.SQL.Items
             this.message = ownerTable.GetMessage(itemIndex, out this.enableInitialValue);
         }
 
-        internal static ColumnExpressionItem Create(SqlParser parser)
+        internal static ColumnExpressionItem Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
             string name;
-            string tableName = parser.GetColumn(out name);
+            string tableName = parser.ParseColumnName(out name);
             return new ColumnExpressionItem(tableName, name, parser);
         }
 
-        internal static ColumnExpressionItem Create(string tableName, string columnName, SqlParser parser)
+        internal static ColumnExpressionItem Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
             return new ColumnExpressionItem(tableName, columnName, parser);
         }

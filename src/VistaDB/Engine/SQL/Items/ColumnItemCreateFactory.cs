@@ -7,7 +7,7 @@ namespace VistaDB.Engine.SQL.Items
     {
         #region Public Abstract methods
 
-        public abstract ExecutableItem CreateColumn(SqlParser parser);
+        public abstract ExecutableItem CreateColumn(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser);
 
         #endregion
 

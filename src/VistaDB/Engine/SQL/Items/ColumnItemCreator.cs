@@ -7,7 +7,7 @@ namespace VistaDB.Engine.SQL.Items
     {
         #region Public Members
 
-        public override ExecutableItem CreateColumn(SqlParser parser)
+        public override ExecutableItem CreateColumn(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
             return new ColumnItem(parser);
         }
