@@ -14,6 +14,7 @@ namespace VistaDB.Tracing
 
         private Scope(string title, string message)
         {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             this.title = title;
             this.message = message;
         }
