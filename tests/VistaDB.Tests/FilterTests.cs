@@ -1,0 +1,145 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
+using Xunit;
+using BitmapFilter = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.NOCKKHJPCAKFMMAHONPIJDJLAHPFBHNFLMOM;
+using Filter = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI;
+using FixedFilter = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.KCBJBLLFBHOIFPOCKDAMBHDEBCEAMNPDGCDM;
+using Row = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+using TriState = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN;
+
+namespace VistaDB.Tests
+{
+    public class FilterTests
+    {
+        private static Row NewRow(uint id, int? qty)
+        {
+            Row row = Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(id, true, null, null);
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType.Int, 0, true, CultureInfo.InvariantCulture);
+            column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE("qty", true, false, false, false);
+            column.Value = qty;
+            row.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column);
+            return row;
+        }
+
+        private static BitmapFilter On(uint maxRow, params uint[] ids)
+        {
+            BitmapFilter filter = new BitmapFilter(maxRow);
+            foreach (uint id in ids)
+                filter.JLADIDKGHBOLNMCCDCPNEBBPCCBKJHOBMEKF(NewRow(id, null), true);
+            return filter;
+        }
+
+        private static uint[] Passing(Filter filter, uint maxRow)
+        {
+            return Enumerable.Range(0, (int)maxRow + 3).Select(i => (uint)i).Where(id => filter.Evaluate(NewRow(id, null))).ToArray();
+        }
+
+        [Fact]
+        public void ExpressionFilterPassesTheRowsItHoldsTrueFor()
+        {
+            TestStorage storage = new TestStorage(null, null, NewRow(0, null));
+            Filter filter = new Filter(new Glacier(null).Parse("qty > 1", storage, true), Filter.FilterType.Ordinary, true, false, 0);
+
+            Assert.True(filter.Evaluate(NewRow(1, 5)));
+            Assert.False(filter.Evaluate(NewRow(2, 1)));
+            Assert.False(filter.Evaluate(NewRow(3, null)));
+            Assert.Equal("qty > 1", filter.Expression);
+        }
+
+        [Fact]
+        public void BitmapFilterPassesTheRowsMarkedOn()
+        {
+            BitmapFilter filter = On(10, 3, 7, 7);
+
+            Assert.Equal(new uint[] { 3, 7 }, Passing(filter, 10));
+            // Every mark counts, whatever the slot held before.
+            Assert.Equal(3, filter.RowCount);
+        }
+
+        [Fact]
+        public void FreshBitmapHoldsNullRowsAndOffSpareSlots()
+        {
+            // maxRow 10 gives 12 slots: slot 0 and slot 11 start OFF, slots 1-10 start Null.
+            BitmapFilter filter = On(10);
+            Assert.Empty(Passing(filter, 10));
+
+            // Null stays Null under NOT; only the OFF slots turn ON.
+            filter.OJGHNDGFKGIBOJJPMPLHNNOKLCENPLINNJHE(true);
+            Assert.Equal(2, filter.RowCount);
+            Assert.Equal(new uint[] { 0, 11 }, Passing(filter, 10));
+
+            // Rows past the last byte can neither be set nor pass.
+            filter.JLADIDKGHBOLNMCCDCPNEBBPCCBKJHOBMEKF(NewRow(12, null), true);
+            Assert.False(filter.Evaluate(NewRow(12, null)));
+        }
+
+        [Fact]
+        public void OnlyAFailedRowIsWrittenBack()
+        {
+            BitmapFilter filter = On(3, 1);
+
+            filter.WriteBack(NewRow(1, null), false);
+            filter.WriteBack(NewRow(2, null), false);
+            filter.WriteBack(NewRow(3, null), true);
+            Assert.Empty(Passing(filter, 3));
+
+            // Rows 1 and 2 are now OFF, so NOT turns them ON; row 3 stayed Null.
+            filter.OJGHNDGFKGIBOJJPMPLHNNOKLCENPLINNJHE(true);
+            Assert.Equal(new uint[] { 0, 1, 2 }, Passing(filter, 3));
+        }
+
+        [Fact]
+        public void MapsCombineRowByRowInThreeValuedLogic()
+        {
+            BitmapFilter and = On(10, 2, 3, 5);
+            BitmapFilter or = On(10, 2, 3, 5);
+            BitmapFilter other = On(10, 3, 4);
+            other.JLADIDKGHBOLNMCCDCPNEBBPCCBKJHOBMEKF(NewRow(5, null), false);
+
+            and.CDEAMKIHIEEJLBEACIHCOLBFEKHIFNFGJJGE(other);
+            or.HANHBDAJBNNIOLFFFJJMEHFNFNEFAOMHBMML(other);
+
+            Assert.Equal(new uint[] { 3 }, Passing(and, 10));
+            Assert.Equal(1, and.RowCount);
+            Assert.Equal(new uint[] { 2, 3, 4, 5 }, Passing(or, 10));
+            Assert.Equal(4, or.RowCount);
+        }
+
+        [Fact]
+        public void FixedValueCombinesWithEverySlot()
+        {
+            BitmapFilter none = On(10, 2, 3);
+            BitmapFilter all = On(10, 2, 3);
+
+            none.CDEAMKIHIEEJLBEACIHCOLBFEKHIFNFGJJGE(new FixedFilter(TriState.Value.False));
+            all.HANHBDAJBNNIOLFFFJJMEHFNFNEFAOMHBMML(new FixedFilter(TriState.Value.True));
+
+            Assert.Empty(Passing(none, 10));
+            Assert.Equal(0, none.RowCount);
+            // The spare slots 0 and 11 are set and counted too.
+            Assert.Equal(Enumerable.Range(0, 12).Select(i => (uint)i), Passing(all, 10));
+            Assert.Equal(12, all.RowCount);
+        }
+
+        [Fact]
+        public void InvertWithoutCountWaitsForFlush()
+        {
+            BitmapFilter filter = On(3, 1);
+
+            filter.OJGHNDGFKGIBOJJPMPLHNNOKLCENPLINNJHE(false);
+            Assert.Equal(0, filter.RowCount);
+            Assert.Equal(new uint[] { 1 }, Passing(filter, 3));
+
+            BitmapFilter copy = filter.NDAEDNHDMNMMDPOABPEGDIHHGNGBKFBBKPCL();
+            copy.ENMIFBNDLLMIMMBPKHDLBCLKDJDOBKMKDCFH();
+            Assert.Equal(new uint[] { 0 }, Passing(copy, 3));
+
+            // Two inverts cancel; the copy's flush left the original pending.
+            filter.OJGHNDGFKGIBOJJPMPLHNNOKLCENPLINNJHE(false);
+            filter.ENMIFBNDLLMIMMBPKHDLBCLKDJDOBKMKDCFH();
+            Assert.Equal(new uint[] { 1 }, Passing(filter, 3));
+        }
+    }
+}
