@@ -7,7 +7,6 @@ using System.Collections.Generic;
 
 using VistaDB;
 using VistaDB.DDA;
-using VistaDB.Provider;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {

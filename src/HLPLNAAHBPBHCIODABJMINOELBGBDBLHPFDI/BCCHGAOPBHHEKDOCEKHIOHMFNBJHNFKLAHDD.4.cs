@@ -318,7 +318,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // created.
             ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new VistaDB.Engine.Core.DataTypeMap(cultureInfo);
 
-            return DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(this, fieldCount, cultureInfo);
+            return DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC.Create(this, fieldCount, cultureInfo);
         }
 
         protected override void OnActivateHeader(ulong headerSlice)

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using VistaDB;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
-using VistaDB.Provider;
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using ClrMetadata;
+using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 using VistaDB;
 
 namespace Hosting
@@ -70,7 +70,7 @@ namespace Hosting
 			Remove(name);
 		}
 
-		internal static Assembly LoadAssembly(byte[] data, Storage.DatabaseHandle database)
+		internal static Assembly LoadAssembly(byte[] data, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM database)
 		{
 			return Assembly.Load(data);
 		}
@@ -154,9 +154,9 @@ namespace Hosting
 			return string.Compare(first, second, true, CultureInfo.InvariantCulture) == 0;
 		}
 
-		internal static ClrProcedureCollection ListProcedures(string assemblyName, Assembly assembly)
+		internal static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection ListProcedures(string assemblyName, Assembly assembly)
 		{
-			ClrProcedureCollection result = new ClrProcedureCollection();
+			ClrProcedureCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection();
 			Type[] types = assembly.GetTypes();
 			int number = 1;
 			Type[] typeArray = types;
@@ -174,7 +174,7 @@ namespace Hosting
 							string fullName = string.Concat(type.FullName, ".", method.Name);
 							// Candidates are numbered from 1 in the order reflection lists them,
 							// giving placeholder names such as "Not assigned #3".
-							result.AddProcedure(string.Concat("Not assigned #", number.ToString()), ClrProcedureCollection.SignatureBuilder.Build(fullName, method.ToString()), null, Encoding.Unicode.GetBytes(assemblyName), false);
+							result.AddProcedure(string.Concat("Not assigned #", number.ToString()), HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullName, method.ToString()), null, Encoding.Unicode.GetBytes(assemblyName), false);
 							number++;
 						}
 					}
@@ -210,9 +210,9 @@ namespace Hosting
 			return result;
 		}
 
-		internal static ClrTriggerCollection ListTriggers(string assemblyName, Assembly assembly)
+		internal static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG ListTriggers(string assemblyName, Assembly assembly)
 		{
-			ClrTriggerCollection result = new ClrTriggerCollection();
+			ClrTriggerCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
 			Type[] types = assembly.GetTypes();
 			int number = 1;
 			Type[] typeArray = types;
@@ -230,7 +230,7 @@ namespace Hosting
 						if (method.IsStatic && type.IsPublic && method.MemberType == MemberTypes.Method && method.GetParameters().Length <= 0)
 						{
 							string fullName = string.Concat(type.FullName, ".", method.Name);
-							result.AddTrigger(string.Concat("Not assigned #", number.ToString()), ClrProcedureCollection.SignatureBuilder.Build(fullName, method.ToString()), (string)null, Encoding.Unicode.GetBytes(assemblyName), false, TriggerActionKind.Default, 0L);
+							result.AddTrigger(string.Concat("Not assigned #", number.ToString()), HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullName, method.ToString()), (string)null, Encoding.Unicode.GetBytes(assemblyName), false, 0uL, 0L);
 							number++;
 						}
 					}
@@ -276,7 +276,7 @@ namespace Hosting
 
 		internal VistaDB.DDA.IVistaDBClrProcedureCollection GetSystemProcedures()
 		{
-			ClrProcedureCollection result = new ClrProcedureCollection();
+			ClrProcedureCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection();
 			foreach (string name in systemProcedureNames)
 			{
 				ClrHosting.ClrMethod method = Find(name);

@@ -308,10 +308,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (assembly == null)
 						throw new VistaDBException(390, assemblyName);
 					
-					ClrHosting.ClrMethodElement dee = ClrHosting.CreateMethodElement(fullMethodName, assembly.GetAssembly());
+					Hosting.ClrHosting.ClrMethod dee = ClrHosting.CreateMethodElement(fullMethodName, assembly.GetAssembly());
 					
 					InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true,
-						ClrProcedureCollection.ClrProcedureInformation.MakeSignature(fullMethodName, dee.GetSignature().ToString()), description,
+						ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullMethodName, dee.GetSignature().ToString()), description,
 						Encoding.Unicode.GetBytes(assemblyName), null);
 					
 					KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Add(procedureName, dee);
@@ -343,7 +343,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// A procedure already loaded into memory is dropped from the cache; otherwise
 					// it must exist in the catalog, or a caller-supplied description must stand in
 					// for it.
-					ClrHosting.ClrMethodElement dee = KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Find(procedureName);
+					Hosting.ClrHosting.ClrMethod dee = KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Find(procedureName);
 					if (dee != null)
 						KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Remove(procedureName);
 					else if (procedureInformation == null)
@@ -452,12 +452,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		
 		
-		internal bool _FindClrProcedure( string procedureName, out ClrHosting.ClrMethodElement methodElement )
+		internal bool _FindClrProcedure( string procedureName, out Hosting.ClrHosting.ClrMethod methodElement )
 		{
 			object obj = KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Find(procedureName);
 			if (obj != null)
 			{
-				methodElement = (ClrHosting.ClrMethodElement) obj;
+				methodElement = (Hosting.ClrHosting.ClrMethod) obj;
 				return true;
 			}
 			else
@@ -468,7 +468,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		
 		
-		internal ClrHosting.ClrMethodElement _GetClrProcedureElement( string procedureName )
+		internal Hosting.ClrHosting.ClrMethod _GetClrProcedureElement( string procedureName )
 		{
 			return IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(procedureName, KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK, VdbObjects.CLRProcedure);
 		}
@@ -478,7 +478,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			try
 			{
-				ClrHosting.ClrMethodElement _dee = _GetClrProcedureElement(procedureName);
+				Hosting.ClrHosting.ClrMethod _dee = _GetClrProcedureElement(procedureName);
 				// The flag picks the read-only execution path; false uses the path that allows
 				// writes.
 				return checkReadOnly ? _dee.ExecuteStaticMethod(parameters) : _dee.ExecuteStaticMethodForWrite(parameters);
