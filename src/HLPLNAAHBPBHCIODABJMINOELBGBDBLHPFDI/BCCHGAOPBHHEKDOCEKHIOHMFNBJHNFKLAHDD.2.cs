@@ -467,7 +467,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						}
 
 						// assemblies (load schema)
-						IVistaDBAssemblyCollection assemblies = NIPMLKHPJGGJJKLMKDHKHIFDMKAFLKBBMNEA(false);
+						IVistaDBAssemblyCollection assemblies = GetAssemblies(false);
 
 						if (assemblies != null && assemblies.Count > 0)
 						{

@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					alteration.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().NINBMBDNGAHIEMPFJDMJPJLFBENFHFPMHHHO().Remove(indexName);
 				}
 				else
-					table.AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(indexName, false);
+					table.DropIndex(indexName, false);
 				modified = true;
 			}
 			IVistaDBIndexInformation newIndex = null;
@@ -54,7 +54,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					newRelation = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(oldRelation.Name, oldRelation.OMLCJAANDOMCJIKIMOPGGKPPILNDGCPCFLCC(), newIndex.KeyExpression, oldRelation.BHBBPMJLNIEAKGMEJDEAIDJMINLBEDNEPIBC(), oldRelation.IHKLCIPOGKEJDNLICOALFFOMJEEEPEADAAMN(), oldRelation.Description);
 					if (!newRelation.Equals(oldRelation))
 					{
-						table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().AJICJCALKPJMICIOPBNNBCMGJMDGPAOKALCL(tableIndex, newIndex, false);
+						table.GetStorage().AJICJCALKPJMICIOPBNNBCMGJMDGPAOKALCL(tableIndex, newIndex, false);
 						modified = true;
 						HBCNGKMIFPDPKJAPMMDMHOKFIJCDOGAEMCDA(oldRelation, newRelation, false);
 					}
@@ -69,7 +69,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
 				newIndexes = alteration.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
 			IVistaDBIndexInformation newIndex = null;
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD database = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI();
+			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD database = table.GetStorage();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
 				columns = database.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
 			string indexName = null;
@@ -296,7 +296,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					newTable = CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(schema, true,
 						DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true);
 					opened = true;
-					columns = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable).FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()
+					columns = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable).GetStorage()
 						.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 					IVistaDBIndexCollection
 						oldIndexes = alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
@@ -329,17 +329,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// A different number of key columns is rejected with error 321, the same error
 					// used for a referenced primary key.
 					if (oldKey.Length != newKey.Length)
-						throw new VistaDBException(321, table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+						throw new VistaDBException(321, table.GetStorage().Name);
 					foreach (IVistaDBKeyColumn keyColumn in oldKey)
 					{
-						String oldColumnName = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[keyColumn.RowIndex].Name;
+						String oldColumnName = table.GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[keyColumn.RowIndex].Name;
 						// Every old key column is expected to have a change entry with a new
 						// column. The renamed name is what gets matched below.
 						String newColumnName = alteration.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(oldColumnName).IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF().Name;
 						bool found = false;
 						foreach (IVistaDBKeyColumn newKeyColumn in newKey)
 						{
-							string keyColumnName = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable).FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI()
+							string keyColumnName = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable).GetStorage()
 								.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[newKeyColumn.RowIndex].Name;
 							// Matching is by name only, not by position or direction. Reordered
 							// key columns therefore still pass.
@@ -350,7 +350,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							}
 						}
 						if (!found)
-							throw new VistaDBException(321, table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().Name);
+							throw new VistaDBException(321, table.GetStorage().Name);
 					}
 					return columns;
 				}

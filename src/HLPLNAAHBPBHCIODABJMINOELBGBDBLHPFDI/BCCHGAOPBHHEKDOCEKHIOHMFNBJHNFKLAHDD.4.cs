@@ -222,7 +222,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP FCCIEGJGCDKLDNOMBMBEPBBBNDCAAICJNFAD(string Name, bool NotAllowNullReturn)
         {
-            IVistaDBAssemblyCollection Assemblies = NIPMLKHPJGGJJKLMKDHKHIFDMKAFLKBBMNEA(NotAllowNullReturn);
+            IVistaDBAssemblyCollection Assemblies = GetAssemblies(NotAllowNullReturn);
 
             return (FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP)Assemblies[Name];
         }
@@ -518,7 +518,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // The schema is applied in a fixed order. Step two takes its input from Entity rather
             // than from Entity itself.
             AddIndexesFromSchema(Entity, schemaTable);
-            AddColumnRulesFromSchema(Entity.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI(), schemaTable);
+            AddColumnRulesFromSchema(Entity.GetStorage(), schemaTable);
             AddTableRelationshipsFromSchema(Entity, schemaTable);
             AddIdentitiesAndDefaults(Entity, schemaTable);
         }

@@ -421,7 +421,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					bool fullTextSearch = value.FullTextSearch;
 					try
 					{
-						table.AJFIHEIJBNOPBKCDCJPLOKDLJBOBNPHNGMEN(name, keyExpression, null, primary, unique, false, false, fKConstraint, fullTextSearch, false, 0);
+						table.CreateIndex(name, keyExpression, null, primary, unique, false, false, fKConstraint, fullTextSearch, false, 0);
 						flag = true;
 					}
 					catch (Exception)
@@ -440,7 +440,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// work for an empty or fully failed set.
 			if (flag)
 			{
-				table.LIAOHICILJEHMCAEKLFJICEDJNGDLJPFMKDF(false);
+				table.RebuildIndexes(false);
 			}
 		}
 
@@ -473,8 +473,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// stands rather than restarting.
 					if (string.IsNullOrEmpty(text))
 					{
-						PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(identity.ColumnName);
-						value = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[value.RowIndex];
+						PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = table.GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(identity.ColumnName);
+						value = table.GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[value.RowIndex];
 						text = value.Value.ToString();
 					}
 					target.CreateIdentity(identity.ColumnName, text, identity.StepExpression);

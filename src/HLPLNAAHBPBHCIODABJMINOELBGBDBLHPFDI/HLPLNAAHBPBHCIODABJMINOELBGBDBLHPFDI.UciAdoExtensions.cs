@@ -65,7 +65,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                             if (!sync)
                                 table.AddColumn(dc.ColumnName, vdbType);
                             else {
-                                ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table).AddSyncColumn(dc.ColumnName, vdbType);
+                                ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table).GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(dc.ColumnName, vdbType);
                             }
                             break;
                     }
@@ -180,7 +180,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                 // Each table is created and its handle disposed straight away. The schema stays in
                 // the dictionary so relations can refer to it by id.
-                CreateTable(table, !IsShared(), GetOpenMode(), true).Dispose();
+                CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(table, !IsShared(), DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true).Dispose();
                 dictionary.Add(dt.TableName, (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table);
             }
 
@@ -243,7 +243,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 string expr = (string)dr[1];
                                 LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view = new ViewList.ViewInfo(name);
                                 view.Expression = expr;
-                                CreateView(view);
+                                _CreateView(view);
                             }
                         }
                         else if (TextCompare.IsEqual(dt.TableName, "assemblies") == true) {
@@ -284,7 +284,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// </summary>
         private void CopyData(DataSet source) {
             foreach (DataTable dt in source.Tables) {
-                IVistaDBTable dst = _OpenTable(dt.TableName, GetOpenMode());
+                IVistaDBTable dst = _OpenTable(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
                 dst.EnforceConstraints = false;
                 dst.EnforceIdentities = false;
                 try {
@@ -338,8 +338,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             if (tableId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 throw new VistaDBException(126, dst.Name);
 
-            int dstRecordSize = (int)dst.GetRecordSize();
-            int srcRecordSize = (int)src.GetRecordSize();
+            int dstRecordSize = (int)dst.GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN();
+            int srcRecordSize = (int)src.GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN();
             // The first group of arguments gives the old entry and the second the new one. Both
             // keep the same table id.
             ReplaceObject(forceCreate, VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dst.Name,

@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	{
 		internal bool _SeekRow( MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
 		{
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
 			try
 			{
 				// A lock is taken only when the table belongs to another provider; a non-exclusive
@@ -34,7 +34,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _AddConstraint( bool isInitializing, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = relationship.ParentRowset;
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
 			try
 			{
 				if (table.GetProvider() != parent)
@@ -112,7 +112,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void ImportXml( string fileName, VistaDBXmlReadMode mode, bool haltOnError )
 		{
-			if (IsReadOnly())
+			if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
 				throw new VistaDBException(337, Name);
 			DataSet dataSet = new DataSet();
 			if (mode == VistaDBXmlReadMode.DataOnly)
@@ -173,7 +173,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// Names are stored in upper case under the database culture, so lookups ignore case; a
 			// repeated name keeps its first index.
-			string upperName = tableName.ToUpper(GetCulture());
+			string upperName = tableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
 			if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(upperName))
 				return;
 			// Each new name gets the next sequential index, starting at zero.
@@ -189,12 +189,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void _CreateView( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view )
 		{
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				// The stored expression column holds at most maxLength characters; anything longer
 				// spills into the binary tail so the full expression survives a reload.
-				int maxLength = GetSystemTableSchema()[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].MaxLength;
+				int maxLength = MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].MaxLength;
 				string expression, expressionTail;
 				if (view.Expression.Length > maxLength)
 				{
@@ -224,28 +224,28 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 		
 		
 		internal void _DropView( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view )
 		{
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				DeleteObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, true);
 			}
 			finally
 			{
-				UnlockSystemCatalog(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 		
 		
 		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF GetViews()
 		{
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				// The cached list is returned while the catalog version is unchanged; any catalog
@@ -265,7 +265,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 		
@@ -293,7 +293,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _RegisterClrProcedure( string procedureName, string fullMethodName, string assemblyName, string description )
 		{
 			bool registered = false;
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				try
@@ -324,10 +324,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(false);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
 				// The catalog change is rolled back when registration failed and committed when it
 				// succeeded; the in-memory entry is added only after the catalog row is written.
-				CompleteCatalogUpdate(!registered, registered);
+				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!registered, registered);
 			}
 		}
 		
@@ -335,7 +335,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _UnregisterClrProcedure( string procedureName, bool commit, IVistaDBClrProcedureInformation procedureInformation )
 		{
 			bool unregistered = false;
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				try
@@ -364,17 +364,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(false);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
 				// A failure always rolls back; on success the caller's commit flag decides whether
 				// the change is committed now.
-				CompleteCatalogUpdate(!unregistered, commit);
+				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!unregistered, commit);
 			}
 		}
 		
 		
 		internal ClrProcedureCollection GetClrProcedures()
 		{
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				ClrProcedureCollection coll = new ClrProcedureCollection();
@@ -390,14 +390,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 		
 		
 		internal EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG GetClrTriggers()
 		{
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG coll = new EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
@@ -412,14 +412,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 		
 		
 		internal EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG GetTriggers( string tableName )
 		{
-			LockSystemCatalog();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG coll;
@@ -438,7 +438,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType childType;
 					// A named table is resolved to its object id, and only that table's triggers
 					// are collected.
-					ulong childId = GetObjectTypeAndObjectId(tableName, out name, out childType, true);
+					ulong childId = LookupTable(tableName, out name, out childType, true);
 					
 					coll = new EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
 					AddClassTriggersToCollection(childId, coll, tableName);
@@ -447,7 +447,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSystemCatalog(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 		

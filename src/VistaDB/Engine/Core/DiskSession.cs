@@ -165,8 +165,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             VistaDB.IO.StorageFile.AccessOptions openParameters;
 
             string[] names = new string[2];
-            names[0] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.NHNKIDHMFHLIPHOPIFODIGCEIMDLBAFFKIEN;
-            names[1] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.ICKPPKPOLICMIELLLLOOANHBHJCPEKLPIIFA;
+            names[0] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.RowIdColumnName;
+            names[1] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.RowStateColumnName;
 
             foreach (string name in names)
             {
@@ -179,7 +179,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     FileMode.CreateNew, false, false, FileAccess.ReadWrite, false, true);
 
                 // The position passed is 0, so the table is created at no existing record.
-                triggerTable.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openParameters, 0ul, true);
+                triggerTable.GetStorage().CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openParameters, 0ul, true);
 
                 result[index] = triggerTable;
                 index++;
@@ -205,7 +205,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // open.
                 table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, false);
 
-                if (table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() == null)
+                if (table.GetStorage().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() == null)
                 {
                     ReleaseObjectLocks(table);
                 }
@@ -214,7 +214,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     result.Add(table);
                     // The lock taken here is held until ReleaseTables, so the tables stay locked
                     // across the whole commit or rollback.
-                    table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                    table.GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
                 }
             }
 
@@ -227,7 +227,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // the table itself.
             foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in instances)
             {
-                table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                table.GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
                 ReleaseObjectLocks(table);
             }
         }
@@ -252,14 +252,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                     foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in tables)
                     {
-                        header = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
+                        header = table.GetStorage().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
                         count = 0;
 
                         // The second call runs only when the header reports a match for this
                         // transaction. count is reset to 0 per table, so no value carries over
                         // from the previous table.
                         if (header.BIOKCFBBLPOJJJCMGGDDPPKLHCACNDHEDPOF(TransactionId, ref count))
-                            table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().ONNCILMKIGPLPKILPMNFJCFGBCDEKDCEMEMI(false, count);
+                            table.GetStorage().ONNCILMKIGPLPKILPMNFJCFGBCDEKDCEMEMI(false, count);
                     }
 
                     int ownCount;
@@ -310,11 +310,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                     foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in tables)
                     {
-                        header = table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
+                        header = table.GetStorage().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
                         // Unlike commit, rollback touches every opened table unconditionally, with
                         // no per-table check.
                         header.JFDOHIPKDFNHGILODDGIOAEGGLHIMEHMNBKM(TransactionId);
-                        table.FKJGLJBAIHJKCDGJEBGIJPEHNHPHALHFEDCI().KJECGKBFJHPNCKMMKAJDODLECBOEKPBICALI(false);
+                        table.GetStorage().KJECGKBFJHPNCKMMKAJDODLECBOEKPBICALI(false);
                     }
 
                     if (NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() != null)

@@ -22,9 +22,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
 				// The anchor is remembered instead of dropped at once, because a tracked table
 				// found later in the list must cancel the drop.
-				if (schema.GetTableType() == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Anchor)
+				if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Anchor)
 					anchorSchema = schema;
-				else if (schema.IsSyncTracked())
+				else if (schema.KKLPFICKJDDIFFMBJBGBEHJEKBKBGLMKMOGP())
 					return false;
 			}
 
@@ -88,13 +88,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void AddSyncTracking(string tableName)
 		{
-			LockSchema();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				try
 				{
 					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
-					if (schema.GetTableType() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
+					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
 					bool isTombstone;
@@ -111,14 +111,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// sync columns just added, so a deleted row can be kept with all its values.
 					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Tombstone, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
 					foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
-						tombstoneSchema.AddColumn(column.Duplicate(false));
+						tombstoneSchema.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column.Duplicate(false));
 
 					// An existing tombstone is altered to the new column layout instead of being
 					// recreated.
 					if (tombstoneName != null)
 						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tombstoneName, tombstoneSchema, true, false);
 					else
-						CreateTable(tombstoneSchema, true, IsExclusive(), false).Dispose();
+						CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tombstoneSchema, true, IsExclusive(), false).Dispose();
 
 					CheckAnchorTable();
 					RegisterTrackedTable(tableName);
@@ -134,19 +134,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The schema lock is released in every case, and only after the error has been
 				// wrapped.
-				UnlockSchema(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 
 		internal void RemoveSyncTracking(string tableName)
 		{
-			LockSchema();
+			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
 			try
 			{
 				try
 				{
 					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
-					if (schema.GetTableType() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
+					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
 					if (RemoveSyncColumns(schema))
@@ -175,7 +175,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				UnlockSchema(true);
+				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
 			}
 		}
 
@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if ((!table.GetStorage().GetHeader().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
 					return null;
 
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateColumn(VistaDBType.Timestamp);
+				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDBType.Timestamp);
 				// This is the generator's current value, not a value read from the table's rows.
 				timestamp.Value = (long)table.GetStorage().GetTimestampGenerator().GetCurrentValue();
 				return timestamp;
@@ -310,7 +310,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					if (table.IsClosed)
 						continue;
-					if (!DatabaseObject.EqualNames(table.GetName(), tableName))
+					if (!DatabaseObject.EqualNames(table.GetTableName(), tableName))
 						continue;
 					// Among open tables with a matching name, the one with the highest transaction
 					// id wins; on a tie the later one in enumeration order is chosen.
@@ -334,7 +334,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (table.IsClosed)
 						continue;
 
-					if (DatabaseObject.EqualNames(table.GetName(), tableName))
+					if (DatabaseObject.EqualNames(table.GetTableName(), tableName))
 						return table;
 				}
 				return null;

@@ -14,7 +14,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.Create(string.Empty, i.Name, i.KeyExpression,
                 i.FullTextSearch,
-                metaData.GetDatabase(), this.GetPageDataSize(), this,
+                metaData.GetStorage(), this.GetPageDataSize(), this,
                 this.GetCodePage(), this.GetCulture());
 
             // A full text index is rejected with error 52 unless the flag says to skip full text
@@ -34,7 +34,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // The cast requires the index information to be the provider's own
                 // IndexInformation type.
-                recordSchema.AllocateColumns(metaData.GetDatabase().GetDevice().GetPageSize(),
+                recordSchema.AllocateColumns(metaData.GetStorage().GetDevice().GetPageSize(),
                     ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IndexCollection.IndexInformation)i).GetOptions());
                 metaData.AddSchema(recordSchema.Alias, recordSchema);
             }
@@ -51,7 +51,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             IVistaDBIndexCollection indexes = i.Indexes;
             // The returned database is not used here.
-            metaData.GetDatabase();
+            metaData.GetStorage();
             foreach (IVistaDBIndexInformation index in indexes.Values)
             {
                 this.AddIndexFromTable(metaData, index);
@@ -132,7 +132,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void AddTableRelationshipsFromSchema(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
         {
-            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD accessTable = metaData.GetDatabase();
+            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD accessTable = metaData.GetStorage();
             IVistaDBRelationshipCollection relationships = i.ForeignKeys;
             foreach (IVistaDBRelationshipInformation rel in relationships.Values)
             {
@@ -163,14 +163,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void AddIdentitiesAndDefaults(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
         {
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetDatabase().CurrentRow())
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().CurrentRow())
             {
                 // Read-only columns without an identity lose their timestamp setting.
                 if (c.ReadOnly)
                 {
                     // check for an identity
                     if (i.Identities[c.Name] == null)
-                        metaData.GetDatabase().RemoveTimestamp(c);
+                        metaData.GetStorage().RemoveTimestamp(c);
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // A failure rolls the operation back; the scopes are reset in every case so later
                 // seeks are not limited by this range.
-                this.EndOperation(!succeeded, commit);
+                this.LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!succeeded, commit);
                 this.ScopeTop().InitTop();
                 this.ScopeBottom().InitBottom();
             }
