@@ -15,7 +15,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.Create(string.Empty, i.Name, i.KeyExpression,
                 i.FullTextSearch,
                 metaData.GetStorage(), this.GetPageDataSize(), this,
-                this.GetCodePage(), this.GetCulture());
+                this.GetCodePage(), this.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
 
             // A full text index is rejected with error 52 unless the flag says to skip full text
             // indexes, in which case it is dropped without error.
@@ -36,7 +36,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // IndexInformation type.
                 recordSchema.AllocateColumns(metaData.GetStorage().GetDevice().GetPageSize(),
                     ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IndexCollection.IndexInformation)i).GetOptions());
-                metaData.AddSchema(recordSchema.Alias, recordSchema);
+                metaData.AddIndex(recordSchema.Alias, recordSchema);
             }
             catch (Exception)
             {
