@@ -82,7 +82,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     // DataSetName. ReadXml may replace that name with the root element of the XML.
                     DataSet ds = new DataSet(sectionName);
 
-                    if (!TextCompare.IsEqual(ds.DataSetName, "description") && !TextCompare.IsEqual(ds.DataSetName, "tableType")) {
+                    if (!DatabaseObject.EqualNames(ds.DataSetName, "description") && !DatabaseObject.EqualNames(ds.DataSetName, "tableType")) {
                         string xml = (string)tableProperties[sectionName];
                         // Encoding.Unicode matches the UTF-16 string, so the reader sees the same
                         // text. DTDs and external resolution are turned off.
@@ -92,7 +92,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                             }
                         }
 
-                        if (TextCompare.IsEqual(ds.DataSetName, "indexes") == true) {
+                        if (DatabaseObject.EqualNames(ds.DataSetName, "indexes") == true) {
                             // Only the first table of each section is read, and each of its
                             // columns describes one index, identity, constraint or default.
                             DataTable dtSection = ds.Tables[0];
@@ -119,7 +119,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                         // This starts a new if chain rather than continuing with else if, so an
                         // "indexes" section is also tested against the names below. No single name
                         // can match more than one of them.
-                        if (TextCompare.IsEqual(ds.DataSetName, "identities") == true) {
+                        if (DatabaseObject.EqualNames(ds.DataSetName, "identities") == true) {
                             DataTable dtSection = ds.Tables[0];
 
                             foreach (DataColumn dc in dtSection.Columns) {
@@ -133,7 +133,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 table.DefineIdentity(dc.ColumnName, seed==null ? "0" : seed, step);
                             }
                         }
-                        else if (TextCompare.IsEqual(ds.DataSetName, "constraints") == true) {
+                        else if (DatabaseObject.EqualNames(ds.DataSetName, "constraints") == true) {
                             DataTable dtSection = ds.Tables[0];
 
                             foreach (DataColumn dc in dtSection.Columns) {
@@ -149,7 +149,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 table.DefineConstraint(dc.ColumnName, (string)columnProperties["expression"], (string)columnProperties["description"], insert, update, delete);
                             }
                         }
-                        else if (TextCompare.IsEqual(ds.DataSetName, "defaultValues")) {
+                        else if (DatabaseObject.EqualNames(ds.DataSetName, "defaultValues")) {
                             DataTable dtSection = ds.Tables[0];
 
                             foreach (DataColumn dc in dtSection.Columns) {
@@ -170,7 +170,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     // Relationships are handled as part of the source data set.
 					if (cs is ForeignKeyConstraint)
 						continue;
-					else if (cs is UniqueConstraint && TextCompare.IsEqual(dt.TableName, cs.Table.TableName)) {
+					else if (cs is UniqueConstraint && DatabaseObject.EqualNames(dt.TableName, cs.Table.TableName)) {
 						PropertyCollection columnProperties = cs.ExtendedProperties;
 
 						string key = (string)columnProperties["key"];
@@ -224,7 +224,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
             PropertyCollection dbProperties = source.ExtendedProperties;
             foreach (string sectionName in dbProperties.Keys) {
-                if (TextCompare.IsEqual(sectionName, "databaseObjects") == true) {
+                if (DatabaseObject.EqualNames(sectionName, "databaseObjects") == true) {
                     DataSet ds = new DataSet(sectionName);
                     string xml = (string)dbProperties[sectionName];
                     // Unlike the table sections, this text is encoded with
@@ -236,7 +236,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     }
 
                     foreach (DataTable dt in ds.Tables) {
-                        if (TextCompare.IsEqual(dt.TableName, "views") == true) {
+                        if (DatabaseObject.EqualNames(dt.TableName, "views") == true) {
                             foreach (DataRow dr in dt.Rows) {
                                 // View rows are read by position: name, then expression.
                                 string name = (string)dr[0];
@@ -246,7 +246,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 _CreateView(view);
                             }
                         }
-                        else if (TextCompare.IsEqual(dt.TableName, "assemblies") == true) {
+                        else if (DatabaseObject.EqualNames(dt.TableName, "assemblies") == true) {
                             foreach (DataRow dr in dt.Rows) {
                                 string name = (string)dr[0];
                                 string fileName = (string)dr[1];
@@ -262,7 +262,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 AddAssembly(name, data, fileName, fullName, origPath, description);
                             }
                         }
-                        else if (TextCompare.IsEqual(dt.TableName, "clrProcs") == true) {
+                        else if (DatabaseObject.EqualNames(dt.TableName, "clrProcs") == true) {
                             foreach (DataRow dr in dt.Rows) {
                                 string name = (string)dr[0];
                                 string sigHash = (string)dr[1];
@@ -330,7 +330,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         private bool UpdateTableEntry(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ dst, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ src, bool forceCreate) {
             // Nothing is written when the name (compared with false passed to TextCompare.IsEqual)
             // and the description both match.
-            if (TextCompare.IsEqual(dst.Name, src.Name, false) && string.Compare(dst.Description, src.Description) == 0)
+            if (DatabaseObject.EqualNames(dst.Name, src.Name, false) && string.Compare(dst.Description, src.Description) == 0)
                 return false;
 
             ulong tableId = dst.GetId();

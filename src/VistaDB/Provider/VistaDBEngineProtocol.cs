@@ -308,7 +308,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (assembly == null)
 						throw new VistaDBException(390, assemblyName);
 					
-					Hosting.ClrHosting.ClrMethod dee = ClrHosting.CreateMethodElement(fullMethodName, assembly.GetAssembly());
+					Hosting.ClrHosting.ClrMethod dee = Hosting.ClrHosting.CreateMethod(fullMethodName, assembly.GetAssembly());
 					
 					InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true,
 						ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullMethodName, dee.GetSignature().ToString()), description,
