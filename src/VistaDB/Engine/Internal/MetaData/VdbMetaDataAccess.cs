@@ -188,11 +188,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             // Minimum row id and version make the seek position before any stored version of the
             // same key.
-            this.WorkingRow().SetRowId(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinRowId);
-            this.WorkingRow().SetVersion(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
             this.MoveToRow(this.WorkingRow());
-            this.WorkingRow().SetRowId(this.CurrentRow().GetRowId());
-            this.WorkingRow().SetVersion(this.CurrentRow().GetVersion());
+            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.CurrentRow().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.CurrentRow().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
 
             // The probe and MinRowId/MinVersion make MoveToRow land on the first record at or
             // after the key; copying back the found row's id and version lets the subtraction
@@ -211,11 +211,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             VdbObjects newObjectType, ulong newObjectId, string newName, ulong newParentId, ulong newRelatedId, long newSubType, bool newOption, string newDescription, string newReferenceName, byte[] newData, byte[] newScript)
         {
             this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
-            this.WorkingRow().SetRowId(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinRowId);
-            this.WorkingRow().SetVersion(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
             this.MoveToRow(this.WorkingRow());
-            this.WorkingRow().SetRowId(this.CurrentRow().GetRowId());
-            this.WorkingRow().SetVersion(this.CurrentRow().GetVersion());
+            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.CurrentRow().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.CurrentRow().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
 
             // A non-zero difference means no record matches the old key, so the replacement is
             // skipped silently rather than inserted.
@@ -276,8 +276,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Only the key columns matter for the seek; the remaining values are placeholders for
             // the probe row.
             this.FillRow(this.CurrentRow(), VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
-            this.CurrentRow().SetRowId(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinRowId);
-            this.CurrentRow().SetVersion(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.CurrentRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.CurrentRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
             this.MoveToRow(this.CurrentRow());
             ulong objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             primaryTable = null;
