@@ -127,7 +127,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         Hosting.ClrHosting.ClrMethod IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(string WhatOfThisDatabse, Hosting.ClrHosting Store, VdbObjects Type)
         {
-            Hosting.ClrHosting.ClrMethod Existence = Store.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(WhatOfThisDatabse);
+            Hosting.ClrHosting.ClrMethod Existence = Store.Find(WhatOfThisDatabse);
 
             if (Existence != null)
                 return Existence;
@@ -190,7 +190,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             // The entry is cached only after it has been built successfully, so a failed
             // resolution is never stored.
-            Store.OMLCDDFGENAJBCEGCMGBBIDPNEOIJBGLOFAB(WhatOfThisDatabse, Existence);
+            Store.AddMethod(WhatOfThisDatabse, Existence);
 
             return Existence;
         }

@@ -372,7 +372,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 				// The name must be free both in the loaded cache and in the stored catalog. Both
 				// conditions raise error 394.
-				if (IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.ACICCBPAGEEHILOMEHPBLNODCPILAKALGGJB(name))
+				if (IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.ContainsMethod(name))
 				{
 					throw new VistaDBException(394, name); 
 				}
@@ -403,7 +403,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					null);
 
                 // The trigger is cached only after its record has been written.
-                IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.OMLCDDFGENAJBCEGCMGBBIDPNEOIJBGLOFAB(name, trigger); 
+                IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.AddMethod(name, trigger); 
 				added = true;
 			}
 			catch (Exception error) 			{
@@ -420,10 +420,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try 			{
 				// Any cached instance is removed first, so a dropped trigger cannot keep running
 				// from the cache.
-				Hosting.ClrHosting.ClrMethod trigger = IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name);
+				Hosting.ClrHosting.ClrMethod trigger = IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.Find(name);
 				if (trigger != null)
 				{
-					IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.IGHENCDCDHGCFKIGMOIGPKNJMAAEFPFDIDMA(name); 
+					IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL.RemoveMethod(name); 
 				}
 
 				if (triggerInfo == null) 				{

@@ -395,7 +395,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // the identity is created.
                 Conversion.Convert(dv[destIndex.RowIndex], dst.GetCurrentRow()[destIndex.RowIndex]);
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.GetCurrentRow();
-                currentRow.SetVersion(currentRow.GetVersion() + 1);
+                currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
                 PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
                 added = true;
             }
@@ -407,7 +407,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.GetCurrentRow()[rowIdx];
                 Conversion.Convert(dv[destIndex.RowIndex], dst.GetCurrentRow()[destIndex.RowIndex]);
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.GetCurrentRow();
-                currentRow.SetVersion(currentRow.GetVersion() + 1);
+                currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
                 dst.Refresh();
                 PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
                 added = true;
