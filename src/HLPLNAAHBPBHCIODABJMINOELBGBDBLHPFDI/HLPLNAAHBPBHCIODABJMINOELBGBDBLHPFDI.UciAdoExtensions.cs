@@ -456,7 +456,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // A column that must become NOT NULL has its nullable flag cleared before
                 // AlterColumn runs.
                 if (n.MustBeNotNull() && item.AllowNull) {
-                    item.SetAttributes(item.Name, false, item.ReadOnly, item.Encrypted, item.Packed);
+                    item.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(item.Name, false, item.ReadOnly, item.Encrypted, item.Packed);
                 }
 
                 HFJKJHCHLEMNFADGKPLPHHMOONGBCKAOLGFK(n.GetOldColumn(), item, containerId, onlyRemove);

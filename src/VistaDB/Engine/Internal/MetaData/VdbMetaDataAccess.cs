@@ -235,7 +235,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Names are normalized the same way FillRow stores them, otherwise the range bounds
             // would miss stored records.
             if (name != null)
-                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.NormalizeName(name);
+                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
             bool succeeded = false;
             try
@@ -328,7 +328,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private void FillRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
         {
             if (name != null)
-                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.NormalizeName(name);
+                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
             row[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
             row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
