@@ -179,7 +179,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			PropertyCollection extendedProperties = dataSet.ExtendedProperties;
 			extendedProperties.Add("sensitivity", CaseSensitive);
-			extendedProperties.Add("specification", MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().DBFLCIALOJDJNOIHBOLPJJKBDPCDDKDIKKLO());
+			extendedProperties.Add("specification", MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().GetVersion());
 
 			// read schema into dataset
 			TableNameCollection db = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();

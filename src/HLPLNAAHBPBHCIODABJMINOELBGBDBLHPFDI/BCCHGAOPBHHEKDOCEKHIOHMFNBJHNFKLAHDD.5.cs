@@ -348,9 +348,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     // When usage is ignored, a new Guid is assigned only if the current one is
                     // empty. An existing value is kept.
-                    if (ignoreUsage && MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().KMIKBPLIPIGAMCGCEJPKPJDPDNCAPEJCKJLB() == Guid.Empty)
+                    if (ignoreUsage && MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().GetDatabaseGuid() == Guid.Empty)
                     {
-                        MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().FLJOHKLFPELABNPDFLPOPGJAGEBKIMEODKDG(Guid.NewGuid());
+                        MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetDatabaseGuid(Guid.NewGuid());
                     }
                     HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
                     bool hasRelations;

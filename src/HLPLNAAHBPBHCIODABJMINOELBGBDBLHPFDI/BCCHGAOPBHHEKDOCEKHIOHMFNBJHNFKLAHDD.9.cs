@@ -66,12 +66,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
 
                 // Version 0 is never valid and is treated as a corrupt header.
-                if (DBFLCIALOJDJNOIHBOLPJJKBDPCDDKDIKKLO() == 0)
+                if (GetVersion() == 0)
                     throw new VistaDB.Diagnostic.VistaDBException(105, "Database file header reports invalid file version.  Database is corrupt.");
 
                 // An older file needs an upgrade. A rebuilt header forces one as well, through
                 // KCPOPMMPNCIELCEDDINJMGBAAPCOCHPIGNDH.
-                bool upgradeRequired = DBFLCIALOJDJNOIHBOLPJJKBDPCDDKDIKKLO() < FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN;
+                bool upgradeRequired = GetVersion() < FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN;
                 
                 KCPOPMMPNCIELCEDDINJMGBAAPCOCHPIGNDH(ref upgradeRequired);
 
@@ -86,7 +86,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     database.EIDAPCEOBBPOFHDLEHHLOBOBPJALOOHGKLCH = true;
                     database.MBIMOJGEEKDMEONIMDAGLJLHIIEHEMDCNLMI = true;
                 }
-                else if (DBFLCIALOJDJNOIHBOLPJJKBDPCDDKDIKKLO() > FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN)
+                else if (GetVersion() > FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN)
                     throw new VistaDB.Diagnostic.VistaDBException(54, "Engine version does not support this file version");
 
                 HPMENMICMBDFNHJPDAFNJFBOFCIHLMAMBENJ();
@@ -115,7 +115,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
 
             protected override void OnRegisterSchema(VistaDB.DDA.IVistaDBTableSchema e) {
-                FLJOHKLFPELABNPDFLPOPGJAGEBKIMEODKDG(System.Guid.NewGuid());
+                SetDatabaseGuid(System.Guid.NewGuid());
             }
 
             #endregion // Overrides
@@ -123,7 +123,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             #region Helpers
 
             private bool KPCDKDOLLKGAPDIJNGDALCLOIFIFOJKMAIAE() {
-                return (DBFLCIALOJDJNOIHBOLPJJKBDPCDDKDIKKLO() == FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN);
+                return (GetVersion() == FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN);
             }
 
             #endregion // Helpers

@@ -274,7 +274,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                             ONNCILMKIGPLPKILPMNFJCFGBCDEKDCEMEMI(false, ownCount);
                     }
 
-                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JOHBGBOOLEGENMBOJEEENKDLKPIHAHFIEAHB();
+                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().CommitTransaction();
                     IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
 
                     success = true;
@@ -320,7 +320,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     if (NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() != null)
                         NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH().JFDOHIPKDFNHGILODDGIOAEGGLHIMEHMNBKM(TransactionId);
 
-                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().PKCJDLIOHJEPMCBNMFKAAPLLGMPHIPJKEAKE();
+                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().RollbackTransaction();
                     IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
 
                     success = true;
@@ -368,10 +368,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                     // A non-zero id means a transaction is already active, so nesting is refused
                     // with error 457.
-                    if (MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JMDOCAOKIPLGAFFPEFFGLEBALANJCMNJFMLI() != 0u)
+                    if (MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().GetCurrentTransactionId() != 0u)
                         throw new VistaDBException(457);
 
-                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().MLOKCHEHCCIFAGKIHMNHLMLKIEDBMKHLKECM();
+                    MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().BeginTransaction();
 
                     OnTransactionBegun(TransactionId);
 
@@ -600,7 +600,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal override Guid Originator
         {
-            get { return MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().KMIKBPLIPIGAMCGCEJPKPJDPDNCAPEJCKJLB(); }
+            get { return MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().GetDatabaseGuid(); }
         }
 
 		#endregion
