@@ -426,7 +426,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (tableName == null)
 				{
 					coll = GetClrTriggers();
-					TableIdMap tableIdMap = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
+					TableNameCollection tableIdMap = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
 					// With a null table name, table ids in every trigger are mapped to table
 					// names.
 					coll.ResolveTableNames(tableIdMap, tableName);

@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // The cast requires the index information to be the provider's own
                 // IndexInformation type.
                 recordSchema.AllocateColumns(metaData.GetStorage().GetDevice().GetPageSize(),
-                    ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IndexCollection.IndexInformation)i).GetOptions());
+                    ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)i).GetOptions());
                 metaData.AddIndex(recordSchema.Alias, recordSchema);
             }
             catch (Exception)
