@@ -155,30 +155,30 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 bool readOnly = true;
                 bool encrypted = !(INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK() == null);
                 bool packed = false;
-                HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL typeColumn = (HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.TinyInt);
+                HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL typeColumn = (HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.TinyInt);
                 typeColumn.Value = type;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(typeColumn);
-                IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK lengthColumn = (IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.SmallInt);
+                IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK lengthColumn = (IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.SmallInt);
                 lengthColumn.Value = maxLength;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(lengthColumn);
-                OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO codePageColumn = (OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.Int);
+                OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO codePageColumn = (OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.Int);
                 codePageColumn.Value = codePage;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(codePageColumn);
-                BooleanDataType allowNullColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.Bit);
+                BooleanDataType allowNullColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.Bit);
                 allowNullColumn.Value = columnAllowNull;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(allowNullColumn);
-                BooleanDataType packedColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.Bit);
+                BooleanDataType packedColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.Bit);
                 packedColumn.Value = columnPacked;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(packedColumn);
-                BooleanDataType readOnlyColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.Bit);
+                BooleanDataType readOnlyColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.Bit);
                 readOnlyColumn.Value = columnReadOnly;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(readOnlyColumn);
-                BooleanDataType encryptedColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.Bit);
+                BooleanDataType encryptedColumn = (BooleanDataType)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.Bit);
                 encryptedColumn.Value = columnEncrypted;
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(encryptedColumn);
                 // Flags field is added before its attributes are set; only bit 0 is given a
                 // meaning, marking a sync column when set.
-                PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE flagsColumn = (PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDB.VistaDBType.BigInt);
+                PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE flagsColumn = (PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().CreateEmptyColumn(VistaDB.VistaDBType.BigInt);
                 OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(flagsColumn);
                 flagsColumn.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(null, allowNull, readOnly, encrypted, packed);
                 if (isSync) {

@@ -186,7 +186,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 		// When the value's type differs from the column type, a separate value of the value's type
 		// is used instead of the column's.
-		VistaDB.Engine.Internal.IVistaDBValue edit = _type == editable.Type ? editable : storage.DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(_type);
+		VistaDB.Engine.Internal.IVistaDBValue edit = _type == editable.Type ? editable : storage.DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().CreateEmptyColumn(_type);
 
 		edit.Value = e;
 		Put(edit, i);

@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if ((!table.GetStorage().GetHeader().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
 					return null;
 
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDBType.Timestamp);
+				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateEmptyColumn(VistaDBType.Timestamp);
 				// This is the generator's current value, not a value read from the table's rows.
 				timestamp.Value = (long)table.GetStorage().GetTimestampGenerator().GetCurrentValue();
 				return timestamp;
