@@ -390,11 +390,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // The column is located through the old schema, so its row index reflects the
                 // layout before the change.
                 int rowIdx = src.GetOldSchema().FindColumn(s).RowIndex;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.GetCurrentRow()[rowIdx];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 // Copies the value from dv into the current row and raises the row version before
                 // the identity is created.
-                Conversion.Convert(dv[destIndex.RowIndex], dst.GetCurrentRow()[destIndex.RowIndex]);
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.GetCurrentRow();
+                Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                 currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
                 PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
                 added = true;
@@ -404,9 +404,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // New identities are located through the new schema, and the table is refreshed
                 // before the identity is created.
                 int rowIdx = src.GetNewSchema().FindColumn(idId.ColumnName).RowIndex;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.GetCurrentRow()[rowIdx];
-                Conversion.Convert(dv[destIndex.RowIndex], dst.GetCurrentRow()[destIndex.RowIndex]);
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.GetCurrentRow();
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
+                Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                 currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
                 dst.Refresh();
                 PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);

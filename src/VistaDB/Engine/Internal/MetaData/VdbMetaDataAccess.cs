@@ -163,7 +163,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void AddIdentitiesAndDefaults(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
         {
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().CurrentRow())
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
             {
                 // Read-only columns without an identity lose their timestamp setting.
                 if (c.ReadOnly)
@@ -179,54 +179,54 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // PrepareEdit must come before FillRow so the working row starts fresh for the insert.
             this.PrepareEdit();
-            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             this.InsertRow(commit, false);
         }
 
         private void UpdateObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
         {
-            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             // Minimum row id and version make the seek position before any stored version of the
             // same key.
-            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
-            this.MoveToRow(this.WorkingRow());
-            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.CurrentRow().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
-            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.CurrentRow().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.MoveToRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
 
             // The probe and MinRowId/MinVersion make MoveToRow land on the first record at or
             // after the key; copying back the found row's id and version lets the subtraction
             // compare only key fields, so a non-zero result means no record with this key exists
             // and nothing is changed.
-            if (this.WorkingRow() - this.CurrentRow() != 0)
+            if (this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP() - this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG() != 0)
                 return;
 
             this.PrepareEdit();
             this.LockRow();
-            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             this.UpdateRow(commit);
         }
 
         private void ReplaceObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script,
             VdbObjects newObjectType, ulong newObjectId, string newName, ulong newParentId, ulong newRelatedId, long newSubType, bool newOption, string newDescription, string newReferenceName, byte[] newData, byte[] newScript)
         {
-            this.FillRow(this.WorkingRow(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
-            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
-            this.MoveToRow(this.WorkingRow());
-            this.WorkingRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.CurrentRow().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
-            this.WorkingRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.CurrentRow().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
+            this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.MoveToRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
 
             // A non-zero difference means no record matches the old key, so the replacement is
             // skipped silently rather than inserted.
-            if (this.WorkingRow() - this.CurrentRow() != 0)
+            if (this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP() - this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG() != 0)
                 return;
 
             // The record is located by the old values but rewritten with the new ones, so the key
             // itself can change in one update.
             this.PrepareEdit();
             this.LockRow();
-            this.FillRow(this.WorkingRow(), newObjectType, newObjectId, newName, newParentId, newRelatedId, newSubType, newOption, newDescription, newReferenceName, newData, newScript);
+            this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), newObjectType, newObjectId, newName, newParentId, newRelatedId, newSubType, newOption, newDescription, newReferenceName, newData, newScript);
             this.UpdateRow(commit);
         }
 
@@ -256,7 +256,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 this.MoveToRow(this.ScopeTop());
                 // DeleteRow advances the cursor, so the loop ends when the range is exhausted.
-                while (!this.EndOfSet())
+                while (!this.NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK())
                     this.DeleteRow(false);
 
                 succeeded = true;
@@ -275,17 +275,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // Only the key columns matter for the seek; the remaining values are placeholders for
             // the probe row.
-            this.FillRow(this.CurrentRow(), VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
-            this.CurrentRow().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.CurrentRow().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
-            this.MoveToRow(this.CurrentRow());
+            this.FillRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
+            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.MoveToRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG());
             ulong objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             primaryTable = null;
             tableType = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default;
 
             try
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.CurrentRow()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN];
 
                 if (typeColumn.IsNull)
                     return objRec;
@@ -295,10 +295,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if ((int)typeColumn.Value != 1)
                     return objRec;
 
-                if (!DatabaseObject.EqualNames(name, (string)this.CurrentRow()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value))
+                if (!DatabaseObject.EqualNames(name, (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value))
                     return objRec;
 
-                objRec = (ulong)(long)this.CurrentRow()[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
+                objRec = (ulong)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
 
                 // Both EmptyReference and zero are treated as no table, and the method returns
                 // EmptyReference for either.
@@ -308,9 +308,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     return objRec;
                 }
 
-                primaryTable = (string)this.CurrentRow()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+                primaryTable = (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
                 // The stored sub-type is read as long and narrowed through int to the enum.
-                tableType = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType)(int)(long)this.CurrentRow()[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
+                tableType = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType)(int)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
                 return objRec;
             }
             finally
@@ -366,7 +366,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // The handler returns false to stop the walk early; all handlers shown here always
                 // return true.
-                while (!this.EndOfSet() && handler(this.CurrentRow(), hints))
+                while (!this.NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK() && handler(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), hints))
                     this.NextRow();
             }
             finally
