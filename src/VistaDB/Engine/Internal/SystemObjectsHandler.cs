@@ -347,7 +347,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// An open table blocks an exclusive request, and it blocks any request when it
 					// is not open in shared mode.
-					if ((exclusive) || (!table.GetStorage().IsShareMode()))
+					if ((exclusive) || (!table.GetStorage().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA()))
 					{
 						throw new VistaDBException(109, tableName);
 					}
