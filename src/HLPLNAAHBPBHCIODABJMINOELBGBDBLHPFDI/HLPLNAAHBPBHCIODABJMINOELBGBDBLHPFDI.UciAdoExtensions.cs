@@ -211,10 +211,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     // The child table is the foreign side and the parent table is the primary side
                     // of the relationship.
                     GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA rl = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(dr.RelationName, fromTableSchema.GetId(), fkeys, toTableSchema.GetId(),
-                        GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA.GetIntegrity((VistaDBReferentialIntegrity)fk.UpdateRule, (VistaDBReferentialIntegrity)fk.DeleteRule), (string)fk.ExtendedProperties["description"]);
+                        GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA.NLNGMNLCDFLBCIMJNLKCEDBDIIPNPEFKMFDD((VistaDBReferentialIntegrity)fk.UpdateRule, (VistaDBReferentialIntegrity)fk.DeleteRule), (string)fk.ExtendedProperties["description"]);
 
-                    rl.SetForeignTable(fromTable);
-                    rl.SetPrimaryTable(toTable);
+                    rl.IIJLKEBBPDDPEHFHCDAGICFDAOIAEHFCCALL(fromTable);
+                    rl.MMANLAMAMFBCMHGIPFGKDFDDFMHCCDIIPIHH(toTable);
                     relations.Add(dr.RelationName, (IVistaDBRelationshipInformation)rl);
                 }
 
@@ -333,7 +333,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             if (DatabaseObject.EqualNames(dst.Name, src.Name, false) && string.Compare(dst.Description, src.Description) == 0)
                 return false;
 
-            ulong tableId = dst.GetId();
+            ulong tableId = dst.PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
             // A table with no stored id cannot be updated, so this throws error 126.
             if (tableId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 throw new VistaDBException(126, dst.Name);
@@ -358,7 +358,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         private bool AddConstraintAndIdentityToNameSpace(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ dv) {
             bool added = false;
             src.GetNewSchema();
-            src.GetOldSchema().GetId();
+            src.GetOldSchema().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
 
             foreach (string s in src.GetDroppedDefaultValues().Keys) {
                 JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(dst, s, true);
@@ -443,7 +443,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// was altered.
         /// </summary>
         private bool CleanNameSpace(FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool onlyRemove) {
-            ulong containerId = src.GetOldSchema().GetId();
+            ulong containerId = src.GetOldSchema().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
             bool rv = false;
 
             foreach (FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ.FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG n in src.Values) {
