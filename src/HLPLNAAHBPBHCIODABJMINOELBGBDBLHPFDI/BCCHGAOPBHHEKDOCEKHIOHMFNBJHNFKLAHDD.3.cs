@@ -184,7 +184,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// pending collection to the update collection.
 						if (renamed)
 						{
-							((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)(object)newConstraint).LILPPACAJJOMOPHBNPILOBMEAIBHDCLGHALP(
+							((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)(object)newConstraint).SetExpression(
 								expression);
 							alteration.BKHBLLGNEMPHGHFEDIANGKKNOAPIHNPDNJGL().Remove(
 								constraintName);

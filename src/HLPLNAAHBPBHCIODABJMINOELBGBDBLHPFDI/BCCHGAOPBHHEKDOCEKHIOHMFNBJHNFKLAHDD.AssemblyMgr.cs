@@ -397,7 +397,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					(int)action, 
 					true, 
-                    BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullHostedName, trigger.CJLOLMPABIIDLIOJLHBGACBGKJJEBFBALKOC().ToString()), 
+                    BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullHostedName, trigger.GetMethod().ToString()), 
 					description, 
                     Encoding.Unicode.GetBytes(assemblyName), 
 					null);
@@ -457,7 +457,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			try 			{
 				Hosting.ClrHosting.ClrMethod trigger = GetClrTrigger(name);
-				trigger.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(); 			}
+				trigger.Invoke(); 			}
 			catch (Exception error) 			{
 				throw new VistaDBException(error, 388, name); 			}
 		}

@@ -251,8 +251,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// expressions and does not add a second entry.
 				if (NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.TryGetValue(columnName, out vistaDBIdentityInformation))
 				{
-					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).HFGMLFIBJBJOGCAPCCPEDHCLOHNNMPMMGANE = seedExpression;
-					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).IOGCJFBPJLMBMNJIBKHBHDAJPBLNCGECDMCG = stepExpression;
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).seedValue = seedExpression;
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).stepExpression = stepExpression;
 					return;
 				}
 				vistaDBIdentityInformation = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(null, null, columnName, seedExpression, stepExpression);
@@ -276,8 +276,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// use-in-update flag and its description in place.
 				if (NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.TryGetValue(columnName, out vistaDBDefaultValueInformation))
 				{
-					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).LILPPACAJJOMOPHBNPILOBMEAIBHDCLGHALP(expression);
-					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).FMCNHPACFLGHEFDIDDJFECHJPLCOJBCPLMKD(useInUpdate);
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).SetExpression(expression);
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).SetUseInUpdate(useInUpdate);
 					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).Description = description;
 					return;
 				}
@@ -317,9 +317,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// overwritten.
 				if (LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD.TryGetValue(constraintName, out constraintInformation))
 				{
-					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).LILPPACAJJOMOPHBNPILOBMEAIBHDCLGHALP(expression);
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).SetExpression(expression);
 					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).Description = description;
-					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).IDBGCACLOKKPBACCLIGMDKBFHBPLMDNMECKF(num);
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).SetOptions(num);
 					return;
 				}
 				constraintInformation = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation(constraintName, expression, description, num);
