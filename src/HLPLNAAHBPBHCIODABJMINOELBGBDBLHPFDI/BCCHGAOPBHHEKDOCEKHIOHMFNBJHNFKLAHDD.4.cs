@@ -36,7 +36,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     // dropOriginal applies only to plain tables; any other table type raises error
                     // 209.
-                    if (TableType != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Table)
+                    if (TableType != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
                         throw new VistaDBException(209, ID);
 
                     // The companion object's name is the prefix constant joined to ID. The lookup

@@ -170,7 +170,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             foreach (string name in names)
             {
-                triggerTable = BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(name, this,
+                triggerTable = BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA.AllocateGenericIndex(name, this,
                     table.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ());
 
                 // FileMode.CreateNew makes the create fail if storage for this name already
