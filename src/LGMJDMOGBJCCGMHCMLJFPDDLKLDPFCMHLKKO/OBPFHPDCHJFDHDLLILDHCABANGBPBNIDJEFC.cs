@@ -1,0 +1,9 @@
+namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
+{
+    /// <summary>
+    /// The SQL connection a database session holds and every statement receives.
+    /// </summary>
+    internal interface OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC
+    {
+    }
+}
