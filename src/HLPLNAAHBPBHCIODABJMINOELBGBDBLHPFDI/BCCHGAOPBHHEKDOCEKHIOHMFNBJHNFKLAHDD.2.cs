@@ -19,9 +19,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			triggers.Clear();
 
-			IterateObjects(VdbObjects.LocalTriggers,
+			IterateObjects(VdbObjects.CLRTrigger,
 				objectId,
-				new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(PJFBIPHDDILAAPDNFBDNIMADMHICHIGOBECC),
+				new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(AddClrTriggerInformation),
 				new object[] 
 				{
 					triggers,
@@ -37,7 +37,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			relationships.Clear();
 
-			IterateObjects(VdbObjects.FKRelationShips,
+			IterateObjects(VdbObjects.Relationship,
 				objectId,
 				new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(GBEGEHOJBOJIMLMGDBILEGKPCLDEIHNFCEFK),
 				new object[] { relationships, objectId == 0 ? long.MaxValue : (long)objectId });

@@ -28,7 +28,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 				if (index.FKConstraint)
 				{
-					table.MACEJNJLLGMPAGAHAAKIIEMBICMMEFMKKDNP(indexName, false);
+					table.UpdateIndex(indexName, false);
 					// Foreign-key relations share their name with their index. Removing the index
 					// therefore also removes the relation of the same name from the new schema, so
 					// that it is not recreated later.

@@ -69,7 +69,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         void HFJKJHCHLEMNFADGKPLPHHMOONGBCKAOLGFK(IVistaDBColumnAttributes oldColumnAttributes, IVistaDBColumnAttributes newColumnAttributes, ulong StorageSlice, bool DDLTransaction)
         {
-            ulong Kind = NCOMCCKEDPGAFIKBEPBEKNMFBGMGMIFJAJNJ(newColumnAttributes);
+            ulong Kind = GetTypeSignature(newColumnAttributes);
 
             // The old and new records share one Kind, computed only from the new attributes, so a
             // change of column type is not reflected in the old record.
@@ -282,7 +282,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // returned by IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO is acted on; while
                 // FPINJHKHJPHJNKALOFIAIGLDFNKFPIHCKPFK is set, a cancelled lock is left alone.
                 if (canceled && !FPINJHKHJPHJNKALOFIAIGLDFNKFPIHCKPFK)
-                    IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().MNACDJEPGCBHPNLLIBHLDMIKMPMEPADEBDJH();
+                    IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ClearCache();
             }
         }
 
@@ -335,9 +335,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // otherwise the encryption key's value is used. This is set before the base header is
             // written.
             if (PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK() == null)
-                MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().EMHNIKNIFAFOKOFLFLEOKNPEALBMPLFODOBM(IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.OMMABILLBJEPHJKFPDHNGEDKOFFKBJDNAAED.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM.GGBGDHGMPIDFCBOMIJJGIFMGOBJFLDEBJMMG);
+                MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetSchemaPosition(IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.OMMABILLBJEPHJKFPDHNGEDKOFFKBJDNAAED.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM.GGBGDHGMPIDFCBOMIJJGIFMGOBJFLDEBJMMG);
             else
-                MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().EMHNIKNIFAFOKOFLFLEOKNPEALBMPLFODOBM(EncryptionKey.GetKey());
+                MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetSchemaPosition(EncryptionKey.GetKey());
 
             base.OnCreateHeader(headerSlice);
         }
@@ -479,10 +479,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 GAEDPKLGFKBCLMJJMIGMGJINCKGGHBJBDKJP(StorageSlice, Result.IAJEPFLICPGADDONFKHNJDKOJBHFHDPOELOJ(), ID);
                 AIJOAAEPMJKONFEJEBHDPBCAFDAPFLOGLBJO(StorageSlice, Result.EHMHHGHKANDIFPIKNEAINMOMEOJDILPEKNIJ());
                 JKOJHHOOMAKINNJMEAOPGHKPELOCJBGCNDKC(StorageSlice, Result.MOBIINCHPGOBOFHJOLGMJDIPONMHDLMPJKGO());
-                MGLNIIENFOHAHBKKAGEIDIIHJFHGPAMMCPAK(StorageSlice, Result.BPBIABBGCMKEFIEDLJGDGIJCBLCABNKDGDKB(), ID);
+                LoadTriggers(StorageSlice, Result.BPBIABBGCMKEFIEDLJGDGIJCBLCABNKDGDKB(), ID);
 
                 // When unchecked_ is set, slice 0 is passed instead of the table's slice.
-                MEDJHFGBEICGBPKFBNDHOGHIGEJECIEKIJGM(unchecked_ ? 0 : StorageSlice, Result.NINBMBDNGAHIEMPFJDMJPJLFBENFHFPMHHHO());
+                LoadRelationships(unchecked_ ? 0 : StorageSlice, Result.NINBMBDNGAHIEMPFJDMJPJLFBENFHFPMHHHO());
 
                 return Result;
             }

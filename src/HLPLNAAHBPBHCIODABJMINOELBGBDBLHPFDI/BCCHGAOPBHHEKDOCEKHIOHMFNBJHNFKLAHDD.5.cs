@@ -50,7 +50,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CheckNotInUse(tableName, exclusive);
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = null;
-            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(), IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
+            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
             try
             {
@@ -237,7 +237,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             // FileMode.CreateNew makes creation fail if the storage already exists. A
             // non-exclusive request opens it shared.
-            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.CreateNew, !exclusive, false, (readOnly ? FileAccess.Read : FileAccess.ReadWrite), IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().OKFONMDBACDPMPOPEKPCOHGHLEPPIMNFJINI(), IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
+            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.CreateNew, !exclusive, false, (readOnly ? FileAccess.Read : FileAccess.ReadWrite), IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
             // This flag separates an error 301 raised while the name is being looked up, which
             // means the table name is too long, from errors raised later while the storage is
@@ -369,10 +369,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                             difference.GGBBHHJLMHPAIAIKKGJABENIICHDMOFOALBB(tempSchema);
                             mapping = DNMCNGBAOPGKEFEDEBIMPIJHGHGNJCBGOIBG(table, difference, tempSchema);
                         }
-                        changed = NCAPNJLHJKDAFHHGMPOJLDLIBBCPEDLIGHBE(storage, difference, false, mapping);
-                        changed = KJOABKABELGINHJJFLCPMICJHLDIGGAGGDHL(difference, false) || changed;
+                        changed = AddConstraintAndIdentityToNameSpace(storage, difference, false, mapping);
+                        changed = CleanNameSpace(difference, false) || changed;
                         changed = BDAAFJPNOGJKLLLAHAAIIKKFMLLHCIJLLBJN(table, difference, false) || changed;
-                        committed = MKLGKILHDOJMAKKNPKGBHCAKKJPMCKHGFEOI(oldSchema, newSchema, false);
+                        committed = UpdateTableEntry(oldSchema, newSchema, false);
                         if (committed || changed)
                         {
                             // When anything changed or was committed, entries for the old name are
@@ -427,7 +427,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // This runs only after the temporary table has been disposed, and it passes
                     // the original name together with the old storage id.
                     this.JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(tableName, storage.StorageId, false);
-                    MKLGKILHDOJMAKKNPKGBHCAKKJPMCKHGFEOI(tempSchema, newSchema, false);
+                    UpdateTableEntry(tempSchema, newSchema, false);
                     storage.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
                     changed = true;
                 }
@@ -441,7 +441,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     storage.LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(rollback, changed);
                     if (rollback)
                     {
-                        FOGCCLHAPPIHDLGIOFKEGDHJMGJOIOHJMAKI();
+                        ResetTransactionState();
                     }
                     // The table must be closed before it is reopened under newName. Otherwise the
                     // index creation below would work on the old handle.
@@ -463,7 +463,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // table is closed, because creating a key opens the foreign tables.
                 if (relationships != null)
                 {
-                    OFKIAINLHNPINDDADEFJFOMLICIHDKNGLCGB(relationships);
+                    ResolveRelationships(relationships);
                     LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(relationships);
                 }
                 // The commit flag is set only when every step has succeeded. Any exception leaves
@@ -481,7 +481,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!committed, true);
                 if (!committed)
                 {
-                    FOGCCLHAPPIHDLGIOFKEGDHJMGJOIOHJMAKI();
+                    ResetTransactionState();
                 }
                 IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(tempName, true, false, false, false);
             }

@@ -13,9 +13,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(name, deleteOpenDb: true, closeOpenDb: false, checkIfInDbBeneath: true, checkIfInTransaction: true);
 				// The second delete step runs only when the condition call reports false.
-				if (!AHPCLALOMKCDDODLJLMOKFEIDFDAAOHJBDOF())
+				if (!DropAnchorIfUnused())
 				{
-					JBIDGAMCCPJJHBDJIEHCFJMFPNHNPFGBFJEJ(name);
+					UnregisterTrackedTable(name);
 				}
 			}
 			catch (Exception ex)
@@ -79,7 +79,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
 				// Zero is passed as the parent id, which here collects relationships across the
 				// whole database.
-				MEDJHFGBEICGBPKFBNDHOGHIGEJECIEKIJGM(0uL, relationships);
+				LoadRelationships(0uL, relationships);
 				return relationships;
 			}
 			finally
@@ -96,7 +96,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				ArrayList arrayList = new ArrayList();
 				BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Description;
 				ulong parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
-				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(BELIHABJIAPPHJANAFGNCNNNJCPAPOMAEDEE);
+				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(EnumeratePrimaryKeys);
 				object[] parameters = new object[1] {
 					arrayList
 				};
@@ -169,7 +169,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, table.Name, table.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableOptions, true, null, schema.Description, null, null);
 			foreach (VistaDB.DDA.IVistaDBColumnAttributes column in schema)
 			{
-				ulong value = NCOMCCKEDPGAFIKBEPBEKNMFBGMGMIFJAJNJ(column);
+				ulong value = GetTypeSignature(column);
 				// Each column is recorded under the table's storage id as parent, with its row
 				// index as its own id and the value computed from its attributes as the option
 				// field.
@@ -180,7 +180,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal bool LBLGNPBDMLGFMMNLGIBFLHEBCKBCIBPLJAKC(string tableName, ref string relationshipName)
 		{
 			GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
-			MEDJHFGBEICGBPKFBNDHOGHIGEJECIEKIJGM(0uL, relationships);
+			LoadRelationships(0uL, relationships);
 			foreach (GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA relationship in relationships.Values)
 			{
 				// Returns at the first match, so when several relationships qualify only one name
@@ -197,7 +197,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal bool OCHNBAFHNNBCBNLKIAPJDONNLFHGMFJKLMEE(string tableName)
 		{
 			GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
-			MEDJHFGBEICGBPKFBNDHOGHIGEJECIEKIJGM(0uL, relationships);
+			LoadRelationships(0uL, relationships);
 			foreach (VistaDB.DDA.IVistaDBRelationshipInformation relationship in relationships.Values)
 			{
 				// Only relationships where the table is the primary side and a different table is
@@ -212,7 +212,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, VistaDB.DDA.IVistaDBIndexInformation indexInfo, bool isNew)
 		{
-			index.ParentRowset.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
+			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			// The index record is passed twice: first with its current alias and stored
 			// expression, then with the name and key expression from the index information, so
 			// both the old and new form are available to the update.
@@ -221,13 +221,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// setting differ, that is, when the primary status changes in either direction.
 			if (index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM() ^ indexInfo.Primary)
 			{
-				AFGHGGEDGFFKEGDKOFIFJLJJIFPKLMFODIGP(index.ParentRowset.StorageId, index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB(), false);
+				FixPrimaryKeyColumns(index.ParentRowset.StorageId, index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB(), false);
 			}
 		}
 
 		internal void NIDNCBPDFDGNIPEOAEABCOEFPJHMGCLMMBPL(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index)
 		{
-			index.ParentRowset.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
+			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			int maxLength = MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].MaxLength;
 			string text = index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD();
 			// The stored expression is cut to the maximum length of the catalog column, so a long
@@ -241,7 +241,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// it changes.
 			if (index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM())
 			{
-				AFGHGGEDGFFKEGDKOFIFJLJJIFPKLMFODIGP(index.ParentRowset.StorageId, index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB(), false);
+				FixPrimaryKeyColumns(index.ParentRowset.StorageId, index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB(), false);
 			}
 		}
 
@@ -262,7 +262,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				throw new VistaDB.Diagnostic.VistaDBException(199, relationshipName);
 			}
-			index.ParentRowset.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
+			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, false);
 		}
 
@@ -390,7 +390,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(ulong tablePointer, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ triggers)
 		{
 			bool insensitive = !CaseSensitive;
-			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Trigger;
+			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Column;
 			ulong parentId = tablePointer;
 			PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(APGMEPFBFJMCDILFPCFLMPIHBGCGCHHHHCOE);
 			// Case sensitivity is passed to the callback so trigger names are matched according to
@@ -402,7 +402,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			};
 			IterateObjects(objectType, parentId, callback, parameters);
 			// Called after all triggers are collected, so it sees the complete set.
-			triggers.CGEGOMEAGONBECABEFJOBJGELPCIMGAOMBAB();
+			triggers.CNJHMDIEOPMACEGJLLMLLLAEGALJDPMEFKFL();
 			return triggers;
 		}
 	}

@@ -33,7 +33,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             static DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC() {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-                HHPDPMNJABCBPJECJOENKCPKGBMFEMFLICCH = "VistaDB " + string.Format("{0}.{1}", "4", "0") + " (C) 2009 VistaDB Software, Inc. All rights reserved. Provider: " + string.Format("{0}.{1}.{2}", "4", "0", "14");
+                DefaultDescription = "VistaDB " + string.Format("{0}.{1}", "4", "0") + " (C) 2009 VistaDB Software, Inc. All rights reserved. Provider: " + string.Format("{0}.{1}.{2}", "4", "0", "14");
             }
 
             #region Overrides
@@ -49,7 +49,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // On this branch any non-empty key is refused with 116. A null or zero-length key
                 // passes.
-                if (BCMHJPKFGBANJJJIJMKHAMFPHNOEOMKFEDJN().LPLBMAGPJNMNMKMHEJGMOLFEFJPMHDEDEKDJ())
+                if (GetSchemaPosition().LPLBMAGPJNMNMKMHEJGMOLFEFJPMHDEDEKDJ())
                 {
                     if (database.EncryptionKey.GetPassword() != null)
                         if (database.EncryptionKey.GetPassword().Length > 0)
@@ -58,7 +58,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 else
                 {
-                    IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.OMMABILLBJEPHJKFPDHNGEDKOFFKBJDNAAED.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM storage = BCMHJPKFGBANJJJIJMKHAMFPHNOEOMKFEDJN();
+                    IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.OMMABILLBJEPHJKFPDHNGEDKOFFKBJDNAAED.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM storage = GetSchemaPosition();
                     // On this branch the storage itself must accept the key, or error 116 is
                     // thrown.
                     if (!storage.ANGLIFCPBAPMNFJEMNAAGGKIDDDOBKLJDMEO(database.EncryptionKey.GetKey()))
@@ -100,14 +100,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     return true;
                 }
 
-                for (int i = 0, count = LEBIPBAMHFPILEPOBCPCBCIMBJCDOLDNECHN(); i < count; i++)
-                    LGKELJNANHDHODEGHHHPHAGIJNFEBCGHKICM(0, 0, 0, true, true, true, true, null, false);
+                for (int i = 0, count = GetColumnCount(); i < count; i++)
+                    AddSchemaColumn(0, 0, 0, true, true, true, true, null, false);
 
                 // A result no greater than byteCount ends activation with false after the call
                 // below.
                 if (this.GetMemoryApartment(null) <= byteCount)
                 {
-                    HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB();
+                    HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(FIDHIENIGDDPGAAFHICGICIPEHGAMJKGAAJG(), 0, null);
                     return false;
                 }
 
@@ -209,10 +209,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // error 51 is thrown so the rebuild cannot repeat in a loop.
                     if (!ODODIBEAKMPGAMMDKNDLOLHADPLOOJGKAEDJ())
                     {
-                        INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().AOFCOMBEJNNOJLJCJEKOLAMLNACLOEMLFHDH(DFFGAPPJBJBBDODFEMFEKIIMKOJBCEAPBBOM(this));
+                        ((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB()).AOFCOMBEJNNOJLJCJEKOLAMLNACLOEMLFHDH(DFFGAPPJBJBBDODFEMFEKIIMKOJBCEAPBBOM(this));
                         // After swapping in the rebuilt header, the failing id is passed on and
                         // handled is set so the caller knows the error was absorbed.
-                        INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(id);
+                        ((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB()).MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(id);
                         handled = true;
                         return;
                     }

@@ -469,7 +469,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			try 			{
 				// This call runs on the procedure name before the record is written.
-				NIALEOEHPLMLDGAKIDFMJNMCDGOMIJDHEPNH(procedure.Name);
+				ValidateClrProcedureName(procedure.Name);
 				InsertObject(false,
 					BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 

@@ -112,7 +112,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ColumnValueCache();
 			ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ColumnValueCache();
 			// The constant 10 sets the initial capacity or size passed to this helper.
-			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.TableNameCollection(FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN);
+			CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.TableNameCollection(new CultureInfo(culture.LCID), FNCILPJEIDBAKEDKFAHGEFPBDLJMCKGHMJKN);
 			// New databases default to ReadCommitted isolation.
 			GHNPDIOICKJIGDCFHLPFAABCDJLCLDGJHBDN = System.Data.IsolationLevel.ReadCommitted;
 			CNEHNHFONLKENOPIEMGPCBDGBGGJDOPMEIHK = 'ￜ';
@@ -383,7 +383,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN = schema.AddColumn("typeId", VistaDBType.Int).RowIndex;
 			LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG = schema.AddColumn("foreignReference", VistaDBType.BigInt).RowIndex;
-			NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH = schema.AddColumn("name", VistaDBType.NChar, maximumLength, NCharField.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF).RowIndex;
+			NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH = schema.AddColumn("name", VistaDBType.NChar, maximumLength, CharField.UnicodeCodePage).RowIndex;
 			// These three columns are defined before the rest and get the same attributes. Their
 			// row indexes are cached in fields so rows can be read by position later.
 			schema.DefineColumnAttributes("typeId", false, true, columnFlag, false, null, null);
@@ -393,8 +393,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			LJENCMHOBINPKAAKCBEOFGJBCKMDCMGDLGED = schema.AddColumn("reference", VistaDBType.BigInt).RowIndex;
 			ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH = schema.AddColumn("options", VistaDBType.BigInt).RowIndex;
 			NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE = schema.AddColumn("status", VistaDBType.Bit).RowIndex;
-			PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ = schema.AddColumn("scriptValue", VistaDBType.NChar, maximumLength3, NCharField.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF).RowIndex;
-			MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ = schema.AddColumn("description", VistaDBType.NChar, maximumLength2, NCharField.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF).RowIndex;
+			PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ = schema.AddColumn("scriptValue", VistaDBType.NChar, maximumLength3, CharField.UnicodeCodePage).RowIndex;
+			MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ = schema.AddColumn("description", VistaDBType.NChar, maximumLength2, CharField.UnicodeCodePage).RowIndex;
 			IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO = schema.AddColumn("extraBinary", VistaDBType.VarBinary, maximumLength4).RowIndex;
 			IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO = schema.AddColumn("extraBlob", VistaDBType.Image).RowIndex;
 			if (BJLBKPNHNECDFMODNNJDNAKGKHKMJIJFFMPP())

@@ -55,9 +55,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                         case VistaDBType.NChar:
                         case VistaDBType.NVarChar:
                             cp = (string)dc.ExtendedProperties["codepage"];
-                            // Unicode character types default to DCGGPEDCENCKKGOPOHNAMGJELIELLPJCOMIH.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF instead
+                            // Unicode character types default to NCharField.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF instead
                             // of 0.
-                            table.AddColumn(dc.ColumnName, vdbType, dc.MaxLength, cp == null ? DCGGPEDCENCKKGOPOHNAMGJELIELLPJCOMIH.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF : int.Parse(cp));
+                            table.AddColumn(dc.ColumnName, vdbType, dc.MaxLength, cp == null ? NCharField.AKFMFPOGLNCFJAKPMAIGIFOCFDCIDLGEDNPF : int.Parse(cp));
                             break;
                         default:
                             // Sync columns skip the length and code page, so a sync column of a
@@ -180,7 +180,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                 // Each table is created and its handle disposed straight away. The schema stays in
                 // the dictionary so relations can refer to it by id.
-                CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(table, !IsShared(), DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true).Dispose();
+                CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(table, !EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true).Dispose();
                 dictionary.Add(dt.TableName, (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table);
             }
 
@@ -210,7 +210,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     ForeignKeyConstraint fk = dr.ChildKeyConstraint;
                     // The child table is the foreign side and the parent table is the primary side
                     // of the relationship.
-                    GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA rl = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(dr.RelationName, fromTableSchema.GetId(), fkeys, toTableSchema.GetId(),
+                    GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA rl = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(dr.RelationName, fromTableSchema.PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP(), fkeys, toTableSchema.PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP(),
                         GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA.NLNGMNLCDFLBCIMJNLKCEDBDIIPNPEFKMFDD((VistaDBReferentialIntegrity)fk.UpdateRule, (VistaDBReferentialIntegrity)fk.DeleteRule), (string)fk.ExtendedProperties["description"]);
 
                     rl.IIJLKEBBPDDPEHFHCDAGICFDAOIAEHFCCALL(fromTable);
@@ -259,7 +259,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                     origPath = dr.IsNull(5) ? null : (string)dr[5];
                                 string description = dr.IsNull(3) ? null : (string)dr[3];
                                 byte[] data = (byte[])dr[4];
-                                AddAssembly(name, data, fileName, fullName, origPath, description);
+                                HPAFGMBLNJDIMAFPCGBAJOBPCICPGAHDJCHJ(name, data, fileName, fullName, origPath, description);
                             }
                         }
                         else if (DatabaseObject.EqualNames(dt.TableName, "clrProcs") == true) {
@@ -270,7 +270,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 string className = (string)dr[3];
                                 // Only the original class name at position 4 may be null.
                                 string origCls = dr.IsNull(4) ? null : (string)dr[4];
-                                AddClrProcedure(name, sigHash, returnType, origCls, className);
+                                PHLAEGBPPBIAELBEBBMPPKHNAIJCNAOFCPEK(name, sigHash, returnType, origCls, className);
                             }
                         }
                     }
@@ -357,8 +357,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// </summary>
         private bool AddConstraintAndIdentityToNameSpace(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ dv) {
             bool added = false;
-            src.GetNewSchema();
-            src.GetOldSchema().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
+            src.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA();
+            src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
 
             foreach (string s in src.GetDroppedDefaultValues().Keys) {
                 JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(dst, s, true);
@@ -389,7 +389,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 IVistaDBIdentityInformation idId = src.GetChangedIdentities()[s];
                 // The column is located through the old schema, so its row index reflects the
                 // layout before the change.
-                int rowIdx = src.GetOldSchema().FindColumn(s).RowIndex;
+                int rowIdx = src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(s).RowIndex;
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 // Copies the value from dv into the current row and raises the row version before
                 // the identity is created.
@@ -403,7 +403,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             foreach (IVistaDBIdentityInformation idId in src.GetNewIdentities().Values) {
                 // New identities are located through the new schema, and the table is refreshed
                 // before the identity is created.
-                int rowIdx = src.GetNewSchema().FindColumn(idId.ColumnName).RowIndex;
+                int rowIdx = src.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(idId.ColumnName).RowIndex;
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
@@ -420,8 +420,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             }
 
             // Add Constraints
-            foreach (string s in src.GetChangedConstraints().Keys) {
-                IVistaDBConstraintInformation condv = src.GetChangedConstraints()[s];
+            foreach (string s in src.BOPIGOKIBKNEMGLBKLACMCMCAICOBNOGDMNP().Keys) {
+                IVistaDBConstraintInformation condv = src.BOPIGOKIBKNEMGLBKLACMCMCAICOBNOGDMNP()[s];
                 BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(dst, condv.Name, condv.Expression,
                     BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(condv.AffectsInsertion, condv.AffectsUpdate, condv.AffectsDelete),
                     condv.Description);
@@ -443,7 +443,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// was altered.
         /// </summary>
         private bool CleanNameSpace(FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool onlyRemove) {
-            ulong containerId = src.GetOldSchema().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
+            ulong containerId = src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
             bool rv = false;
 
             foreach (FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ.FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG n in src.Values) {
@@ -452,7 +452,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     continue;
 
                 rv = true;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)n.GetColumn();
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)n.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
                 // A column that must become NOT NULL has its nullable flag cleared before
                 // AlterColumn runs.
                 if (n.MustBeNotNull() && item.AllowNull) {

@@ -182,7 +182,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 			return;
 		}
 
-		VistaDBType _type = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.BMAKOLGBOOPEHGPKKDAGIOLPCDPNLFCIMAMD(e.GetType());
+		VistaDBType _type = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.BPDHEFNGGNHFCHDJCHCLKBKAPKJKONEJFJDI(e.GetType());
 
 		// When the value's type differs from the column type, a separate value of the value's type
 		// is used instead of the column's.
@@ -356,7 +356,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
         // The target's error setting is saved here and restored in the finally, whatever
         // bLockErrors sets during the copy.
-        bool lastSuppressErrors = table.BIMKCMBIHONHEOEDNEMACLNHNNOKBJIKJLIG();
+        bool lastSuppressErrors = table.SuppressErrors;
 
         uint num = 0;
 
@@ -365,7 +365,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
 		try
 		{
-            table.PPKDLPKGINPHPGBPDFFDCJFHNCONNCMFEOLH(bLockErrors);
+            table.SuppressErrors = bLockErrors;
 
             table.AAKPMKKMOCNCELEPDCLKEHGBIJINOFIFFMGH();
 
@@ -380,7 +380,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 					{
 						if(i.Primary)
 						{
-							database.PFEHNPEFCIHOHFLAODCPPCOCKACPNPDONKEI(this, i);
+							database.AddIndexFromTable(this, i);
 							((IVistaDBTable)this).ActiveIndex = i.Name;
 							break;
 						}
@@ -425,7 +425,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 			operation.RemoveMarkerColumn(marker);
 
             table.JLNAEOEEADKKMKKAJANLPOGFADLILHFENAEM();
-            table.PPKDLPKGINPHPGBPDFFDCJFHNCONNCMFEOLH(lastSuppressErrors);
+            table.SuppressErrors = lastSuppressErrors;
 		}
 	}
 }

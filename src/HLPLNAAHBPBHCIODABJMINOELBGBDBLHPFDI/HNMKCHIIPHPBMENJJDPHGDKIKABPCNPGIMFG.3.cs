@@ -201,7 +201,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		protected virtual void Put(VistaDB.Engine.Internal.IVistaDBValue value, int columnIndex)
 		{
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
 			if (column == null)
 			{
@@ -228,17 +228,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				throw new VistaDBException(180);
 			}
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
 			if (column == null)
 			{
 				throw new VistaDBException(182, columnIndex.ToString());
 			}
 			SynchronizePosition();
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table = GetStorage();
+			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI table = GetStorage();
 			// When an index other than the table itself is active and it holds a column with the
 			// same name, the value is read from the index's row instead of the table's row.
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA activeIndex = GetActiveIndex();
+			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI activeIndex = GetActiveIndex();
 			if ((object)table != (object)activeIndex)
 			{
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexColumn = GetActiveIndex().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
@@ -258,7 +258,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		protected virtual bool IsAllowPooling()
 		{
-			return database != null && !database.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().Options.JLHBDDNFBPIGLCJJNGNGNLDDGMCOKHIOFHFL();
+			return database != null && !database.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().Options.IsTemporary();
 		}
 		string IVistaDBTable.Name
 		{
@@ -419,7 +419,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				((IVistaDBTable)this).ResetScope();
 				return;
 			}
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = GetActiveIndex();
+			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = GetActiveIndex();
 			// A scope needs an active index. With the table itself as the order, this throws.
 			if ((object)index == (object)GetStorage())
 			{

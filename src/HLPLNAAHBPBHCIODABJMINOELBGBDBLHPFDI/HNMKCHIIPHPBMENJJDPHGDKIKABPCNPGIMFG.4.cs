@@ -131,7 +131,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         VistaDB.Engine.Internal.IRowBufferInternal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.KeyStructure(String indexName) {
             // Unlike Find, only a null name selects the current index; an empty string is looked
             // up by name.
-            BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index = (indexName == null ? this.GetActiveIndex() : this.FindIndex(indexName));
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = (indexName == null ? this.GetActiveIndex() : this.FindIndex(indexName));
             // A name that resolves to nothing real raises error 127 with the requested name.
             if ((Object)index == (Object)this.GetStorage()) {
                 throw new VistaDBException(127, indexName);
@@ -277,7 +277,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
 
             try {
-                foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index in this.Values) {
+                foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
                     // The entry equal to GetStorage() is skipped and not
                     // disposed, and null entries are tolerated.
                     if (((Object)index != (Object)this.GetStorage()) && (index != null)) {

@@ -389,7 +389,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Wraps the list enumerator so each column is exposed as IVistaDBColumnAttributes,
 				// in list (row index) order.
-				return new ACFNDPECMFODINEAPPJBAEFKPAKJFNIPCMOA.DODDJGAPODNHKJIOKHOCGPNJPHIKFLHLKDHF<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD, VistaDB.DDA.IVistaDBColumnAttributes>(base.GetEnumerator());
+				return new ACFNDPECMFODINEAPPJBAEFKPAKJFNIPCMOA.CastingEnumerator<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD, VistaDB.DDA.IVistaDBColumnAttributes>(base.GetEnumerator());
 			}
 
 			internal partial class OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBIndexInformation>, VistaDB.DDA.IVistaDBKeyedCollection<string, VistaDB.DDA.IVistaDBIndexInformation>, VistaDB.DDA.IVistaDBIndexCollection, ICollection<VistaDB.DDA.IVistaDBIndexInformation>, IEnumerable, IEnumerable<VistaDB.DDA.IVistaDBIndexInformation>

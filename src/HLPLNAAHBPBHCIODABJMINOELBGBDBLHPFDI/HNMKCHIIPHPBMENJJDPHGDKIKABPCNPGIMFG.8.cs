@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// Last-in, first-out: each Push appends at the end and Pop always restores from the end.
 		/// </summary>
-		private class StateStack : List<StateStack.SavedState>
+		private partial class StateStack : List<StateStack.SavedState>
 		{
 			private readonly HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table;
 

@@ -330,7 +330,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			bool rebuildFailed = false;
 			bool hasIndexes = false;
-			BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA tableStorage = GetStorage();
+			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = GetStorage();
 			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
 			object syncRoot = owner.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().SyncRoot;
 			// The whole rebuild runs under the owner's sync object, so no other rebuild or write

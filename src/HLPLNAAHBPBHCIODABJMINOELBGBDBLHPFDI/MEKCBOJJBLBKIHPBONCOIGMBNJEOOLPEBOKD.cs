@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// with the table's name, header and the transaction-aware row operations the table and
     /// the database build on.
     /// </summary>
-    internal abstract partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD : NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
+    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD : NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
     {
         /// <summary>
         /// Header of a table storage: the storage header with the index type in front.
@@ -24,7 +24,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Names the engine reserves for its own objects.
         /// </summary>
-        internal static class NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD
+        internal static partial class NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD
         {
         }
     }

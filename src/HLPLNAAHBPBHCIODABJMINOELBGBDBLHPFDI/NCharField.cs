@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal class NCharField : VarCharField
+	internal partial class NCharField : VarCharField
 	{
 		internal NCharField(string value, int maxLength, System.Globalization.CultureInfo culture, bool caseInsensitive, int codePage)
             : base(value, maxLength, codePage, culture, caseInsensitive)

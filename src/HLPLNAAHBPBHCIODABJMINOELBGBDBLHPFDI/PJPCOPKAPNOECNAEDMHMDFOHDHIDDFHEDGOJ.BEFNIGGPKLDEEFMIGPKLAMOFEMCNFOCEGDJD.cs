@@ -66,6 +66,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 packed = source.packed;
                 rowIndex = source.rowIndex;
                 edited = source.edited;
+                CopySchemaAttributes(source);
             }
 
             #region Value

@@ -200,7 +200,7 @@ namespace Hosting
 								string fillRow = ((VistaDBClrProcedureAttribute)attributes[n]).FillRow;
 								if (fillRow != null)
 								{
-									result.MarkAsFillRow(fillRow);
+									result.RemoveByHostedName(fillRow);
 								}
 							}
 						}
@@ -256,7 +256,7 @@ namespace Hosting
 								string fillRow = ((VistaDBClrProcedureAttribute)attributes[n]).FillRow;
 								if (fillRow != null)
 								{
-									result.MarkAsFillRow(fillRow);
+									result.LPCLKBCGKHIMKIOANMHHLAHHMGDEKINDNFCG(fillRow);
 								}
 							}
 						}

@@ -430,8 +430,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			else
 			{
-				Signature.Condition unifiedCondition = GetStorage().NewParser().ParseCondition(expression, (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)GetStorage(), true);
-				GetStorage().SetFilterInfo(new ConditionFilter(unifiedCondition));
+				GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI unifiedCondition = database.IJMHEFMICIGKGKPIBIIDJBPFCCGDOLFJNHAD().Parse(expression, (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)GetStorage(), true);
+				GetStorage().SetFilterInfo(new JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI(unifiedCondition, JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Ordinary, true, false, 0));
 			}
 		}
 		
@@ -505,7 +505,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		void IVistaDBTable.DropForeignKey(string name)
 		{
 			// Goes through this table's own RemoveForeignKey rather than the rowset.
-			RemoveForeignKey(name, true);
+			UpdateIndex(name, true);
 		}
 
 		void IVistaDBTable.ExportData(IVistaDBTable exportTable, string filter)

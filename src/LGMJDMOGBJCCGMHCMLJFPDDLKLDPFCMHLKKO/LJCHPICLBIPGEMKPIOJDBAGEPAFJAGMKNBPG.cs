@@ -10,7 +10,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
     /// and relationship locks the engine works with. Post and Delete here run inside the table's
     /// own bracket, apart from the public ones.
     /// </summary>
-    internal interface LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG : IVistaDBTable
+    internal interface LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG : IVistaDBTable, System.IDisposable
     {
         new IRowBufferInternal CurrentKey { get; set; }
         new IRowBufferInternal CurrentRow { get; set; }

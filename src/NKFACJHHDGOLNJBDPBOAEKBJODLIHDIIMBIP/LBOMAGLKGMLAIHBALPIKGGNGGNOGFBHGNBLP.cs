@@ -6,7 +6,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
     /// An index of a table: a rowset of keys whose rows live in the parent rowset, under an alias
     /// and the index information it was made with.
     /// </summary>
-    internal class LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP : IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
+    internal partial class LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP : IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
     {
         private string alias;
         private VistaDB.DDA.IVistaDBIndexInformation information;

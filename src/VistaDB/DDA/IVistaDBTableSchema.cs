@@ -57,6 +57,12 @@ namespace VistaDB.DDA
         bool ReadOnly { get; }
         bool Encrypted { get; }
         bool Packed { get; }
+        string Caption { get; set; }
+        string Description { get; set; }
+        bool IsSystem { get; }
+        int CodePage { get; }
+        bool ExtendedType { get; }
+        bool FixedType { get; }
     }
 
     /// <summary>

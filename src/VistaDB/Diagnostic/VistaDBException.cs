@@ -6,7 +6,7 @@ namespace VistaDB.Diagnostic
     /// An engine error, known by its code. The message is looked up from the code; a hint names
     /// the object the error is about.
     /// </summary>
-    public class VistaDBException : Exception
+    public partial class VistaDBException : Exception
     {
         private readonly int errorId;
 

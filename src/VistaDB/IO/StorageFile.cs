@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace VistaDB.IO
 {
-	internal class StorageFile : IDisposable, VistaDB.DDA.NFileData.IDiskFile
+	internal partial class StorageFile : IDisposable, VistaDB.DDA.NFileData.IDiskFile
 	{
 		#region Data
 
@@ -638,7 +638,7 @@ namespace VistaDB.IO
 
 		#region Nested Classes
 
-		internal class AccessOptions
+		internal partial class AccessOptions
 		{
 			private FileMode mode;
 			private FileShare share;

@@ -33,7 +33,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void _AddConstraint( bool isInitializing, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
 		{
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = relationship.ParentRowset;
+			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)relationship.ParentRowset;
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
 			try
 			{
@@ -42,9 +42,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// Cascading constraints rewrite existing data, but not while the database is
 				// initializing, where only the constraint itself is recorded.
 				if (!isInitializing && referentialIntegrity == VistaDBReferentialIntegrity.Cascade)
-					table.AddConstraintAndCascadeData(relationship, keyName);
+					table.ABKPCIFJHHAHPBMLDLJOHJFAJNPFMCBLEJOI(relationship, keyName);
 				else
-					table.AddConstraint(relationship, keyName, referentialIntegrity);
+					table.EJMHMBGMFMPKMFPBEPLLEIDCKEGCJHFONOCE(relationship, keyName, referentialIntegrity);
 			}
 			finally
 			{
@@ -59,7 +59,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// created.
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(name, readOnly);
 			if (table == null)
-				table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) CreateTable(name, false, readOnly, cached);
+				table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) FEMDGNIIGEFOFFBEKFMIAFODDBFEAONFMPHC(name, false, readOnly, cached);
 			else
 				table.EnableOptimizations();
 			return table;
@@ -97,13 +97,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (dataSetName.Length > fileInfo.Extension.Length && dataSetName.EndsWith(fileInfo.Extension))
 				dataSetName = dataSetName.Remove(dataSetName.Length - fileInfo.Extension.Length);
 			DataSet dataSet = new DataSet(dataSetName);
-			FillDataSetSchema(dataSet);
+			BuildSchemaDataSet(dataSet);
 			if (mode == VistaDBXmlWriteMode.SchemaOnly)
 			{
 				dataSet.WriteXml(fileName, XmlWriteMode.WriteSchema);
 				return;
 			}
-			FillDataSetData(dataSet);
+			ReadTableData(dataSet);
 			// DataOnly writes no schema; every other mode writes the schema together with the
 			// data.
 			dataSet.WriteXml(fileName, mode == VistaDBXmlWriteMode.DataOnly ? XmlWriteMode.IgnoreSchema : XmlWriteMode.WriteSchema);
@@ -120,7 +120,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// Constraints are off while data is read against the database's own schema, so
 				// rows can load in any order before the import applies them.
 				dataSet.EnforceConstraints = false;
-				FillDataSetSchema(dataSet);
+				BuildSchemaDataSet(dataSet);
 				using (XmlReader reader = CreateSafeXmlReader(fileName))
 					dataSet.ReadXml(reader, XmlReadMode.IgnoreSchema);
 			}
@@ -130,9 +130,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					dataSet.ReadXml(reader, XmlReadMode.ReadSchema);
 				// In schema mode the tables described in the file are created before the data is
 				// imported.
-				CreateSchemaFromDataSet(dataSet);
+				CreateDataSet(dataSet);
 			}
-			ImportDataSet(dataSet);
+			CopyData(dataSet);
 		}
 		
 		
@@ -157,15 +157,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (mode == VistaDBXmlReadMode.DataOnly)
 			{
 				dataSet.EnforceConstraints = false;
-				FillDataSetSchema(dataSet);
+				BuildSchemaDataSet(dataSet);
 				dataSet.ReadXml(reader, XmlReadMode.IgnoreSchema);
 			}
 			else
 			{
 				dataSet.ReadXml(reader, XmlReadMode.ReadSchema);
-				CreateSchemaFromDataSet(dataSet);
+				CreateDataSet(dataSet);
 			}
-			ImportDataSet(dataSet);
+			CopyData(dataSet);
 		}
 		
 		
@@ -254,7 +254,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					return IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.GetList();
 				
 				ViewList views = new ViewList();
-				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(AddViewInformation);
+				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadReferences);
 				object[] o = new object[1];
 				o[0] = views;
 				
@@ -308,10 +308,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (assembly == null)
 						throw new VistaDBException(390, assemblyName);
 					
-					Hosting.ClrHosting.ClrMethod dee = Hosting.ClrHosting.CreateMethod(fullMethodName, assembly.GetAssembly());
+					Hosting.ClrHosting.ClrMethod dee = Hosting.ClrHosting.CreateMethod(fullMethodName, assembly.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN());
 					
 					InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true,
-						ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullMethodName, dee.GetSignature().ToString()), description,
+						ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullMethodName, dee.GetMethod().ToString()), description,
 						Encoding.Unicode.GetBytes(assemblyName), null);
 					
 					KPPPAEEKIOKHOHMEHJIKHBGOFGDIGONOEGKK.Add(procedureName, dee);
@@ -429,7 +429,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					TableNameCollection tableIdMap = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
 					// With a null table name, table ids in every trigger are mapped to table
 					// names.
-					coll.ResolveTableNames(tableIdMap, tableName);
+					coll.ODAHLPPOLFGCGNPBHBMIEGMBLHPDHCANIMGO(tableIdMap, tableName);
 					return coll;
 				}
 				else
@@ -441,7 +441,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					ulong childId = LookupTable(tableName, out name, out childType, true);
 					
 					coll = new EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
-					AddClassTriggersToCollection(childId, coll, tableName);
+					LoadTriggers(childId, coll, tableName);
 					return coll;
 				}
 			}
@@ -481,7 +481,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				Hosting.ClrHosting.ClrMethod _dee = _GetClrProcedureElement(procedureName);
 				// The flag picks the read-only execution path; false uses the path that allows
 				// writes.
-				return checkReadOnly ? _dee.ExecuteStaticMethod(parameters) : _dee.ExecuteStaticMethodForWrite(parameters);
+				return checkReadOnly ? _dee.Invoke(parameters) : _dee.Invoke(parameters);
 			}
 			catch (Exception ex)
 			{

@@ -279,7 +279,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal class StoredProcedureCollection
+        internal partial class StoredProcedureCollection
             : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.Engine.Internal.IVistaDBObject>
                 , IVistaDBKeyedCollection<string, VistaDB.Engine.Internal.IVistaDBObject>
                 , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM
@@ -328,7 +328,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal class UserDefinedFunctionCollection
+        internal partial class UserDefinedFunctionCollection
             : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.Engine.Internal.IVistaDBProcedure>
                 , IVistaDBKeyedCollection<string, VistaDB.Engine.Internal.IVistaDBProcedure>
                 , LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA

@@ -43,7 +43,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private void RegisterTrackedTable(string tableName)
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TrackedTablesTable, IsExclusive());
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
 			try
 			{
 				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
@@ -65,7 +65,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private void UnregisterTrackedTable(string tableName)
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TrackedTablesTable, IsExclusive());
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
 			if (trackingTable == null)
 				return;
 
@@ -104,7 +104,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if ((tombstoneName != null) && (!isTombstone))
 						throw new VistaDBException(212, tableName);
 
-					if (AddSyncColumns(schema))
+					if (OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK(schema))
 						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(schema.Name, schema, true, false);
 
 					// The tombstone table copies every column of the tracked table, including the
@@ -118,7 +118,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (tombstoneName != null)
 						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tombstoneName, tombstoneSchema, true, false);
 					else
-						CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tombstoneSchema, true, IsExclusive(), false).Dispose();
+						CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tombstoneSchema, true, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false).Dispose();
 
 					CheckAnchorTable();
 					RegisterTrackedTable(tableName);
@@ -189,7 +189,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Without a timestamp column, or while timestamps are inactive, no value is
 				// returned, not even zero.
-				if ((!table.GetStorage().GetHeader().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
+				if ((!table.GetStorage().MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
 					return null;
 
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateEmptyColumn(VistaDBType.Timestamp);
@@ -314,14 +314,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						continue;
 					// Among open tables with a matching name, the one with the highest transaction
 					// id wins; on a tie the later one in enumeration order is chosen.
-					if (table.GetTransactionId() < latestTransactionId)
+					if (table.GetStorage().TransactionId < latestTransactionId)
 						continue;
 					// Read-only instances count only when includeReadOnly is set, and a skipped
 					// one does not raise the id bar.
 					if ((!table.IsReadOnly) || (includeReadOnly))
 					{
 						found = table;
-						latestTransactionId = table.GetTransactionId();
+						latestTransactionId = table.GetStorage().TransactionId;
 					}
 				}
 				return found;
@@ -365,7 +365,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					
 					// The first table that rejects the setting stops the loop; tables already
 					// changed keep the new value.
-					if (!table.ApplySetting(setting, value))
+					if (!table.HAILJGOJHLNNPGBGFCKMEDPAENGMOKCOPPKO(setting, value))
 						return false;
 				}
 				return true;

@@ -12,14 +12,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	{
         internal void AddIndexFromTable(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBIndexInformation i)
         {
-            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.Create(string.Empty, i.Name, i.KeyExpression,
+            NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string.Empty, i.Name, i.KeyExpression,
                 i.FullTextSearch,
-                metaData.GetStorage(), this.GetPageDataSize(), this,
-                this.GetCodePage(), this.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                metaData.GetStorage(), metaData.GetTableSchema(), this,
+                this.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB(), metaData.GetStorage().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
 
             // A full text index is rejected with error 52 unless the flag says to skip full text
             // indexes, in which case it is dropped without error.
-            if (i.FullTextSearch && this.IsFullTextEnabled())
+            if (i.FullTextSearch && this.PHOHOABEJBIPKPJHGMPJJNOALDCBBMHMIODL())
             {
                 if (this.PKEOOJFLGADBNNCJNBAADKCPNOPJOFHHOKKI)
                 {
@@ -32,17 +32,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                // The cast requires the index information to be the provider's own
-                // IndexInformation type.
-                recordSchema.AllocateColumns(metaData.GetStorage().GetDevice().GetPageSize(),
-                    ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)i).GetOptions());
+                recordSchema.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(i);
                 metaData.AddIndex(recordSchema.Alias, recordSchema);
             }
             catch (Exception)
             {
                 // With lenient loading on, a bad index is skipped and the remaining indexes still
                 // load.
-                if (!this.IgnoreSchemaErrors())
+                if (!this.PHNAMNBBLPOMKCCEJONPJBBDIDECGHFFMKAB())
                     throw;
             }
         }
@@ -64,7 +61,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (IVistaDBIdentityInformation identity in identities.Values)
             {
                 string name = identity.ColumnName;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.GetColumn(name);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 
                 // A missing column is always an error, even with lenient loading; only failures
                 // while applying the rule are ignored.
@@ -77,7 +74,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 catch (Exception)
                 {
-                    if (!this.IgnoreSchemaErrors())
+                    if (!this.PHNAMNBBLPOMKCCEJONPJBBDIDECGHFFMKAB())
                         throw;
                 }
             }
@@ -86,7 +83,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (IVistaDBDefaultValueInformation defValue in defaults.Values)
             {
                 string name = defValue.ColumnName;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.GetColumn(name);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 
                 if (col == null)
                     throw new VistaDBException(181, name);
@@ -97,7 +94,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 catch (Exception)
                 {
-                    if (!this.IgnoreSchemaErrors())
+                    if (!this.PHNAMNBBLPOMKCCEJONPJBBDIDECGHFFMKAB())
                         throw;
                 }
             }
@@ -112,7 +109,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 catch (Exception)
                 {
-                    if (!this.IgnoreSchemaErrors())
+                    if (!this.PHNAMNBBLPOMKCCEJONPJBBDIDECGHFFMKAB())
                         throw;
                 }
             }
@@ -125,7 +122,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             catch (Exception)
             {
-                if (!this.IgnoreSchemaErrors())
+                if (!this.PHNAMNBBLPOMKCCEJONPJBBDIDECGHFFMKAB())
                     throw;
             }
         }
@@ -155,7 +152,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 catch (Exception)
                 {
-                    if (!this.IgnoreSchemaErrors())
+                    if (!this.PHNAMNBBLPOMKCCEJONPJBBDIDECGHFFMKAB())
                         throw;
                 }
             }
@@ -178,9 +175,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private void InsertObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
         {
             // PrepareEdit must come before FillRow so the working row starts fresh for the insert.
-            this.PrepareEdit();
+            this.MEFGAONKGHKMGGIANKNIJLMDNILNEDMKOPNB();
             this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
-            this.InsertRow(commit, false);
+            this.FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(commit, false);
         }
 
         private void UpdateObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
@@ -189,7 +186,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Minimum row id and version make the seek position before any stored version of the
             // same key.
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
             this.MoveToRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
@@ -201,10 +198,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP() - this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG() != 0)
                 return;
 
-            this.PrepareEdit();
+            this.MEFGAONKGHKMGGIANKNIJLMDNILNEDMKOPNB();
             this.LockRow();
             this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
-            this.UpdateRow(commit);
+            this.HDBBJOHGKHHFLFKENLCDLLMOINIPPMOLLPAO(commit);
         }
 
         private void ReplaceObject(bool commit, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script,
@@ -212,7 +209,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
             this.MoveToRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
@@ -224,10 +221,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             // The record is located by the old values but rewritten with the new ones, so the key
             // itself can change in one update.
-            this.PrepareEdit();
+            this.MEFGAONKGHKMGGIANKNIJLMDNILNEDMKOPNB();
             this.LockRow();
             this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), newObjectType, newObjectId, newName, newParentId, newRelatedId, newSubType, newOption, newDescription, newReferenceName, newData, newScript);
-            this.UpdateRow(commit);
+            this.HDBBJOHGKHHFLFKENLCDLLMOINIPPMOLLPAO(commit);
         }
 
         private void DeleteObjects(VdbObjects objectType, ulong objectId, string name, bool commit)
@@ -257,7 +254,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.MoveToRow(this.ScopeTop());
                 // DeleteRow advances the cursor, so the loop ends when the range is exhausted.
                 while (!this.NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK())
-                    this.DeleteRow(false);
+                    this.KJHGOOPEPGDLLHOOPNBNPDIFMJCILGODDCOB(false);
 
                 succeeded = true;
             }
@@ -277,7 +274,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // the probe row.
             this.FillRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
             this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.MinVersion);
+            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
             this.MoveToRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG());
             ulong objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             primaryTable = null;
@@ -393,8 +390,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             string description = (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value;
             string referenceName = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
             byte[] script = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
-            RelationshipReader relationshipReader = (RelationshipReader)parms[0];
-            relationshipReader.LoadAggregateSchemas(name, description, script, referenceName);
+            ViewList relationshipReader = (ViewList)parms[0];
+            relationshipReader.AddView(name, description, script, referenceName);
             return true;
         }
 
@@ -404,8 +401,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             byte[] rawCheck = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
             string checkExpression = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
             bool option = (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value;
-            CheckReader checkReader = (CheckReader)parms[0];
-            checkReader.LoadCheckSchemas(name, rawCheck, checkExpression, option);
+            StoredProcedureCollection checkReader = (StoredProcedureCollection)parms[0];
+            checkReader.AddProcedure(name, rawCheck, checkExpression, option);
             return true;
         }
 	}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections;
+using System.Text;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	{
+		#region Catalog record readers
+
+		/// <summary>
+		/// Table record: hints[0] is the TableNameCollection; the table is listed under the
+		/// storage id kept in the objectId column.
+		/// </summary>
+		private bool GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			TableNameCollection tables = (TableNameCollection)hints[0];
+			tables.AddTable((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (ulong)(long)row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value);
+			return true;
+		}
+
+		/// <summary>
+		/// Column record of a table: hints[0] is the row being built and hints[1] whether string
+		/// columns ignore case. The options column holds the packed type signature written by
+		/// GetTypeSignature; the objectId column holds the column's position in the row.
+		/// </summary>
+		private bool APGMEPFBFJMCDILFPCFLMPIHBGCGCHHHHCOE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ columns = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)hints[0];
+			bool insensitive = (bool)hints[1];
+			ulong signature = (ulong)(long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
+			int position = (int)(long)row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
+			// Unpacks in the reverse order of GetTypeSignature: 8 flag bits, 16 bits of code page,
+			// 32 bits of max length, then the type.
+			int flags = (int)(signature & 0xFF);
+			int codePage = (int)((signature >> 8) & 0xFFFF);
+			int maxLength = (int)((signature >> 24) & 0xFFFFFFFF);
+			VistaDB.VistaDBType type = (VistaDB.VistaDBType)(int)(signature >> 56);
+			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
+			column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (flags & 1) != 0, (flags & 2) != 0, (flags & 4) != 0, (flags & 8) != 0);
+			column.Description = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+			column.RowIndex = position;
+			// Records come in name order, so each column is put before the first one with a
+			// higher position, leaving the row in position order.
+			int index = 0;
+			while (index < columns.Count && columns[index].RowIndex < position)
+				index++;
+			columns.Insert(index, column);
+			return true;
+		}
+
+		/// <summary>
+		/// An empty row for the columns of a table, with the database's encryption.
+		/// </summary>
+		private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO()
+		{
+			return PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), null);
+		}
+
+		/// <summary>
+		/// User-defined function record: options 0 marks a scalar-valued function, as CreateUdf
+		/// writes it.
+		/// </summary>
+		private bool CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			UserDefinedFunctionCollection functions = (UserDefinedFunctionCollection)hints[0];
+			functions.AddFunction((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value, (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value == 0L, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value);
+			return true;
+		}
+
+		/// <summary>
+		/// CLR procedure record: hosted name and signature in the script column, the assembly name
+		/// as UTF-16 bytes in the binary column.
+		/// </summary>
+		private bool AddClrProcedureInformation(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			ClrProcedureCollection procedures = (ClrProcedureCollection)hints[0];
+			procedures.AddProcedure((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (byte[])row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value);
+			return true;
+		}
+
+		/// <summary>
+		/// CLR trigger record: like a CLR procedure, with the owning table's id in the
+		/// foreignReference column and the trigger actions in the options column.
+		/// </summary>
+		private bool AddClrTriggerInformation(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG triggers = (EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG)hints[0];
+			triggers.AddTrigger((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (byte[])row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value, (ulong)(long)row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value, (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value);
+			return true;
+		}
+
+		#endregion
+
+		#region Table schema loaders
+
+		/// <summary>
+		/// Identities of a table, read from its identity records: the step expression is kept in
+		/// the script column. The seed is not kept in the catalog, so it is left empty for the
+		/// caller to take from the table's current identity value.
+		/// </summary>
+		private void GAEDPKLGFKBCLMJJMIGMGJINCKGGHBJBDKJP(ulong tableId, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities, string tableName)
+		{
+			IterateObjects(VdbObjects.Identity, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadIdentity), new object[] { identities, tableName });
+		}
+
+		private bool LoadIdentity(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection)hints[0];
+			string columnName = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
+			identities.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(null, (string)hints[1], columnName, string.Empty, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value));
+			return true;
+		}
+
+		/// <summary>
+		/// Default values of a table: expression in the script column, the use-in-update flag as
+		/// options 1 or 0, the description in the description column.
+		/// </summary>
+		private void AIJOAAEPMJKONFEJEBHDPBCAFDAPFLOGLBJO(ulong tableId, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults)
+		{
+			IterateObjects(VdbObjects.DefaultValue, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadDefaultValue), new object[] { defaults });
+		}
+
+		private bool LoadDefaultValue(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection)hints[0];
+			string columnName = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
+			defaults.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation(columnName, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value != 0L, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value));
+			return true;
+		}
+
+		/// <summary>
+		/// Check constraints of a table: expression in the script column, the option bits in the
+		/// options column.
+		/// </summary>
+		private void JKOJHHOOMAKINNJMEAOPGHKPELOCJBGCNDKC(ulong tableId, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints)
+		{
+			IterateObjects(VdbObjects.Constraint, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadConstraint), new object[] { constraints });
+		}
+
+		private bool LoadConstraint(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		{
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection)hints[0];
+			string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
+			constraints.Add(name, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation(name, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (int)(long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value));
+			return true;
+		}
+
+		#endregion
+
+		internal partial class StoredProcedureCollection
+		{
+			internal partial class StoredProcedureInformation
+			{
+				/// <summary>
+				/// From a catalog record: the statement is stored as UTF-16 bytes, the form
+				/// GetCompiledStatement gives back.
+				/// </summary>
+				internal StoredProcedureInformation(string name, byte[] statement, string description, bool flag)
+					: this(name, statement == null ? null : Encoding.Unicode.GetString(statement, 0, statement.Length), description)
+				{
+					LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+				}
+			}
+		}
+
+		internal partial class UserDefinedFunctionCollection
+		{
+			internal partial class UserDefinedFunctionInformation
+			{
+				internal UserDefinedFunctionInformation(string name, byte[] statement, bool scalarValued, string description, bool flag)
+					: this(name, statement == null ? null : Encoding.Unicode.GetString(statement, 0, statement.Length), scalarValued, description)
+				{
+					LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    internal abstract partial class BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA
+    {
+        /// <summary>
+        /// The rowsets attached to this one, which follow its moves.
+        /// </summary>
+        internal List<BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA> GetAttachedRowsets()
+        {
+            return new List<BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA>(attachedRowsets);
+        }
+
+        /// <summary>
+        /// Keeps the cursor's place, to be gone back to by the matching restore.
+        /// </summary>
+        internal abstract void EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
+
+        /// <summary>
+        /// Puts the cursor back where it was kept.
+        /// </summary>
+        internal abstract void CKMAHDKHDPCOKGJIHEKMAHGKLOPMFMJHBCKF();
+
+        /// <summary>
+        /// A key of the rowset's layout from the expression: its parts, split at ';', are
+        /// evaluated in turn into the key's columns; the columns left over take the lowest value
+        /// for a low key and the highest for a high one.
+        /// </summary>
+        internal abstract PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(string expression, bool low);
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    internal partial class LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE
+    {
+        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern;
+
+        private LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE(string fileName, string name, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern)
+            : base(fileName, name, database, database.LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG(), null, database.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), null, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            this.pattern = pattern;
+        }
+
+        /// <summary>
+        /// A temporary storage named name, with the columns of the pattern row; it is kept in
+        /// a file of its own in the temporary folder.
+        /// </summary>
+        internal static LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string name, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern)
+        {
+            string fileName = Path.Combine(Path.GetTempPath(), "vdb" + Guid.NewGuid().ToString("N") + ".tmp");
+            LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE storage = new LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE(fileName, name, database, pattern);
+            storage.DoAfterConstruction(database.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            return storage;
+        }
+
+        protected override bool KeepsOwnFile
+        {
+            get { return true; }
+        }
+
+        /// <summary>
+        /// The rows are shaped after the pattern row.
+        /// </summary>
+        internal override PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()
+        {
+            return pattern;
+        }
+    }
+}

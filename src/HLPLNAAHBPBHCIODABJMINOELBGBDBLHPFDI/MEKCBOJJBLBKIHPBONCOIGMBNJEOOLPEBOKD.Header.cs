@@ -1,0 +1,102 @@
+using System;
+using System.Globalization;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    {
+        internal partial class DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA
+        {
+            /// <summary>
+            /// When the header was last read from its page.
+            /// </summary>
+            private DateTime readTime = DateTime.Now;
+
+            /// <summary>
+            /// The header of a table storage: it heads the B+tree of the table's rows.
+            /// </summary>
+            internal static DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA Create(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage, int pageSize, CultureInfo culture)
+            {
+                return new DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA(storage, EGMDGFLBGIDCGJENMOAMAJLCHCODAKCLAIND.HeaderId.BplusTreeRootNode, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.Type.Unique, pageSize, culture);
+            }
+
+            internal DateTime GetTimestamp()
+            {
+                return readTime;
+            }
+
+            internal void Activate(ulong rowId)
+            {
+                OnActivate(rowId);
+            }
+
+            internal bool ActivateSchema()
+            {
+                return OnActivateSchema();
+            }
+
+            internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ AllocateDefaultRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+            {
+                return OnAllocateDefaultRow(row);
+            }
+
+            internal void CreateSchema(VistaDB.DDA.IVistaDBTableSchema schema)
+            {
+                OnCreateSchema(schema);
+            }
+
+            internal void RegisterSchema(VistaDB.DDA.IVistaDBTableSchema schema)
+            {
+                OnRegisterSchema(schema);
+            }
+
+            internal void KeepVersion()
+            {
+                DoKeepVersion();
+            }
+
+            /// <summary>
+            /// Takes the header fields again from the page buffer, after fields were added to
+            /// the header.
+            /// </summary>
+            internal void HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB()
+            {
+                HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(pageBuffer, 0, null);
+            }
+
+            /// <summary>
+            /// Reads the header from its page.
+            /// </summary>
+            protected virtual void OnActivate(ulong rowId)
+            {
+                ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(rowId);
+                readTime = DateTime.Now;
+            }
+
+            /// <summary>
+            /// A table header keeps no columns: the table's columns come from its schema.
+            /// </summary>
+            protected virtual PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ OnAllocateDefaultRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+            {
+                return row;
+            }
+
+            protected virtual void OnCreateSchema(VistaDB.DDA.IVistaDBTableSchema schema)
+            {
+            }
+
+            /// <summary>
+            /// Whether the header must be read again for its schema; a table header reads all
+            /// of it at once.
+            /// </summary>
+            protected virtual bool OnActivateSchema()
+            {
+                return false;
+            }
+
+            protected virtual void OnRegisterSchema(VistaDB.DDA.IVistaDBTableSchema e)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,756 @@
+using System;
+using System.Collections.Generic;
+
+using VistaDB;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    /// <summary>
+    /// The rows of a table storage as its table works them: the edit row, writing, changing and
+    /// removing rows with the keys of the attached indexes, row locks, filters, the copy of rows
+    /// into another storage and the schema rules the table hands on to its database.
+    /// </summary>
+    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    {
+        /// <summary>
+        /// A stamp raised by every committed post of any table, so a table can tell that rows
+        /// changed since it last looked.
+        /// </summary>
+        internal static ulong GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
+
+        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ editRow;
+        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ lastInsertedRow;
+        private bool suppressErrors;
+        private bool postOwner;
+        private bool internalOperation;
+        private int bulkDepth;
+        private MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD copyTarget;
+        private Dictionary<uint, bool> lockedRows = new Dictionary<uint, bool>();
+        private TriggerAction preparedTriggers;
+        private int frozenRelationships;
+        private bool constraintsEnforced = true;
+        private bool identitiesEnforced = true;
+        private Dictionary<DDAEventDelegateType, IVistaDBDDAEventDelegate> eventDelegates = new Dictionary<DDAEventDelegateType, IVistaDBDDAEventDelegate>();
+        private List<FilterEntry> filters = new List<FilterEntry>();
+
+        /// <summary>
+        /// A filter the storage keeps, under its kind, its level and the name it was set with.
+        /// </summary>
+        private class FilterEntry
+        {
+            internal JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType Type;
+            internal int Level;
+            internal string Name;
+            internal JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI Filter;
+        }
+
+        #region Edit row
+
+        /// <summary>
+        /// The row being edited: what the next insert or update writes.
+        /// </summary>
+        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()
+        {
+            if (editRow == null || editRow.Count != CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().Count)
+            {
+                editRow = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            }
+            return editRow;
+        }
+
+        /// <summary>
+        /// Starts an edit: the edit row takes the current row, its values unedited, so that only
+        /// what is put from now on counts as changed.
+        /// </summary>
+        internal void MEFGAONKGHKMGGIANKNIJLMDNILNEDMKOPNB()
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
+            row.CPDAEPHOGNLBDKAKMFCMMNMPOIOAODMPDEGF(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG());
+            row.LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN();
+        }
+
+        /// <summary>
+        /// Puts a value into the column of the row at rowIndex, converted to the column's type.
+        /// </summary>
+        internal void EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(int rowIndex, VistaDBType type, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, VistaDB.Engine.Internal.IVistaDBValue value)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[rowIndex];
+            if (value == null)
+            {
+                column.Value = null;
+                return;
+            }
+            Conversion.Convert(value, column);
+        }
+
+        /// <summary>
+        /// Copies the source row into the target row column by column, matching the columns by
+        /// name; a target column the source does not have is left null.
+        /// </summary>
+        internal void IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ source, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ target)
+        {
+            StringComparer comparer = GetComparer();
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
+            {
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD from = null;
+                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD candidate in source)
+                {
+                    if (candidate.Name != null && column.Name != null && comparer.Equals(candidate.Name, column.Name))
+                    {
+                        from = candidate;
+                        break;
+                    }
+                }
+                if (from == null)
+                {
+                    column.Value = null;
+                }
+                else
+                {
+                    Conversion.Convert(from, column);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new empty column of the storage's text type.
+        /// </summary>
+        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NewColumn()
+        {
+            return CreateEmptyColumn(VistaDBType.NChar);
+        }
+
+        #endregion
+
+        #region Writing rows
+
+        /// <summary>
+        /// Writes the edit row as a new row under a new row id; with blank set the row carries
+        /// no values. Every attached index takes the key of the new row.
+        /// </summary>
+        internal bool FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(bool commit, bool blank)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
+            {
+                if (blank || !column.Edited)
+                {
+                    column.Value = null;
+                }
+            }
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            bool written = false;
+            try
+            {
+                row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().OBOGDHLJNCABJIKHFONOFIJGLBIDEGPAMGLI());
+                row.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ none = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                none.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+                written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(none, row, TransactionId);
+                if (written)
+                {
+                    foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
+                    {
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ noKey = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                        noKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+                        index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(noKey, IndexKey(index, row), TransactionId);
+                    }
+                    Tree.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(row, null);
+                    AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                    lastInsertedRow = row.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                }
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(commit);
+            }
+            if (commit)
+            {
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!written, true);
+            }
+            return written;
+        }
+
+        /// <summary>
+        /// Writes the edit row in place of the current row, under the same row id; the attached
+        /// indexes move the row's key.
+        /// </summary>
+        internal bool HDBBJOHGKHHFLFKENLCDLLMOINIPPMOLLPAO(bool commit)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldRow = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ newRow = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            if (oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB || oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
+            {
+                return false;
+            }
+            newRow.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+            newRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            bool written = false;
+            try
+            {
+                written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldRow, newRow, TransactionId);
+                if (written)
+                {
+                    foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
+                    {
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldKey = IndexKey(index, oldRow);
+                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ newKey = IndexKey(index, newRow);
+                        if (oldKey - newKey != 0)
+                        {
+                            index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldKey, newKey, TransactionId);
+                        }
+                    }
+                    Tree.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(newRow, null);
+                    AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                }
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(commit);
+            }
+            if (commit)
+            {
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!written, true);
+            }
+            return written;
+        }
+
+        /// <summary>
+        /// Removes the current row and its keys from the attached indexes; the cursor goes on to
+        /// the next row.
+        /// </summary>
+        internal bool KJHGOOPEPGDLLHOOPNBNPDIFMJCILGODDCOB(bool commit)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            if (row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB || row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
+            {
+                return false;
+            }
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            bool removed = false;
+            try
+            {
+                foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
+                {
+                    index.Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(IndexKey(index, row), TransactionId);
+                }
+                removed = Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(row, TransactionId);
+                AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(commit);
+            }
+            if (commit)
+            {
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!removed, true);
+            }
+            return removed;
+        }
+
+        /// <summary>
+        /// The indexes attached to the storage, which follow its rows.
+        /// </summary>
+        private List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI> AttachedIndexes()
+        {
+            List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI> indexes = new List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>();
+            foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA rowset in GetAttachedRowsets())
+            {
+                NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = rowset as NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI;
+                if (index != null && (object)index != (object)this)
+                {
+                    indexes.Add(index);
+                }
+            }
+            return indexes;
+        }
+
+        /// <summary>
+        /// The key an index holds for the row: each key column takes the row's column of the
+        /// same name, and the key points at the row by its row id.
+        /// </summary>
+        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ IndexKey(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            StringComparer comparer = GetComparer();
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in key)
+            {
+                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in row)
+                {
+                    if (value.Name != null && column.Name != null && comparer.Equals(value.Name, column.Name))
+                    {
+                        Conversion.Convert(value, column);
+                        break;
+                    }
+                }
+            }
+            key.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+            key.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(row.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
+            return key;
+        }
+
+        /// <summary>
+        /// The row last written by this storage.
+        /// </summary>
+        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GetLastRowByRowIndex()
+        {
+            return lastInsertedRow;
+        }
+
+        /// <summary>
+        /// The row holding the last row id the storage gave; null when it is gone.
+        /// </summary>
+        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GetLastRow()
+        {
+            uint lastId = MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().NKOAAICCEPOIMHBLMCGOBGBIBFDEPPFONDBC();
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ found = null;
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            try
+            {
+                EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
+                try
+                {
+                    for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); found == null && !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC())
+                    {
+                        AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                        if (FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == lastId)
+                        {
+                            found = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                        }
+                    }
+                }
+                finally
+                {
+                    CKMAHDKHDPCOKGJIHEKMAHGKLOPMFMJHBCKF();
+                }
+            }
+            finally
+            {
+                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+            }
+            return found;
+        }
+
+        #endregion
+
+        #region Post settings
+
+        /// <summary>
+        /// Whether a failed write is let pass without an error.
+        /// </summary>
+        internal bool SuppressErrors
+        {
+            get { return suppressErrors; }
+            set { suppressErrors = value; }
+        }
+
+        /// <summary>
+        /// Set while a bulk operation holds the storage, so the table does not lock it again to
+        /// re-read its position.
+        /// </summary>
+        internal bool PostponedSynchronization
+        {
+            get { return bulkDepth > 0; }
+        }
+
+        /// <summary>
+        /// Whether the posts now made are the owner's own.
+        /// </summary>
+        internal bool HMCJBLDFBBGHAODNFEPOEJADOAFIIEHCNHCE()
+        {
+            return postOwner;
+        }
+
+        internal void GCHLHHOKBHIBPAAIBJHLEAOLGOAJKEEGKLIJ(bool owner)
+        {
+            postOwner = owner;
+        }
+
+        /// <summary>
+        /// Marks the posts and deletes the engine makes through its own table interface.
+        /// </summary>
+        internal void MNBFLMBALKNPCJIDKFNGLBPGGGADEFKCPDHD(bool value)
+        {
+            internalOperation = value;
+        }
+
+        /// <summary>
+        /// Whether the change now made comes through the engine's own table interface.
+        /// </summary>
+        internal bool POBEAPHHINGCCIDBMOAEIBNELPPJKNPBFMHA()
+        {
+            return internalOperation;
+        }
+
+        /// <summary>
+        /// Whether the storage is open for reading only, so its rows cannot be changed.
+        /// </summary>
+        internal bool GABCBDLBCEFAKCCBJIHHOIBNNIODAIJOACKP()
+        {
+            return DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF();
+        }
+
+        /// <summary>
+        /// Starts a bulk write: the storage is held, and the table leaves the locking to it,
+        /// until the matching end.
+        /// </summary>
+        internal void AAKPMKKMOCNCELEPDCLKEHGBIJINOFIFFMGH()
+        {
+            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            bulkDepth++;
+        }
+
+        internal void JLNAEOEEADKKMKKAJANLPOGFADLILHFENAEM()
+        {
+            bulkDepth--;
+            KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+        }
+
+        /// <summary>
+        /// Reports the progress of a long operation to the operation callback; uint.MaxValue
+        /// ends it.
+        /// </summary>
+        internal void LPEIPPDACFPEGFDNODHDBONKKEKNPBNBHFDF(uint percent, VistaDBOperationStatusTypes type)
+        {
+            if (percent == uint.MaxValue)
+            {
+                CurrentOperationStatusLoop = 0u;
+                return;
+            }
+            if (percent == CurrentOperationStatusLoop)
+            {
+                return;
+            }
+            CurrentOperationStatusLoop = percent;
+            if (operationDelegate != null)
+            {
+                operationDelegate();
+            }
+        }
+
+        #endregion
+
+        #region Copying rows
+
+        /// <summary>
+        /// Holds the target of a copy until the copy ends.
+        /// </summary>
+        internal void CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target)
+        {
+            target.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            copyTarget = target;
+        }
+
+        internal void MNFOJEAPMKGEEMAJAKNJKEBOMOBBNKBDEICC()
+        {
+            if (copyTarget == null)
+            {
+                return;
+            }
+            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target = copyTarget;
+            copyTarget = null;
+            target.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+        }
+
+        /// <summary>
+        /// Copies every row of the storage, in its own order, into the target as new rows; with
+        /// stopOnError a row the target refuses ends the copy with an error.
+        /// </summary>
+        internal void DDJBHGNOJEPFDHBIEEBPFEHFGHEJGKPPEFID(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target, bool stopOnError)
+        {
+            uint total = RowCount;
+            uint done = 0u;
+            for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC())
+            {
+                AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), target.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
+                if (!target.FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(true, false) && stopOnError)
+                {
+                    throw new VistaDBException(250, target.Name);
+                }
+                target.LPEIPPDACFPEGFDNODHDBONKKEKNPBNBHFDF(++done * 100 / (total == 0 ? 1u : total), VistaDBOperationStatusTypes.DataExportOperation);
+            }
+        }
+
+        #endregion
+
+        #region Row locks
+
+        /// <summary>
+        /// Locks the row for this storage; a lock kept as the owner's stays until it is
+        /// released. False when the lock could not be taken.
+        /// </summary>
+        internal bool IIJICDCAILCMBIJFIBKKFDLJIDMBNMPCPBHC(uint rowId, bool ownLock)
+        {
+            bool canceled = false;
+            OnLockRow(rowId, lockedRows.ContainsKey(rowId), ref canceled);
+            if (!canceled && ownLock)
+            {
+                lockedRows[rowId] = true;
+            }
+            return !canceled;
+        }
+
+        internal void BMHNHBIMEHHLMIPLFEBKFGMCGPDDJPAGALBB(uint rowId, bool normal, bool transaction)
+        {
+            OnUnlockRow(rowId, normal, transaction);
+            lockedRows.Remove(rowId);
+        }
+
+        #endregion
+
+        #region Triggers and relationships
+
+        /// <summary>
+        /// Readies the triggers of the action for the changes that follow.
+        /// </summary>
+        internal void JLADAKFFAPECIHAEAJBBMOJEJOACICECDOHD(TriggerAction action)
+        {
+            preparedTriggers |= action;
+        }
+
+        /// <summary>
+        /// Ends the triggers of the action that were readied.
+        /// </summary>
+        internal void OPPHLKHEOKLONILNALBMPKAFOPIEJNCLNFOH(TriggerAction action, bool dataChanged)
+        {
+            preparedTriggers &= ~action;
+        }
+
+        /// <summary>
+        /// Relationships of the table with itself are held while frozen; freezing nests.
+        /// </summary>
+        internal void NBBGMCJJHAKFOFNNHHPBKFLCJGHLAIBDOEKC(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table)
+        {
+            frozenRelationships++;
+        }
+
+        internal void OOBJCEPNBKINEALBGNOMFEFAONHLMHPJNNPF(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table)
+        {
+            if (frozenRelationships > 0)
+            {
+                frozenRelationships--;
+            }
+        }
+
+        #endregion
+
+        #region Indexes
+
+        /// <summary>
+        /// Takes the index off the storage, so it follows the rows no more.
+        /// </summary>
+        internal void AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, bool commit)
+        {
+            HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(this, index, false);
+            if (commit)
+            {
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(false, true);
+            }
+        }
+
+        /// <summary>
+        /// Gives the index its new name.
+        /// </summary>
+        internal void EOCEAGPNBJGBFPGEKLDHJDELDIFHHLENICCG(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, string oldName, string newName, bool commit)
+        {
+            index.SetAlias(newName);
+            if (commit)
+            {
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(false, true);
+            }
+        }
+
+        /// <summary>
+        /// Lets go of the index the table is about to take out to update it.
+        /// </summary>
+        internal void MACEJNJLLGMPAGAHAAKIIEMBICMMEFMKKDNP(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, string name, bool commit)
+        {
+            AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(index, commit);
+        }
+
+        #endregion
+
+        #region Filters
+
+        internal VistaDB.Glacier NewParser()
+        {
+            return parser;
+        }
+
+        /// <summary>
+        /// Sets the ordinary filter of the storage.
+        /// </summary>
+        internal void SetFilterInfo(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI filter)
+        {
+            SetFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Ordinary, 0, null, filter);
+        }
+
+        /// <summary>
+        /// Drops every filter of the kind.
+        /// </summary>
+        internal void ClearFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType type)
+        {
+            filters.RemoveAll(delegate(FilterEntry entry) { return entry.Type == type; });
+        }
+
+        /// <summary>
+        /// The filter of the kind at the level; a filter without an expression when none is set.
+        /// </summary>
+        internal JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI GetEffectiveFilterInfo(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType type, int level)
+        {
+            foreach (FilterEntry entry in filters)
+            {
+                if (entry.Type == type && entry.Level == level)
+                {
+                    return entry.Filter;
+                }
+            }
+            return new JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI(null, type, false, false, level);
+        }
+
+        /// <summary>
+        /// Sets the filter map as the optimized filter.
+        /// </summary>
+        internal void OELHADKIOKNCEIKAMNONCHAGNILKJLOGPBOF(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HFBDMNLNDOPOOOAGGDBCDKEMLKDCIGNDOOLF filterMap)
+        {
+            SetFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Optimized, 0, null, (JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI)filterMap);
+        }
+
+        internal void HKPBNJGEBMCIJNBFEHDPGEGMLKEBLMNLNKOG()
+        {
+            ClearFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Optimized);
+        }
+
+        /// <summary>
+        /// Sets a named filter on the expression, parsed against the storage given, at the level.
+        /// </summary>
+        internal void BMAMJJOMGGFJFHFMMFIKAFHACEHJOKGBDNCL(string name, string expression, int level, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage, bool optimized)
+        {
+            JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType type = optimized ? JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Optimized : JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType.Ordinary;
+            GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI condition = NewParser().Parse(expression, storage, true);
+            SetFilter(type, level, name, new JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI(condition, type, true, false, level));
+        }
+
+        internal void DBDNMIHAEKINFOKHANNKEKAJJDKPNDOAGMHE(string name)
+        {
+            StringComparer comparer = GetComparer();
+            filters.RemoveAll(delegate(FilterEntry entry) { return entry.Name != null && comparer.Equals(entry.Name, name); });
+        }
+
+        private void SetFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType type, int level, string name, JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI filter)
+        {
+            filters.RemoveAll(delegate(FilterEntry entry) { return entry.Type == type && entry.Level == level; });
+            FilterEntry added = new FilterEntry();
+            added.Type = type;
+            added.Level = level;
+            added.Name = name;
+            added.Filter = filter;
+            filters.Add(added);
+        }
+
+        #endregion
+
+        #region Schema rules
+
+        /// <summary>
+        /// Makes the column an identity stepping by the step expression; the seed is put into
+        /// the current row's column first.
+        /// </summary>
+        internal void SetIdentity(string columnName, string seed, string step)
+        {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+            if (column == null)
+            {
+                throw new VistaDBException(181, columnName);
+            }
+            if (seed != null)
+            {
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD seedValue = NewColumn();
+                seedValue.Value = seed;
+                Conversion.Convert(seedValue, FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[column.RowIndex]);
+            }
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step);
+        }
+
+        internal void RemoveIdentity(string columnName)
+        {
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(this, columnName, true);
+        }
+
+        internal void SetDefaultValue(string columnName, string expression, bool useInUpdate, string description)
+        {
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(this, columnName, expression, useInUpdate, description);
+        }
+
+        internal void RemoveDefaultValue(string columnName)
+        {
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(this, columnName, true);
+        }
+
+        /// <summary>
+        /// Adds a check constraint checked on insertion, update and deletion as the flags say.
+        /// </summary>
+        internal void AddConstraint(string name, string expression, string description, bool insertion, bool update, bool delete)
+        {
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(this, name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), description);
+        }
+
+        internal void RemoveConstraint(string name)
+        {
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(this, name, true);
+        }
+
+        /// <summary>
+        /// Adds the relationship of the table's key columns to the primary table.
+        /// </summary>
+        internal void AddForeignKey(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, string name, string keyExpression, string primaryTable, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity, string description)
+        {
+            BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG referenced = owner._OpenTable(primaryTable, false);
+            try
+            {
+                owner.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description);
+            }
+            finally
+            {
+                owner.ReleaseObjectLocks(referenced);
+            }
+        }
+
+        internal bool AreConstraintsEnforced()
+        {
+            return constraintsEnforced;
+        }
+
+        internal void SetConstraintsEnforced(bool value)
+        {
+            constraintsEnforced = value;
+        }
+
+        internal bool AreIdentitiesEnforced()
+        {
+            return identitiesEnforced;
+        }
+
+        internal void SetIdentitiesEnforced(bool value)
+        {
+            identitiesEnforced = value;
+        }
+
+        internal void SetEventDelegate(IVistaDBDDAEventDelegate eventDelegate)
+        {
+            eventDelegates[eventDelegate.Type] = eventDelegate;
+        }
+
+        internal void ResetEventDelegate(DDAEventDelegateType eventType)
+        {
+            eventDelegates.Remove(eventType);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
+{
+    internal partial class LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP
+    {
+        /// <summary>
+        /// Renames the index.
+        /// </summary>
+        internal void SetAlias(string newAlias)
+        {
+            alias = newAlias;
+        }
+    }
+}
