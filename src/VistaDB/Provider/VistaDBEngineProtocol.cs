@@ -81,7 +81,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// other tables stay open for reuse.
 			if (!st.IsTemporary())
 				return;
-			if (st.GetProvider().IsShared())
+			if (st.GetProvider().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA())
 				return;
 			st.Dispose();
 		}
