@@ -32,6 +32,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// Set on a header that is itself a rebuilt copy.
             /// </summary>
             private bool OAFGLKKECCFDKDHHAIJJKELMNPIJDJNJIOGF;
+
+            /// <summary>
+            /// Drops the schema column fields an earlier activation added, so that activating the
+            /// header again adds each column once.
+            /// </summary>
+            private void HPMENMICMBDFNHJPDAFNJFBOFCIHLMAMBENJ()
+            {
+                if (Count > firstSchemaColumnIndex)
+                    RemoveRange(firstSchemaColumnIndex, Count - firstSchemaColumnIndex);
+            }
         }
     }
 }

@@ -28,5 +28,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// for a low key and the highest for a high one.
         /// </summary>
         internal abstract PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(string expression, bool low);
+
+        /// <summary>
+        /// Tells the rowset that a setting of its environment changed; false when it cannot take
+        /// the new value. A rowset without settings of its own takes every value.
+        /// </summary>
+        internal virtual bool HAILJGOJHLNNPGBGFCKMEDPAENGMOKCOPPKO(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN.Settings setting, object value)
+        {
+            return true;
+        }
     }
 }

@@ -167,7 +167,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				SynchronizePosition();
 				SetStatus(Status.Update);
-				GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().LFBFMCOLHMDLGMGFMDNIFEGLICGJKDFGJEHO();
+				GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN();
 				foreach (VistaDB.Engine.Internal.IVistaDBColumnEx column in row)
 				{
 					if (column.Edited)

@@ -13,11 +13,27 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private DateTime readTime = DateTime.Now;
 
             /// <summary>
+            /// The field holding the page of the root node of the storage's B+tree.
+            /// </summary>
+            private int rootIndex;
+
+            /// <summary>
             /// The header of a table storage: it heads the B+tree of the table's rows.
             /// </summary>
             internal static DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA Create(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage, int pageSize, CultureInfo culture)
             {
                 return new DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA(storage, EGMDGFLBGIDCGJENMOAMAJLCHCODAKCLAIND.HeaderId.BplusTreeRootNode, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.Type.Unique, pageSize, culture);
+            }
+
+            internal ulong GetRootNode()
+            {
+                return (ulong)(long)base[rootIndex].Value;
+            }
+
+            internal void SetRootNode(ulong nodeId)
+            {
+                GKIOJNDODBOBAMLIDDMLINPKFHCAPAKCGMLM(GetRootNode() != nodeId);
+                base[rootIndex].Value = (long)nodeId;
             }
 
             internal DateTime GetTimestamp()

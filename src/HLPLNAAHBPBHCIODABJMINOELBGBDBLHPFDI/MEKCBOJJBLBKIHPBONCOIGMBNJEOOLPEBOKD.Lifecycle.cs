@@ -34,6 +34,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI transactionLog;
         private bool destroyed;
         private bool systemOperation;
+        private IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.EncryptionKey encryptionKey = IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.EncryptionKey.GetEmpty();
 
         /// <summary>
         /// The transaction the storage was created in; 0 when it was created outside one or
@@ -243,17 +244,23 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Reads the header at its page; while the schema the header activates needs another
-        /// page size it is read again, and the storage takes the header's page size.
+        /// Reads the header at its page; when the schema the header activates needs another
+        /// page size it is read again, and the storage takes the header's page size and the
+        /// root of its tree.
         /// </summary>
         protected virtual void OnActivateHeader(ulong headerSlice)
         {
             header.Activate(headerSlice);
-            while (header.ActivateSchema())
+            if (header.ActivateSchema())
             {
+                // Read again in the page size the header gave.
                 header.Activate(headerSlice);
+                header.ActivateSchema();
             }
+            defaultRow = null;
             ResetLayout(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), headerSlice, header.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN());
+            if (header.GetRootNode() != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                Tree.GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(header.GetRootNode());
         }
 
         /// <summary>
@@ -303,6 +310,36 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return systemOperation;
         }
 
+        /// <summary>
+        /// Locks the current row before it is changed.
+        /// </summary>
+        internal void LockRow()
+        {
+            if (!IIJICDCAILCMBIJFIBKKFDLJIDMBNMPCPBHC(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG(), false))
+                throw new VistaDBException(162, Name);
+        }
+
+        #endregion
+
+        #region Encryption
+
+        /// <summary>
+        /// The key the storage's pages are encrypted with; a table uses its database's.
+        /// </summary>
+        internal IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.EncryptionKey EncryptionKey
+        {
+            get { return database == null ? encryptionKey : database.EncryptionKey; }
+            set { encryptionKey = value; }
+        }
+
+        /// <summary>
+        /// The file keeps no encryption: its pages are read and written as they are.
+        /// </summary>
+        internal void DBLEOLFBCJIBDFADPLBNCABEEOAPGAKDHCEK()
+        {
+            AttachFile(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), StorageId, OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), null);
+        }
+
         #endregion
 
         #region Creating and opening
@@ -338,6 +375,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (headerSlice == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || ownsFile)
                 headerSlice = OnGetFreeCluster(1);
             ResetLayout(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), headerSlice, (int)diskPageSize, MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN());
+            // The rows start as an empty tree: a root that is a leaf, named by the header.
+            Tree.KMJIAOFFJJLFBJANGMOBCAJOJBANPNKJFMKB();
+            header.SetRootNode(Tree.MPPFALEHDIJMFEICMHAMMBLPKDJDNLNEGPNF().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            Tree.GKIOJNDODBOBAMLIDDMLINPKFHCAPAKCGMLM(true);
+            Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
             OnCreateHeader(headerSlice);
         }
 

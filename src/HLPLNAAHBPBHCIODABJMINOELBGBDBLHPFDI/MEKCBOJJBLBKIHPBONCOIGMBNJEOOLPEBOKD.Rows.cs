@@ -415,12 +415,21 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void LPEIPPDACFPEGFDNODHDBONKKEKNPBNBHFDF(uint percent, VistaDBOperationStatusTypes type)
         {
+            LPEIPPDACFPEGFDNODHDBONKKEKNPBNBHFDF(percent, type, null, null);
+        }
+
+        /// <summary>
+        /// The same, with a message about one object of the operation; a message is always
+        /// reported.
+        /// </summary>
+        internal void LPEIPPDACFPEGFDNODHDBONKKEKNPBNBHFDF(uint percent, VistaDBOperationStatusTypes type, string objectName, string message)
+        {
             if (percent == uint.MaxValue)
             {
                 CurrentOperationStatusLoop = 0u;
                 return;
             }
-            if (percent == CurrentOperationStatusLoop)
+            if (percent == CurrentOperationStatusLoop && message == null)
             {
                 return;
             }
@@ -432,6 +441,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         #endregion
+
+        /// <summary>
+        /// A changed setting goes to the storage's handler of environment changes.
+        /// </summary>
+        internal override bool HAILJGOJHLNNPGBGFCKMEDPAENGMOKCOPPKO(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN.Settings setting, object value)
+        {
+            return OnNotifyChangedEnvironment(setting, value);
+        }
 
         #region Copying rows
 

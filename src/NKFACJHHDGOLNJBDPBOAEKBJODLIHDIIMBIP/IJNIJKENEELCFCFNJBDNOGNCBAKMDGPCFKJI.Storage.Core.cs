@@ -19,5 +19,49 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             }
             tree = new GGMCOCMFPPMKPPKABFLBCCPANJPGBMIAKDCK(this);
         }
+        /// <summary>
+        /// The low bound of the scope, made the first time it is asked for: its columns are set
+        /// in place to narrow the scope.
+        /// </summary>
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ ScopeTop()
+        {
+            if (scopeLow == null)
+            {
+                scopeLow = keyPattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                scopeLow.InitTop();
+            }
+            return scopeLow;
+        }
+
+        /// <summary>
+        /// The high bound of the scope, set in place like the low one.
+        /// </summary>
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ ScopeBottom()
+        {
+            if (scopeHigh == null)
+            {
+                scopeHigh = keyPattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                scopeHigh.InitBottom();
+            }
+            return scopeHigh;
+        }
+
+        /// <summary>
+        /// Puts the cursor on the first row not below key and reads it into the current row.
+        /// </summary>
+        internal void MoveToRow(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key)
+        {
+            SeekNotBefore(key);
+            AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+        }
+
+        /// <summary>
+        /// Moves the cursor to the next row and reads it into the current row.
+        /// </summary>
+        internal void NextRow()
+        {
+            LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC();
+            AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+        }
     }
 }

@@ -68,5 +68,85 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             }
             return key;
         }
+
+        /// <summary>
+        /// The value of the row's column at rowIndex as a value of the type asked for: the
+        /// column itself when the types agree, else a converted copy.
+        /// </summary>
+        internal VistaDB.Engine.Internal.IVistaDBValue PHFBJOBMECJMIFDLJBJADNJNOMLOGDMGGABO(int rowIndex, VistaDB.VistaDBType type, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        {
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[rowIndex];
+            if (column.Type == type)
+            {
+                return column;
+            }
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(type);
+            Conversion.Convert(column, value);
+            return value;
+        }
+
+        /// <summary>
+        /// A map of the rows whose keys lie from low to high: each key marks the row it points
+        /// at. With excludeNulls a key whose first column is null marks nothing. The scope and
+        /// the cursor are as they were afterwards.
+        /// </summary>
+        internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HFBDMNLNDOPOOOAGGDBCDKEMLKDCIGNDOOLF EFFMNDFDGDCBAHMPCHELFMCHAPIENCCJOIJM(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ low, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ high, bool excludeNulls)
+        {
+            IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI owner = this;
+            while (owner.ParentRowset != null)
+            {
+                owner = owner.ParentRowset;
+            }
+            uint maxRow = ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)owner).MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().NKOAAICCEPOIMHBLMCGOBGBIBFDEPPFONDBC();
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.NOCKKHJPCAKFMMAHONPIJDJLAHPFBHNFLMOM map = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.NOCKKHJPCAKFMMAHONPIJDJLAHPFBHNFLMOM(maxRow);
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ savedLow = scopeLow;
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ savedHigh = scopeHigh;
+            EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
+            try
+            {
+                scopeLow = low;
+                scopeHigh = high;
+                for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); tree.MEPEIKIPBMOCMHCGMHEHBBIBCMDOOMBFHKFP())
+                {
+                    HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP();
+                    if (excludeNulls && key.Count > 0 && key[0].IsNull)
+                    {
+                        continue;
+                    }
+                    map.JLADIDKGHBOLNMCCDCPNEBBPCCBKJHOBMEKF(key, true);
+                }
+            }
+            finally
+            {
+                scopeLow = savedLow;
+                scopeHigh = savedHigh;
+                CKMAHDKHDPCOKGJIHEKMAHGKLOPMFMJHBCKF();
+            }
+            return map;
+        }
+
+        /// <summary>
+        /// Lets go of what the rowset keeps for a full text search; a rowset that is no full
+        /// text index keeps nothing.
+        /// </summary>
+        internal virtual void MHDFPALCFANOMAAOLOAJOPIDMHJONJKLJPNE()
+        {
+        }
+
+        /// <summary>
+        /// Readies a full text search over the rowset; a rowset that is no full text index has
+        /// nothing to ready.
+        /// </summary>
+        internal virtual void ALAPAGLFKEFNBFMDNHDIEGHHJPKCJDAJANFG()
+        {
+        }
+
+        /// <summary>
+        /// Drops the row maps the rowset keeps; this rowset keeps none, the maps it builds go to
+        /// the caller.
+        /// </summary>
+        internal virtual void MBPADEJLNJPLCALPCDNLMBMKDKCHJBEBHAAC()
+        {
+        }
     }
 }
