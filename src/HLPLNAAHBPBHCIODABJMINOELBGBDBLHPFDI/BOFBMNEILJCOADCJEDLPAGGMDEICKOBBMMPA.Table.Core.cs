@@ -1,17 +1,7 @@
-using System.Collections.Generic;
-
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     internal abstract partial class BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA
     {
-        /// <summary>
-        /// The rowsets attached to this one, which follow its moves.
-        /// </summary>
-        internal List<BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA> GetAttachedRowsets()
-        {
-            return new List<BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA>(attachedRowsets);
-        }
-
         /// <summary>
         /// Keeps the cursor's place, to be gone back to by the matching restore.
         /// </summary>

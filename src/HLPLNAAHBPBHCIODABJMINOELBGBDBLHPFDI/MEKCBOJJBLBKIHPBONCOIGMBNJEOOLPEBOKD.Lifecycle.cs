@@ -93,6 +93,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return connection;
         }
 
+        /// <summary>
+        /// Whether the storage is one the engine keeps for itself (a tombstone or an anchor
+        /// table) rather than a plain table.
+        /// </summary>
+        internal bool GJIBCJCEBAKCFHMMFCIIOOMEBANJHGODCMIE()
+        {
+            return tableType != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default;
+        }
+
         #endregion
 
         #region Settings taken from the database

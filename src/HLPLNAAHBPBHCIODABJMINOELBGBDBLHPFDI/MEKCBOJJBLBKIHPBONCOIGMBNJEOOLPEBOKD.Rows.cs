@@ -34,6 +34,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private bool identitiesEnforced = true;
         private Dictionary<DDAEventDelegateType, IVistaDBDDAEventDelegate> eventDelegates = new Dictionary<DDAEventDelegateType, IVistaDBDDAEventDelegate>();
         private List<FilterEntry> filters = new List<FilterEntry>();
+        private List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI> indexes = new List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>();
+        private FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ columnChanges;
+        private Dictionary<int, IdentityRule> identityRules = new Dictionary<int, IdentityRule>();
+        private Dictionary<int, DefaultRule> defaultRules = new Dictionary<int, DefaultRule>();
+        private List<CheckRule> checkRules = new List<CheckRule>();
 
         /// <summary>
         /// A filter the storage keeps, under its kind, its level and the name it was set with.
@@ -44,6 +49,37 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             internal int Level;
             internal string Name;
             internal JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI Filter;
+        }
+
+        /// <summary>
+        /// An identity column: the step expression, the seed it starts from and the last value
+        /// given, null until the first row needs one.
+        /// </summary>
+        private class IdentityRule
+        {
+            internal string Step;
+            internal string Seed;
+            internal decimal? Last;
+        }
+
+        /// <summary>
+        /// A default value: its parsed expression and whether an update sets it too.
+        /// </summary>
+        private class DefaultRule
+        {
+            internal GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI Expression;
+            internal bool UseInUpdate;
+        }
+
+        /// <summary>
+        /// A check constraint: its parsed condition and when it is checked (insertion, update,
+        /// deletion bits).
+        /// </summary>
+        private class CheckRule
+        {
+            internal string Name;
+            internal GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI Condition;
+            internal int Options;
         }
 
         #region Edit row
@@ -87,31 +123,53 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         /// <summary>
         /// Copies the source row into the target row column by column, matching the columns by
-        /// name; a target column the source does not have is left null.
+        /// name, or through the schema changes given for the copy when there are some; a target
+        /// column no source column goes to is left null and unedited.
         /// </summary>
         internal void IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ source, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ target)
         {
             StringComparer comparer = GetComparer();
             foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD from = null;
-                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD candidate in source)
+                column.Value = null;
+            }
+            target.LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN();
+            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD from in source)
+            {
+                string name = from.Name;
+                if (name == null)
                 {
-                    if (candidate.Name != null && column.Name != null && comparer.Equals(candidate.Name, column.Name))
+                    continue;
+                }
+                if (columnChanges != null)
+                {
+                    FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ.FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG change = columnChanges.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name);
+                    if (change != null)
                     {
-                        from = candidate;
+                        if (change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF() == null)
+                        {
+                            continue;
+                        }
+                        name = change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF().Name;
+                    }
+                }
+                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
+                {
+                    if (column.Name != null && comparer.Equals(column.Name, name))
+                    {
+                        Conversion.Convert(from, column);
                         break;
                     }
                 }
-                if (from == null)
-                {
-                    column.Value = null;
-                }
-                else
-                {
-                    Conversion.Convert(from, column);
-                }
             }
+        }
+
+        /// <summary>
+        /// The schema changes the next copy of rows follows, old columns to new ones.
+        /// </summary>
+        internal void KKNNHFABLODEPLBDCPNEALKDOEKFALEDMFEA(FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ difference)
+        {
+            columnChanges = difference;
         }
 
         /// <summary>
@@ -132,18 +190,24 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(bool commit, bool blank)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ edited = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = edited.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            for (int i = 0; i < row.Count; i++)
             {
-                if (blank || !column.Edited)
+                if (blank || !edited[i].Edited)
                 {
-                    column.Value = null;
+                    row[i].Value = null;
                 }
             }
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
             bool written = false;
             try
             {
+                ApplyRules(row, blank ? null : edited, true);
+                if (!PassesChecks(row, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(true, false, false)))
+                {
+                    return false;
+                }
                 row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().OBOGDHLJNCABJIKHFONOFIJGLBIDEGPAMGLI());
                 row.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ none = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
@@ -157,8 +221,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         noKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
                         index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(noKey, IndexKey(index, row), TransactionId);
                     }
-                    Tree.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(row, null);
-                    AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                    MoveToRow(row);
                     lastInsertedRow = row.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
                 }
             }
@@ -191,6 +254,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             bool written = false;
             try
             {
+                ApplyRules(newRow, FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), false);
+                if (!PassesChecks(newRow, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(false, true, false)))
+                {
+                    return false;
+                }
                 written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldRow, newRow, TransactionId);
                 if (written)
                 {
@@ -203,8 +271,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                             index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldKey, newKey, TransactionId);
                         }
                     }
-                    Tree.LMCLLBNKMLLLPGFNKCPBKPBEJGIPBJCDEHCF(newRow, null);
-                    AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                    MoveToRow(newRow);
                 }
             }
             finally
@@ -233,6 +300,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             bool removed = false;
             try
             {
+                if (!PassesChecks(row, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(false, false, true)))
+                {
+                    return false;
+                }
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                 {
                     index.Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(IndexKey(index, row), TransactionId);
@@ -252,20 +323,22 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// The indexes attached to the storage, which follow its rows.
+        /// The indexes of the storage, which take the keys of its rows as they are written.
         /// </summary>
         private List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI> AttachedIndexes()
         {
-            List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI> indexes = new List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>();
-            foreach (BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA rowset in GetAttachedRowsets())
+            return new List<NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>(indexes);
+        }
+
+        /// <summary>
+        /// Makes the index one of the storage's indexes, kept up with its rows from now on.
+        /// </summary>
+        internal void RegisterIndex(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index)
+        {
+            if (!indexes.Contains(index))
             {
-                NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = rowset as NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI;
-                if (index != null && (object)index != (object)this)
-                {
-                    indexes.Add(index);
-                }
+                indexes.Add(index);
             }
-            return indexes;
         }
 
         /// <summary>
@@ -463,6 +536,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void MNFOJEAPMKGEEMAJAKNJKEBOMOBBNKBDEICC()
         {
+            columnChanges = null;
             if (copyTarget == null)
             {
                 return;
@@ -558,10 +632,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         #region Indexes
 
         /// <summary>
-        /// Takes the index off the storage, so it follows the rows no more.
+        /// Takes the index off the storage, so it follows the rows and the cursor no more.
         /// </summary>
         internal void AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, bool commit)
         {
+            indexes.Remove(index);
             HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(this, index, false);
             if (commit)
             {
@@ -674,8 +749,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         #region Schema rules
 
         /// <summary>
-        /// Makes the column an identity stepping by the step expression; the seed is put into
-        /// the current row's column first.
+        /// Makes the column an identity stepping by the step expression, starting at the seed
+        /// in an empty table; the database keeps it in its catalog.
         /// </summary>
         internal void SetIdentity(string columnName, string seed, string step)
         {
@@ -684,13 +759,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 throw new VistaDBException(181, columnName);
             }
-            if (seed != null)
-            {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD seedValue = NewColumn();
-                seedValue.Value = seed;
-                Conversion.Convert(seedValue, FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[column.RowIndex]);
-            }
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step);
+            SetIdentity(column, step);
+            identityRules[column.RowIndex].Seed = seed;
         }
 
         internal void RemoveIdentity(string columnName)
@@ -736,6 +807,183 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 owner.ReleaseObjectLocks(referenced);
             }
+        }
+
+        /// <summary>
+        /// Makes the column an identity stepping by the step expression; an identity already
+        /// set on the column keeps its seed and last value.
+        /// </summary>
+        internal void SetIdentity(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string step)
+        {
+            IdentityRule rule;
+            if (!identityRules.TryGetValue(column.RowIndex, out rule))
+            {
+                rule = new IdentityRule();
+                identityRules[column.RowIndex] = rule;
+            }
+            rule.Step = step;
+        }
+
+        internal void FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        {
+            identityRules.Remove(column.RowIndex);
+        }
+
+        /// <summary>
+        /// Gives the column a default value: the expression fills the column when a new row
+        /// leaves it unset, and with useInUpdate also when an update leaves it unchanged.
+        /// </summary>
+        internal void SetDefaultValue(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string expression, bool useInUpdate)
+        {
+            DefaultRule rule = new DefaultRule();
+            rule.Expression = NewParser().Parse(expression, this, true);
+            rule.UseInUpdate = useInUpdate;
+            defaultRules[column.RowIndex] = rule;
+        }
+
+        internal void JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        {
+            defaultRules.Remove(column.RowIndex);
+        }
+
+        /// <summary>
+        /// Adds a check constraint, its expression read against the storage given; the options
+        /// say whether it is checked on insertion, update and deletion. With replace set, a
+        /// check of the same name goes first.
+        /// </summary>
+        internal void AddTableCheck(string name, string expression, int options, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage, bool replace)
+        {
+            if (replace)
+            {
+                StringComparer comparer = GetComparer();
+                checkRules.RemoveAll(delegate(CheckRule rule) { return comparer.Equals(rule.Name, name); });
+            }
+            CheckRule check = new CheckRule();
+            check.Name = name;
+            check.Condition = NewParser().Parse(expression, storage, true);
+            check.Options = options;
+            checkRules.Add(check);
+        }
+
+        /// <summary>
+        /// Drops every check constraint of the storage.
+        /// </summary>
+        internal void BPCODPLBPEOEEONMNPMJINJICLOEKANLLNJH()
+        {
+            checkRules.Clear();
+        }
+
+        /// <summary>
+        /// Fills the row's default values where the edit row left the column unset and, while
+        /// identities are enforced, the identity values of a new row, before the row is written
+        /// as a new row (insert) or over the old one.
+        /// </summary>
+        private void ApplyRules(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ edited, bool insert)
+        {
+            foreach (KeyValuePair<int, DefaultRule> entry in defaultRules)
+            {
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
+                if ((edited != null && edited[entry.Key].Edited) || (!insert && !entry.Value.UseInUpdate))
+                {
+                    continue;
+                }
+                entry.Value.Expression.Evaluate(row);
+                Conversion.Convert(entry.Value.Expression.GetResult(), column);
+            }
+            if (!insert || !identitiesEnforced)
+            {
+                return;
+            }
+            foreach (KeyValuePair<int, IdentityRule> entry in identityRules)
+            {
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
+                IdentityRule rule = entry.Value;
+                decimal next;
+                if (rule.Last == null)
+                {
+                    rule.Last = HighestValue(entry.Key);
+                }
+                if (rule.Last == null)
+                {
+                    next = rule.Seed == null ? 1m : Convert.ToDecimal(rule.Seed, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                }
+                else
+                {
+                    GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI step = NewParser().Parse(rule.Step, this, true);
+                    step.Evaluate(row);
+                    next = rule.Last.Value + Convert.ToDecimal(step.GetResult().Value, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                }
+                rule.Last = next;
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(VistaDBType.Decimal);
+                value.Value = next;
+                Conversion.Convert(value, column);
+            }
+        }
+
+        /// <summary>
+        /// The highest value the column holds in the stored rows; null when no row holds one.
+        /// </summary>
+        private decimal? HighestValue(int rowIndex)
+        {
+            decimal? highest = null;
+            EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
+            try
+            {
+                for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC())
+                {
+                    AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIndex];
+                    if (column.IsNull)
+                    {
+                        continue;
+                    }
+                    decimal value = Convert.ToDecimal(column.Value, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                    if (highest == null || value > highest.Value)
+                    {
+                        highest = value;
+                    }
+                }
+            }
+            finally
+            {
+                CKMAHDKHDPCOKGJIHEKMAHGKLOPMFMJHBCKF();
+            }
+            return highest;
+        }
+
+        /// <summary>
+        /// Whether the row meets every check constraint checked on the operation, while
+        /// constraints are enforced.
+        /// </summary>
+        private bool PassesChecks(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, int operation)
+        {
+            if (!constraintsEnforced)
+            {
+                return true;
+            }
+            foreach (CheckRule check in checkRules)
+            {
+                if ((check.Options & operation) == 0)
+                {
+                    continue;
+                }
+                check.Condition.Evaluate(row);
+                if (!check.Condition.GetIsTrue())
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the index information for the index of the table, new or in place of what
+        /// it had, and the index takes it.
+        /// </summary>
+        internal void AJICJCALKPJMICIOPBNNBCMGJMDGPAOKALCL(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, IVistaDBIndexInformation information, bool isNew)
+        {
+            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, information, isNew);
+            index.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(information);
         }
 
         internal bool AreConstraintsEnforced()
