@@ -5,5 +5,9 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
     /// </summary>
     internal interface OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC
     {
+        /// <summary>
+        /// Parses a batch of SQL text into a block of statements.
+        /// </summary>
+        HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ OHBOPLIICDCOKFPMFGGKPGGCMMAMHGIGCKLN(string text, long id);
     }
 }
