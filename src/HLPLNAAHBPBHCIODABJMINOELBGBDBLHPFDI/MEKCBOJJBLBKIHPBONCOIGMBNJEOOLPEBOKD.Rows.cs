@@ -880,6 +880,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         private void ApplyRules(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ edited, bool insert)
         {
+            StampTimestamps(row);
             foreach (KeyValuePair<int, DefaultRule> entry in defaultRules)
             {
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];

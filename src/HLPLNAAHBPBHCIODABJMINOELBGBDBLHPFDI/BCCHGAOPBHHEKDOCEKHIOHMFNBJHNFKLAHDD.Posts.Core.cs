@@ -1,0 +1,23 @@
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    {
+        /// <summary>
+        /// How many keys of a full catalog page stay in it when it splits; the catalog splits
+        /// like any other rowset.
+        /// </summary>
+        private int DLMAFEONLPHDEMMOBFJOJDIFLIPDAGEMMFPB(int calculatedTotalRows)
+        {
+            return base.IDIGJIKNIEDCJIPPLEODGJBOHKJOKHLBGNLD(calculatedTotalRows);
+        }
+
+        /// <summary>
+        /// A post of a table was committed: the database's header and cached pages are written,
+        /// so the change is in the file.
+        /// </summary>
+        internal void LFMODJFIAKMBKGGMOPAHJKHDJOAIFGCOCEMK()
+        {
+            LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(false, true);
+        }
+    }
+}

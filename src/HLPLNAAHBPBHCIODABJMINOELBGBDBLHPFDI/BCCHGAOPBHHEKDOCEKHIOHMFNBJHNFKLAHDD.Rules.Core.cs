@@ -1,0 +1,25 @@
+using VistaDB;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	{
+		/// <summary>
+		/// Adds the sync columns to the schema: the timestamp of a row's last change, which the
+		/// last timestamp of a tracked table is read from. True when a column was added, so the
+		/// table must be altered to the new layout; a schema that has it already is left as it
+		/// is.
+		/// </summary>
+		internal bool OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema)
+		{
+			foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
+			{
+				if (column.IsSync && column.Type == VistaDBType.Timestamp)
+					return false;
+			}
+
+			schema.GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.SyncTimestampColumn, VistaDBType.Timestamp);
+			return true;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	{
+		/// <summary>
+		/// A table taken again from the open tables is made ready for optimized filtering: the
+		/// filter map and the scopes its last user left are dropped.
+		/// </summary>
+		internal void EnableOptimizations()
+		{
+			((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG)this).ResetOptimizedFiltering();
+		}
+	}
+}
