@@ -3,6 +3,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         /// <summary>
+        /// The name the catalog of a database is stored under.
+        /// </summary>
+        static BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD()
+        {
+            MEELKLBPLHAHJKEICBDJHHPAOMMBCNCFFIHP = "__DatabaseSchema";
+        }
+
+        /// <summary>
         /// How many keys of a full catalog page stay in it when it splits; the catalog splits
         /// like any other rowset.
         /// </summary>

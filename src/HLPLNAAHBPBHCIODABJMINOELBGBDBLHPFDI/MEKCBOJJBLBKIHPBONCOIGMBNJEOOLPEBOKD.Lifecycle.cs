@@ -450,7 +450,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal bool EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA()
         {
             VistaDB.IO.StorageFile.AccessOptions options = accessOptions ?? (database == null ? null : database.accessOptions);
-            return options != null && options.IsShared();
+            return (object)options != null && options.IsShared();
         }
 
         /// <summary>
@@ -459,7 +459,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal bool DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF()
         {
             VistaDB.IO.StorageFile.AccessOptions options = accessOptions ?? (database == null ? null : database.accessOptions);
-            return options != null && options.IsReadOnlyAccess();
+            return (object)options != null && options.IsReadOnlyAccess();
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal bool MMMCMONPLOJIMPGGBLAHKGKLNBJBEJOPIIGH()
         {
             VistaDB.IO.StorageFile.AccessOptions options = accessOptions ?? (database == null ? null : database.accessOptions);
-            return options != null && options.IsReadShare();
+            return (object)options != null && options.IsReadShare();
         }
 
         #endregion

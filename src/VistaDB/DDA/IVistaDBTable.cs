@@ -113,9 +113,18 @@ namespace VistaDB.DDA
     /// <summary>
     /// An open database as far as the engine's own callers use it.
     /// </summary>
-    public interface IVistaDBDatabase
+    public interface IVistaDBDatabase : IDisposable
     {
         IVistaDBTable OpenTable(string tableName, bool exclusive, bool readOnly);
+        IVistaDBTableSchema NewTable(string tableName);
+        IVistaDBTable CreateTable(IVistaDBTableSchema schema, bool exclusive, bool readOnly);
+        IVistaDBTableSchema TableSchema(string tableName);
+        void AlterTable(string tableName, IVistaDBTableSchema schema);
+        void DropTable(string tableName);
+        void BeginTransaction();
+        void CommitTransaction();
+        void RollbackTransaction();
+        void ExportXml(string fileName, VistaDBXmlWriteMode mode);
     }
 
     /// <summary>

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using VistaDB;
+using VistaDB.DDA;
+
+namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
+{
+	/// <summary>
+	/// The database as a caller of the library sees it: its tables, transactions and export.
+	/// </summary>
+	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : IVistaDBDatabase
+	{
+		IVistaDBTable IVistaDBDatabase.OpenTable(string tableName, bool exclusive, bool readOnly)
+		{
+			return FEMDGNIIGEFOFFBEKFMIAFODDBFEAONFMPHC(tableName, exclusive, readOnly, true);
+		}
+
+		IVistaDBTableSchema IVistaDBDatabase.NewTable(string tableName)
+		{
+			return new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tableName, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default, null, 0uL, this);
+		}
+
+		IVistaDBTable IVistaDBDatabase.CreateTable(IVistaDBTableSchema schema, bool exclusive, bool readOnly)
+		{
+			return CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(schema, exclusive, readOnly, true);
+		}
+
+		IVistaDBTableSchema IVistaDBDatabase.TableSchema(string tableName)
+		{
+			return DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+		}
+
+		void IVistaDBDatabase.AlterTable(string tableName, IVistaDBTableSchema schema)
+		{
+			ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tableName, (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema, false, false);
+		}
+
+		void IVistaDBDatabase.DropTable(string tableName)
+		{
+			IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(tableName);
+		}
+
+		void IVistaDBDatabase.BeginTransaction()
+		{
+			BeginTransaction(IsolationLevel.ReadCommitted);
+		}
+
+		void IVistaDBDatabase.CommitTransaction()
+		{
+			CommitTransaction();
+		}
+
+		void IVistaDBDatabase.RollbackTransaction()
+		{
+			RollbackTransaction();
+		}
+
+		void IVistaDBDatabase.ExportXml(string fileName, VistaDBXmlWriteMode mode)
+		{
+			ExportXml(fileName, mode);
+		}
+
+		void IDisposable.Dispose()
+		{
+			Dispose();
+		}
+
+		/// <summary>
+		/// The storage of a table this database has open under that name, or the database itself
+		/// under its own name; null when there is none.
+		/// </summary>
+		internal BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA FindOpenStorage(string name, bool caseSensitive)
+		{
+			StringComparison comparison = caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+			if (string.Equals(Name, name, comparison))
+				return this;
+			foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.Values)
+			{
+				if (string.Equals(table.GetStorage().Name, name, comparison))
+					return table.GetStorage();
+			}
+			return null;
+		}
+	}
+}
