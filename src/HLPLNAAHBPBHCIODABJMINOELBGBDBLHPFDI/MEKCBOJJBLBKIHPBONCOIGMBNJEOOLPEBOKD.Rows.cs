@@ -836,7 +836,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void SetDefaultValue(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string expression, bool useInUpdate)
         {
             DefaultRule rule = new DefaultRule();
-            rule.Expression = NewParser().Parse(expression, this, true);
+            rule.Expression = NewParser().Parse(expression, this, false);
             rule.UseInUpdate = useInUpdate;
             defaultRules[column.RowIndex] = rule;
         }
@@ -910,7 +910,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 else
                 {
-                    GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI step = NewParser().Parse(rule.Step, this, true);
+                    GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI step = NewParser().Parse(rule.Step, this, false);
                     step.Evaluate(row);
                     next = rule.Last.Value + Convert.ToDecimal(step.GetResult().Value, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
                 }

@@ -62,7 +62,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
                 {
                     continue;
                 }
-                GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI part = parser.Parse(parts[i], this, true);
+                GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI part = parser.Parse(parts[i], this, false);
                 part.Evaluate(currentRow);
                 Conversion.Convert(part.GetResult(), key[i]);
             }
