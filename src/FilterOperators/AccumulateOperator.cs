@@ -11,7 +11,7 @@ namespace FilterOperators
             // The operand at index + 1 is added into the current row's column at this index, while
             // resultRow keeps the value from before the addition.
             System.Int32 rowIndex = entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex;
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = table.GetCurrentRow();
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)table).FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD current = currentRow[rowIndex];
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD result = resultRow[rowIndex];
             // The prior value is copied out first so the result row records the value before
@@ -20,7 +20,7 @@ namespace FilterOperators
             current += operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
             // Each call bumps the row's counter by one, so after three accumulated values the
             // counter has grown by three.
-            currentRow.SetCounter(currentRow.GetCounter() + 1u);
+            currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1u);
             entry.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(TrueOperator.TrueValue);
         }
     }

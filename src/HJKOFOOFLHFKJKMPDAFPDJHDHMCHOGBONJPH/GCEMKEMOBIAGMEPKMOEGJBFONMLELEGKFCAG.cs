@@ -4,11 +4,11 @@ using VistaDB.Diagnostic;
 using VistaDB.Engine.Internal;
 using VistaDB.DDA;
 using VistaDB.Provider;
-using VistaDB.Engine.Core.QueryTree;
-using VistaDB.Engine.Core.Cost;
+// using VistaDB.Engine.Core.QueryTree; (namespace declared nowhere; VistaDB.Engine.Core is imported below)
+// using VistaDB.Engine.Core.Cost; (namespace declared nowhere; VistaDB.Engine.Core is imported below)
 using VistaDB.Engine.SQL;
 using VistaDB.Engine.Core;
-using VistaDB.Engine.Core.Design;
+// using VistaDB.Engine.Core.Design; (namespace declared nowhere; VistaDB.Engine.Core is imported below)
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {

@@ -81,7 +81,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private static void LoadReservedWords()
 		{
-			using (StringReader reader = new StringReader(ACFNDPECMFODINEAPPJBAEFKPAKJFNIPCMOA.BCPIKICAIFFBEBMKFDFMDFKNCFFNEHBGNDBL.CJIAHEGCMGLCLHGHMGOBHAAIECALIJEPJHEO()))
+			using (StringReader reader = new StringReader(ACFNDPECMFODINEAPPJBAEFKPAKJFNIPCMOA.SchemaResources.ReservedWords))
 			{
 				string line = reader.ReadLine();
 				while (line != null)
@@ -372,6 +372,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		[DefaultMember("Item")]
 		internal class FunctionDictionary : Dictionary<string, PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.BLLPBJDHNIABPNLMGLDLJLLPIJPEPDOHIADK>
 		{
+			// Names are matched without regard to case, as SQL words are.
+			internal FunctionDictionary() : base(StringComparer.OrdinalIgnoreCase)
+			{
+			}
+
 			/// <summary>
 			/// This returns null for a missing name instead of throwing KeyNotFoundException.
 			/// </summary>
@@ -392,6 +397,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		[DefaultMember("Item")]
 		internal class ProcedureDictionary : Dictionary<string, PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ>
 		{
+			internal ProcedureDictionary() : base(StringComparer.OrdinalIgnoreCase)
+			{
+			}
+
 			internal PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ Find(string name)
 			{
 				if (ContainsKey(name))

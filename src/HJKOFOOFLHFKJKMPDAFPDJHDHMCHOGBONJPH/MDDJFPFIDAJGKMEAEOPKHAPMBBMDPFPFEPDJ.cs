@@ -11,7 +11,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         {
         }
 
-        public void Dispose()
+        // Explicit, so that the block's override of the statement Dispose (MDDJFPF....Block.Sql.cs)
+        // can sit beside it until this placeholder is removed.
+        void System.IDisposable.Dispose()
         {
         }
     }

@@ -64,6 +64,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 table = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.CreateTable(tableName, this, null, schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
+                storage.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
                 storage.JCJNLDDDNLJEEEGJEFKKEOHGKBIEGJIMDDDN(openMode, schema.PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP());
                 if (withRelations)
                 {

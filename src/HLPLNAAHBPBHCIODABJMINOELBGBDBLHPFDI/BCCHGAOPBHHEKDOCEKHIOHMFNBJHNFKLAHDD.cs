@@ -98,6 +98,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// "DB2" and so on. The increment is not synchronized.
 			FELMMCDCPMNKOEGAJIMABGHHGEEFOAFKPFBO++;
 			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD(fileName, "DB" + FELMMCDCPMNKOEGAJIMABGHHGEEFOAFKPFBO.ToString(), culture, new VistaDB.Glacier(culture), IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN.LGIJOICKEMIINHGLJAEEBOMMEBCMELHEHAOC(mode), flag);
+			// The key itself is kept too: the header stores its signature and checks it on open.
+			database.EncryptionKey = mode;
 			// An lcid of 0 means the culture's own LCID is used.
 			database.DoAfterConstruction(size, new CultureInfo((lcid == 0) ? culture.LCID : lcid));
 			// The header flag is applied only after DoAfterConstruction, once the header object it

@@ -369,6 +369,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 return;
             header.CreateSchema(schema);
             header.RegisterSchema(schema);
+            // A table's name and columns go into its database's catalog, where opening finds it.
+            if (database != null)
+                database.JCFIDFFGGPBPGPCJDGGNIFLKBOKNBLGGDAKF(this, schema);
             defaultRow = null;
         }
 
@@ -578,12 +581,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// The transaction's rows are rolled back: cached pages are dropped and the header read
-        /// again from the file.
+        /// The transaction's rows are rolled back: the changes the log recorded are undone.
         /// </summary>
         internal void KJECGKBFJHPNCKMMKAJDODLECBOEKPBICALI(bool keepLog)
         {
-            Refresh();
+            UndoChanges();
             if (!keepLog)
                 ReleaseTransactionLog();
         }

@@ -212,14 +212,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 row.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ none = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
                 none.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-                written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(none, row, TransactionId);
+                written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(none, row, TreeTransactionId);
                 if (written)
                 {
+                    LogChange(null, row);
                     foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                     {
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ noKey = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
                         noKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-                        index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(noKey, IndexKey(index, row), TransactionId);
+                        index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(noKey, IndexKey(index, row), TreeTransactionId);
                     }
                     MoveToRow(row);
                     lastInsertedRow = row.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
@@ -259,16 +260,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     return false;
                 }
-                written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldRow, newRow, TransactionId);
+                written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldRow, newRow, TreeTransactionId);
                 if (written)
                 {
+                    LogChange(oldRow, newRow);
                     foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                     {
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldKey = IndexKey(index, oldRow);
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ newKey = IndexKey(index, newRow);
                         if (oldKey - newKey != 0)
                         {
-                            index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldKey, newKey, TransactionId);
+                            index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldKey, newKey, TreeTransactionId);
                         }
                     }
                     MoveToRow(newRow);
@@ -306,9 +308,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                 {
-                    index.Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(IndexKey(index, row), TransactionId);
+                    index.Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(IndexKey(index, row), TreeTransactionId);
                 }
-                removed = Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(row, TransactionId);
+                removed = Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(row, TreeTransactionId);
+                if (removed)
+                    LogChange(row, null);
                 AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
             }
             finally
@@ -767,16 +771,24 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void RemoveIdentity(string columnName)
         {
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(this, columnName, true);
+            identityRules.Remove(BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex);
         }
 
         internal void SetDefaultValue(string columnName, string expression, bool useInUpdate, string description)
         {
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+            if (column == null)
+            {
+                throw new VistaDBException(181, columnName);
+            }
+            SetDefaultValue(column, expression, useInUpdate);
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(this, columnName, expression, useInUpdate, description);
         }
 
         internal void RemoveDefaultValue(string columnName)
         {
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(this, columnName, true);
+            defaultRules.Remove(BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex);
         }
 
         /// <summary>
@@ -784,12 +796,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void AddConstraint(string name, string expression, string description, bool insertion, bool update, bool delete)
         {
+            AddTableCheck(name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), this, true);
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(this, name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), description);
         }
 
         internal void RemoveConstraint(string name)
         {
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(this, name, true);
+            StringComparer comparer = GetComparer();
+            checkRules.RemoveAll(delegate(CheckRule rule) { return comparer.Equals(rule.Name, name); });
         }
 
         /// <summary>

@@ -125,6 +125,46 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get { return (Count + 7) / 8; }
         }
 
+        /// <summary>
+        /// The byte count an encrypted value is stored after: its length cannot be read before
+        /// the value is decrypted.
+        /// </summary>
+        private static readonly int SealedLengthSize = 4;
+
+        /// <summary>
+        /// A value of an encrypted column is kept encrypted with the row's encryption.
+        /// </summary>
+        private bool IsSealed(int index)
+        {
+            return encryption != null && this[index].Encrypted;
+        }
+
+        private int SealValue(int index, byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        {
+            int start = offset + SealedLengthSize;
+            int end = this[index].AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(buffer, start, previous);
+            byte[] data = new byte[end - start];
+            Buffer.BlockCopy(buffer, start, data, 0, data.Length);
+            encryption.HMAOGNEIGDLCCIGIKHGNDFKIJELDOGPGIDOJ(data, data, data.Length);
+            Buffer.BlockCopy(data, 0, buffer, start, data.Length);
+            VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)data.Length, buffer, offset, SealedLengthSize);
+            return end;
+        }
+
+        /// <summary>
+        /// Reads an encrypted value from a decrypted copy, so the buffer keeps its bytes.
+        /// </summary>
+        private int UnsealValue(int index, byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        {
+            int length = BitConverter.ToInt32(buffer, offset);
+            offset += SealedLengthSize;
+            byte[] data = new byte[length];
+            Buffer.BlockCopy(buffer, offset, data, 0, length);
+            encryption.JEFNHBJFHNLBACEKKCKLCMFGCIBDGCEHNFIM(data, data, length);
+            this[index].PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(data, 0, previous);
+            return offset + length;
+        }
+
         private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD PackedPrevious(int index, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
         {
             if (previous == null || !this[index].Packed || previous[index].IsNull)
@@ -133,8 +173,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Bytes the row takes in a buffer: its id, the null flags, then each value that is not
-        /// null, packed against the previous row where the column is packed.
+        /// Bytes the row takes in a buffer: its id, then per run of eight columns a null-flags
+        /// byte and each value that is not null, packed against the previous row where the
+        /// column is packed.
         /// </summary>
         public virtual int GetMemoryApartment(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
         {
@@ -142,7 +183,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             for (int i = 0; i < Count; i++)
             {
                 if (!this[i].IsNull)
-                    size += this[i].BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(PackedPrevious(i, previous));
+                    size += this[i].BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(PackedPrevious(i, previous)) + (IsSealed(i) ? SealedLengthSize : 0);
             }
             return size;
         }
@@ -154,12 +195,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian(rowId, buffer, offset, RowIdSize);
             int flags = offset;
-            Array.Clear(buffer, flags, NullFlagsSize);
-            offset += NullFlagsSize;
             for (int i = 0; i < Count; i++)
             {
+                // Each run of eight values follows its own null-flags byte, so a row read with
+                // fewer columns (a header before its schema fields are added) still lines up.
+                if (i % 8 == 0)
+                    buffer[flags = offset++] = 0;
                 if (this[i].IsNull)
-                    buffer[flags + i / 8] |= (byte)(1 << (i % 8));
+                    buffer[flags] |= (byte)(1 << (i % 8));
+                else if (IsSealed(i))
+                    offset = SealValue(i, buffer, offset, PackedPrevious(i, previous));
                 else
                     offset = this[i].AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(buffer, offset, PackedPrevious(i, previous));
             }
@@ -175,11 +220,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             rowId = BitConverter.ToUInt32(buffer, offset);
             offset += RowIdSize;
             int flags = offset;
-            offset += NullFlagsSize;
             for (int i = 0; i < Count; i++)
             {
-                if ((buffer[flags + i / 8] & (1 << (i % 8))) != 0)
+                if (i % 8 == 0)
+                    flags = offset++;
+                if ((buffer[flags] & (1 << (i % 8))) != 0)
                     this[i].GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = null;
+                else if (IsSealed(i))
+                    offset = UnsealValue(i, buffer, offset, PackedPrevious(i, previous));
                 else
                     offset = this[i].PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(buffer, offset, PackedPrevious(i, previous));
                 this[i].Edited = false;

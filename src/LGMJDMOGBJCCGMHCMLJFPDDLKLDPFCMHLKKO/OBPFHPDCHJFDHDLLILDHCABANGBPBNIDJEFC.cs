@@ -3,7 +3,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
     /// <summary>
     /// The SQL connection a database session holds and every statement receives.
     /// </summary>
-    internal interface OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC
+    internal partial interface OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC
     {
         /// <summary>
         /// Parses a batch of SQL text into a block of statements.

@@ -6,6 +6,7 @@ namespace VistaDB.DDA
     /// </summary>
     public enum VistaDBReferentialIntegrity
     {
+        None = 0,
         Cascade = 1,
         SetNull = 2
     }

@@ -29,7 +29,7 @@ namespace VistaDB.Jet
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = operands[index];
 
 			// Only flags the operand's value; no result is computed here.
-			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().OMFOGLACGODEOPKDFGGIPPAFKCBEHDOADDPG(true);
+			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Edited = true;
 		}
 	}
 

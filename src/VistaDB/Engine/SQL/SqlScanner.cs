@@ -39,7 +39,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Gets or sets the connection.
 		/// </summary>
 		/// <value>The connection.</value>
-		public LocalSQLConnection Connection
+		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA Connection
 		{
 			get { return this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI; }
 			set { this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = value; }
@@ -77,13 +77,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			set { this.OLBIMEILGNHGPBKMJGGDFJAAKFKNKBJGPPFG = value; }
 		}
 
-		internal ScanContext CurrentContext
+		internal HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO CurrentContext
 		{
 			// Peek throws on an empty stack, so a context must be pushed first.
-			get { return this.NMCFGNEELOFGOMOBMEHMNGMOCMPGEJNLKFBC.Peek() as ScanContext; }
+			get { return this.NMCFGNEELOFGOMOBMEHMNGMOCMPGEJNLKFBC.Peek() as HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO; }
 		}
 
-		internal void PushContext(ScanContext item)
+		internal void PushContext(HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO item)
 		{
 			this.NMCFGNEELOFGOMOBMEHMNGMOCMPGEJNLKFBC.Push(item);
 		}
@@ -97,9 +97,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		{
 			// The stack is read from top to bottom, so only the innermost stored-function context
 			// is compared with the name; outer ones are never checked.
-			foreach (ScanContext ctx in this.NMCFGNEELOFGOMOBMEHMNGMOCMPGEJNLKFBC)
+			foreach (HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO ctx in this.NMCFGNEELOFGOMOBMEHMNGMOCMPGEJNLKFBC)
 			{
-				if (ctx.Context == ScanContext.TokenContext.StoredFunction)
+				if (ctx.NMKPKADMPHPJGKNPICGFBJHJBMONCHACGOFB() == HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO.TokenContext.StoredFunction)
 				{
 					string ctxName = ctx.Name;
 					// CompareTo uses the current culture and is case-sensitive, unlike the
@@ -111,13 +111,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			return false;
 		}
 
-		internal QueryExpression ScanValueTokenEx(bool andMove, bool errEOF, int id)
+		internal PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ScanValueTokenEx(bool andMove, bool errEOF, int id)
 		{
 			if (andMove == false || MoveNextToken(errEOF))
 			{
 				// An id of -1 means a plain value scan; any other id goes to the reserved-id path.
-				QueryExpression exp = (id == -1) ? ScanValueToken() : 
-					ScanValueTokenReservedId(id);
+				PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM exp = (id == -1) ? ParseOperand() : 
+					ParseExpression(id);
 
 				// The column is reported 1-based, which is why one is added to the zero-based
 				// position.
@@ -173,28 +173,29 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			return BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.ContainsKey(this.TokenCurrent.GetValue());
 		}
 
-		internal FunctionExpression ScanFunction(string func, int startPos, int startRow, int startColumn)
+		internal PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM ScanFunction(string func, int startPos, int startRow, int startColumn)
 		{
 			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.SetPosition(startRow, startColumn, startPos);
 
 			// Built-in functions are looked up first, then user-defined functions from the schema.
 			// This lookup needs Connection to be set.
-			FunctionTemplate result = HEFMBHHOLHLALMHNFAPGPDFENOGKNELCPOEK.GetFunction(func);
+			PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.BLLPBJDHNIABPNLMGLDLJLLPIJPEPDOHIADK result = BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(func);
 			if (result != null)
-				return (FunctionExpression)(object)result.Clone(this);
+				return result.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
 
-			UserDefinedFunction udf = this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DatabaseSchema.GetUserDefinedFunctions()[func];
-			if (udf != null)
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA functions = this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().GetUserDefinedFunctions();
+			if (functions.ContainsKey(func))
 			{
+				VistaDB.Engine.Internal.IVistaDBProcedure udf = (VistaDB.Engine.Internal.IVistaDBProcedure)functions[func];
 				// Only table-valued user-defined functions are accepted at this point;
 				// scalar-valued ones raise an error.
 				if (udf.ScalarValued)
 					throw new Exception("Scalar-valued function can't be executed from exec");
 				else
-					return new QueryExpressionStoredFunctionTableValued(this, udf);
+					return new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.DDPPCDJEMDDGLIDILPKMJJIGLCNNGGDKMLDH(udf).LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
 			}
 
-			return new QueryExpressionFunction(this, func);
+			return new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, func);
 		}
 
 		internal void CheckParameterName()

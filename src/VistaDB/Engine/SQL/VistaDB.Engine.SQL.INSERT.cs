@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VistaDB.Engine.Internal;
-using VistaDB.Engine.SQL.Query;
 using VistaDB.Engine.Core;
-using VistaDB.Engine.Core.Cursor;
 using VistaDB.Diagnostic;
-using VistaDB.Engine.SQL.Expression;
 
 
 namespace VistaDB.Engine.SQL
@@ -13,7 +10,8 @@ namespace VistaDB.Engine.SQL
     internal class StatementInsert : HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
     {
         private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG selectStatement;
-        private VistaDBTable insertTable;
+        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK insertTable;
+        private long recordExecuted;
         private List<ColumnEntry> columns;
         private List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> setExpressions;
         private string tableName;
@@ -76,7 +74,7 @@ namespace VistaDB.Engine.SQL
                 {
                     selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(cn, this, p, 0);
 
-                    p.EndParseChild(this);
+                    selectStatement.DoParse();
                     
                     p.ErrorExpected(")");
                 }
@@ -122,14 +120,14 @@ namespace VistaDB.Engine.SQL
 
 				selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, p, 0);
 
-				p.EndParseChild(this);
+				selectStatement.DoParse();
 
 				p.ErrorExpected(")");
 			}
 			else if (r.GetTokenType() == TokenType.Unknown && p.CheckTokenCurrent("SELECT"))
 			{
                 selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, p, 0);
-                p.EndParseChild(this);
+                selectStatement.DoParse();
             }
             else
             {
@@ -157,8 +155,8 @@ namespace VistaDB.Engine.SQL
         {
             int ix = 0;
 
-            insertTable = new NativeTable(this, tableName, tableName, 0, row, pos);
-            insertTable = (VistaDBTable)insertTable.Prepare(null, null, null, false, ref ix);
+            insertTable = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK(this, tableName, tableName, 0, row, pos);
+            insertTable = (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK)insertTable.FAHPBDHIGLCNGJALFJHFOOGICHIIPMKMEBFK(null, null, null, false, ref ix);
             
             // Called before the second Prepare. Index use is switched off for the insert target.
             insertTable.WantIndex(false);
@@ -183,9 +181,9 @@ namespace VistaDB.Engine.SQL
 
             // open table
             if (!insertTable.Opened)
-                insertTable.Open();
+                insertTable.LMHFHMDADGHGLKPFHHJIONJKDIAHKKIJACJG();
             
-			insertTable.InitializeWrites(true, false);
+			insertTable.HMPPGLBEGFAGFPODMICJLFMBGJPFDGPDIMIL(true, false);
 
             try
             {
@@ -219,11 +217,11 @@ namespace VistaDB.Engine.SQL
                 }
                 finally
                 {
-                    insertTable.ResetWrites();
+                    insertTable.BMJAAGCEPIDOMGMHEOBFFPMOEIEINONELPBI();
                     // Inside finally so the connection's row count reflects the rows already
                     // posted, even when a later row fails. For example, a SELECT producing 5 rows
                     // that fails on the 4th reports 3.
-                    ActiveConnection.SetRowCount(recordExecuted);
+                    AffectedRows = recordExecuted;
                 }
             }
             catch
@@ -239,7 +237,7 @@ namespace VistaDB.Engine.SQL
 
         private void PrepareColumns()
         {
-            IQuerySchemaInfo schema = insertTable.CacheMethods();
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN schema = insertTable.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG();
 
             if (columns.Count != 0)
             {
@@ -251,7 +249,7 @@ namespace VistaDB.Engine.SQL
 
             // With no column list, every table column becomes a target, in schema order.
             for (int i = 0, count = schema.ColumnCount; i < count; i++)
-                columns.Add(new ColumnEntry(this, i, schema.GetColumnType(i)));
+                columns.Add(new ColumnEntry(this, i, schema.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(i)));
         }
 
         private void PrepareValues()
@@ -264,10 +262,10 @@ namespace VistaDB.Engine.SQL
                 // VALUES needs exactly one expression per target column. Without a column list
                 // every table column is a target, so a 4-column table needs 4 values.
                 if (columns.Count < setExpressions.Count)
-                    throw new VistaDBSQLException(587, "", lineNo, symbolNo);
+                    throw new VistaDBSQLException(587, "", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
                 if (columns.Count > setExpressions.Count)
-                    throw new VistaDBSQLException(588, "", lineNo, symbolNo);
+                    throw new VistaDBSQLException(588, "", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
                 for (int i = 0; i < setExpressions.Count; i++)
                 {
@@ -277,23 +275,23 @@ namespace VistaDB.Engine.SQL
                     // A constant expression with a known type is evaluated once here and replaced
                     // by a constant of the target column's type, so the conversion happens at
                     // prepare time rather than on each execution.
-                    if (type == SignatureType.Constant && e.DataType != default(VistaDBType))
-                        setExpressions[i] = Expression.ConstantExpression.Create(e.Execute(), columns[i].DataType, this);
+                    if (type == SignatureType.Constant && e.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != default(VistaDBType))
+                        setExpressions[i] = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(e.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), columns[i].DataType, this);
                 }
 
                 return;
             }
 
             selectStatement.PrepareQuery();
-            int selectColumnCount = ((IQuerySchemaInfo)selectStatement).ColumnCount;
+            int selectColumnCount = ((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN)selectStatement).ColumnCount;
 
             // The SELECT must produce as many columns as there are target columns. Its columns are
             // matched to the targets by position, not by name.
             if (columns.Count < selectColumnCount)
-                throw new VistaDBSQLException(589, "", lineNo, symbolNo);
+                throw new VistaDBSQLException(589, "", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
             if (columns.Count > selectColumnCount)
-                throw new VistaDBSQLException(590, "", lineNo, symbolNo);
+                throw new VistaDBSQLException(590, "", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
         }
 
         // default action - appends a record made of the column defaults
@@ -313,11 +311,11 @@ namespace VistaDB.Engine.SQL
             for (int i = 0; i < setExpressions.Count; i++)
             {
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM e = setExpressions[i];
-                IColumn value = e.Execute();
+                VistaDB.Engine.Internal.IVistaDBColumnEx value = e.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
                 
                 int columnIndex = columns[i].Index;
                 
-                insertTable.SetToRecord(columnIndex, value);
+                insertTable.GJJLFJJEPNGBECCEAMJFCBAJOIBJIIIMEDLL(columnIndex, value);
                 e.SetChanged();
             }
 
@@ -350,7 +348,7 @@ namespace VistaDB.Engine.SQL
 					for (int i = 0; i < columns.Count; i++)
 					{
 						int columnIndex = columns[i].Index;
-						insertTable.SetToRecord(columnIndex, cursor.GetColumn(i));
+						insertTable.GJJLFJJEPNGBECCEAMJFCBAJOIBJIIIMEDLL(columnIndex, cursor.GetColumn(i));
 					}
 					
 					insertTable.Post();
@@ -409,16 +407,16 @@ namespace VistaDB.Engine.SQL
                 symbolNo = -1;
             }
 
-            public void Resolve(IQuerySchemaInfo schema)
+            public void Resolve(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN schema)
             {
-                columnIndex = schema.GetColumnOrdinal(name);
+                columnIndex = schema.KMPPFPLJADLIHJAACMKPNEOECODMJFAFGPIC(name);
 
                 // A negative ordinal means the named column does not exist in the table; the error
                 // points at the name in the column list.
                 if (columnIndex < 0)
                     throw new VistaDBSQLException(567, name, lineNo, symbolNo);
 
-                dataType = schema.GetColumnType(columnIndex);
+                dataType = schema.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(columnIndex);
             }
 
             public int Index

@@ -17,9 +17,9 @@ namespace VistaDB.Engine.Internal.Executors
 		{
 		}
 
-		protected override Database.QueryResult OnExecuteQuery()
+		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
-			Database.UserDefinedFunctionCollection functions = this.GetSession().GetUserDefinedFunctions();
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA functions = this.GetSession().GetUserDefinedFunctions();
 			IVistaDBClrProcedureCollection clrProcedures = this.GetSession().GetClrProcedures();
 
 			foreach (string name in this.BuildNames)

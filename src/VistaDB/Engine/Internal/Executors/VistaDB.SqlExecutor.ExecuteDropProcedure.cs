@@ -17,9 +17,9 @@ namespace VistaDB.Engine.Internal.Executors
 		{
 		}
 
-		protected override Database.QueryResult OnExecuteQuery()
+		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
-			Database.StoredProcedureCollection procedures = this.GetSession().GetStoredProcedures();
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM procedures = this.GetSession().GetStoredProcedures();
 			IVistaDBClrProcedureCollection clrProcedures = this.GetSession().GetClrProcedures();
 			
 			foreach (string name in this.BuildNames)

@@ -1,6 +1,5 @@
 using VistaDB.Diagnostic;
 using VistaDB.Engine.Core;
-using VistaDB.Engine.Internal.Xml;
 using VistaDB.Engine.SQL;
 
 namespace VistaDB.Engine.Internal.Executors
@@ -17,7 +16,7 @@ namespace VistaDB.Engine.Internal.Executors
 		{
 		}
 
-		protected override Database.QueryResult OnExecuteQuery()
+		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
 			// Each name is passed to the unregister call as is, with no existence check here,
 			// unlike the function and procedure drops.

@@ -38,7 +38,7 @@ namespace VistaDB.Engine.Internal.Executors
 			return VistaDBType.Unknown;
 		}
 
-		protected override Database.QueryResult OnExecuteQuery()
+		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
 			DataProvider.LogTableInfo(onOff);
 			return null;

@@ -1,3 +1,5 @@
+using ExecutableItem = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM;
+
 namespace VistaDB.Engine.SQL.Items
 {
     /// <summary>

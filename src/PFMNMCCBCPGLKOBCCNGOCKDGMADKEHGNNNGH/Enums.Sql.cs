@@ -1,0 +1,58 @@
+namespace VistaDB.Engine.SQL
+{
+	/// <summary>
+	/// Kind of an SQL expression node, returned by its prepare step. Constant is 0: callers test
+	/// the value against 0 for "constant".
+	/// </summary>
+	internal enum SignatureType
+	{
+		Constant = 0,
+		Expression,
+		Column,
+		ExternalColumn,
+		MultiplyColumn,
+		Parameter,
+		Common,
+		AnyExact,
+		Unknown
+	}
+}
+
+namespace VistaDB.Engine.Internal
+{
+	/// <summary>
+	/// Comparison kinds of SQL comparison operators and of constraint (index range) optimisation.
+	/// </summary>
+	internal enum CompareOperation
+	{
+		Equal,
+		NotEqual,
+		Less,
+		LessOrEqual,
+		Greater,
+		GreaterOrEqual,
+		IsNull,
+		InScope
+	}
+}
+
+namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
+{
+	/// <summary>
+	/// Date part read by the DATEPART/DATENAME-style functions.
+	/// </summary>
+	internal enum DatePart
+	{
+		Year,
+		Quarter,
+		Month,
+		DayOfYear,
+		Day,
+		Week,
+		WeekDay,
+		Hour,
+		Minute,
+		Second,
+		Millisecond
+	}
+}

@@ -1,0 +1,298 @@
+using System.Collections.Generic;
+using VistaDB;
+using VistaDB.Diagnostic;
+using VistaDB.Engine.SQL;
+
+namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
+{
+	/// <summary>
+	/// Base of SQL scalar functions. The constructor parses the argument list "( a, b, ... )"
+	/// that follows the function name; prepare checks each argument against its expected type
+	/// (Unknown accepts any) and makes one value column per argument; execution evaluates the
+	/// arguments into those columns and stores what the subclass computes in the result column.
+	/// With nulls propagated, a null argument gives a null result without calling the subclass.
+	/// </summary>
+	internal abstract class GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	{
+		/// <summary>Argument expressions.</summary>
+		protected List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC;
+
+		/// <summary>Expected argument types (Unknown: the argument's own type).</summary>
+		protected VistaDBType[] HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO;
+
+		/// <summary>Evaluated argument values, converted to the expected types.</summary>
+		protected VistaDB.Engine.Internal.IVistaDBColumnEx[] COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB;
+
+		/// <summary>When set, a null argument makes the result null.</summary>
+		protected bool PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ;
+
+		/// <summary>Return-value parameter of stored routine calls.</summary>
+		protected HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ.JMAMAOGCMEDAHGPGIJCLKMHHODCAGBLKBCMO EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID;
+
+		/// <summary>
+		/// For functions that parse their own syntax (CAST): the current token stays on the name.
+		/// </summary>
+		protected GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+			: base(parser)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[0];
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[0];
+			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = true;
+		}
+
+		/// <summary>
+		/// Parses the argument list; argumentCount -1 accepts any number, otherwise a different
+		/// number raises error 501. The flag is the initial propagate-nulls setting.
+		/// </summary>
+		protected GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, int argumentCount, bool propagateNulls)
+			: this(parser)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = propagateNulls;
+			FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(parser);
+			if (argumentCount >= 0 && NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count != argumentCount)
+				throw new VistaDBSQLException(501, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count];
+			for (int i = 0; i < HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO.Length; i++)
+				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] = VistaDBType.Unknown;
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count];
+		}
+
+		/// <summary>
+		/// Parses "( arg, ... )". Entered on the function name (or on its "("); leaves the current
+		/// token on the closing ")".
+		/// </summary>
+		protected virtual void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		{
+			if (!parser.CheckTokenCurrent("("))
+				parser.MoveNextToken(true);
+			if (!parser.CheckTokenCurrent("("))
+				throw new VistaDBSQLException(500, "\"(\"", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+			parser.MoveNextToken(true);
+			if (parser.CheckTokenCurrent(")"))
+				return;
+			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(false, true, 6));
+			while (parser.CheckTokenCurrent(","))
+				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(true, true, 6));
+			parser.ErrorExpected(")", new string[0]);
+		}
+
+		/// <summary>Computes the function value from the evaluated arguments.</summary>
+		protected abstract object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF();
+
+		/// <summary>Number of arguments.</summary>
+		public int AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF()
+		{
+			return NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count;
+		}
+
+		/// <summary>Argument expression i.</summary>
+		public AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index)
+		{
+			return NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index];
+		}
+
+		/// <summary>Replaces argument expression i.</summary>
+		protected void BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(int index, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression)
+		{
+			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] = expression;
+		}
+
+		/// <summary>
+		/// Prepares the arguments, checks them against the expected types and makes their value
+		/// columns. Constant when every argument is constant.
+		/// </summary>
+		public override SignatureType OnPrepare()
+		{
+			bool constant = true;
+			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count; i++)
+			{
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i];
+				if ((object)argument == null)
+					continue;
+				if (argument.Prepare() != SignatureType.Constant)
+					constant = false;
+				if (i >= HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO.Length || i >= COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length)
+					continue;
+				VistaDBType type = argument.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+				if (HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] == VistaDBType.Unknown)
+				{
+					COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(type);
+					continue;
+				}
+				if (type != VistaDBType.Unknown && !argument.AlwaysNull &&
+					!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i], type))
+					throw new VistaDBSQLException(550, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+				COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i]);
+			}
+			return constant ? SignatureType.Constant : DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
+		}
+
+		/// <summary>
+		/// Evaluates the arguments into their value columns. False when a null argument decides
+		/// the result (nulls propagated).
+		/// </summary>
+		private bool EvaluateArguments()
+		{
+			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count && i < COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length; i++)
+			{
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i];
+				if ((object)argument == null)
+					continue;
+				VistaDB.Engine.Internal.IVistaDBColumnEx value = argument.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+				if (PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ && value.IsNull)
+					return false;
+				if (COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] == null)
+					COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(value.Type);
+				ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i]);
+			}
+			return true;
+		}
+
+		/// <summary>Evaluates the function into value; false when the result is null by propagation.</summary>
+		protected bool JEDPMFOPPFDJMBOAOFAFCDBJBJNKCFOIMEFB(out object value)
+		{
+			if (!EvaluateArguments())
+			{
+				value = null;
+				return false;
+			}
+			value = LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF();
+			return true;
+		}
+
+		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute()
+		{
+			object value;
+			JEDPMFOPPFDJMBOAOFAFCDBJBJNKCFOIMEFB(out value);
+			FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN().Value = value;
+			return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
+		}
+
+		/// <summary>Release hook of routine calls.</summary>
+		internal virtual void BDPIPFKADEHJOOGLBEDFOMAAOILNMPHGIJEO()
+		{
+		}
+
+		protected override bool InternalGetIsChanged()
+		{
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			{
+				if ((object)argument != null && argument.ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP())
+					return true;
+			}
+			return false;
+		}
+
+		public override void SetChanged()
+		{
+			base.SetChanged();
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			{
+				if ((object)argument != null)
+					argument.SetChanged();
+			}
+		}
+
+		public override void ClearChanged()
+		{
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			{
+				if ((object)argument != null)
+					argument.ClearChanged();
+			}
+		}
+
+		public override bool AlwaysNull
+		{
+			get
+			{
+				if (!PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ)
+					return false;
+				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+				{
+					if ((object)argument != null && argument.AlwaysNull)
+						return true;
+				}
+				return false;
+			}
+		}
+
+		public override int ColumnCount
+		{
+			get
+			{
+				int count = 0;
+				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+				{
+					if ((object)argument != null)
+						count += argument.ColumnCount;
+				}
+				return count;
+			}
+		}
+
+		public override bool HasAggregateFunction(out bool useAll)
+		{
+			useAll = false;
+			bool found = false;
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			{
+				bool all;
+				if ((object)argument != null && argument.HasAggregateFunction(out all))
+				{
+					found = true;
+					useAll = useAll || all;
+				}
+			}
+			return found;
+		}
+
+		public override void GetAggregateFunctions(List<HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP> container)
+		{
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			{
+				if ((object)argument != null)
+					argument.GetAggregateFunctions(container);
+			}
+		}
+
+		/// <summary>Same function with equal arguments in the same order.</summary>
+		protected override bool IsEquals(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expr)
+		{
+			if (!base.IsEquals(expr))
+				return false;
+			GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE function = (GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE)expr;
+			if (function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count != NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
+				return false;
+			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count; i++)
+			{
+				if (NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i] != function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i])
+					return false;
+			}
+			return true;
+		}
+
+		protected override void RelinkParameters(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expr, ref int position)
+		{
+			GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE function = expr as GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE;
+			if ((object)function == null)
+				return;
+			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count && i < function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count; i++)
+				RelinkOperand(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i], function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i], ref position);
+		}
+
+		public override int GetWidth()
+		{
+			int width = 0;
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			{
+				if ((object)argument != null && argument.GetWidth() > width)
+					width = argument.GetWidth();
+			}
+			return width;
+		}
+	}
+}

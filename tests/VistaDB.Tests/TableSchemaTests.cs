@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+using Xunit;
+
+namespace VistaDB.Tests
+{
+    public class TableSchemaTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "schema-" + Guid.NewGuid().ToString("N") + ".vdb");
+
+        public void Dispose()
+        {
+            if (File.Exists(file))
+                File.Delete(file);
+        }
+
+        private static List<object> Column(IVistaDBTable table, string column)
+        {
+            List<object> values = new List<object>();
+            table.First();
+            while (!table.EndOfTable)
+            {
+                values.Add(table.Get(column).Value);
+                table.Next();
+            }
+            return values;
+        }
+
+        [Fact]
+        public void TableWithColumnsOfSeveralTypesKeepsTheirValues()
+        {
+            DateTime when = new DateTime(2024, 2, 29, 13, 14, 15);
+            Guid id = Guid.NewGuid();
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Items");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 40);
+                schema.AddColumn("Price", VistaDBType.Decimal, 10, 2);
+                schema.AddColumn("Stamp", VistaDBType.DateTime);
+                schema.AddColumn("Active", VistaDBType.Bit);
+                schema.AddColumn("Key", VistaDBType.UniqueIdentifier);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                table.PutInt32("Id", 7);
+                table.PutString("Name", "Lamp");
+                table.PutDecimal("Price", 12.5m);
+                table.PutDateTime("Stamp", when);
+                table.PutBoolean("Active", true);
+                table.PutGuid("Key", id);
+                table.Post();
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTableSchema schema = db.TableSchema("Items");
+                Assert.Equal(6, schema.ColumnCount);
+                Assert.Equal(VistaDBType.Decimal, schema["Price"].Type);
+                IVistaDBTable table = db.OpenTable("Items", false, false);
+                table.First();
+                Assert.Equal(7, table.Get("Id").Value);
+                Assert.Equal("Lamp", table.Get("Name").Value);
+                Assert.Equal(12.5m, table.Get("Price").Value);
+                Assert.Equal(when, table.Get("Stamp").Value);
+                Assert.Equal(true, table.Get("Active").Value);
+                Assert.Equal(id, table.Get("Key").Value);
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void IdentityDefaultAndConstraintApplyOnInsert()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Orders");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Qty", VistaDBType.Int);
+                schema.AddColumn("Note", VistaDBType.NVarChar, 20);
+                schema.DefineIdentity("Id", "1", "1");
+                schema.DefineDefaultValue("Note", "'none'", false, null);
+                schema.DefineConstraint("QtyPositive", "Qty > 0", null, true, true, false);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+
+                foreach (int qty in new[] { 5, 3, 9 })
+                {
+                    table.Insert();
+                    table.PutInt32("Qty", qty);
+                    table.Post();
+                }
+                Assert.Equal(new List<object> { 1, 2, 3 }, Column(table, "Id"));
+                Assert.Equal(new List<object> { "none", "none", "none" }, Column(table, "Note"));
+
+                table.Insert();
+                table.PutInt32("Qty", -1);
+                VistaDBException error = Assert.Throws<VistaDBException>(() => table.Post());
+                Assert.Equal(250, error.ErrorId);
+                Assert.Equal(3, table.RowCount);
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void IdentityDefaultAndConstraintAreReadBackWhenTheDatabaseIsReopened()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Orders");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Qty", VistaDBType.Int);
+                schema.AddColumn("Note", VistaDBType.NVarChar, 20);
+                schema.DefineIdentity("Id", "10", "5");
+                schema.DefineDefaultValue("Note", "'none'", false, null);
+                schema.DefineConstraint("QtyPositive", "Qty > 0", null, true, true, false);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                table.PutInt32("Qty", 1);
+                table.Post();
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTableSchema schema = db.TableSchema("Orders");
+                Assert.Equal("5", schema.Identities["Id"].StepExpression);
+                Assert.Equal("'none'", schema.DefaultValues["Note"].Expression);
+                Assert.Equal("Qty > 0", schema.Constraints["QtyPositive"].Expression);
+
+                IVistaDBTable table = db.OpenTable("Orders", false, false);
+                table.Insert();
+                table.PutInt32("Qty", 2);
+                table.Post();
+                Assert.Equal(new List<object> { 10, 15 }, Column(table, "Id"));
+                Assert.Equal(new List<object> { "none", "none" }, Column(table, "Note"));
+
+                table.Insert();
+                table.PutInt32("Qty", 0);
+                Assert.Equal(250, Assert.Throws<VistaDBException>(() => table.Post()).ErrorId);
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void AlterTableAddsAndDropsColumnsAndKeepsRows()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("People");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 30);
+                schema.AddColumn("Age", VistaDBType.Int);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                foreach (var p in new[] { (1, "Ann", 30), (2, "Bob", 40) })
+                {
+                    table.Insert();
+                    table.PutInt32("Id", p.Item1);
+                    table.PutString("Name", p.Item2);
+                    table.PutInt32("Age", p.Item3);
+                    table.Post();
+                }
+                table.Close();
+
+                IVistaDBTableSchema changed = db.TableSchema("People");
+                changed.AddColumn("City", VistaDBType.NVarChar, 30);
+                changed.DropColumn("Age");
+                db.AlterTable("People", changed);
+
+                table = db.OpenTable("People", false, false);
+                Assert.Equal(new List<object> { 1, 2 }, Column(table, "Id"));
+                Assert.Equal(new List<object> { "Ann", "Bob" }, Column(table, "Name"));
+                Assert.Equal(new List<object> { null, null }, Column(table, "City"));
+                Assert.ThrowsAny<Exception>(() => table.Get("Age"));
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void DroppedOrUnknownTableCannotBeOpened()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                VistaDBException missing = Assert.Throws<VistaDBException>(() => db.OpenTable("Nowhere", false, false));
+                Assert.Equal(125, missing.ErrorId);
+                Assert.True(missing.Contains(126));
+
+                IVistaDBTableSchema schema = db.NewTable("Temp");
+                schema.AddColumn("Id", VistaDBType.Int);
+                db.CreateTable(schema, false, false).Close();
+                db.DropTable("Temp");
+                Assert.True(Assert.Throws<VistaDBException>(() => db.OpenTable("Temp", false, false)).Contains(126));
+            }
+        }
+
+        [Fact]
+        public void ValueOfTheWrongTypeIsRefused()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Numbers");
+                schema.AddColumn("Id", VistaDBType.Int);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                VistaDBException error = Assert.Throws<VistaDBException>(() => table.PutGuid("Id", Guid.NewGuid()));
+                Assert.Equal(302, error.ErrorId);
+                table.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+using Xunit;
+
+namespace VistaDB.Tests
+{
+    public class TransactionTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "tx-" + Guid.NewGuid().ToString("N") + ".vdb");
+
+        public void Dispose()
+        {
+            if (File.Exists(file))
+                File.Delete(file);
+        }
+
+        private static IVistaDBTable CreatePeople(IVistaDBDatabase db, string name, params string[] names)
+        {
+            IVistaDBTableSchema schema = db.NewTable(name);
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.AddColumn("Name", VistaDBType.NVarChar, 50);
+            schema.DefineIndex("PK_" + name, "Id", true, true);
+            IVistaDBTable table = db.CreateTable(schema, false, false);
+            for (int i = 0; i < names.Length; i++)
+                Insert(table, i + 1, names[i]);
+            return table;
+        }
+
+        private static void Insert(IVistaDBTable table, int id, string name)
+        {
+            table.Insert();
+            table.PutInt32("Id", id);
+            table.PutString("Name", name);
+            table.Post();
+        }
+
+        private static void MoveTo(IVistaDBTable table, int id)
+        {
+            table.First();
+            while (!table.EndOfTable && (int)table.Get("Id").Value != id)
+                table.Next();
+            Assert.False(table.EndOfTable);
+        }
+
+        private static List<string> Rows(IVistaDBTable table)
+        {
+            List<string> rows = new List<string>();
+            table.First();
+            while (!table.EndOfTable)
+            {
+                rows.Add(table.Get("Id").Value + "=" + table.Get("Name").Value);
+                table.Next();
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Changes the rows of the table: one inserted, one updated, one deleted.
+        /// </summary>
+        private static void ChangeRows(IVistaDBTable table)
+        {
+            Insert(table, 4, "Dan");
+            MoveTo(table, 1);
+            table.PutString("Name", "Annie");
+            table.Post();
+            MoveTo(table, 2);
+            table.Delete();
+        }
+
+        [Fact]
+        public void CommitKeepsTheRowsChangedInTheTransaction()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, "People", "Ann", "Bob", "Cid");
+                db.BeginTransaction();
+                ChangeRows(table);
+                db.CommitTransaction();
+                Assert.Equal(new[] { "1=Annie", "3=Cid", "4=Dan" }, Rows(table));
+            }
+        }
+
+        [Fact]
+        public void RollbackUndoesInsertUpdateAndDeleteInEveryTable()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable people = CreatePeople(db, "People", "Ann", "Bob", "Cid");
+                IVistaDBTable pets = CreatePeople(db, "Pets", "Rex", "Tom");
+                db.BeginTransaction();
+                ChangeRows(people);
+                ChangeRows(pets);
+                Assert.Equal(new[] { "1=Annie", "3=Cid", "4=Dan" }, Rows(people));
+                db.RollbackTransaction();
+                Assert.Equal(new[] { "1=Ann", "2=Bob", "3=Cid" }, Rows(people));
+                Assert.Equal(new[] { "1=Rex", "2=Tom" }, Rows(pets));
+            }
+        }
+
+        [Fact]
+        public void TransactionAfterRollbackCommitsOnlyItsOwnRows()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, "People", "Ann");
+                db.BeginTransaction();
+                Insert(table, 2, "Bob");
+                db.RollbackTransaction();
+                db.BeginTransaction();
+                Insert(table, 3, "Cid");
+                db.CommitTransaction();
+                db.BeginTransaction();
+                MoveTo(table, 3);
+                table.Delete();
+                db.RollbackTransaction();
+                Assert.Equal(new[] { "1=Ann", "3=Cid" }, Rows(table));
+            }
+        }
+
+        [Fact]
+        public void TransactionCallsOutOfOrderAreRefused()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                Assert.Equal(451, Assert.Throws<VistaDBException>(() => db.CommitTransaction()).ErrorId);
+                Assert.Equal(452, Assert.Throws<VistaDBException>(() => db.RollbackTransaction()).ErrorId);
+                db.BeginTransaction();
+                Assert.Equal(450, Assert.Throws<VistaDBException>(() => db.BeginTransaction()).ErrorId);
+                db.CommitTransaction();
+            }
+        }
+    }
+}
