@@ -20,7 +20,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// The statement this one is nested in; null for a top statement.
 		/// </summary>
-		protected BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent;
+		protected BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
 
 		/// <summary>
 		/// The parser that reads this statement's text.
@@ -56,7 +56,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.connection = connection;
-			this.parent = parent;
+			this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = parent;
 			this.parser = parser;
 			this.id = id;
 			if (parser != null)
@@ -95,19 +95,6 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ()
 		{
 			return connection.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ();
-		}
-
-		/// <summary>
-		/// The statement this one is nested in; null for a top statement.
-		/// </summary>
-		internal BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA Parent
-		{
-			get { return parent; }
-		}
-
-		internal long Id
-		{
-			get { return id; }
 		}
 
 		/// <summary>
@@ -168,7 +155,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		protected virtual bool OwnsScope
 		{
-			get { return parent == null; }
+			get { return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI == null; }
 		}
 
 		/// <summary>
@@ -177,7 +164,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		protected virtual BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OuterScope
 		{
-			get { return parent; }
+			get { return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI; }
 		}
 
 		/// <summary>

@@ -14,7 +14,15 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// The statement being parsed; expressions read by the parser belong to it.
 		/// </summary>
-		private BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+		internal BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+
+		/// <summary>
+		/// The statement being parsed.
+		/// </summary>
+		internal BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG()
+		{
+			return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+		}
 
 		/// <summary>
 		/// The current token.

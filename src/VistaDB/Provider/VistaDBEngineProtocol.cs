@@ -18,9 +18,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// A lock is taken only when the table belongs to another provider; a non-exclusive
 				// table gets a shared lock.
 				if (connection != table.GetProvider())
-					connection.GetLockProvider().Lock(table, !table.IsExclusive());
+					connection.GetLockProvider().Lock(table, !((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG)table).IsExclusive);
 				
-				return table.SeekRow(key, indexName == null ? table.GetActiveIndexName() : indexName);
+				return table.IOGDMHMDJALHPMFPNFFENOHMNNKDOLDGKJHM(key, indexName);
 			}
 			finally
 			{
@@ -38,7 +38,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				if (table.GetProvider() != parent)
-					parent.GetLockProvider().Lock(table, !table.IsExclusive());
+					parent.GetLockProvider().Lock(table, !((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG)table).IsExclusive);
 				// Cascading constraints rewrite existing data, but not while the database is
 				// initializing, where only the constraint itself is recorded.
 				if (!isInitializing && referentialIntegrity == VistaDBReferentialIntegrity.Cascade)
