@@ -133,6 +133,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		public VistaDB.Engine.Internal.IQueryResult ExecuteQuery()
 		{
 			affectedRows = 0;
+			// Expressions whose value changes on every run are marked changed before each run.
+			if (volatileExpressions != null)
+			{
+				foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression in volatileExpressions)
+				{
+					expression.SetChanged();
+				}
+			}
 			return OnExecuteQuery();
 		}
 
@@ -257,7 +265,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		}
 
 		/// <summary>
-		/// Registers an expression whose value changes on every run (last identity, counters).
+		/// Registers an expression whose value changes on every run (last identity, counters); it
+		/// is marked changed before each run of the statement.
 		/// </summary>
 		internal void PIPLCIKGPFHJEEDDLNCPGPJFIDDHHEGLOBFC(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression)
 		{

@@ -20,5 +20,48 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		{
 			Add(table);
 		}
+		/// <summary>
+		/// Opens every table of the list that is not open yet.
+		/// </summary>
+		internal void LMHFHMDADGHGLKPFHHJIONJKDIAHKKIJACJG()
+		{
+			foreach (HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL table in this)
+			{
+				table.LMHFHMDADGHGLKPFHHJIONJKDIAHKKIJACJG();
+			}
+		}
+
+		/// <summary>
+		/// Closes every table of the list.
+		/// </summary>
+		internal void IKKIAKNOKKDPLHLJJBNNHHIHNLHGIADOLBJI()
+		{
+			foreach (HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL table in this)
+			{
+				table.Close();
+			}
+		}
+
+		/// <summary>
+		/// Prepares every table, which builds its column map.
+		/// </summary>
+		internal void IJIAOHKMKFKMCNKIGHMHGOKBFPJJEHHCGJLO()
+		{
+			foreach (HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL table in this)
+			{
+				table.Prepare();
+			}
+		}
+
+		/// <summary>
+		/// Drops the column map of every table, so the next prepare builds it again.
+		/// </summary>
+		internal void GNGGAOJFOLPDBKLILMEBGDELKEAAAPGKJDNN()
+		{
+			foreach (HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL table in this)
+			{
+				table.GNGGAOJFOLPDBKLILMEBGDELKEAAAPGKJDNN();
+			}
+		}
 	}
 }

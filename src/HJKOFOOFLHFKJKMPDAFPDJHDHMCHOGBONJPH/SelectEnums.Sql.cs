@@ -30,3 +30,16 @@ namespace VistaDB.Engine.SQL
 		ArrayList
 	}
 }
+
+namespace VistaDB.Engine.SQL
+{
+	/// <summary>
+	/// Result of looking an unqualified column name up in the source tables of a statement.
+	/// </summary>
+	internal enum SearchColumnResult
+	{
+		NotFound,
+		Found,
+		Duplicated
+	}
+}

@@ -57,7 +57,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBDatabase.ExportXml(string fileName, VistaDBXmlWriteMode mode)
 		{
-			ExportXml(fileName, mode);
+			// The export takes the tables named in the transfer list; from here that is every
+			// table of the database.
+			ClearTableNames();
+			foreach (string tableName in BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI().Names)
+				RegisterTableName(tableName);
+			try
+			{
+				ExportXml(fileName, mode);
+			}
+			finally
+			{
+				ClearTableNames();
+			}
 		}
 
 		void IDisposable.Dispose()

@@ -366,15 +366,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			GetActiveIndex().LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
 			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			SkipFilteredRows(1);
 		}
 		public void Last()
 		{
 			GetActiveIndex().MDKOGJINEHIMGGHNJOHONFMNNHICPINOODEO();
 			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			SkipFilteredRows(-1);
 		}
 		public void MoveBy(int rows)
 		{
-			GetActiveIndex().DFCLBMNCOFOMKNPMCFGNNDGDCKHDMEHIHGIJ(rows);
+			MovePassing(rows);
 			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
 		}
 		public void Next()

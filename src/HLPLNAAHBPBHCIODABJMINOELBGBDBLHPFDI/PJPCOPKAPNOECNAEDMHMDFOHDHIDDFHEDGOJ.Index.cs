@@ -90,7 +90,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ other, bool clustered)
         {
-            return (this - other) == 0;
+            return CompareKeys(this, other) == 0;
         }
 
         /// <summary>

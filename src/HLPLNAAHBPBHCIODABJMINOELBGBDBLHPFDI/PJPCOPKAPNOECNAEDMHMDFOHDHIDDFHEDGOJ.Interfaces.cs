@@ -37,7 +37,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         int IRowBufferInternal.CompareKey(IRowBufferInternal row)
         {
-            return this - (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)row;
+            return CompareKeys(this, (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)row);
         }
 
         void IRowBufferInternal.InitTop()

@@ -241,9 +241,20 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         /// <summary>
         /// Compares two rows of one layout by the key order: nulls first, descending columns
-        /// reversed. Gives -1, 0 or 1.
+        /// reversed; equal keys by row id, then by version. Gives -1, 0 or 1.
         /// </summary>
         public static int operator -(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ left, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ right)
+        {
+            int result = CompareKeys(left, right);
+            if (result == 0)
+                result = left.rowId != right.rowId ? left.rowId.CompareTo(right.rowId) : left.version.CompareTo(right.version);
+            return Math.Sign(result);
+        }
+
+        /// <summary>
+        /// Compares the key columns alone, as the operator does before the row id.
+        /// </summary>
+        private static int CompareKeys(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ left, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ right)
         {
             foreach (int key in left.order)
             {

@@ -4,7 +4,6 @@ using VistaDB.Diagnostic;
 using VistaDB.Engine;
 using VistaDB.Engine.SQL;
 using VistaDB.Engine.Core;
-using VistaDB.Engine.Internal.Jet;
 using VistaDB.Provider;
 
 namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH

@@ -27,7 +27,16 @@ namespace VistaDB.DDA
 		public static IVistaDBDatabase OpenDatabase(string fileName, bool exclusive, bool readOnly, string encryptionPhrase)
 		{
 			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database = NewDatabase(fileName, encryptionPhrase, CultureInfo.CurrentCulture);
-			database.JCJNLDDDNLJEEEGJEFKKEOHGKBIEGJIMDDDN(new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, false, false), 0uL);
+			try
+			{
+				database.JCJNLDDDNLJEEEGJEFKKEOHGKBIEGJIMDDDN(new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, false, false), 0uL);
+			}
+			catch
+			{
+				// A refused open (a wrong phrase, a damaged header) leaves the file closed again.
+				database.Dispose();
+				throw;
+			}
 			return database;
 		}
 

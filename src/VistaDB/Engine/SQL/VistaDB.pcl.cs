@@ -64,8 +64,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             public ResultColumn(ColumnSignature e, string i) : this(e, i, false, null) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 columnName = e.GetColumnName();
-                tableName = e.GetSource().GetTableName();
-                tableAlias = e.GetSource().GetAlias();
+                tableName = e.GetSource().AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL();
+                tableAlias = e.GetSource().OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
                 isKey = e.GetIsKey();
                 allowNull = e.GetAllowNull();
                 isExpression = e.GetIsExpression();
@@ -110,8 +110,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                     columnSignature = (ColumnSignature)signature;
                     if (!columnSignature.GetIsExpression()) {
                         columnName = columnSignature.GetColumnName();
-                        tableName = columnSignature.GetSource().GetTableName();
-                        tableAlias = columnSignature.GetSource().GetAlias();
+                        tableName = columnSignature.GetSource().AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL();
+                        tableAlias = columnSignature.GetSource().OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
                         isKey = columnSignature.GetIsKey();
                         allowNull = columnSignature.GetAllowNull();
                         isExpression = columnSignature.GetIsExpression();

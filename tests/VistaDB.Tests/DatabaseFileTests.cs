@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+using Xunit;
+
+namespace VistaDB.Tests
+{
+    public class DatabaseFileTests : IDisposable
+    {
+        private const string Phrase = "secret phrase";
+        private static readonly string[] Names = { "Quetzalcoatl", "Xylophonist", "Zanzibarian" };
+
+        private readonly string file = Path.Combine(Path.GetTempPath(), "dbfile-" + Guid.NewGuid().ToString("N") + ".vdb");
+        private readonly string xml = Path.Combine(Path.GetTempPath(), "dbfile-" + Guid.NewGuid().ToString("N") + ".xml");
+
+        public void Dispose()
+        {
+            if (File.Exists(file))
+                File.Delete(file);
+            if (File.Exists(xml))
+                File.Delete(xml);
+        }
+
+        /// <summary>
+        /// A database with one table of three rows, closed again.
+        /// </summary>
+        private void CreatePeople(string phrase)
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, phrase))
+            {
+                IVistaDBTableSchema schema = db.NewTable("People");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 50);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                for (int i = 0; i < Names.Length; i++)
+                {
+                    table.Insert();
+                    table.PutInt32("Id", i + 1);
+                    table.PutString("Name", Names[i]);
+                    table.Post();
+                }
+                table.Close();
+            }
+        }
+
+        private static List<string> ReadNames(IVistaDBDatabase db)
+        {
+            List<string> names = new List<string>();
+            IVistaDBTable table = db.OpenTable("People", false, false);
+            for (table.First(); !table.EndOfTable; table.Next())
+                names.Add((string)table.Get("Name").Value);
+            table.Close();
+            return names;
+        }
+
+        private bool FileHolds(string text)
+        {
+            byte[] bytes = File.ReadAllBytes(file);
+            string wide = Encoding.Unicode.GetString(bytes);
+            string wideShifted = Encoding.Unicode.GetString(bytes, 1, bytes.Length - 1);
+            string narrow = Encoding.ASCII.GetString(bytes);
+            return wide.Contains(text) || wideShifted.Contains(text) || narrow.Contains(text);
+        }
+
+        [Fact]
+        public void EncryptedDatabaseKeepsNoPlainTextAndReadsBackWithItsPhrase()
+        {
+            CreatePeople(Phrase);
+
+            foreach (string name in Names)
+                Assert.False(FileHolds(name), name);
+            Assert.False(FileHolds("People"));
+
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, Phrase))
+                Assert.Equal(Names, ReadNames(db));
+        }
+
+        [Theory]
+        [InlineData(Phrase, "another phrase")]
+        [InlineData(Phrase, null)]
+        [InlineData(null, Phrase)]
+        public void OpeningWithAnotherPhraseIsRefusedAndLeavesTheFileClosed(string created, string given)
+        {
+            CreatePeople(created);
+
+            VistaDBException refused = Assert.Throws<VistaDBException>(() => VistaDBEngine.OpenDatabase(file, true, false, given));
+            Assert.Equal(116, refused.ErrorId);
+
+            // The refused open let go of the file: the right phrase opens it exclusively.
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, created))
+                Assert.Equal(Names, ReadNames(db));
+        }
+
+        [Fact]
+        public void ExportXmlWritesTheTablesAndTheirRows()
+        {
+            CreatePeople(null);
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+                db.ExportXml(xml, VistaDBXmlWriteMode.DataOnly);
+
+            DataSet data = new DataSet();
+            data.ReadXml(xml);
+            DataTable people = data.Tables["People"];
+            Assert.NotNull(people);
+            Assert.Equal(Names.Length, people.Rows.Count);
+            for (int i = 0; i < Names.Length; i++)
+            {
+                Assert.Equal((i + 1).ToString(), people.Rows[i]["Id"]);
+                Assert.Equal(Names[i], people.Rows[i]["Name"]);
+            }
+        }
+
+        [Fact]
+        public void ExportXmlSchemaOnlyDescribesTheTablesWithoutRows()
+        {
+            CreatePeople(null);
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+                db.ExportXml(xml, VistaDBXmlWriteMode.SchemaOnly);
+
+            DataSet schema = new DataSet();
+            schema.ReadXml(xml, XmlReadMode.ReadSchema);
+            DataTable people = schema.Tables["People"];
+            Assert.NotNull(people);
+            Assert.Equal(typeof(int), people.Columns["Id"].DataType);
+            Assert.Equal(50, people.Columns["Name"].MaxLength);
+            Assert.Empty(people.Rows);
+            Assert.DoesNotContain(Names[0], File.ReadAllText(xml));
+        }
+    }
+}
