@@ -45,7 +45,7 @@ namespace EvaluatorFunctions
 					decimal num3;
 					// Text is tried as an integer, then a float, then a decimal, all with the
 					// engine's format provider; any success counts as numeric.
-					value = (long.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Integer, EngineSettings.Current.GetFormatProvider(), out num) || double.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Float, EngineSettings.Current.GetFormatProvider(), out num2) || decimal.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Number, EngineSettings.Current.GetFormatProvider(), out num3));
+					value = (long.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Integer, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat(), out num) || double.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Float, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat(), out num2) || decimal.TryParse(column.Value.ToString(), System.Globalization.NumberStyles.Number, VistaDB.Engine.Core.DataTypeMap.GetNumberFormat(), out num3));
 					break;
 				case VistaDB.VistaDBType.TinyInt:
 				case VistaDB.VistaDBType.SmallInt:

@@ -51,7 +51,7 @@ namespace EvaluatorFunctions
 			{
 				// When the types cannot be converted or conversion throws, the values count as
 				// unequal and the first value is returned.
-				if (!CanConvert(first.InternalType, second.InternalType))
+				if (!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(first.InternalType, second.InternalType))
 				{
 					return first.Value;
 				}

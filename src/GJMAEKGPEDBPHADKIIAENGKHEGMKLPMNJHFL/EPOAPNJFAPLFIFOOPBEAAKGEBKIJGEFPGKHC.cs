@@ -65,6 +65,8 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			functions.Add(new FilterOperators.ToBigIntOperator("TOBIGINT", Count + 8, 1));
 			functions.Add(new FilterOperators.ToNCharOperator("TONCHAR", Count + 9, 1));
 			functions.Add(new FilterOperators.ToSmallMoneyOperator("TOSMALLMONEY", Count + 10, 1));
+			functions.Add(new VistaDB.Jet.ForeignKeyReferencesOperator(VistaDB.Jet.ForeignKeyReferencesOperator.ForeignKeyReferencesText, Count + 11));
+			functions.Add(new VistaDB.Jet.PrimaryKeyReferencedOperator(VistaDB.Jet.PrimaryKeyReferencedOperator.PrimaryKeyReferencedText, Count + 12));
 			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM function in functions)
 			{
 				Register(function);

@@ -1380,10 +1380,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     if (ranges.Index.FullTextSearch)
                     {
                         left[0].Value = (short)nextIndexColumn;
-                        e.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, left[1]);
+                        e.Conversion.Convert(value, left[1]);
                     }
                     else
-                        e.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, left[nextIndexColumn]);
+                        e.Conversion.Convert(value, left[nextIndexColumn]);
 
                     // For a strict comparison the row id on that end is moved to the opposite
                     // bound, so keys equal to the value fall outside the range. Less below does
@@ -1406,10 +1406,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     if (ranges.Index.FullTextSearch)
                     {
                         right[0].Value = (short)nextIndexColumn;
-                        e.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, right[1]);
+                        e.Conversion.Convert(value, right[1]);
                     }
                     else
-                        e.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, right[nextIndexColumn]);
+                        e.Conversion.Convert(value, right[nextIndexColumn]);
 
                     if (operation == VistaDB.Engine.Internal.CompareOperation.Less)
                         right.RowId = descending ? Row.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG : Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB;
@@ -2165,7 +2165,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
                 // The right value is converted into a copy of the left value's type before
                 // comparing.
-                e.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(rightStore, expression);
+                e.Conversion.Convert(rightStore, expression);
 
                 int i = leftStore.Compare(expression);
 

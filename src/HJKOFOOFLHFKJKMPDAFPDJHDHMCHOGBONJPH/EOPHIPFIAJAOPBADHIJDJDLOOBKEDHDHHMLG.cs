@@ -192,7 +192,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			}
 			if (column.InternalType != currentRow[index].InternalType)
 			{
-				database.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(column, currentRow[index]);
+				database.Conversion.Convert(column, currentRow[index]);
 				return;
 			}
 			currentRow[index].Value = column.Value;
@@ -303,7 +303,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				{
 					int columnIndex = columns[keyIndex].ABNJGOPJJNCGBNOMMLILCJPMBFNPKNEJGPGN;
 					VistaDB.Engine.Internal.IVistaDBColumnEx column = database.CreateEmptyColumn(patternRow[columnIndex].Type);
-					keyRow.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column);
+					keyRow.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)column);
 					keyIndex++;
 				}
 			}
@@ -438,7 +438,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				return column.Value;
 			}
 			VistaDB.Engine.Internal.IVistaDBColumnEx converted = database.CreateEmptyColumn(type);
-			database.Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(column, converted);
+			database.Conversion.Convert(column, converted);
 			return converted.Value;
 		}
 

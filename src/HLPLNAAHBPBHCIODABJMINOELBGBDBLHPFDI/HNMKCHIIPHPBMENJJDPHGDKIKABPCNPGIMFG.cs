@@ -248,6 +248,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			tableStorage.HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(tableStorage, index, false);
 			try
 			{
+				// The table storage goes to the row the index's key points at.
+				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = tableStorage.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+				row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(((IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)index).GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
+				tableStorage.MoveToRow(row);
 				tableStorage.MAPNNFELOKFBOEDCNAHJIKNBNKLGGAPGBALF();
 			}
 			finally
@@ -529,6 +533,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				GetActiveIndex().AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
+				if ((object)GetActiveIndex() != (object)GetStorage())
+				{
+					SynchronizeStorage(GetStorage(), GetActiveIndex());
+				}
 			}
 			finally
 			{

@@ -179,6 +179,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return database.DoGettingAnotherTransactionStatus(id);
         }
 
+        /// <summary>
+        /// A table's rows are kept in row id order, so an index finds the row its key points
+        /// at; the database's own rows are kept in the order of their columns.
+        /// </summary>
+        internal override bool IsClustered
+        {
+            get { return database != null; }
+        }
+
         internal override VistaDB.Engine.Core.DataTypeMap Conversion
         {
             get { return database == null ? null : database.Conversion; }
@@ -213,7 +222,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             if (defaultRow == null)
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), null);
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), IsClustered ? new int[0] : null);
                 if (declaredSchema != null)
                 {
                     foreach (VistaDB.DDA.IVistaDBColumnAttributes column in declaredSchema)

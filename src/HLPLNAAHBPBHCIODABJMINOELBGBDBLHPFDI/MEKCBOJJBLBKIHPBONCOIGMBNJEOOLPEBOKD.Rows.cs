@@ -204,7 +204,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 ApplyRules(row, blank ? null : edited, true);
-                if (!PassesChecks(row, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(true, false, false)))
+                if (!PassesChecks(row, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(true, false, false)) || KeyTaken(row, null) || !PassesRelationships(null, row, commit))
                 {
                     return false;
                 }
@@ -256,7 +256,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 ApplyRules(newRow, FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), false);
-                if (!PassesChecks(newRow, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(false, true, false)))
+                if (!PassesChecks(newRow, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(false, true, false)) || KeyTaken(newRow, oldRow) || !PassesRelationships(oldRow, newRow, commit))
                 {
                     return false;
                 }
@@ -302,7 +302,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             bool removed = false;
             try
             {
-                if (!PassesChecks(row, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(false, false, true)))
+                if (!PassesChecks(row, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(false, false, true)) || !PassesRelationships(row, null, commit))
                 {
                     return false;
                 }
@@ -367,6 +367,32 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             key.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             key.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(row.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
             return key;
+        }
+
+        /// <summary>
+        /// Whether a unique index of the storage holds the row's key for another row already;
+        /// an update that keeps the old row's key takes no other row's.
+        /// </summary>
+        private bool KeyTaken(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldRow)
+        {
+            foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
+            {
+                NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP tableIndex = index as NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP;
+                if (tableIndex == null || tableIndex.CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK() == null || !tableIndex.CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK().Unique)
+                {
+                    continue;
+                }
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = IndexKey(index, row);
+                if (oldRow != null && key.JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(IndexKey(index, oldRow), false))
+                {
+                    continue;
+                }
+                if (index.Tree.NLMLAFJBCBKADGIJHHAMELKADDFFPNOPMAEH(key) != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
@@ -817,6 +843,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 owner.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description);
+                // The open tables take the relationship at once, as when they are opened.
+                AddPrimaryKey(table, name, primaryTable);
+                ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage().AddForeignKey((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced, Name, name, updateIntegrity, deleteIntegrity);
             }
             finally
             {

@@ -31,6 +31,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             internal string Name;
             internal VistaDBReferentialIntegrity UpdateIntegrity;
             internal VistaDBReferentialIntegrity DeleteIntegrity;
+            // The foreign table's rule for the rows it writes, or the primary table's rule for
+            // the rows it deletes; UpdateCondition is the primary table's rule for key changes.
+            internal GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI Condition;
+            internal GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI UpdateCondition;
         }
 
         #region Schema and relationships
@@ -87,6 +91,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             rule.Name = name;
             rule.UpdateIntegrity = updateIntegrity;
             rule.DeleteIntegrity = deleteIntegrity;
+            rule.Condition = PrimaryKeyRule(foreignTable, name, deleteIntegrity);
+            rule.UpdateCondition = PrimaryKeyRule(foreignTable, name, updateIntegrity);
         }
 
         /// <summary>
@@ -103,6 +109,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             rule.Table = primaryTable;
             rule.Name = name;
+            rule.Condition = ForeignKeyRule(name);
         }
 
         /// <summary>

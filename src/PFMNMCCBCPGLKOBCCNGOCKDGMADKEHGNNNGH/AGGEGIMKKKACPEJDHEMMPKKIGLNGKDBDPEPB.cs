@@ -440,7 +440,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
         {
             // Passes the description and the stored setting together; this is one of the only two
             // factories whose elements get more than the description.
-            return new OKDODJLNGNLOGJEMALJOKHOCDDMPIENDDKEF(e, NGBNONMEKFPCBHFOGOPLJEEIOMLNGIPNDAFF);
+            return new StoredProcedureCall(e, NGBNONMEKFPCBHFOGOPLJEEIOMLNGIPNDAFF);
         }
     }
     /// <summary>

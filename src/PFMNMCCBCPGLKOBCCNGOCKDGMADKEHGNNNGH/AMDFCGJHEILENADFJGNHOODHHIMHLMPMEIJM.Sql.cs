@@ -89,6 +89,12 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		protected abstract VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute();
 
+		/// <summary>Evaluation whose result is only left in the node (no result returned).</summary>
+		protected virtual void OnSimpleExecute()
+		{
+			EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+		}
+
 		/// <summary>True when the value may differ from the last execution.</summary>
 		public bool ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()
 		{
@@ -107,6 +113,13 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		public virtual void ClearChanged()
 		{
+		}
+
+		/// <summary>Row filter check: true when the condition is true for the current row.</summary>
+		public bool PKCGDENEGBJDPBBBJHGCNJBGECEKJPCDOFBK(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MGOBKPBPPAICHFHOFACDAHHCPNNDELFHAOOM context)
+		{
+			VistaDB.Engine.Internal.IVistaDBColumnEx value = EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+			return !value.IsNull && (bool)value.Value;
 		}
 
 		#endregion
@@ -143,6 +156,12 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		public int KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD()
 		{
 			return CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP;
+		}
+
+		/// <summary>Text of the node's first token (a name keeps its "@").</summary>
+		public string MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK()
+		{
+			return OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB;
 		}
 
 		/// <summary>Statement the node belongs to.</summary>
@@ -190,6 +209,12 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 		}
 
+		/// <summary>Relinks the parameters of this expression to those of an equal expression.</summary>
+		public void HIHBJHGLHLBMEFDJEPDCHACHCMBPIOEEMJEG(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expr, ref int position)
+		{
+			RelinkParameters(expr, ref position);
+		}
+
 		/// <summary>Relinking helper for subclasses that forward it to their operands.</summary>
 		protected static void RelinkOperand(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM operand, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expr, ref int position)
 		{
@@ -225,7 +250,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		#region Values
 
 		/// <summary>Creates an empty value column of the type, through the statement's database.</summary>
-		protected VistaDB.Engine.Internal.IVistaDBColumnEx HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(VistaDBType type)
+		protected internal VistaDB.Engine.Internal.IVistaDBColumnEx HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(VistaDBType type)
 		{
 			return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().CreateEmptyColumn(type);
 		}

@@ -27,7 +27,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		protected bool PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ;
 
 		/// <summary>Return-value parameter of stored routine calls.</summary>
-		protected HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ.JMAMAOGCMEDAHGPGIJCLKMHHODCAGBLKBCMO EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID;
+		protected VistaDB.Engine.Internal.IParameter EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID;
 
 		/// <summary>
 		/// For functions that parse their own syntax (CAST): the current token stays on the name.

@@ -72,7 +72,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			int count = e.Count;
 			for (int i = 0; i < count; i++)
 			{
-				e[i].Value = currentRow[i].Value;
+				e[i].Value = ((VistaDB.Engine.Internal.IRowBufferInternal)currentRow)[i].Value;
 			}
 			return true;
 		}
@@ -88,7 +88,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			int count = e.Count;
 			for (int i = 0; i < count; i++)
 			{
-				e[i].Value = currentRow[i].Value;
+				e[i].Value = ((VistaDB.Engine.Internal.IRowBufferInternal)currentRow)[i].Value;
 			}
 			return true;
 		}

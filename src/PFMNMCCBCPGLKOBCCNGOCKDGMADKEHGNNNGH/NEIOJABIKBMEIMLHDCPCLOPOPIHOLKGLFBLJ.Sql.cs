@@ -253,9 +253,12 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			return columnName;
 		}
 
-		public int RowIndex
+		/// <summary>
+		/// Index of the column in its source table; -1 until prepared.
+		/// </summary>
+		public int KANCOPAGACNELKPGEEEFKMDNLMJADKFEAGKK()
 		{
-			get { return itemIndex; }
+			return itemIndex;
 		}
 
 		public string GetColumnName() { return columnName; }

@@ -2,7 +2,7 @@ using System;
 
 namespace SqlEngine
 {
-	internal class BitwiseAndOperator : BinaryOperator
+	internal class BitwiseAndOperator : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.JACBFBEJBABEMHFCEFOHLCNGNKCKGPFMMJBB
 	{
 		public BitwiseAndOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parent, parser, 1)
 		{
@@ -45,7 +45,8 @@ namespace SqlEngine
 
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
 		{
-			VistaDB.Engine.SQL.SignatureType signatureType = SignatureHelper.PrepareBinaryOperands(ref this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, ref this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN, out this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, true, false, this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), this.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
+			bool isDate;
+			VistaDB.Engine.SQL.SignatureType signatureType = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.EGMEEINEEJNIDFBOFCEBGMPDNIAIAFODMCBD(ref this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, ref this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN, out this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, out this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, out this.ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF, out isDate, false, this.OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), this.GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, this.CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			// Bitwise operators accept only integer result types; anything else raises SQL error
 			// 558 while the statement is being prepared, not while it runs.
 			if (!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.IHANIPNDDIOCKPINDMCDCPJONDDNENIEKFAF(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP))
@@ -329,7 +330,7 @@ namespace SqlEngine
 		{
 			// The left side is prepared with no target type, so the operand type comes from the
 			// expression itself and not from the list.
-			this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC = SignatureHelper.PrepareOperand(this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, VistaDB.VistaDBType.Unknown);
+			this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.Prepare();
 			this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.OnPrepare();
 			this.operandType = this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 			this.rightIsConstant = (this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant);
@@ -348,9 +349,9 @@ namespace SqlEngine
 			// raises SQL error 637 at run time instead.
 			if (this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() == VistaDB.VistaDBType.Unknown)
 			{
-				throw new VistaDB.Diagnostic.VistaDBSQLException(637, this.GetText().ToUpper(), this.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), this.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
+				throw new VistaDB.Diagnostic.VistaDBSQLException(637, this.MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().ToUpper(), this.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), this.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
 			}
-			return ((Sql.IValueList)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).IsValuePresent(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN);
+			return ((IValueList)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN).IsValuePresent(this.HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN);
 		}
 
 		protected override VistaDB.Engine.Internal.CompareOperation GetCompareOperation()
@@ -379,14 +380,14 @@ namespace SqlEngine
 			{
 				// Any item that cannot become a constraint ends the whole optimization with false,
 				// so the caller evaluates IN row by row instead.
-				if (!constraintOperations.AddLogicalCompare(this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, item, VistaDB.Engine.Internal.CompareOperation.Equal, VistaDB.Engine.Internal.CompareOperation.Equal, false))
+				if (!constraintOperations.AddCompareConstraint(this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, item, VistaDB.Engine.Internal.CompareOperation.Equal, VistaDB.Engine.Internal.CompareOperation.Equal, false))
 				{
 					return false;
 				}
 				// The OR is added only from the second item on, so it joins the comparison just
 				// pushed with the ones before it. With three items this gives three compares and
 				// two ORs, e.g. x IN (1, 2, 3) becomes x = 1 OR x = 2 OR x = 3.
-				if (num > 0 && !constraintOperations.AddLogicalOr())
+				if (num > 0 && !constraintOperations.AddOr())
 				{
 					return false;
 				}

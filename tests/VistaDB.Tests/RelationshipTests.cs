@@ -9,8 +9,6 @@ namespace VistaDB.Tests
 {
     public class RelationshipTests : IDisposable
     {
-        private const string OperatorsNotBuilt = "needs the FOREIGN KEY REFERENCES / PRIMARY KEY REFERENCED operators of src/VistaDB/Jet/KMAFMHLHNJJHBHGJIDCAOLPIJBIDPGKLNPJK.cs, which is not built";
-
         private readonly string file = Path.Combine(Path.GetTempPath(), "rel-" + Guid.NewGuid().ToString("N") + ".vdb");
 
         public void Dispose()
@@ -84,7 +82,7 @@ namespace VistaDB.Tests
             }
         }
 
-        [Fact(Skip = OperatorsNotBuilt)]
+        [Fact]
         public void ChildWithoutItsParentIsRefused()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
@@ -96,7 +94,7 @@ namespace VistaDB.Tests
             }
         }
 
-        [Fact(Skip = OperatorsNotBuilt)]
+        [Fact]
         public void DeletingAReferencedParentIsRefusedWithoutCascade()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
@@ -108,7 +106,7 @@ namespace VistaDB.Tests
             }
         }
 
-        [Fact(Skip = OperatorsNotBuilt)]
+        [Fact]
         public void DeletingAParentCascadesToItsChildren()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
@@ -119,6 +117,24 @@ namespace VistaDB.Tests
                 Assert.Equal(1, parent.RowCount);
                 child.First();
                 Assert.True(child.EndOfTable);
+            }
+        }
+
+        [Fact]
+        public void ChangingAParentKeyCascadesToItsChildren()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable parent = CreateTable(db, "Parent", "Size");
+                IVistaDBTable child = CreateTable(db, "Child", "ParentId");
+                Insert(parent, 1, "Size", 10);
+                child.CreateForeignKey("FK_Child_Parent", "ParentId", "Parent", VistaDBReferentialIntegrity.Cascade, VistaDBReferentialIntegrity.None, "Id");
+                Insert(child, 100, "ParentId", 1);
+                parent.First();
+                parent.PutInt32("Id", 5);
+                parent.Post();
+                child.First();
+                Assert.Equal(5, (int)child.Get("ParentId").Value);
             }
         }
     }

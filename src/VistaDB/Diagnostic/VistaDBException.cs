@@ -46,7 +46,7 @@ namespace VistaDB.Diagnostic
     /// <summary>
     /// An error in SQL text, with the line and column where it was found.
     /// </summary>
-    public class VistaDBSQLException : VistaDBException
+    public partial class VistaDBSQLException : VistaDBException
     {
         public VistaDBSQLException(int errorId, string hint, int lineNo, int columnNo)
             : base(errorId, hint + " (line " + lineNo + ", column " + columnNo + ")")

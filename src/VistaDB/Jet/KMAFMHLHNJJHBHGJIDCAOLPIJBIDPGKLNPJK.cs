@@ -39,6 +39,17 @@ namespace VistaDB.Jet
 	/// </summary>
 	internal class ForeignKeyReferencesOperator : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
+		/// <summary>
+		/// Written as a function of one operand: the keyword, then the operand in brackets.
+		/// </summary>
+		internal ForeignKeyReferencesOperator(string text, int position) :
+			base(text, position, Operations.BgnGroup, Priorities.StdOperator, VistaDBType.Bit, 1)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+		}
+
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
 			JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,
@@ -73,6 +84,19 @@ namespace VistaDB.Jet
     /// </summary>
     internal class PrimaryKeyReferencedOperator : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
+		/// <summary>
+		/// Written as a function of three operands: the keyword, then the operands in brackets.
+		/// </summary>
+		internal PrimaryKeyReferencedOperator(string text, int position) :
+			base(text, position, Operations.BgnGroup, Priorities.StdOperator, VistaDBType.Bit, 3)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.
+                LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+			EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
+		}
+
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(
 			JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK operands, int index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context,
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database,

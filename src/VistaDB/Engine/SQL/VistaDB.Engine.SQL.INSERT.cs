@@ -331,7 +331,7 @@ namespace VistaDB.Engine.SQL
 			// When the SELECT reads from the same table it inserts into and is not already
 			// materialized, its rows are materialized first, so rows appended here cannot feed
 			// back into the cursor being read.
-			if (selectStatement.SourceTableCount == 1 && !selectStatement.IsMaterialized() && selectStatement.GetSourceTable(0).TableName.Equals(insertTable.TableName))
+			if (selectStatement.SourceTableCount == 1 && !selectStatement.IsMaterialized() && selectStatement.GetSourceTable(0).AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL().Equals(insertTable.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL()))
 				cursor = selectStatement.ExecuteMaterializedQuery();
 			else
 				cursor = selectStatement.ExecuteQuery();

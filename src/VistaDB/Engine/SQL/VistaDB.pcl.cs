@@ -3,7 +3,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     using ColumnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ;
 
     internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
-        internal class ResultColumn {
+        internal partial class ResultColumn {
             private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
             private string alias;
             private bool hidden;
@@ -89,7 +89,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 } catch (System.Exception ex) {
                     // Any failure while preparing the expression is rethrown as error 662 with the
                     // alias and source position, so the message points at the select-list item.
-                    throw new VistaDB.Diagnostic.VistaDBSQLException(ex, 662, alias, signature.GetLineNo(), signature.GetSymbolNo());
+                    throw new VistaDB.Diagnostic.VistaDBSQLException(ex, 662, alias, signature.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), signature.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                 }
                 // A star column is not a single result column; returning false tells the caller to
                 // expand it instead of keeping this entry.
@@ -99,14 +99,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // When preparation reports Unknown but the signature itself has a concrete type,
                 // the expression is replaced by a constant built from its text; a signature whose
                 // data type stays Unknown is rejected with error 561.
-                if (signatureType == VistaDB.Engine.SQL.SignatureType.Unknown && signature.GetSignatureType() != VistaDB.Engine.SQL.SignatureType.Unknown) {
-                    signature = ConstantSignature.CreateSignature(signature.GetText(), signature.GetParent());
-                } else if (signature.GetDataType() == VistaDB.VistaDBType.Unknown) {
-                    throw new VistaDB.Diagnostic.VistaDBSQLException(561, alias, signature.GetLineNo(), signature.GetSymbolNo());
+                if (signatureType == VistaDB.Engine.SQL.SignatureType.Unknown && signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != VistaDB.Engine.SQL.SignatureType.Unknown) {
+                    signature = CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(signature.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), signature.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG());
+                } else if (signature.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() == VistaDB.VistaDBType.Unknown) {
+                    throw new VistaDB.Diagnostic.VistaDBSQLException(561, alias, signature.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), signature.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                 }
                 // Table metadata is copied only for plain column references; computed columns keep
                 // the constructor defaults (nullable, expression, not key, not identity).
-                if (signature.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.Column || signature.GetSignatureType() == VistaDB.Engine.SQL.SignatureType.ExternalColumn) {
+                if (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Column || signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.ExternalColumn) {
                     columnSignature = (ColumnSignature)signature;
                     if (!columnSignature.GetIsExpression()) {
                         columnName = columnSignature.GetColumnName();
@@ -156,7 +156,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             }
             [System.Runtime.CompilerServices.SpecialName]
             public VistaDB.VistaDBType GetDataType() {
-                return signature.GetDataType();
+                return signature.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
             }
             [System.Runtime.CompilerServices.SpecialName]
             public int GetColumnIndex() {
@@ -243,11 +243,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // A column counts as renamed when its alias differs from the column name under the
                 // database's case-insensitive comparison; for example alias "ID" and column "id"
                 // are not renamed.
-                return isExpression || signature.GetParent().GetDatabase().CompareString(alias, columnName, true) != 0;
+                return isExpression || signature.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG().IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(alias, columnName, true) != 0;
             }
             [System.Runtime.CompilerServices.SpecialName]
             public System.Type GetSystemType() {
-                return DataTypeMapper.GetSystemType(GetDataType());
+                return LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.BJPOALNILCPHEGAJKLBMADKCNBOECCCNJEOP(GetDataType());
             }
             [System.Runtime.CompilerServices.SpecialName]
             public bool GetIsBlob() {
@@ -268,7 +268,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 return GetDataType() == e.GetDataType() && signature == e.signature;
             }
             public bool IsNull() {
-                return signature.IsNull();
+                return signature.AlwaysNull;
             }
         }
         internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<ResultColumn> {
@@ -311,7 +311,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// </summary>
             public int IndexOfColumn(string e) {
                 for (System.Int32 i = 0; i < Count; i++) {
-                    if (parent.GetDatabase().CompareString(e, base[i].GetAlias(), true) == 0) {
+                    if (parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(e, base[i].GetAlias(), true) == 0) {
                         return i;
                     }
                 }
