@@ -107,7 +107,14 @@ namespace VistaDB.IO
 		internal bool DirectWrite
 		{
 			get { return cache == null || directWrite; }
-			set { directWrite = value; }
+			set
+			{
+				// Going direct, the pages the cache holds are written first, so that the file's
+				// length and contents are those the cache had.
+				if (value && !directWrite && cache != null)
+					cache.Flush();
+				directWrite = value;
+			}
 		}
 
 		internal bool KeepOnClose
