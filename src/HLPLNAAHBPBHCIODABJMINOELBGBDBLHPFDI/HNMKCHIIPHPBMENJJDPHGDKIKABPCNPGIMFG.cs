@@ -253,6 +253,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(((IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)index).GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
 				tableStorage.MoveToRow(row);
 				tableStorage.MAPNNFELOKFBOEDCNAHJIKNBNKLGGAPGBALF();
+				// The active index, when another one was sought, follows the table to its row.
+				LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP active = GetActiveIndex() as LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP;
+				if (active != null && (object)active != (object)index)
+				{
+					active.Context = active.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().KeyOf(tableStorage.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), tableStorage.Conversion);
+				}
 			}
 			finally
 			{

@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+using Xunit;
+
+namespace VistaDB.Tests
+{
+    public class TableRowsTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "rows-" + Guid.NewGuid().ToString("N") + ".vdb");
+
+        public void Dispose()
+        {
+            if (File.Exists(file))
+                File.Delete(file);
+        }
+
+        private static IVistaDBTable CreatePeople(IVistaDBDatabase db, bool nameIndexUnique)
+        {
+            IVistaDBTableSchema schema = db.NewTable("People");
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.AddColumn("Name", VistaDBType.NVarChar, 50);
+            schema.DefineIndex("PK_People", "Id", true, true);
+            schema.DefineIndex("IX_Name", "Name", false, nameIndexUnique);
+            return db.CreateTable(schema, false, false);
+        }
+
+        private static void Insert(IVistaDBTable table, int id, string name)
+        {
+            table.Insert();
+            table.PutInt32("Id", id);
+            table.PutString("Name", name);
+            table.Post();
+        }
+
+        private static string Rows(IVistaDBTable table)
+        {
+            List<string> rows = new List<string>();
+            for (table.First(); !table.EndOfTable; table.Next())
+                rows.Add(table.Get("Id").Value + "=" + table.Get("Name").Value);
+            return string.Join(" ", rows);
+        }
+
+        [Fact]
+        public void RowsAreWrittenSoughtChangedAndReadBackAfterReopen()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, false);
+                Insert(table, 3, "Cid");
+                Insert(table, 1, "Ann");
+                Insert(table, 2, "Bob");
+                Assert.Equal("3=Cid 1=Ann 2=Bob", Rows(table));
+
+                table.ActiveIndex = "PK_People";
+                Assert.Equal("PK_People", table.ActiveIndex);
+                Assert.Equal("1=Ann 2=Bob 3=Cid", Rows(table));
+                List<object> backwards = new List<object>();
+                for (table.Last(); !table.StartOfTable; table.Prev())
+                    backwards.Add(table.Get("Name").Value);
+                Assert.Equal(new object[] { "Cid", "Bob", "Ann" }, backwards);
+
+                Assert.True(table.Find("2", "PK_People", false, false));
+                Assert.Equal("Bob", table.Get("Name").Value);
+                table.PutString("Name", "Bobby");
+                table.Post();
+                Assert.True(table.Find("1", "PK_People", false, false));
+                table.Delete();
+                Assert.False(table.Find("1", "PK_People", false, false));
+                Assert.Equal("2=Bobby 3=Cid", Rows(table));
+                Assert.Equal(2, table.RowCount);
+
+                table.SetScope("3", "9");
+                Assert.Equal("3=Cid", Rows(table));
+                table.ResetScope();
+                Assert.Equal("2=Bobby 3=Cid", Rows(table));
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTable table = db.OpenTable("People", false, false);
+                Assert.Equal("3=Cid 2=Bobby", Rows(table));
+                table.ActiveIndex = "IX_Name";
+                Assert.Equal("2=Bobby 3=Cid", Rows(table));
+                Assert.True(table.Find("3", "PK_People", false, false));
+                Assert.Equal("Cid", table.Get("Name").Value);
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void UniqueIndexesRefuseASecondRowWithTheSameKey()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, true);
+                Insert(table, 1, "Ann");
+                Insert(table, 2, "Bob");
+
+                Assert.Equal(250, Assert.Throws<VistaDBException>(() => Insert(table, 1, "Cid")).ErrorId);
+                Assert.Equal(250, Assert.Throws<VistaDBException>(() => Insert(table, 3, "Ann")).ErrorId);
+
+                table.ActiveIndex = "PK_People";
+                Assert.True(table.Find("2", "PK_People", false, false));
+                table.PutInt32("Id", 1);
+                Assert.Equal(251, Assert.Throws<VistaDBException>(() => table.Post()).ErrorId);
+                Assert.Equal("1=Ann 2=Bob", Rows(table));
+                Assert.Equal(2, table.RowCount);
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void PlainIndexKeepsTheKeysOfRowsWithEqualValuesApart()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, false);
+                Insert(table, 1, "Ann");
+                Insert(table, 2, "Ann");
+                Insert(table, 3, "Bob");
+                Insert(table, 4, "Ann");
+
+                table.ActiveIndex = "PK_People";
+                Assert.True(table.Find("2", "PK_People", false, false));
+                table.Delete();
+                Assert.True(table.Find("4", "PK_People", false, false));
+                table.PutString("Name", "Cid");
+                table.Post();
+
+                table.ActiveIndex = "IX_Name";
+                Assert.Equal("1=Ann 3=Bob 4=Cid", Rows(table));
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void SeekAndScopeNeedAnIndex()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, false);
+                Insert(table, 1, "Ann");
+
+                Assert.Null(table.ActiveIndex);
+                Assert.Equal(272, Assert.Throws<VistaDBException>(() => table.Find("1", null, false, false)).ErrorId);
+                Assert.Equal(272, Assert.Throws<VistaDBException>(() => table.SetScope("1", "2")).ErrorId);
+                Assert.Equal(127, Assert.Throws<VistaDBException>(() => table.Find("1", "IX_Missing", false, false)).ErrorId);
+                Assert.False(table.Find("5", "PK_People", false, false));
+                table.Close();
+            }
+        }
+    }
+}
