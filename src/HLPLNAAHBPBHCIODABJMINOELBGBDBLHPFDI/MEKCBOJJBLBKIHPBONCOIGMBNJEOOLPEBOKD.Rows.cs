@@ -234,6 +234,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!written, true);
             }
+            if (written)
+                FireEvent(DDAEventDelegateType.AfterInsert, row);
             return written;
         }
 
@@ -284,6 +286,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!written, true);
             }
+            if (written)
+                FireEvent(DDAEventDelegateType.AfterUpdate, newRow);
             return written;
         }
 
@@ -323,6 +327,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!removed, true);
             }
+            if (removed)
+                FireEvent(DDAEventDelegateType.AfterDelete, row);
             return removed;
         }
 
@@ -1059,6 +1065,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void ResetEventDelegate(DDAEventDelegateType eventType)
         {
             eventDelegates.Remove(eventType);
+        }
+
+        /// <summary>
+        /// Calls the handler bound to the event, if any, with the row written or removed.
+        /// </summary>
+        private void FireEvent(DDAEventDelegateType eventType, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        {
+            IVistaDBDDAEventDelegate eventDelegate;
+            if (eventDelegates.TryGetValue(eventType, out eventDelegate) && eventDelegate.EventDelegate != null)
+            {
+                eventDelegate.EventDelegate(eventDelegate, row);
+            }
         }
 
         #endregion

@@ -6,6 +6,7 @@ using System.Threading;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
 using VistaDB.Extra;
+using VistaDB.Extra.Internal;
 
 namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 {
@@ -14,7 +15,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 	/// kept in rowsByKey under the same key objects. Every add or remove must touch both
 	/// collections together, so ClearCache and RemoveCachedAt are the only removal paths.
 	/// </summary>
-	internal class TableRowCache : List<IVistaDBRow>
+	internal partial class TableRowCache : List<IVistaDBRow>
 	{
 		private const int ScanLimit = 100;
 
@@ -44,7 +45,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 
 		private bool readOnly;
 
-		private DAIBMIPODAEKLNLMFOMBNMEJHGGAJBMNDOIC rowsByKey;
+		private RowCache rowsByKey;
 
 		private bool filterActive;
 
@@ -70,7 +71,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 
 		private object syncRoot;
 
-		private EKMOLHMOBBEHOHCIJNDMOGNGFCNOLEBBPKHC extraState;
+		private DDAEventDelegateStub extraState;
 
 		/// <summary>
 		/// List capacity is the window size. Loops test Capacity, not Count, so the capacity passed
@@ -89,10 +90,10 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 			// always sets them back in its finally block.
 			scanBackward = true;
 			scanForward = true;
-			rowsByKey = new DAIBMIPODAEKLNLMFOMBNMEJHGGAJBMNDOIC();
+			rowsByKey = new RowCache();
 			table = OpenTable(database, tableName, exclusive, readOnly);
 			editRow = table.CurrentRow;
-			extraState = new EKMOLHMOBBEHOHCIJNDMOGNGFCNOLEBBPKHC();
+			extraState = new DDAEventDelegateStub();
 		}
 
 		internal TableRowCache(IVistaDBDatabase database, string tableName, bool exclusive, bool readOnly)
@@ -775,7 +776,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 				int position = GetCachePosition(index);
 				if (position >= 0 && index < rowCount)
 				{
-					return rowsByKey.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(base[position]);
+					return rowsByKey.GetItem(base[position]);
 				}
 				// With no cached row at index, a row whose column values are all set to null is
 				// returned rather than null.
@@ -790,7 +791,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 			{
 				// Error 140 triggers a single reopen and retry. Retrying again after a successful
 				// reopen could recurse if the error persists.
-				if (ex.Contains(140L) && ReopenTable())
+				if (ex.Contains(140) && ReopenTable())
 				{
 					return GetRow(index);
 				}
@@ -807,7 +808,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 				{
 					return -1L;
 				}
-				IVistaDBRow row = rowsByKey.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(base[position]);
+				IVistaDBRow row = rowsByKey.GetItem(base[position]);
 				return (row != null) ? row.RowId : (-1);
 			}
 			catch (Exception)
@@ -837,7 +838,7 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 			{
 				return false;
 			}
-			IVistaDBRow row = rowsByKey.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(base[position]);
+			IVistaDBRow row = rowsByKey.GetItem(base[position]);
 			for (int i = 0; i < row.Count; i++)
 			{
 				editRow[i].Value = row[i].Value;

@@ -247,12 +247,14 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 
         /// <summary>
         /// Puts the cursor on the first key not below key; true when that key equals it within
-        /// the scope. The search copy has row id 0, so it lands before every row of the key.
+        /// the scope. The search copy has row id 0, so it lands before every row of the key; a
+        /// row of the table's own order has no key columns, so its row id is its key and is kept.
         /// </summary>
         internal bool NFDLBFOJHPDECBOOFLKEPIPIHEFBELJEJGEB(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, bool partial)
         {
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ searchKey = key.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-            searchKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
+            if (System.Array.Exists(searchKey.JOFKFKCAGLOKGPLHLFLOBMJJAOJDHDBAOCBI(), column => column != 0))
+                searchKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
             SeekNotBefore(searchKey);
             return !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK() && !DKCJOKGPPHPDHGPOJNMMMAGCDEEDFLHEEPEP() && key.JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP(), IsClustered);
         }

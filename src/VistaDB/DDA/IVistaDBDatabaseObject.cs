@@ -27,6 +27,18 @@ namespace VistaDB.DDA
     public interface IVistaDBRow : IEnumerable
     {
         int Count { get; }
+        IVistaDBColumn this[int index] { get; }
+        long RowId { get; }
+
+        /// <summary>
+        /// Compares the key values only; gives 0 when both rows hold the same key.
+        /// </summary>
+        int CompareKey(IVistaDBRow row);
+
+        /// <summary>
+        /// The values now held count as unedited.
+        /// </summary>
+        void ClearModified();
     }
 
     /// <summary>

@@ -142,12 +142,16 @@ namespace VistaDB.DDA
     /// </summary>
     public enum DDAEventDelegateType
     {
+        AfterInsert,
+        AfterUpdate,
+        AfterDelete
     }
 
     /// <summary>
-    /// Handler of a table event (no file invokes it yet).
+    /// Handler of a table event: the delegate it was bound with (its event and the caller's data)
+    /// and the row written or removed.
     /// </summary>
-    public delegate void DDAEventDelegate();
+    public delegate void DDAEventDelegate(IVistaDBDDAEventDelegate eventDelegate, IVistaDBRow row);
 
     /// <summary>
     /// Progress callback of long operations (no file invokes it yet).
