@@ -297,7 +297,7 @@ namespace VistaDB.Engine.SQL
         // default action - appends a record made of the column defaults
         private void ExecuteDefault()
         {
-            insertTable.AppendEmptyRecord();
+            insertTable.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
 
             insertTable.Post();
             recordExecuted = 1L;
@@ -306,7 +306,7 @@ namespace VistaDB.Engine.SQL
         // values of form Values(val)
         private void ExecuteValues()
         {
-			insertTable.AppendEmptyRecord();
+			insertTable.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
 
             for (int i = 0; i < setExpressions.Count; i++)
             {
@@ -341,7 +341,7 @@ namespace VistaDB.Engine.SQL
 				cursor.FirstRow();
 				while (!cursor.EndOfTable)
 				{
-					insertTable.AppendEmptyRecord();
+					insertTable.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
 					
 					// Column i of the SELECT result is written to the i-th target column; the
 					// counts were checked when the statement was prepared.
