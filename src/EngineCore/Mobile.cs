@@ -6,7 +6,7 @@ namespace EngineCore
 {
     internal interface IRowTransformer
     {
-        Row Transform(DataStorage.StorageContext context, Row row, Filter filter, long rowId);
+        HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Transform(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI filter, long rowId);
     }
 
     internal interface ISourceTable
@@ -17,15 +17,15 @@ namespace EngineCore
         /// <summary>
         /// First and Next fill a buffer supplied by the caller instead of returning a row.
         /// </summary>
-        bool First(DataStorage.RowBuffer buffer);
-        bool Next(DataStorage.RowBuffer buffer);
+        bool First(VistaDB.Engine.Internal.IRowBufferInternal buffer);
+        bool Next(VistaDB.Engine.Internal.IRowBufferInternal buffer);
         void Close();
         VistaDB.Engine.SQL.SignatureType Prepare();
     }
 
     internal interface IValueChecker
     {
-        bool IsValuePresent(DataStorage.ColumnValue value);
+        bool IsValuePresent(VistaDB.Engine.Internal.IVistaDBColumnEx value);
     }
 
     /// <summary>

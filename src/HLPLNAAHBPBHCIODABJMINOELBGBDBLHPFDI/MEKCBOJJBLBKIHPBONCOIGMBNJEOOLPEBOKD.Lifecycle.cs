@@ -585,6 +585,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (header != null && count > 0)
                 header.GKIOJNDODBOBAMLIDDMLINPKFHCAPAKCGMLM(true);
             IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
+            if (count > 0)
+                GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF++;
             if (!keepLog)
                 ReleaseTransactionLog();
         }
@@ -617,6 +619,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     index.Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
                 if (IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() != null)
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().FlushCache();
+                // The post is written: the other handles of the table read their pages again.
+                GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF++;
             }
         }
 

@@ -200,6 +200,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
             }
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            SynchronizeWithOtherHandles();
             bool written = false;
             try
             {
@@ -254,6 +255,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             newRow.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             newRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            SynchronizeWithOtherHandles();
             bool written = false;
             try
             {
@@ -303,6 +305,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 return false;
             }
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            SynchronizeWithOtherHandles();
             bool removed = false;
             try
             {

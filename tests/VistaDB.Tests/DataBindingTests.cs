@@ -221,7 +221,7 @@ namespace VistaDB.Tests
             table.Close();
         }
 
-        [Fact(Skip = "Two open handles of one table keep separate table storages: rows written through one are not seen by the other (table storage / open path), so the list cannot pick them up")]
+        [Fact]
         public void TheListFollowsChangesThroughTheTableEvents()
         {
             VistaDBDataTable list = new VistaDBDataTable(db, "People", false, false);

@@ -152,5 +152,39 @@ namespace VistaDB.Tests
                 table.Close();
             }
         }
+
+        [Fact]
+        public void TwoHandlesOfOneTableSeeEachOthersChanges()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                CreatePeople(db, false).Close();
+                IVistaDBTable a = db.OpenTable("People", false, false);
+                IVistaDBTable b = db.OpenTable("People", false, false);
+                Assert.Equal(0, b.RowCount);
+                Insert(a, 1, "Ann");
+                Insert(b, 2, "Bob");
+                Assert.Equal(2, b.RowCount);
+                Assert.Equal("1=Ann 2=Bob", Rows(a));
+                Assert.Equal("1=Ann 2=Bob", Rows(b));
+
+                Assert.True(b.Find("1", "PK_People", false, false));
+                b.PutString("Name", "Anna");
+                b.Post();
+                Assert.True(a.Find("2", "PK_People", false, false));
+                a.Delete();
+                Assert.Equal("1=Anna", Rows(a));
+                Assert.Equal("1=Anna", Rows(b));
+                Assert.Equal(1, a.RowCount);
+
+                db.BeginTransaction();
+                Insert(a, 3, "Cid");
+                db.CommitTransaction();
+                b.ActiveIndex = "IX_Name";
+                Assert.Equal("1=Anna 3=Cid", Rows(b));
+                a.Close();
+                b.Close();
+            }
+        }
     }
 }
