@@ -190,7 +190,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 }
                 this.columnType = schema.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(this.columnIndex);
                 VistaDB.Engine.SQL.SignatureType signature = this.expression.Prepare();
-                if ((signature == VistaDB.Engine.SQL.SignatureType.Common) && (this.expression.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != VistaDB.VistaDBType.Unknown))
+                if ((signature == VistaDB.Engine.SQL.SignatureType.Common) && (this.expression.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() != VistaDB.VistaDBType.Unknown))
                 {
                     // When the expression has a Common signature and a known result type, its
                     // current value is wrapped in a conversion to the column's type. Unknown-typed

@@ -29,6 +29,25 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// </summary>
         private List<string> columnAliases;
 
+        #region Constructor
+
+        /// <summary>
+        /// A reader over the query source (a view's query when table is the view, or a derived
+        /// table). The source is known by the view's name, or by its alias when there is no view.
+        /// </summary>
+        protected
+        EHHEKCOMALEPECABAFKKADFKLGLLPCMOBCEE(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO table, List<string> columnNames, GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG source, string alias, int index, int lineNumber, int symbolNumber)
+            : base(parent, table == null ? alias : table.Name, alias, index, lineNumber, symbolNumber)
+        {
+            LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+            JMEJBCEABIHLNPCIPCEGCOLHNIDEPKLOFKGC = table;
+            columnAliases = columnNames;
+            IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF = source;
+            ECEBMJJKHALIBBGOCABJEKCBIANDNFMICNEM = null;
+        }
+
+        #endregion
+
         #region Local functions
 
         /// <summary>

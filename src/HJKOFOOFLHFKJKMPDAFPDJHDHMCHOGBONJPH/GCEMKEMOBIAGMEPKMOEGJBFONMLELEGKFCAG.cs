@@ -43,7 +43,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                                                                 p.GetSignature().KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                         }
                     }
-                    else if (p.GetSignature().FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != MKDPBLMGEOJDOIEBCCDEJOHKPABLLGKIMILA.DNDBIFPLFJFAELEGGLLEBJLJAHHGADFDGCON)
+                    else if (p.GetSignature().FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != SignatureType.Constant)
                     {
                         throw new VistaDBSQLException(569, p.GetAlias(),
                                                             p.GetSignature().FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(),
@@ -71,7 +71,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
                 // A GROUP BY expression of this type is rejected (error 580). This is the same
                 // type that the non-grouped check above requires of every non-aggregate column.
-                if (e1.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == MKDPBLMGEOJDOIEBCCDEJOHKPABLLGKIMILA.DNDBIFPLFJFAELEGGLLEBJLJAHHGADFDGCON)
+                if (e1.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Constant)
                 {
                     throw new VistaDBSQLException(580, "", e1.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), e1.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
                 }
@@ -173,7 +173,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             e.ErrorExpected("SELECT");
             // The right-hand SELECT is parsed as its own statement with this one as its parent, so
             // a chain of unions nests one statement per UNION.
-            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH = new FGMCHEGNLIMLGECHBECILCHHONGOKFMLBEPH(CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML, this, e);
+            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML, this, e);
         }
         /// <summary>
         /// Marks the columns, the group list, the HAVING condition and any union partner as

@@ -390,15 +390,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			}
 		}
 
-		internal class FunctionCollection : FunctionDictionary
+		internal partial class FunctionCollection : FunctionDictionary
 		{
 		}
 
 		[DefaultMember("Item")]
-		internal class ProcedureDictionary : Dictionary<string, PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ>
+		internal partial class ProcedureDictionary : Dictionary<string, PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ>
 		{
 			internal ProcedureDictionary() : base(StringComparer.OrdinalIgnoreCase)
 			{
+				AddOperators();
 			}
 
 			internal PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ Find(string name)

@@ -208,7 +208,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             int currentPriority = 0;
             while (IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() == VistaDB.Engine.SQL.TokenType.Unknown && !EndOfText)
             {
-                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ op = EDNNLNGGEPCCKEBOLKMJJOEAEGHNEBOALGOC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(operatorText);
+                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ op = EDNNLNGGEPCCKEBOLKMJJOEAEGHNEBOALGOC.Find(operatorText);
                 // An operator that is not found, or whose priority is below the last one applied
                 // or above maxPriority, ends this level once an operand exists. Otherwise an
                 // operand is parsed in its place.
@@ -277,9 +277,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         }
                         else
                         {
-                            if (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.BDAEJMJAKJDAAMLBEMLIJLIAPOBNEKFIFKBF.APLMADKEPPNAMACHMADANHHELCAIPNJLIKEL(tokenText))
+                            if (SqlEngine.SubQuerySignature.IsSubQuery(tokenText))
                             {
-                                operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.BDAEJMJAKJDAAMLBEMLIJLIAPOBNEKFIFKBF.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(this);
+                                operand = SqlEngine.SubQuerySignature.CreateSignature(this);
                                 // This branch leaves the parser already past its token, so the
                                 // shared advance at the end is skipped.
                                 advance = false;
@@ -317,7 +317,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             name = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
             if (allowFunction)
             {
-                routine = BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name);
+                routine = BDBEKMPNDDPHCOFBOPOLAFBNJKOPCDEGCLEG.Find(name);
             }
             else
             {
@@ -366,12 +366,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 Hosting.ClrHosting.ClrMethod procedure;
                 if (this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().TryGetProcedure(name, out procedure))
                 {
-                    return new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, name);
+                    return new VistaDB.CLR.SPExecutor(this, name);
                 }
                 VistaDB.DDA.IVistaDBClrProcedureCollection vistaDBClrProcedureCollection = this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().GetClrProcedures();
                 if (vistaDBClrProcedureCollection.ContainsKey(name))
                 {
-                    return new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GEICKMGNKGPILACDLMCJEFMBLNMCNPJBACJN(this, name);
+                    return new VistaDB.CLR.SPExecutor(this, name);
                 }
             }
             // State is rewound to the name token before a function or procedure builds its node.

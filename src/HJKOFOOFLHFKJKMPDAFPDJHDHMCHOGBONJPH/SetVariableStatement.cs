@@ -51,7 +51,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			if (valueColumn == null)
 				valueColumn = MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().CreateEmptyColumn(dataType);
 			
-			MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(valueExpression.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), valueColumn);
+			MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().Conversion.Convert(valueExpression.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), valueColumn);
 			valueExpression.SetChanged();
 			
 			// Fetched again so the stored value keeps the parameter's existing direction.

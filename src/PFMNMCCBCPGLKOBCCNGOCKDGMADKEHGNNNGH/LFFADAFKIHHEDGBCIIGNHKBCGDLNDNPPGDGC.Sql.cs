@@ -9,7 +9,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 	/// in the statement (error 616 when it is not declared) and takes its type; execution reads
 	/// its current value.
 	/// </summary>
-	internal class LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	internal partial class LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
 	{
 		private VistaDB.Engine.Internal.IParameter parameter;
 

@@ -368,10 +368,10 @@ namespace SqlEngine
 		{
 			// Only a value list can reach here: a subquery right operand would fail this cast, so
 			// the subquery form of IN never becomes an index lookup.
-			ValueListSignature valueList = (ValueListSignature)this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN;
+			ValueListSignature valueList = this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN as ValueListSignature;
 			// Lists longer than three stay as a row-by-row IN test; each item adds one equality
 			// constraint plus one OR, so the constraint set grows with the list.
-			if (valueList.GetCount() > 3)
+			if (valueList == null || valueList.GetCount() > 3)
 			{
 				return false;
 			}

@@ -4,7 +4,7 @@ using System.Reflection;
 using VistaDB.Diagnostic;
 using VistaDB.Engine.Core;
 using VistaDB.Engine.SQL;
-using VistaDB.SPClient;
+using PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH;
 using VistaDB.VistaDBTypes;
 using System.Data.SqlTypes;
 
@@ -13,7 +13,7 @@ namespace VistaDB.CLR
 	/// <summary>
 	/// Executes a stored procedure
 	/// </summary>
-	internal class SPExecutor : SingleTableFunctionExecutor
+	internal class SPExecutor : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
 		#region Variables
 
@@ -62,7 +62,7 @@ namespace VistaDB.CLR
 		/// </summary>
 		/// <param name="iLogicalOperator">Logical operator.</param>
 		/// <param name="spName">Stored procedure name.</param>
-		public SPExecutor(ILogicalOperator iLogicalOperator, string spName)
+		public SPExecutor(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH iLogicalOperator, string spName)
 			: base(iLogicalOperator, -1, false)
 		{
 			this.spName = spName;
@@ -71,7 +71,7 @@ namespace VistaDB.CLR
 			spParamsImpl = null;
 			spOutput = null;
 			// Output values are copied explicitly at the end of OnExecute instead.
-			PutOutValues = false;
+			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
 		}
 		#endregion
 
@@ -207,7 +207,7 @@ namespace VistaDB.CLR
 			if (!clrToSql.TryGetValue(type, out vistaType))
 			{
 				throw new VistaDBSQLException(614,
-					spName, Start.Line, Start.Column);
+					spName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
 			return vistaType;
@@ -225,7 +225,7 @@ namespace VistaDB.CLR
 			if (!sqlToClr.TryGetValue(type, out clrType))
 			{
 				throw new VistaDBSQLException(614,
-					spName, Start.Line, Start.Column);
+					spName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
 			return clrType;
@@ -241,46 +241,50 @@ namespace VistaDB.CLR
 			// retrieve the method
 			try
 			{
-				spMethod = SPManager.GetSPInfo().PrepareInvoke(spName, out spMethodSql);
+				Hosting.ClrHosting.ClrMethod clrMethod;
+				if (!OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().TryGetProcedure(spName, out clrMethod))
+					throw new VistaDBException(383, spName);
+				spMethod = clrMethod.GetMethod();
+				spMethodSql = clrMethod.GetFillRowMethod();
 			}
 			catch (Exception e)
 			{
 				throw new VistaDBSQLException(e, 607,
-					spName, Start.Line, Start.Column);
+					spName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
 			// check return value
 			if (spMethodSql == null)
-				ReturnType = GetVistaDBType(spMethod.ReturnType);
+				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = GetVistaDBType(spMethod.ReturnType);
 			else
-				ReturnType = VistaDBType.Unknown;
+				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Unknown;
 
 			// retrieve parameters
 			parameters = spMethod.GetParameters();
 
 			// verify parameter count
-			if (parameters.Length != GetParamCount())
+			if (parameters.Length != AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF())
 				throw new VistaDBSQLException(501,
-					spName, Start.Line, Start.Column);
+					spName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
 			// get parameters info and create necessary instrumentation
-			spParamsImpl = new VistaDBValue[GetParamCount()];
+			spParamsImpl = new VistaDBValue[AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF()];
 
 			// types[i] and the OUTPUT list are filled in parameter order; OutputParam.Position
 			// keeps the index into spParamsImpl and the method's parameter list.
-			for (int i = 0; i < GetParamCount(); i++)
+			for (int i = 0; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); i++)
 			{
 				// create parameter
 				VistaDBType type = ConstructParam(parameters[i], out spParamsImpl[i]);
 
 				// add type, so the stored procedure knows
-				types[i] = type;
+				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] = type;
 
 				// retrieve param
-				IParameterValue parameter = GetParamValue(i);
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
 
 				// if OUTPUT, create output parameter
-				if (parameter.GetSignatureType() == SignatureType.Parameter)
+				if (parameter.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Parameter)
 				{
 					// Stays null when the call has no OUTPUT parameters, and OnExecute checks for
 					// that.
@@ -288,7 +292,7 @@ namespace VistaDB.CLR
 						spOutput = new List<OutputParam>();
 
 					// add params that are output
-					spOutput.Add(new OutputParam((ILParamValue)parameter, i));
+					spOutput.Add(new OutputParam((LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC)parameter, i));
 				}
 			}
 		}
@@ -531,7 +535,7 @@ namespace VistaDB.CLR
 		/// </summary>
 		/// <param name="vistaParam">VistaDB value.</param>
 		/// <param name="clrParam">CLR result value.</param>
-		protected static void CopyValuesFromCLRToVista(IValue vistaParam, object clrParam)
+		protected static void CopyValuesFromCLRToVista(VistaDB.Engine.Internal.IParameter vistaParam, object clrParam)
 		{
 			if (clrParam == null)
 			{
@@ -583,14 +587,14 @@ namespace VistaDB.CLR
 		/// Executor implementation.
 		/// </summary>
 		/// <returns></returns>
-		protected override object OnExecute()
+		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
 			object returnValue, clrParam;
 			OutputParam param;
 
 			// retrieve parameters data
-			for (int i = 0; i < GetParamCount(); i++)
-				spParamsImpl[i].Value = parameters[i].Value;
+			for (int i = 0; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); i++)
+				spParamsImpl[i].Value = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i].Value;
 
 			// create parameter array
 			object[] operands = new object[spParamsImpl.Length];
@@ -620,12 +624,12 @@ namespace VistaDB.CLR
 				// Any exception thrown inside the stored procedure, including the reflection
 				// wrapper, is reported as error 615 with the call's position.
 				throw new VistaDBSQLException(e, 615,
-					spName, Start.Line, Start.Column);
+					spName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
 			// put the returned value in the result value
-			if (returnValue != null && IterateResultReturn != null)
-				CopyValuesFromCLRToVista(IterateResultReturn, returnValue);
+			if (returnValue != null && EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID != null)
+				CopyValuesFromCLRToVista(EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID, returnValue);
 
 			// copy CLR parameter values back into VistaDB values
 			if (operands != null)
@@ -645,7 +649,7 @@ namespace VistaDB.CLR
 
 					// just set the value
 					if ((paramInfo[param.Position].Attributes & ParameterAttributes.Out)
-						== ParameterAttributes.Out || param.Param.GetSignatureType()
+						== ParameterAttributes.Out || param.Param.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH()
 							== SignatureType.Parameter)
 					{
 						// By now spParamsImpl has been refreshed from operands, so this is the
@@ -653,7 +657,7 @@ namespace VistaDB.CLR
 						clrParam = spParamsImpl[param.Position].Value;
 
 						// only when the types are compatible
-						if (Utils.CompatibleTypes(param.Param.GetDataType(), parameters[i].Type))
+						if (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(param.Param.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED(), COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i].Type))
 							param.Param.SetValue(clrParam);
 					}
 				}
@@ -683,7 +687,7 @@ namespace VistaDB.CLR
 			/// <summary>
 			/// Parameter.
 			/// </summary>
-			public ILParamValue Param;
+			public LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC Param;
 
 			/// <summary>
 			/// Parameter position in ordered array list.
@@ -695,7 +699,7 @@ namespace VistaDB.CLR
 			/// </summary>
 			/// <param name="param"></param>
 			/// <param name="position"></param>
-			public OutputParam(ILParamValue param, int position)
+			public OutputParam(LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC param, int position)
 			{
 				Param = param;
 				Position = position;

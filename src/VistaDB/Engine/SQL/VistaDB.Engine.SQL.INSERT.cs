@@ -159,7 +159,7 @@ namespace VistaDB.Engine.SQL
             insertTable = (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK)insertTable.FAHPBDHIGLCNGJALFJHFOOGICHIIPMKMEBFK(null, null, null, false, ref ix);
             
             // Called before the second Prepare. Index use is switched off for the insert target.
-            insertTable.WantIndex(false);
+            insertTable.FCJCMPAKNFDEJMBODGDDKOAKHEMMOFJPGHCA();
 
             insertTable.Prepare();
 
@@ -170,7 +170,7 @@ namespace VistaDB.Engine.SQL
             PrepareValues();
 
             // Runs after the columns and values have been resolved against the table.
-            insertTable.PostAutoValue();
+            insertTable.CFDPFNHDDOOHFHHMNLLEMGAADCGMEGOPGFEK();
 
             return VistaDBType.Unknown;
         }
@@ -230,7 +230,7 @@ namespace VistaDB.Engine.SQL
                 throw;
             }
 
-			insertTable.FinalizeCache();
+			insertTable.HLGHCNAJBDNPGHOAFDLKCPFLJLFKDDEDJOPI();
 
             return null;
         }
@@ -275,7 +275,7 @@ namespace VistaDB.Engine.SQL
                     // A constant expression with a known type is evaluated once here and replaced
                     // by a constant of the target column's type, so the conversion happens at
                     // prepare time rather than on each execution.
-                    if (type == SignatureType.Constant && e.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() != default(VistaDBType))
+                    if (type == SignatureType.Constant && e.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() != default(VistaDBType))
                         setExpressions[i] = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(e.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), columns[i].DataType, this);
                 }
 
@@ -331,8 +331,8 @@ namespace VistaDB.Engine.SQL
 			// When the SELECT reads from the same table it inserts into and is not already
 			// materialized, its rows are materialized first, so rows appended here cannot feed
 			// back into the cursor being read.
-			if (selectStatement.SourceTableCount == 1 && !selectStatement.IsMaterialized() && selectStatement.GetSourceTable(0).AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL().Equals(insertTable.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL()))
-				cursor = selectStatement.ExecuteMaterializedQuery();
+			if (selectStatement.SourceTableCount == 1 && selectStatement.JMGAAOIGMBFODIMLDEPMABIJMILPMHKLANBI() && selectStatement.GetSourceTable(0).AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL().Equals(insertTable.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL()))
+				cursor = selectStatement.HDAKBOMADDONFJIEKHBOKNFFCGGDAFOOIMCM();
 			else
 				cursor = selectStatement.ExecuteQuery();
 

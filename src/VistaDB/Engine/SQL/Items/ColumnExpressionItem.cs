@@ -12,13 +12,13 @@ using SourceTable = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.HKOKEDEJKHILMCEKPAHFFAL
 using IColumn = VistaDB.Engine.Internal.IVistaDBColumnEx;
 using IAggregateFunction = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP;
 
-namespace VistaDB.Engine.SQL.Items
+namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 {
     /// <summary>
     /// A column reference in a query. It resolves against the statement's source tables during
     /// prepare, and it caches the current row's value until the owner's data page number moves.
     /// </summary>
-    internal class ColumnExpressionItem : ExecutableItem
+    internal class NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ : ExecutableItem
     {
         #region Private Members
 
@@ -51,14 +51,14 @@ namespace VistaDB.Engine.SQL.Items
         /// Parser-built item, unresolved until OnPrepare: the owner is null, the index is -1 and
         /// the type is Unknown.
         /// </summary>
-        private ColumnExpressionItem(string tableName, string columnName,
+        private NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(string tableName, string columnName,
             HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parser)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
             this.tableNameOrAlias = tableName;
             this.columnName = columnName;
-            base.type = VistaDBType.Unknown;
+            base.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Unknown;
 
             this.owner = null;
             this.itemIndex = -1;
@@ -84,60 +84,60 @@ namespace VistaDB.Engine.SQL.Items
             // A bare "*" becomes MultiplyColumn. OnPrepare then skips resolution, and
             // AppendColumnSignature expands it instead.
             if (String.Compare(columnName, "*", true, CultureInfo.InvariantCulture) == 0)
-                this.signatureType = SignatureType.MultiplyColumn;
+                this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO = SignatureType.MultiplyColumn;
             else
-                this.signatureType = SignatureType.Column;
+                this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO = SignatureType.Column;
         }
 
         /// <summary>
         /// Builds one already-resolved column of a "*" expansion, copying all of its metadata from
         /// the owner's schema at itemIndex.
         /// </summary>
-        internal ColumnExpressionItem(SourceTable owner, int itemIndex, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent)
-            : base(parent)
+        internal NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(SourceTable owner, int itemIndex, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent)
+            : base(parent, owner.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG().PHMBOJHGAFEIOGCLPPOJLFJHCLLJJCEEOFGE(itemIndex), owner.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), owner.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD())
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-            TableSchema ownerTable = owner.GetSchema();
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN ownerTable = owner.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG();
 
             // A column whose table belongs to another statement, such as an outer query, is marked
             // ExternalColumn.
-            if (this.parent == owner.GetParentStatement())
-                this.signatureType = SignatureType.Column;
+            if (this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI == owner.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG())
+                this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO = SignatureType.Column;
             else
-                this.signatureType = SignatureType.ExternalColumn;
+                this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO = SignatureType.ExternalColumn;
 
-            this.tableNameOrAlias = owner.GetAlias();
-            this.columnName = ownerTable.GetColumnName(itemIndex);
-            this.type = ownerTable.GetType(itemIndex);
+            this.tableNameOrAlias = owner.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
+            this.columnName = ownerTable.PHMBOJHGAFEIOGCLPPOJLFJHCLLJJCEEOFGE(itemIndex);
+            this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = ownerTable.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(itemIndex);
             this.width = ownerTable.GetWidth(itemIndex);
             this.owner = owner;
             this.itemIndex = itemIndex;
             this.changeCount = -1L;
-            this.isMutable = true;
-            this.allowNull = ownerTable.GetAllowNull(itemIndex);
-            this.isUnique = ownerTable.GetIsUnique(itemIndex);
-            this.identity = ownerTable.GetIdentity(itemIndex);
-            this.identityPK = ownerTable.GetIdentityPrimaryKey(itemIndex);
-            this.readOnly = ownerTable.GetReadOnly(itemIndex);
-            this.caption = ownerTable.GetCaption(itemIndex);
-            this.description = ownerTable.GetDescription(itemIndex);
-            this.visible = ownerTable.GetVisible(itemIndex);
-            this.displayWidth = ownerTable.GetDisplayWidth(itemIndex);
-            this.expression = ownerTable.GetExpression(itemIndex, out this.calculatedExpression, out this.rule);
-            this.message = ownerTable.GetMessage(itemIndex, out this.enableInitialValue);
+            this.HFBJHAFMFMAPMMCMAOOFENKDLDONOMIIHKNH = true;
+            this.allowNull = ownerTable.CFMAPMBNELOCBLLFLBHGKHCKAMBKBJFFAAIJ(itemIndex);
+            this.isUnique = ownerTable.GLOIAMLBNHIFEDJGLNGHALIPKCHJODNIOEOG(itemIndex);
+            this.identity = ownerTable.HBKEEJBFOICKHIGEDDHMHMBLKDOCKDHDJDJO(itemIndex);
+            this.identityPK = ownerTable.IHIDFLIDJNBKBDIDBELCFCEMLJAEJBFJLIAI(itemIndex);
+            this.readOnly = ownerTable.GIDBEAKENLLIOLICOABDFMNMAAKKNKNDFLNL(itemIndex);
+            this.caption = ownerTable.CKNHILNEMCGMHIHBJFHMCCFBKJPLHMMLGEPI(itemIndex);
+            this.description = ownerTable.AJHMFBDPBNKKJDCCOFGIBDMOKBJEDJBNGIKG(itemIndex);
+            this.visible = ownerTable.JIMFKAHHMJBKMONKDFAHPCJACBFIOHOOLNFO(itemIndex);
+            this.displayWidth = ownerTable.LNIMEJOLLAJGIJHCDLNBKOEABFNLKIBNLMIM(itemIndex);
+            this.expression = ownerTable.GMNGBNPJNIEJJNHCFCDHFABDEOJHFKOKELPM(itemIndex, out this.calculatedExpression, out this.rule);
+            this.message = ownerTable.JMAGHPPIDMPJMGGINLEBICHAJIKNODFKFLGO(itemIndex, out this.enableInitialValue);
         }
 
-        internal static ColumnExpressionItem Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
             string name;
             string tableName = parser.ParseColumnName(out name);
-            return new ColumnExpressionItem(tableName, name, parser);
+            return new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, name, parser);
         }
 
-        internal static ColumnExpressionItem Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
-            return new ColumnExpressionItem(tableName, columnName, parser);
+            return new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, columnName, parser);
         }
 
         #endregion
@@ -147,34 +147,34 @@ namespace VistaDB.Engine.SQL.Items
         /// Expands "*" into one item per column. A qualified "t.*" uses only that table. A bare "*"
         /// takes every source table in order. Any other name adds nothing.
         /// </summary>
-        public void AppendColumnSignature(List<ColumnExpressionItem> columnSignatureList)
+        public void AppendColumnSignature(List<NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> columnSignatureList)
         {
             if (this.columnName != "*")
                 return;
 
             if (this.tableNameOrAlias != null)
             {
-                SourceTable tblSchema = parent.GetTableByAlias(this.tableNameOrAlias);
+                SourceTable tblSchema = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.GetTableByAlias(this.tableNameOrAlias);
                 if (tblSchema == null)
-                    throw new VistaDBSQLException(572, this.tableNameOrAlias, ExpressionName, UsedByIndexName);
+                    throw new VistaDBSQLException(572, this.tableNameOrAlias, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
                 AppendColumnSignature(tblSchema, columnSignatureList);
                 return;
             }
 
-            int count = parent.SourceTableCount;
+            int count = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.SourceTableCount;
             // A bare "*" with no source tables has nothing to expand.
             if (count == 0)
-                throw new VistaDBSQLException(608, this.columnName, ExpressionName, UsedByIndexName);
+                throw new VistaDBSQLException(608, this.columnName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
             for (int n = 0; n < count; n++)
-                AppendColumnSignature(parent.GetSourceTable(n), columnSignatureList);
+                AppendColumnSignature(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.GetSourceTable(n), columnSignatureList);
         }
 
-        private void AppendColumnSignature(SourceTable tblSchema, List<ColumnExpressionItem> columnSignatureList)
+        private void AppendColumnSignature(SourceTable tblSchema, List<NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> columnSignatureList)
         {
-            for (int n = 0, count = tblSchema.GetSchema().ColumnCount; n < count; n++)
-                columnSignatureList.Add(new ColumnExpressionItem(tblSchema, n, parent));
+            for (int n = 0, count = tblSchema.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG().ColumnCount; n < count; n++)
+                columnSignatureList.Add(new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tblSchema, n, OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI));
         }
 
         #endregion
@@ -183,15 +183,15 @@ namespace VistaDB.Engine.SQL.Items
         {
             // The value is read only when the page number has moved and the owner table is open.
             // Otherwise the last value is returned again.
-            if (GetIsChanged() && this.owner.Opened)
+            if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP() && this.owner.Opened)
             {
-                executeColumn.Value = this.owner.GetNameColumnValue(itemIndex);
+                CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = this.owner.GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG(itemIndex);
                 // Records the page the value came from, so later calls skip the read until the
                 // page changes.
-                changeCount = this.owner.GetDataPageNumber();
+                changeCount = this.owner.OIKBHHCJIHPJBAEAJPMEJAPPOLBIJEGJABPD();
             }
 
-            return executeColumn;
+            return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
         }
 
         /// <summary>
@@ -200,11 +200,11 @@ namespace VistaDB.Engine.SQL.Items
         /// </summary>
         protected override void OnSimpleExecute()
         {
-            if (GetIsChanged())
+            if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP())
             {
-                object fieldValue = this.owner.GetSourceTableColumnValue(itemIndex).Value;
-                executeColumn.Value = fieldValue;
-                changeCount = this.owner.GetDataPageNumber();
+                object fieldValue = this.owner.AGGFGFJICCIGPAALKINLDFDGLAGDCFEHNIJA(itemIndex).Value;
+                CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = fieldValue;
+                changeCount = this.owner.OIKBHHCJIHPJBAEAJPMEJAPPOLBIJEGJABPD();
             }
         }
 
@@ -215,46 +215,46 @@ namespace VistaDB.Engine.SQL.Items
         /// </summary>
         public override SignatureType OnPrepare()
         {
-            if (this.signatureType == SignatureType.MultiplyColumn)
-                return this.signatureType;
+            if (this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO == SignatureType.MultiplyColumn)
+                return this.DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 
             if (this.tableNameOrAlias != null)
             {
-                this.owner = parent.GetTableByAlias(this.tableNameOrAlias);
+                this.owner = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.GetTableByAlias(this.tableNameOrAlias);
                 if (this.owner == null)
-                    throw new VistaDBSQLException(572, this.tableNameOrAlias, ExpressionName, UsedByIndexName);
+                    throw new VistaDBSQLException(572, this.tableNameOrAlias, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
                 // An unknown column name here leaves a negative index, and the check below rejects
                 // it.
-                this.itemIndex = this.owner.GetSchema().GetColumnIndex(this.columnName);
+                this.itemIndex = this.owner.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG().KMPPFPLJADLIHJAACMKPNEOECODMJFAFGPIC(this.columnName);
             }
             else
             {
                 // try to search by column name
-                if (parent.GetTableByColumnName(this.columnName, out this.owner, out this.itemIndex) == SearchColumnResult.Duplicated)
-                    throw new VistaDBSQLException(579, this.columnName, ExpressionName, UsedByIndexName);
+                if (OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.GetTableByColumnName(this.columnName, out this.owner, out this.itemIndex) == SearchColumnResult.Duplicated)
+                    throw new VistaDBSQLException(579, this.columnName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
             }
 
             // Covers both a column missing from a named table and an unqualified name found
             // nowhere.
             if (this.itemIndex < 0)
-                throw new VistaDBSQLException(567, this.columnName, ExpressionName, UsedByIndexName);
+                throw new VistaDBSQLException(567, this.columnName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
-            TableSchema ownerTable = this.owner.GetSchema();
-            type = ownerTable.GetType(this.itemIndex);
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN ownerTable = this.owner.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG();
+            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = ownerTable.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(this.itemIndex);
             width = ownerTable.GetWidth(this.itemIndex);
-            allowNull = ownerTable.GetAllowNull(this.itemIndex);
-            isUnique = ownerTable.GetIsUnique(this.itemIndex);
-            identity = ownerTable.GetIdentity(this.itemIndex);
-            identityPK = ownerTable.GetIdentityPrimaryKey(this.itemIndex);
-            readOnly = ownerTable.GetReadOnly(this.itemIndex);
-            isMutable = true;
+            allowNull = ownerTable.CFMAPMBNELOCBLLFLBHGKHCKAMBKBJFFAAIJ(this.itemIndex);
+            isUnique = ownerTable.GLOIAMLBNHIFEDJGLNGHALIPKCHJODNIOEOG(this.itemIndex);
+            identity = ownerTable.HBKEEJBFOICKHIGEDDHMHMBLKDOCKDHDJDJO(this.itemIndex);
+            identityPK = ownerTable.IHIDFLIDJNBKBDIDBELCFCEMLJAEJBFJLIAI(this.itemIndex);
+            readOnly = ownerTable.GIDBEAKENLLIOLICOABDFMNMAAKKNKNDFLNL(this.itemIndex);
+            HFBJHAFMFMAPMMCMAOOFENKDLDONOMIIHKNH = true;
 
             // The signature is set again here because the owner is known only after resolution.
-            if (this.parent != this.owner.GetParentStatement())
-                signatureType = SignatureType.ExternalColumn;
+            if (this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI != this.owner.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG())
+                DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO = SignatureType.ExternalColumn;
 
-            return signatureType;
+            return DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
         }
 
         public override bool HasAggregateFunction(out bool found)
@@ -275,9 +275,9 @@ namespace VistaDB.Engine.SQL.Items
             // Both the column and table names are compared case-insensitively through the
             // database's string comparison. Two unqualified references to the same column name
             // therefore compare as equal.
-            return (item is ColumnExpressionItem) &&
-                parent.GetDatabase().CompareString(this.columnName, ((ColumnExpressionItem)item).Column, true) == 0 &&
-                parent.GetDatabase().CompareString(this.tableNameOrAlias, ((ColumnExpressionItem)item).TableInfoName, true) == 0;
+            return (item is NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ) &&
+                OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(this.columnName, ((NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)item).Column, true) == 0 &&
+                OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(this.tableNameOrAlias, ((NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)item).TableInfoName, true) == 0;
         }
 
         protected override void RelinkParameters(ExecutableItem item, ref int paramIndex)
@@ -295,7 +295,7 @@ namespace VistaDB.Engine.SQL.Items
         {
             // Marks the cached value as current for the owner's present page. An owner must
             // already be resolved, or this dereferences null.
-            changeCount = this.owner.GetDataPageNumber();
+            changeCount = this.owner.OIKBHHCJIHPJBAEAJPMEJAPPOLBIJEGJABPD();
         }
 
         public override void GetAggregateFunctions(List<IAggregateFunction> list)
@@ -311,11 +311,11 @@ namespace VistaDB.Engine.SQL.Items
             get { return false; }
         }
 
-        protected override bool InternalGetIsChanged()
+        protected override bool InternalILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()
         {
             // With no owner the item always counts as changed. Otherwise it is changed whenever
             // the owner has moved to a different data page since the last read.
-            return this.owner == null || changeCount != this.owner.GetDataPageNumber();
+            return this.owner == null || changeCount != this.owner.OIKBHHCJIHPJBAEAJPMEJAPPOLBIJEGJABPD();
         }
 
         public override int ColumnCount

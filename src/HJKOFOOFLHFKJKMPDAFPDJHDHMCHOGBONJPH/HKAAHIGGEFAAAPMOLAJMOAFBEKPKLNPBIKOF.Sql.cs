@@ -1,0 +1,207 @@
+using System.Collections;
+using System.Collections.Generic;
+
+namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
+{
+	/// <summary>
+	/// Grouping object of a grouped SELECT whose group keys can be compared by value: rows are put
+	/// into groups by the values of the GROUP BY columns while the source is scanned, and every
+	/// group gives one result row when the scan ends. The object is also the result table of the
+	/// query (one column per visible result column), unless a row receiver takes the rows.
+	/// </summary>
+	internal class HKAAHIGGEFAAAPMOLAJMOAFBEKPKLNPBIKOF : EOPHIPFIAJAOPBADHIJDJDLOOBKEDHDHHMLG
+	{
+		/// <summary>
+		/// One group: the values of its key and, per aggregate, the argument values of its rows.
+		/// </summary>
+		private class Group
+		{
+			public object[] key;
+			public List<object>[] values;
+		}
+
+		/// <summary>
+		/// Compares group keys value by value.
+		/// </summary>
+		private class KeyComparer : IEqualityComparer<object[]>
+		{
+			public bool Equals(object[] x, object[] y)
+			{
+				for (int i = 0; i < x.Length; i++)
+				{
+					if (!object.Equals(x[i], y[i]))
+					{
+						return false;
+					}
+				}
+				return true;
+			}
+
+			public int GetHashCode(object[] key)
+			{
+				int hash = 17;
+				foreach (object value in key)
+				{
+					hash = hash * 31 + (value == null ? 0 : value.GetHashCode());
+				}
+				return hash;
+			}
+		}
+
+		private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.RowCallback callback;
+		private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO columns;
+		private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.GroupList groups;
+		private MGFBLDMKAIACIKDMIBPJBEFLHMODCNEEKGLJ aggregates;
+		private ConditionClause having;
+		private Dictionary<object[], Group> groupTable;
+		private List<Group> groupOrder;
+
+		public HKAAHIGGEFAAAPMOLAJMOAFBEKPKLNPBIKOF(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG database, GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.RowCallback callback, GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO columns, GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.GroupList groups, MGFBLDMKAIACIKDMIBPJBEFLHMODCNEEKGLJ aggregates, ConditionClause having)
+			: base(database)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+			this.callback = callback;
+			this.columns = columns;
+			this.groups = groups;
+			this.aggregates = aggregates;
+			this.having = having;
+			groupTable = new Dictionary<object[], Group>(new KeyComparer());
+			groupOrder = new List<Group>();
+			for (int i = 0; i < columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
+			{
+				GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = columns.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
+				HGAFHEKFHJGBOKAIJNFFHKIBOEDIDHBIKEFI(column.GetAlias(), column.GetDataType());
+			}
+			FFJNABEMNNEJACEAHHGAGNNHKDOLLMCONHLL();
+		}
+
+		/// <summary>
+		/// Puts the current row of the scan into its group.
+		/// </summary>
+		public void IIAIKMILLPLFDCKOCOPDFJJPECHHNCKALEFD()
+		{
+			object[] key = new object[groups.Count];
+			for (int i = 0; i < key.Length; i++)
+			{
+				key[i] = groups[i].GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN().Value;
+			}
+			Group group;
+			if (!groupTable.TryGetValue(key, out group))
+			{
+				group = new Group();
+				group.key = key;
+				group.values = new List<object>[aggregates.Count];
+				for (int i = 0; i < aggregates.Count; i++)
+				{
+					group.values[i] = new List<object>();
+				}
+				groupTable.Add(key, group);
+				groupOrder.Add(group);
+			}
+			for (int i = 0; i < aggregates.Count; i++)
+			{
+				PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = aggregates[i].GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO().IKAEHJMPNJPDMHCBEAHKHHHABILFBIGGCCEE();
+				group.values[i].Add((object)argument == null ? null : argument.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN().Value);
+			}
+		}
+
+		/// <summary>
+		/// Ends the scan: computes the aggregates of every group in the order the groups were
+		/// first met, drops the groups the HAVING condition rejects and gives one row per group
+		/// to the receiver, or stores it in this table.
+		/// </summary>
+		public void LJPBCDBPHNGMBINPNNDCJHODEIHIIEKGBDLD()
+		{
+			foreach (Group group in groupOrder)
+			{
+				for (int i = 0; i < aggregates.Count; i++)
+				{
+					PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP function = aggregates[i].GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO();
+					List<object> values = group.values[i];
+					Hashtable seen = function.FIBLHGBGJJJFPBHAEMHFMBGEKAEFBIPDCKIE() ? new Hashtable() : null;
+					bool started = false;
+					bool seenNull = false;
+					foreach (object value in values)
+					{
+						if (seen != null)
+						{
+							if (value == null ? seenNull : seen.ContainsKey(value))
+							{
+								continue;
+							}
+							if (value == null)
+							{
+								seenNull = true;
+							}
+							else
+							{
+								seen.Add(value, null);
+							}
+						}
+						if (!started)
+						{
+							function.KANHMMNHEOMEFBHEBDPOIBALCPKEGJECEGLF(value);
+							started = true;
+						}
+						else if (!function.OCHPJKGDLHGMLJJKFNJPPCAAMKIGCDIMMKPK(value))
+						{
+							break;
+						}
+					}
+					function.SetChanged();
+				}
+				columns.NLLHJMCLNEOEAGAICJIEACJINPBGNBBBOOJF();
+				having.NLLHJMCLNEOEAGAICJIEACJINPBGNBBBOOJF();
+				if (!having.GIOJNMJMALFCIGMDDFMLNIJDOHAGDPOMJJDH())
+				{
+					continue;
+				}
+				if (callback != null)
+				{
+					ArrayList row = new ArrayList(columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB());
+					for (int i = 0; i < columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
+					{
+						row.Add(ColumnValue(group, i));
+					}
+					if (!callback(VistaDB.Engine.SQL.DataRowType.ArrayList, row, true))
+					{
+						return;
+					}
+					continue;
+				}
+				LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
+				for (int i = 0; i < columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
+				{
+					GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = columns.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
+					int keyIndex = groups.IndexOf(column);
+					if (keyIndex >= 0)
+					{
+						currentRow[i].Value = group.key[keyIndex];
+					}
+					else
+					{
+						JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(column.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), i);
+					}
+				}
+				BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+			}
+			groupTable.Clear();
+			groupOrder.Clear();
+		}
+
+		/// <summary>
+		/// Value of a result column for a group: the key value for a group column, else the
+		/// column's expression over the group's aggregates.
+		/// </summary>
+		private object ColumnValue(Group group, int index)
+		{
+			GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = columns.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
+			int keyIndex = groups.IndexOf(column);
+			if (keyIndex >= 0)
+			{
+				return group.key[keyIndex];
+			}
+			return column.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN().Value;
+		}
+	}
+}

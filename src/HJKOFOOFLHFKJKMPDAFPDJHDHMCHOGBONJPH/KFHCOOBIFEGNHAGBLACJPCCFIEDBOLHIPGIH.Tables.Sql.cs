@@ -1,0 +1,108 @@
+using System;
+using PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH;
+
+namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
+{
+	internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
+	{
+		/// <summary>
+		/// The built-in functions: each name is stored with the factory that builds its node.
+		/// </summary>
+		internal partial class FunctionCollection
+		{
+			internal FunctionCollection()
+			{
+				Add("CHAR", new GGMDLCHONLBJCIIFLKEMIOKKNEPCOEBNGMAA());
+				Add("CHARINDEX", new DJOGDKIICENPCFJKBEPGIEOKJCBHHBOLAFJB());
+				Add("@@IDENTITY", new PCPNCDMHNHFEECJAKFMECIADBCEOEDELACFI());
+				Add("@@VERSION", new JNOJEKEKCGJAHAOMNDPIBJHGCCMEADPBDEIO());
+				Add("@@ERROR", new LJAANPACBGKDFIOOBECJICHHBOJLBJAIANHB());
+				Add("@@DBTS", new LPOCJBBBOEPCKOFIJMFPDEGBBILPJCKDOAOP());
+				Add("@@TRANCOUNT", new EEJKHCFICOHFAEPHJBMEFKDDIADNGDDNJGMM());
+				Add("@@VERSIONGUID", new DCOFFDECGOEOIHAGCHEFJNHPMIBMLDBPHHNB());
+				Add("LEFT", new MGOAOAJCKDPLLPOFPOLJJDABCGIJHLHHPFCC());
+				Add("LEN", new ADBOLAJOGAMJKGFIFNGFKAAJCLKFNOCGJAHN());
+				Add("LTRIM", new PEEFAPFDKANLOMEDDMPFFKJGCFCBBBOGABEO());
+				Add("REPLACE", new PIALELMKFCOICGHKOJGGIILLMJINJCKAALMJ());
+				Add("REPLICATE", new OGLBLGCPGMHGAPCMFJJGLFPOMGFLMCCFANFH());
+				Add("REVERSE", new FICDAGFJLDJHNKAPJFIMHDKJHDINJGKLOHNK());
+				Add("RIGHT", new MMJEEBNLBMKFBICKJMOFKCGDJDJPIKAEBGOD());
+				Add("RTRIM", new LLFIFFBJINLJBCABJJDBLEOHPAEJAEAPFHPG());
+				Add("SPACE", new LLONCNLNOFGNOEKPLHEDKJELDGOFLJHGEOFP());
+				Add("STR", new LJJJCBIIOFMHLPPIOMJIBLBCKHBFNMBGJJMP());
+				Add("DATENAME", new EPNNOIFBHEKMOCMKENCMDNOPGPOMPNPAEJJC());
+				Add("DATEPART", new KGKGIMIEDDAAJIPOJICOBFDNLELBDGAOOCLD());
+				Add("DAY", new JDDPBDBDBMNHCAMIMFAPBBOHOKCHNDLDKKOP());
+				Add("GETDATE", new HMDDMOOJAEECKBJOGNLEJODGDLOAAEFGJEMI());
+				Add("GETUTCDATE", new JACBLHPMCKKMAPAPDGINMEOJFHBJFKMKBMOF());
+				Add("MONTH", new PPJJENLKIBKHDHOELHJKHKFBBGIPPHMBOGDG());
+				Add("YEAR", new FGADKILOBHCBOOBNMKKDOOKLCDJFDOAILLBN());
+				Add("STUFF", new PMMCHHBGOLDFDJFIKCELIDNCJGJAOAFFOFLK());
+				Add("SUBSTRING", new LEEPAIGAPNPHPNAPLHOBNLBHMNPMGHABHMLJ());
+
+				// Functions whose classes have no factory of their own in the compiled files.
+				Add("CAST", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new CastFunction(parser); }));
+				Add("ISNULL", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new IsNullFunction(parser); }));
+				Add("MAX", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new MaxAggregateFunction(parser); }));
+				Add("MIN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new MinAggregateFunction(parser); }));
+				Add("STDEV", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new StDevAggregateFunction(parser); }));
+				Add("ISNUMERIC", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new EvaluatorFunctions.IsNumericFunction(parser); }));
+				Add("NULLIF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new EvaluatorFunctions.NullIfFunction(parser); }));
+				Add("INT", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Int(parser); }));
+				Add("LN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Ln(parser); }));
+				Add("LOG", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Log(parser); }));
+				Add("PI", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.PI(parser); }));
+				Add("POWER", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Power(parser); }));
+				Add("RADIANS", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Radians(parser); }));
+				Add("SIGN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Sign(parser); }));
+			}
+		}
+
+		/// <summary>
+		/// Factory of a built-in function whose class has no factory of its own.
+		/// </summary>
+		private sealed class BuiltInFunctionFactory : BLLPBJDHNIABPNLMGLDLJLLPIJPEPDOHIADK
+		{
+			private readonly Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create;
+
+			internal BuiltInFunctionFactory(Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create)
+			{
+				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+				this.create = create;
+			}
+
+			public override AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			{
+				return create(e);
+			}
+		}
+
+		internal partial class ProcedureDictionary
+		{
+			/// <summary>
+			/// The operators: each operator text (prefix forms with the "_U" suffix) is stored with
+			/// the factory that builds its node.
+			/// </summary>
+			private void AddOperators()
+			{
+				Add("/", new PriorityOneOperatorFactory4());
+				Add("%", new PriorityOneOperatorFactory5());
+				Add("+" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityTwoOperatorFactory1());
+				Add("-" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityTwoOperatorFactory2());
+				Add("-", new PriorityTwoOperatorFactory4());
+				Add("&", new PriorityTwoOperatorFactory5());
+				Add("|", new PriorityTwoOperatorFactory6());
+				Add("^", new PriorityTwoOperatorFactory7());
+				Add("=", new PriorityThreeOperatorFactory1());
+				PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GNAEHKJKFPIGJALKAOEBJKHIGOCGPOCGLJAJ notEqual = new PriorityThreeOperatorFactory2();
+				Add("<>", notEqual);
+				Add("!=", notEqual);
+				Add("<", new PriorityThreeOperatorFactory3());
+				Add("<=", new PriorityThreeOperatorFactory4());
+				Add(">", new PriorityThreeOperatorFactory5());
+				Add(">=", new PriorityThreeOperatorFactory6());
+				Add("IN", new PriorityThreeOperatorFactory7());
+			}
+		}
+	}
+}
