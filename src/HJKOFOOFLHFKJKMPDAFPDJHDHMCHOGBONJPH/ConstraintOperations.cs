@@ -84,8 +84,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             // The column whose table has the higher number becomes the constrained column, and the
             // other column becomes its bound. The operation is reversed when the operands are
             // swapped; for example, a.x < b.y with b numbered higher is stored as b.y > a.x.
-            return left.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK().CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND()
-                > right.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK().CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() ?
+            return left.Table.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND()
+                > right.Table.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() ?
                 AddColumnConstraint(left, right, operation, false, true) :
                 AddColumnConstraint(right, left, reverseOperation, false, true);
         }
@@ -1216,7 +1216,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             /// </summary>
             private bool CheckJoinedColumn(ColumnSignature e, GAGCMONMJJAMHOCGDNCGIMBMDNDDFIJIPAHM context, int countOfIndexedColumns)
             {
-                HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL node = e.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK();
+                HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL node = e.Table;
 
                 if (node != null && context.Contains(node) && node.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() >= countOfIndexedColumns)
                 {
@@ -1237,7 +1237,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (ranges.Count > 0)
                     return;
 
-                ranges.SetIndex(column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK(), index, indexColumnNumber, descending);
+                ranges.SetIndex(column.Table, index, indexColumnNumber, descending);
                 optimizable = true;
                 fullyOptimizable = true;
             }
@@ -1300,7 +1300,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 string indexName = ranges.Index.Name;
 
                 KeyRow dataStructure =
-                    column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK().BFLPIDCIBGNHFBHIHBHAKNECMJFKPJGCDPFC(indexName);
+                    column.Table.BFLPIDCIBGNHFBHIHBHAKNECMJFKPJGCDPFC(indexName);
                 // dataStructure is the low key and referenceStore the high key. Both start from
                 // the same key layout for the chosen index.
                 KeyRow referenceStore = dataStructure.CopyInstance();
@@ -1459,7 +1459,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
             protected virtual void OnFindIndex()
             {
-                HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL node = column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK();
+                HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL node = column.Table;
                 IVistaDBTableSchema table = node.DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC();
 
                 if (table == null)
@@ -1479,7 +1479,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                             IVistaDBKeyColumn keyColumn = index.KeyStructure[j];
                             int rowIndex = keyColumn.RowIndex;
 
-                            if (rowIndex == column.KANCOPAGACNELKPGEEEFKMDNLMJADKFEAGKK())
+                            if (rowIndex == column.Index)
                             {
                                 SetIndex(index, index.FullTextSearch ? rowIndex : j, keyColumn.Descending);
                                 // A single-column index ends the search. A multi-column match may
@@ -1495,7 +1495,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 // their first key column.
                 if (ranges.Index == null)
                 {
-                    indexes = column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK().TemporaryIndexes;
+                    indexes = column.Table.TemporaryIndexes;
                     if (indexes == null)
                         return;
 
@@ -1504,7 +1504,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         IVistaDBKeyColumn keyColumn = index.KeyStructure[0];
                         int rowIndex = keyColumn.RowIndex;
 
-                        if (rowIndex == column.KANCOPAGACNELKPGEEEFKMDNLMJADKFEAGKK())
+                        if (rowIndex == column.Index)
                             SetIndex(index, 0, keyColumn.Descending);
                     }
                 }
@@ -1512,7 +1512,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
             protected virtual void OnPrepare(QueryDataSet e, int current, GAGCMONMJJAMHOCGDNCGIMBMDNDDFIJIPAHM dataSet)
             {
-                Optimize(e, column == null ? null : column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK(), current, dataSet);
+                Optimize(e, column == null ? null : column.Table, current, dataSet);
             }
 
             protected virtual void OnAnalyze()
@@ -1855,7 +1855,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             {
                 if (highExpression != null && highExpression is ColumnSignature)
                 {
-                    HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL leftNode = (highExpression as ColumnSignature).EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK();
+                    HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL leftNode = (highExpression as ColumnSignature).Table;
 
                     if (leftNode.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() == right.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() + 1)
                         return leftNode.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
@@ -1863,7 +1863,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
                 if (lowExpression != null && lowExpression is ColumnSignature)
                 {
-                    HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL rightNode = (lowExpression as ColumnSignature).EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK();
+                    HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL rightNode = (lowExpression as ColumnSignature).Table;
 
                     if (rightNode.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() == right.CFEHEGIOKHJOGHCNCOILLIHLLKNHBCOBNLND() - 1)
                         return rightNode.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
@@ -1956,11 +1956,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             protected override void OnAnalyze()
             {
                 if (lowExpression != null && lowExpression is ColumnSignature &&
-                    ReferenceEquals((lowExpression as ColumnSignature).EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK(), Column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK()))
+                    ReferenceEquals((lowExpression as ColumnSignature).Table, Column.Table))
                     return;
 
                 if (highExpression != null && highExpression is ColumnSignature &&
-                    ReferenceEquals((highExpression as ColumnSignature).EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK(), Column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK()))
+                    ReferenceEquals((highExpression as ColumnSignature).Table, Column.Table))
                     return;
 
                 base.OnAnalyze();
@@ -1976,7 +1976,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
                 if (!Optimizable)
                 {
-                    indexExpression = Column.HECGBBOCLBBIDFOBEOACOPKDHPGLLHHLJEBC();
+                    indexExpression = Column.Column;
                     Optimizable = true;
                     FullyOptimizable = true;
                 }
@@ -1992,7 +1992,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
                     if (ranges.Index == null)
                     {
-                        Column.EHGPEEPLEHDKBJJHNDGJPBHCELHOJGLAJAJK().CreateIndex(indexExpression, true);
+                        Column.Table.CreateIndex(indexExpression, true);
                         FindIndex();
                     }
                 }

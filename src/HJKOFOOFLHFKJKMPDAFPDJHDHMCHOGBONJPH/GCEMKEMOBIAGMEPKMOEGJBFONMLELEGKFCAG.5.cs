@@ -56,7 +56,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 }
                 // No existing entry matched, so a new column signature is created and appended at
                 // the end of the leading block under a unique alias.
-                columnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(tableName, columnName, statement);
+                columnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.Create(tableName, columnName, statement);
                 alias = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(columnSignature);
                 column = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
                 InsertColumn(visibleColumnCount, column);
@@ -106,7 +106,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         // count drops by one here. Each inserted expansion is added at index +
                         // offset, which the insert helper places relative to that count.
                         visibleColumnCount--;
-                        ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.GetSignature()).OOCNAHIJPMOKKGLHNPACINONBKIKJFJMFOLB(expanded);
+                        ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.GetSignature()).AppendColumnSignature(expanded);
                         // The entry is removed only after its signature has filled the expanded
                         // list, because the signature is read from the entry still in the list.
                         RemoveAt(index);
@@ -182,7 +182,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 string name;
                 int counter = 0;
                 if (signature != (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)null && (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Column || signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.ExternalColumn)) {
-                    baseName = ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature).HECGBBOCLBBIDFOBEOACOPKDHPGLLHHLJEBC();
+                    baseName = ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature).Column;
                     name = baseName;
                 } else {
                     // Unnamed expressions start with the suffix _1. A named column first tries its

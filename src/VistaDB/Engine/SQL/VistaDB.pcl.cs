@@ -63,23 +63,23 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// </summary>
             public ResultColumn(ColumnSignature e, string i) : this(e, i, false, null) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-                columnName = e.GetColumnName();
-                tableName = e.GetSource().AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL();
-                tableAlias = e.GetSource().OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
-                isKey = e.GetIsKey();
-                allowNull = e.GetAllowNull();
-                isExpression = e.GetIsExpression();
-                isIdentity = e.GetIsIdentity();
-                isReadOnly = e.GetIsReadOnly();
-                description = e.GetDescription();
-                caption = e.GetCaption();
-                isEncrypted = e.GetIsEncrypted();
-                codePage = e.GetCodePage();
-                identitySeed = e.GetIdentitySeed();
-                identityStep = e.GetIdentityStep();
-                defaultValue = e.GetDefaultValue();
-                checkConstraint = e.GetCheckConstraint();
-                useDefaultInUpdate = e.GetUseDefaultInUpdate();
+                columnName = e.Column;
+                tableName = e.Table.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL();
+                tableAlias = e.Table.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
+                isKey = e.IsUnique;
+                allowNull = e.AllowNull;
+                isExpression = e.IsIdentityPK;
+                isIdentity = e.IsIdentity;
+                isReadOnly = e.IsReadOnly;
+                description = e.Description;
+                caption = e.Caption;
+                isEncrypted = e.Visible;
+                codePage = e.DisplayWidth;
+                identitySeed = e.CalculatedExpression;
+                identityStep = e.Rule;
+                defaultValue = e.Message;
+                checkConstraint = e.Expression;
+                useDefaultInUpdate = e.EnableInitialValue;
             }
             public bool Prepare() {
                 VistaDB.Engine.SQL.SignatureType signatureType;
@@ -108,24 +108,24 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // the constructor defaults (nullable, expression, not key, not identity).
                 if (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Column || signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.ExternalColumn) {
                     columnSignature = (ColumnSignature)signature;
-                    if (!columnSignature.GetIsExpression()) {
-                        columnName = columnSignature.GetColumnName();
-                        tableName = columnSignature.GetSource().AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL();
-                        tableAlias = columnSignature.GetSource().OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
-                        isKey = columnSignature.GetIsKey();
-                        allowNull = columnSignature.GetAllowNull();
-                        isExpression = columnSignature.GetIsExpression();
-                        isIdentity = columnSignature.GetIsIdentity();
-                        isReadOnly = columnSignature.GetIsReadOnly();
-                        description = columnSignature.GetDescription();
-                        caption = columnSignature.GetCaption();
-                        isEncrypted = columnSignature.GetIsEncrypted();
-                        codePage = columnSignature.GetCodePage();
-                        identitySeed = columnSignature.GetIdentitySeed();
-                        identityStep = columnSignature.GetIdentityStep();
-                        defaultValue = columnSignature.GetDefaultValue();
-                        checkConstraint = columnSignature.GetCheckConstraint();
-                        useDefaultInUpdate = columnSignature.GetUseDefaultInUpdate();
+                    if (!columnSignature.IsIdentityPK) {
+                        columnName = columnSignature.Column;
+                        tableName = columnSignature.Table.AEPKABAGOMEAKIIIGCAIPFGMNEEEPENODJCL();
+                        tableAlias = columnSignature.Table.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
+                        isKey = columnSignature.IsUnique;
+                        allowNull = columnSignature.AllowNull;
+                        isExpression = columnSignature.IsIdentityPK;
+                        isIdentity = columnSignature.IsIdentity;
+                        isReadOnly = columnSignature.IsReadOnly;
+                        description = columnSignature.Description;
+                        caption = columnSignature.Caption;
+                        isEncrypted = columnSignature.Visible;
+                        codePage = columnSignature.DisplayWidth;
+                        identitySeed = columnSignature.CalculatedExpression;
+                        identityStep = columnSignature.Rule;
+                        defaultValue = columnSignature.Message;
+                        checkConstraint = columnSignature.Expression;
+                        useDefaultInUpdate = columnSignature.EnableInitialValue;
                     }
                 }
                 return true;

@@ -311,7 +311,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             get { return false; }
         }
 
-        protected override bool InternalILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()
+        protected override bool InternalGetIsChanged()
         {
             // With no owner the item always counts as changed. Otherwise it is changed whenever
             // the owner has moved to a different data page since the last read.
