@@ -6,7 +6,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// The source tables of a query, in the order of their slot numbers (a table's slot is its
 	/// index in this list).
 	/// </summary>
-	internal class GAGCMONMJJAMHOCGDNCGIMBMDNDDFIJIPAHM : List<HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL>
+	internal partial class GAGCMONMJJAMHOCGDNCGIMBMDNDDFIJIPAHM : List<HKOKEDEJKHILMCEKPAHFFALDMIEGFFGJPKHL>
 	{
 		internal GAGCMONMJJAMHOCGDNCGIMBMDNDDFIJIPAHM()
 		{

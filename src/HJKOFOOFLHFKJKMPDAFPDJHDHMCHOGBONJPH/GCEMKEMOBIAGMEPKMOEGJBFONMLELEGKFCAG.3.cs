@@ -238,8 +238,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         {
             bool rowStarted = false; // Not found rows in join tables
             bool parentChanged;
-            VistaDB.DDA.IVistaDBRow previousRow = null; // Global variable was changed - need to re-read it, so we use local variable
-            VistaDB.DDA.IVistaDBRow currentRow = null; // Will catch next value
+            VistaDB.Engine.Internal.IRowBufferInternal previousRow = null; // Global variable was changed - need to re-read it, so we use local variable
+            VistaDB.Engine.Internal.IRowBufferInternal currentRow = null; // Will catch next value
             bool writeDirect = (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA == null || rowValues == null);
             bool singleJoin = (joinIndex >= 0);
             // The produced-row counter is reset at the start of every pass, so the row limit

@@ -55,12 +55,28 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				for (int i = 0; i < columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
 				{
 					ResultColumn column = columns.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
-					if (column.GetHasAggregate() || Contains(column) || column.GetSignature().FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Constant)
+					if (column.GetHasAggregate() || IndexOfSignature(column) >= 0 || column.GetSignature().FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Constant)
 					{
 						continue;
 					}
 					throw new VistaDBSQLException(569, column.GetAlias(), lineNumbers[0], symbolNumbers[0]);
 				}
+			}
+
+			/// <summary>
+			/// Position of the group key whose expression equals the column's expression; -1 when
+			/// the column is no group key.
+			/// </summary>
+			public int IndexOfSignature(ResultColumn column)
+			{
+				for (int i = 0; i < Count; i++)
+				{
+					if (this[i] == column || this[i].GetSignature() == column.GetSignature())
+					{
+						return i;
+					}
+				}
+				return -1;
 			}
 
 			/// <summary>
@@ -221,10 +237,6 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				// The value is read from the expression at the first run (0 means not loaded yet).
 				EGMLICMBPMCJOEGIKKDNFEAHOMPOMJCHBHBA = parser.ScanValueTokenEx(true, true, -1);
 				BKOAJBJMFGCBIMPBJHKAPPJBJGDCHKOHGEAE = 0;
-			}
-			else
-			{
-				parser.MoveNextToken(false);
 			}
 			ParseSelectList(parser);
 			if (parser.CheckTokenCurrent("FROM"))

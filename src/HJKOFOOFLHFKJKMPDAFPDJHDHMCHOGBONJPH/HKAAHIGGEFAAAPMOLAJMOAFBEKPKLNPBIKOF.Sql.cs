@@ -173,7 +173,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				for (int i = 0; i < columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
 				{
 					GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = columns.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
-					int keyIndex = groups.IndexOf(column);
+					int keyIndex = groups.IndexOfSignature(column);
 					if (keyIndex >= 0)
 					{
 						currentRow[i].Value = group.key[keyIndex];
@@ -196,7 +196,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		private object ColumnValue(Group group, int index)
 		{
 			GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = columns.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
-			int keyIndex = groups.IndexOf(column);
+			int keyIndex = groups.IndexOfSignature(column);
 			if (keyIndex >= 0)
 			{
 				return group.key[keyIndex];

@@ -11,7 +11,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 	/// into the result value column. Two nodes compare with == when they describe the same
 	/// expression.
 	/// </summary>
-	internal abstract class AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	internal abstract partial class AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
 	{
 		/// <summary>Result data type.</summary>
 		protected VistaDBType IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP;
@@ -82,6 +82,11 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// <summary>Evaluates the node for the current row.</summary>
 		public VistaDB.Engine.Internal.IVistaDBColumnEx EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN()
 		{
+			if (ReadBoundValue())
+			{
+				executed = true;
+				return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
+			}
 			VistaDB.Engine.Internal.IVistaDBColumnEx result = InternalExecute();
 			executed = true;
 			return result;

@@ -11,7 +11,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 	/// rows: KANHMMNH... with the first row's value, OCHPJKGD... with each further value; the
 	/// subclass keeps the running value in GPKKBOC... and gives the result from FJJMHD....
 	/// </summary>
-	internal abstract class HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	internal abstract partial class HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
 	{
 		/// <summary>Running value of the current group.</summary>
 		protected object GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;

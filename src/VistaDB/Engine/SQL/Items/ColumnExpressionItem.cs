@@ -1,4 +1,5 @@
 using System;
+using VistaDB;
 using System.Data.SqlTypes;
 using System.Globalization;
 using System.Collections.Generic;
