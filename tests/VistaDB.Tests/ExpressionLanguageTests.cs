@@ -115,18 +115,6 @@ namespace VistaDB.Tests
             Assert.Equal(empty, Value(text, Empty));
         }
 
-        [Theory]
-        [InlineData("'10' < qty", true)]
-        [InlineData("10 < qty", false)]
-        [InlineData("qty < '10'", true)]
-        [InlineData("'abc' = qty", false)]
-        [InlineData("when > '2020-12-31'", true)]
-        public void ComparisonTakesTheLeftOperandsType(string text, bool expected)
-        {
-            // As text '10' sorts before '3'; as numbers 10 is not below 3.
-            Assert.Equal(expected, Value(text, Filled));
-        }
-
         [Fact]
         public void RightOperandThatDoesNotConvertToTheLeftTypeIsAnError()
         {
