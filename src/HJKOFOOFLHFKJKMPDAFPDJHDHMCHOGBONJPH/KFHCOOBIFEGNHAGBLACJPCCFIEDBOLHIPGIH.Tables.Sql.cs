@@ -46,6 +46,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				Add("MAX", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new MaxAggregateFunction(parser); }));
 				Add("MIN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new MinAggregateFunction(parser); }));
 				Add("STDEV", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new StDevAggregateFunction(parser); }));
+				Add("COUNT", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new CountAggregateFunction(parser); }));
+				Add("SUM", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new SumAggregateFunction(parser); }));
+				Add("AVG", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new AvgAggregateFunction(parser); }));
+				Add("DATEADD", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new DateAddFunction(parser); }));
+				Add("DATEDIFF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new DateDiffFunction(parser); }));
 				Add("ISNUMERIC", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new EvaluatorFunctions.IsNumericFunction(parser); }));
 				Add("NULLIF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new EvaluatorFunctions.NullIfFunction(parser); }));
 				Add("INT", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Int(parser); }));
@@ -85,10 +90,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			/// </summary>
 			private void AddOperators()
 			{
+				Add("~" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityOneOperatorFactory1());
+				Add("EXISTS" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityOneOperatorFactory2());
+				Add("*", new PriorityOneOperatorFactory3());
 				Add("/", new PriorityOneOperatorFactory4());
 				Add("%", new PriorityOneOperatorFactory5());
 				Add("+" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityTwoOperatorFactory1());
 				Add("-" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityTwoOperatorFactory2());
+				Add("+", new PriorityTwoOperatorFactory3());
 				Add("-", new PriorityTwoOperatorFactory4());
 				Add("&", new PriorityTwoOperatorFactory5());
 				Add("|", new PriorityTwoOperatorFactory6());
@@ -102,6 +111,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				Add(">", new PriorityThreeOperatorFactory5());
 				Add(">=", new PriorityThreeOperatorFactory6());
 				Add("IN", new PriorityThreeOperatorFactory7());
+				Add("LIKE", new PriorityThreeOperatorFactory8());
+				Add("BETWEEN", new PriorityThreeOperatorFactory9());
+				Add("IS", new PriorityThreeOperatorFactory10());
+				// NOT after an operand: NOT IN, NOT LIKE, NOT BETWEEN.
+				Add("NOT", new InLikeBetweenOperatorFactory());
+				Add("NOT" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityFourOperatorFactory());
+				Add("AND", new PriorityFiveOperatorFactory());
+				Add("OR", new PrioritySixOperatorFactory());
 			}
 		}
 	}

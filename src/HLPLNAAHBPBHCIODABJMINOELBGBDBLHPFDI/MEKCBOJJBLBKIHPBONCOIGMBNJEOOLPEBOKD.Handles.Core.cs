@@ -3,8 +3,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         /// <summary>
-        /// The post stamp (GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF) at which the storage last read its
-        /// header and its trees.
+        /// Counts the posts written in the database, kept on the database's own storage.
+        /// </summary>
+        internal ulong PostStamp;
+
+        /// <summary>
+        /// The database's post stamp at which the storage last read its header and its trees.
         /// </summary>
         private ulong seenStamp;
 
@@ -17,7 +21,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void SynchronizeWithOtherHandles()
         {
-            if (seenStamp == GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF || GetType() != typeof(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD) || header == null || header.KBNBLGAKPFKDPMEEHFOJPNKOACALEFILDDCA() || IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() == null || StorageId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA() == null || seenStamp == DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PostStamp || GetType() != typeof(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD) || header == null || header.KBNBLGAKPFKDPMEEHFOJPNKOACALEFILDDCA() || IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() == null || StorageId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 return;
             }
@@ -25,7 +29,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return;
             }
-            seenStamp = GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
+            seenStamp = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PostStamp;
             header.ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(StorageId);
             ReloadTree();
             foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())

@@ -586,7 +586,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 header.GKIOJNDODBOBAMLIDDMLINPKFHCAPAKCGMLM(true);
             IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
             if (count > 0)
-                GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF++;
+                DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PostStamp++;
             if (!keepLog)
                 ReleaseTransactionLog();
         }
@@ -620,7 +620,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if (IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() != null)
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().FlushCache();
                 // The post is written: the other handles of the table read their pages again.
-                GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF++;
+                DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PostStamp++;
             }
         }
 

@@ -9,7 +9,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 	/// columns and the type conversion, culture and case rules, last identity, and the stored
 	/// routines.
 	/// </summary>
-	internal interface EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG : IVistaDBDatabase
+	internal partial interface EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG : IVistaDBDatabase
 	{
 		/// <summary>
 		/// A new empty column of the type.

@@ -54,8 +54,28 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 			table.Add("CREATE", new OMCCGIBCODDJLDGFMGICCJDBICEOBPCHEEJK());
 			table.Add("BEGIN", new PEAPKAAPGCFHDPIGGIDLMEAHICAPOCKHKIFB());
 			table.Add("DROP", new DropDescr());
-			table.Add("REINDEX", new HBMINMFIDDOEGAKGKCJEHKECDGGKOJGBCIFN());
+			// HBMIN...'s statement is EXEC: the parser resolves bare routine names only inside it
+			// (or a SELECT).
+			BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN exec = new HBMINMFIDDOEGAKGKCJEHKECDGGKOJGBCIFN();
+			table.Add("EXEC", exec);
+			table.Add("EXECUTE", exec);
+			table.Add("DELETE", new NFDFPBEHGCCGDIGMNPGHAHAMAGAAIPKFBINL());
+			table.Add("DECLARE", new AHEPPCDJAPCEIACGNCNJHHFMBIGBJBFPLOEB());
+			table.Add("IF", new PCCKHABIEDPNJCLFLHLBNCANKODAIFDMEIHD());
+			table.Add("WHILE", new EFEHPLIHEGGKDADLEEOGKHNKHFGJDNLCIMIB());
+			table.Add("RETURN", new JGMKINEGNBNAALCPGLFAFBAFELJMIELJMGMA());
+			table.Add("PRINT", new PNEIEGNJLBCDCELGCHMGBAIJCAPGIHDIALGE());
+			table.Add("COMMIT", new LMPOPBAOBBOGDCGHGAIKGIPOHEFDCICPDDGP());
+			table.Add("ROLLBACK", new NCHJGIJLGKDHFBPOEOJBKPCCNGOFGMHEGGMN());
 			return table;
+		}
+
+		/// <summary>
+		/// True when the word (any case) starts a statement.
+		/// </summary>
+		internal static bool IsStatementWord(string word)
+		{
+			return word != null && statementDescriptors.ContainsKey(word.ToUpper(CultureInfo.InvariantCulture));
 		}
 
 		public EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ()

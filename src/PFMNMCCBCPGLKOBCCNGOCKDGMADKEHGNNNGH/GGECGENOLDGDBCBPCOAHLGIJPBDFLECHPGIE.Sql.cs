@@ -12,7 +12,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 	/// arguments into those columns and stores what the subclass computes in the result column.
 	/// With nulls propagated, a null argument gives a null result without calling the subclass.
 	/// </summary>
-	internal abstract class GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
+	internal abstract partial class GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
 	{
 		/// <summary>Argument expressions.</summary>
 		protected List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC;

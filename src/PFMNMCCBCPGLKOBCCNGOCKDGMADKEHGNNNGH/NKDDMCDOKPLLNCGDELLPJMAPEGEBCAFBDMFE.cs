@@ -70,6 +70,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			// The return parameter is rebound before every run so the body writes its result into
 			// the value read below.
 			bodyStatement.DoSetReturnParameter(EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID);
+			// A RETURN of an earlier run no longer stops the body.
+			bodyStatement.ClearReturnPending();
 			bodyStatement.ExecuteQuery();
 			return EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID.Value;
 		}

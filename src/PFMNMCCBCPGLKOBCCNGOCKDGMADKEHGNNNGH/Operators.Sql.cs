@@ -155,12 +155,6 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN().Value = ((SqlEngine.SubQuerySignature)ELBKJEFPFBLJMCBILEDPOMJICLMOEKOJNEJA).HasRows();
 			return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
 		}
-
-		/// <summary>The answer is true or false, never null.</summary>
-		public override bool AlwaysNull
-		{
-			get { return false; }
-		}
 	}
 
 	/// <summary>
@@ -435,7 +429,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 					string set = pattern.Substring(i + 1, end - i - 1);
 					result.Append('[');
 					int start = 0;
-					if (set[0] == '^')
+					if (set[0] == '^' && set.Length > 1)
 					{
 						result.Append('^');
 						start = 1;
@@ -454,7 +448,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				else
 					result.Append(Regex.Escape(c.ToString()));
 			}
-			result.Append('$');
+			result.Append("\\z");
 			return result.ToString();
 		}
 
@@ -578,7 +572,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				return null;
 			ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, leftColumn);
 			ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(boundValue, boundColumn);
-			return leftColumn.Compare(boundColumn) * side >= 0;
+			return Math.Sign(leftColumn.Compare(boundColumn)) * side >= 0;
 		}
 
 		protected override bool InternalGetIsChanged()

@@ -249,7 +249,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             {
                 // The left operand e and the token source i are passed on together, so the node
                 // built for the keyword can read the rest of its own syntax from i.
-                return new SqlEngine.InOperator(e, i);
+                return new EHGDFBAMAMEJLOJFPHLJNMOIFHMDFIOKIGNH(e, i);
             }
             if (String.Compare("LIKE", op, true, CultureInfo.InvariantCulture) == 0)
             {

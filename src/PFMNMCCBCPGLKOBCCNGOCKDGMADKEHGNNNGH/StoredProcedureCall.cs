@@ -184,6 +184,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 				}
 			}
 			procedureBatch.DoSetReturnParameter(EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID) ;
+			// A RETURN of an earlier run no longer stops the body.
+			procedureBatch.ClearReturnPending();
 			VistaDB.Engine.Internal.IQueryResult result = procedureBatch.ExecuteQuery();
 			// Only a positive count is added to the caller's total.
 			if (procedureBatch.AffectedRows > 0)

@@ -10,7 +10,7 @@ namespace SqlEngine
 	/// there is none); as a set (IN, ALL, ANY, SOME) every row's first column is tested. The
 	/// sub-query runs again on each evaluation, so it may refer to the outer row.
 	/// </summary>
-	internal class SubQuerySignature : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM, IValueList
+	internal partial class SubQuerySignature : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM, IValueList
 	{
 		private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG statement;
 

@@ -113,7 +113,7 @@ namespace VistaDB.DDA
     /// <summary>
     /// An open database as far as the engine's own callers use it.
     /// </summary>
-    public interface IVistaDBDatabase : IDisposable
+    public partial interface IVistaDBDatabase : IDisposable
     {
         IVistaDBTable OpenTable(string tableName, bool exclusive, bool readOnly);
         IVistaDBTableSchema NewTable(string tableName);

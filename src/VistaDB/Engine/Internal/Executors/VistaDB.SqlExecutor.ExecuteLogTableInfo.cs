@@ -40,7 +40,11 @@ namespace VistaDB.Engine.Internal.Executors
 
 		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
-			DataProvider.LogTableInfo(onOff);
+			// The database writes its transaction log table (null when no transaction is open); ON
+			// records the open transaction in it.
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI log = ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ()).DPOGJBECDFCNPBMJKLNCIPKGNKFJHOKCJMEB(onOff);
+			if (log != null)
+				log.Dispose();
 			return null;
 		}
 	}

@@ -11,7 +11,7 @@ namespace VistaDB.Engine.SQL.Items
 
         public override ExecutableItem CreateColumn(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
         {
-            return new ColumnItem(parser);
+            return PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.Create(parser);
         }
 
         #endregion

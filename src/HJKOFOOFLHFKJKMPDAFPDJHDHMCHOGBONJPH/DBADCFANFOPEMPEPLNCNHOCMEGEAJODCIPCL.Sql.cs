@@ -1,0 +1,40 @@
+using VistaDB;
+
+namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
+{
+	/// <summary>
+	/// COMMIT [TRANS | TRANSACTION]: commits the changes of the open transaction on the database;
+	/// the counterpart of BEGIN TRANSACTION (CDFCLNEJ...). It returns no result.
+	/// </summary>
+	internal class DBADCFANFOPEMPEPLNCNHOCMEGEAJODCIPCL : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	{
+		public DBADCFANFOPEMPEPLNCNHOCMEGEAJODCIPCL(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC context, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA identifier, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH varParamList, long envId) : base(context, identifier, varParamList, envId)
+		{
+			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+		}
+
+		/// <summary>
+		/// The parser is on COMMIT; the optional TRANS or TRANSACTION word (the words BEGIN takes) after it is passed over.
+		/// </summary>
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC context, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH varParamList)
+		{
+			varParamList.MoveNextToken(false);
+			if (varParamList.CheckTokenCurrent("TRANS") || varParamList.CheckTokenCurrent("TRANSACTION"))
+				varParamList.MoveNextToken(false);
+		}
+
+		protected override VistaDBType OnPrepareQuery()
+		{
+			// Unknown because the statement produces no typed value.
+			return VistaDBType.Unknown;
+		}
+
+		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
+		{
+			MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().CommitTransaction();
+
+			// Null because the statement yields no result set.
+			return null;
+		}
+	}
+}
