@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using VistaDB;
 using VistaDB.DDA;
@@ -46,6 +47,26 @@ class Program
                 for (table.First(); !table.EndOfTable; table.Next())
                     Console.WriteLine(table.Get("Id").Value + " " + table.Get("Name").Value);
                 table.Close();
+            }
+
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                Dictionary<string, object> values = new Dictionary<string, object>();
+                values["@id"] = 4;
+                values["@name"] = "Dan";
+                using (IVistaDBQueryResult insert = db.ExecuteSql("INSERT INTO People (Id, Name) VALUES (@id, @name)", values))
+                    Console.WriteLine("inserted " + insert.AffectedRows);
+
+                using (IVistaDBQueryResult rows = db.ExecuteSql("SELECT * FROM People", null))
+                {
+                    for (rows.FirstRow(); !rows.EndOfTable; rows.NextRow())
+                    {
+                        string line = "";
+                        for (int i = 0; i < rows.ColumnCount; i++)
+                            line += (i == 0 ? "" : " ") + rows.GetName(i) + "=" + rows.GetValue(i);
+                        Console.WriteLine(line);
+                    }
+                }
             }
         }
         finally

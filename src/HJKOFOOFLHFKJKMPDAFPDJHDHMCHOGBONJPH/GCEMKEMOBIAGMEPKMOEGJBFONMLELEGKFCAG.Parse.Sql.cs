@@ -358,6 +358,18 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			}
 			string tableName = parser.ParseTableName(this);
 			parser.MoveNextToken(false);
+			if (parser.CheckTokenCurrent("("))
+			{
+				// name(arguments): a function that gives rows, read through a cursor over it.
+				BJPHAOKLNDKDGJNAGMBAHBKNJNFDKAHNNKLI function = parser.ScanFunction(tableName, token.GetCursorPos(), lineNo, symbolNo) as BJPHAOKLNDKDGJNAGMBAHBKNJNFDKAHNNKLI;
+				if (function == null)
+				{
+					throw new VistaDBSQLException(585, tableName, lineNo, symbolNo);
+				}
+				parser.MoveNextToken(false);
+				string functionAlias = ParseAlias(parser);
+				return new BGHPHFDGBDLFIFFPICBLELBPEEGCMLFKJLEH(this, function, functionAlias == null ? tableName : functionAlias, 0, lineNo, symbolNo);
+			}
 			string alias = ParseAlias(parser);
 			return new EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK(this, tableName, alias == null ? tableName : alias, 0, lineNo, symbolNo);
 		}
@@ -452,6 +464,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				else
 				{
 					tableName = parser.ParseColumnName(out columnName);
+					// A column the select list does not give is added to it, counted apart from
+					// the columns the result shows.
+					NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(tableName, columnName, parser);
 				}
 				parser.MoveNextToken(false);
 				OrderDirection direction = OrderDirection.Ascending;

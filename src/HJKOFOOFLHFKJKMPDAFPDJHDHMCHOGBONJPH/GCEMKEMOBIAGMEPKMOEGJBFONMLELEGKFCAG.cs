@@ -155,6 +155,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     aggFuncs.Clear();
                 }
             }
+            // The aggregates of the HAVING condition are computed per group like those of the
+            // columns.
+            if (LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD() != null)
+            {
+                LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().GetAggregateFunctions(aggFuncs);
+                foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP func in aggFuncs)
+                {
+                    NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.Add(new EJAFMPMNOHMIKOHALDJMNEEBIDAKKCICKPPN(func, NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(null)));
+                }
+            }
         }
         private void KJDBOEIEKCMAPBIIMFIHCDCEHPFNCIBDFPED(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
         {

@@ -60,6 +60,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				Add("POWER", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Power(parser); }));
 				Add("RADIANS", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Radians(parser); }));
 				Add("SIGN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Sign(parser); }));
+				// Greatest/least of a list of values (the class names itself MAXOF in its error).
+				Add("MAXOF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Max(parser); }));
+				Add("MINOF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Min(parser); }));
 			}
 		}
 

@@ -181,6 +181,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 "INDEX",
                 new CreateIndexDescr()
             );
+
+            BFJFIAEBEIPIOFAECMLDJNHDGMBKNDMIIJPK.Add("TRIGGER", new CreateTriggerDescr());
         }       // OMCCGIBCODDJLDGFMGICCJDBICEOBPCHEEJK()
 
         #endregion -----------------------------------------------------------

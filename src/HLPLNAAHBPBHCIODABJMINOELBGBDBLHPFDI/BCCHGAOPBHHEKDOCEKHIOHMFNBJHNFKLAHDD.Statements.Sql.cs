@@ -26,9 +26,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			lastSessionIdentity = value;
 		}
 
+		/// <summary>
+		/// The Unknown type (of a NULL operand) is held in a text column, as the NULL constant
+		/// holds it.
+		/// </summary>
 		VistaDB.Engine.Internal.IVistaDBColumnEx LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG.CreateEmptyColumn(VistaDBType type)
 		{
-			return CreateEmptyColumn(type);
+			return CreateEmptyColumn(type == VistaDBType.Unknown ? VistaDBType.NChar : type);
 		}
 
 		VistaDB.Engine.Core.DataTypeMap LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG.Conversion

@@ -213,6 +213,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 row.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ none = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
                 none.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+                WriteColumnPages(row);
                 written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(none, row, TreeTransactionId);
                 if (written)
                 {
@@ -264,6 +265,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     return false;
                 }
+                WriteColumnPages(newRow);
                 written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldRow, newRow, TreeTransactionId);
                 if (written)
                 {
@@ -971,6 +973,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(VistaDBType.Decimal);
                 value.Value = next;
                 Conversion.Convert(value, column);
+                // A copy of the value just given is the session's last identity (@@IDENTITY).
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD kept = CreateEmptyColumn(column.Type);
+                kept.Value = column.Value;
+                DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA()?.KeepLastIdentity(kept);
             }
         }
 

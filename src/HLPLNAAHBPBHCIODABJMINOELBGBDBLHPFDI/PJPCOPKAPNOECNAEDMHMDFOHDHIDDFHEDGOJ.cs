@@ -106,11 +106,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// A deep copy: the same id and key order, with copies of the columns.
+        /// A deep copy: the same id and key order, with copies of the columns. The key order is
+        /// shared, so a new order set on a pattern row (a sort of a result table) holds for its
+        /// copies too.
         /// </summary>
         internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ()
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ copy = new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order == null ? null : (int[])order.Clone());
+            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ copy = new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order);
             foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
                 copy.Add(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(true));
             return copy;

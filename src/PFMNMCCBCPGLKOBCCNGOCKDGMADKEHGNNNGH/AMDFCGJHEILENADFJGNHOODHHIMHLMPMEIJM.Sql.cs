@@ -87,6 +87,10 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				executed = true;
 				return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
 			}
+			// A node built already typed (a column of a "*" expansion) is never prepared: its
+			// result column is made on its first evaluation.
+			if (CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD == null && IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP != VistaDBType.Unknown)
+				CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
 			VistaDB.Engine.Internal.IVistaDBColumnEx result = InternalExecute();
 			executed = true;
 			return result;

@@ -68,7 +68,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 								return new CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH(parser, VistaDBType.Int, (int)number);
 							return new CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH(parser, VistaDBType.BigInt, number);
 						}
-						return new CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH(parser, VistaDBType.Decimal, decimal.Parse(text, NumberStyles.Number, CultureInfo.InvariantCulture));
+						// The scanner keeps an exponent (1e5) in an integer token; beyond the
+						// BigInt range or with an exponent the number is read as below.
+						goto case TokenType.Float;
 					}
 				case TokenType.Float:
 					// A number with an exponent is Float; a plain decimal point keeps Decimal.

@@ -133,9 +133,13 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			container.Add(this);
 		}
 
+		/// <summary>
+		/// Table columns read outside any aggregate: none, the argument's columns are aggregated
+		/// (the ungrouped-query check refuses only columns read outside aggregates).
+		/// </summary>
 		public override int ColumnCount
 		{
-			get { return (object)OHDLJAOIAAICNOBOMLNDGLPGKMGAGKAJDKAF == null ? 0 : OHDLJAOIAAICNOBOMLNDGLPGKMGAGKAJDKAF.ColumnCount; }
+			get { return 0; }
 		}
 
 		public override int GetWidth()

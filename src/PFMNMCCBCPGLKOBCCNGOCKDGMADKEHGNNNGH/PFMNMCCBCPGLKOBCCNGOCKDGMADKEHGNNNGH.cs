@@ -59,7 +59,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			currentValue.Value = context;
 			// When the values compare equal, the value already stored is kept, so ties keep the
 			// earlier row's value.
-			if (currentValue.Compare( CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD ) >= 0)
+			if (currentValue.Compare( CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD ) <= 0)
 				return GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;
 
 			return context;
@@ -120,7 +120,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			currentValue.Value = context;
 			// When the values compare equal, the value already stored is kept. Nulls are skipped
 			// as in MAX.
-			if (currentValue.Compare( CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD ) <= 0)
+			if (currentValue.Compare( CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD ) >= 0)
 				return GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;
 
 			return context;

@@ -13,7 +13,7 @@ namespace VistaDB.CLR
 	/// <summary>
 	/// Executes a stored procedure
 	/// </summary>
-	internal class SPExecutor : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
+	internal partial class SPExecutor : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
 		#region Variables
 

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using VistaDB.DDA;
+using VistaDB.Diagnostic;
+using Xunit;
+
+namespace VistaDB.Tests
+{
+    /// <summary>
+    /// Joins, grouping, subqueries, views and table variables through IVistaDBDatabase.ExecuteSql.
+    /// </summary>
+    public class SqlQueryTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "sqlq-" + Guid.NewGuid().ToString("N") + ".vdb");
+
+        public void Dispose()
+        {
+            if (File.Exists(file))
+                File.Delete(file);
+        }
+
+        /// <summary>
+        /// Dept (Id, Name): 1=Sales, 2=Dev, 3=Empty; Emp (Id, Name, DeptId, Salary): Ann 1 100,
+        /// Bob 1 200, Cid 2 300, Dan 9 50 (no such department). Rows are put in through the
+        /// table interface.
+        /// </summary>
+        private IVistaDBDatabase CreateCompany()
+        {
+            IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null);
+            IVistaDBTableSchema schema = db.NewTable("Dept");
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.AddColumn("Name", VistaDBType.NVarChar, 50);
+            schema.DefineIndex("PK_Dept", "Id", true, true);
+            IVistaDBTable table = db.CreateTable(schema, false, false);
+            foreach (var d in new[] { (1, "Sales"), (2, "Dev"), (3, "Empty") })
+            {
+                table.Insert();
+                table.PutInt32("Id", d.Item1);
+                table.PutString("Name", d.Item2);
+                table.Post();
+            }
+            table.Close();
+            schema = db.NewTable("Emp");
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.AddColumn("Name", VistaDBType.NVarChar, 50);
+            schema.AddColumn("DeptId", VistaDBType.Int);
+            schema.AddColumn("Salary", VistaDBType.Int);
+            schema.DefineIndex("PK_Emp", "Id", true, true);
+            table = db.CreateTable(schema, false, false);
+            foreach (var e in new[] { (1, "Ann", 1, 100), (2, "Bob", 1, 200), (3, "Cid", 2, 300), (4, "Dan", 9, 50) })
+            {
+                table.Insert();
+                table.PutInt32("Id", e.Item1);
+                table.PutString("Name", e.Item2);
+                table.PutInt32("DeptId", e.Item3);
+                table.PutInt32("Salary", e.Item4);
+                table.Post();
+            }
+            table.Close();
+            return db;
+        }
+
+        /// <summary>
+        /// The rows of a query, each as its values joined with '='.
+        /// </summary>
+        private static List<string> Rows(IVistaDBDatabase db, string sql)
+        {
+            List<string> rows = new List<string>();
+            using (IVistaDBQueryResult result = db.ExecuteSql(sql, null))
+            {
+                for (result.FirstRow(); !result.EndOfTable; result.NextRow())
+                {
+                    string row = "";
+                    for (int i = 0; i < result.ColumnCount; i++)
+                        row += (i == 0 ? "" : "=") + (result.IsNull(i) ? "NULL" : result.GetValue(i));
+                    rows.Add(row);
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// The error numbers of a refused batch, outermost first (a prepare error wraps the cause).
+        /// </summary>
+        private static List<int> Errors(IVistaDBDatabase db, string sql)
+        {
+            List<int> errors = new List<int>();
+            for (Exception e = Assert.ThrowsAny<VistaDBException>(() => db.ExecuteSql(sql, null).Dispose()); e is VistaDBException; e = e.InnerException)
+                errors.Add(((VistaDBException)e).ErrorId);
+            return errors;
+        }
+
+        [Fact]
+        public void InnerJoinPairsMatchingRows()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "Ann=Sales", "Bob=Sales", "Cid=Dev" },
+                    Rows(db, "SELECT e.Name, d.Name FROM Emp e INNER JOIN Dept d ON e.DeptId = d.Id"));
+            }
+        }
+
+        [Fact]
+        public void GroupByGivesAggregatesPerGroup()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "1=2=300=150=200=100", "2=1=300=300=300=300", "9=1=50=50=50=50" },
+                    Rows(db, "SELECT DeptId, COUNT(*), SUM(Salary), AVG(Salary), MAX(Salary), MIN(Salary) FROM Emp GROUP BY DeptId"));
+            }
+        }
+
+        [Fact]
+        public void InSubqueryFiltersRows()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "Ann", "Bob", "Cid" }, Rows(db, "SELECT Name FROM Emp WHERE DeptId IN (SELECT Id FROM Dept)"));
+                Assert.Equal(new[] { "Dan" }, Rows(db, "SELECT Name FROM Emp WHERE DeptId NOT IN (SELECT Id FROM Dept)"));
+            }
+        }
+
+        [Fact]
+        public void ScalarSubqueryGivesOneValuePerRow()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "Sales=2", "Dev=1", "Empty=0" },
+                    Rows(db, "SELECT Name, (SELECT COUNT(*) FROM Emp e WHERE e.DeptId = d.Id) FROM Dept d"));
+                Assert.Equal(new[] { "Cid" }, Rows(db, "SELECT Name FROM Emp WHERE Salary = (SELECT MAX(Salary) FROM Emp)"));
+            }
+        }
+
+        [Fact]
+        public void ExistsSubqueryTestsForRows()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "Sales", "Dev" }, Rows(db, "SELECT Name FROM Dept d WHERE EXISTS (SELECT * FROM Emp e WHERE e.DeptId = d.Id)"));
+                Assert.Equal(new[] { "Empty" }, Rows(db, "SELECT Name FROM Dept d WHERE NOT EXISTS (SELECT * FROM Emp e WHERE e.DeptId = d.Id)"));
+            }
+        }
+
+        [Fact]
+        public void ViewIsReadThroughItsQuery()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                db.ExecuteSql("CREATE VIEW HighPaid AS SELECT Name, Salary FROM Emp WHERE Salary > 150", null).Dispose();
+                Assert.Equal(new[] { "Bob=200", "Cid=300" }, Rows(db, "SELECT * FROM HighPaid"));
+                Assert.Equal(new[] { "Bob" }, Rows(db, "SELECT h.Name FROM HighPaid h WHERE h.Salary < 300"));
+            }
+        }
+
+        [Fact]
+        public void TableVariableHoldsRowsForTheBatch()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "Sales=2", "Dev=1" },
+                    Rows(db, "DECLARE @t TABLE (DeptId INT, Cnt INT); " +
+                             "INSERT INTO @t (DeptId, Cnt) VALUES (1, 2); INSERT INTO @t (DeptId, Cnt) VALUES (2, 1); " +
+                             "SELECT d.Name, t.Cnt FROM @t t INNER JOIN Dept d ON d.Id = t.DeptId"));
+            }
+        }
+
+        /// <summary>
+        /// Outer join: a left row without a match comes once, its right columns NULL.
+        /// </summary>
+        [Fact]
+        public void LeftJoinKeepsUnmatchedLeftRows()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "Ann=Sales", "Bob=Sales", "Cid=Dev", "Dan=NULL" },
+                    Rows(db, "SELECT e.Name, d.Name FROM Emp e LEFT JOIN Dept d ON e.DeptId = d.Id"));
+                Assert.Equal(new[] { "Sales=2", "Dev=1", "Empty=0" },
+                    Rows(db, "SELECT d.Name, COUNT(e.Id) FROM Dept d LEFT JOIN Emp e ON e.DeptId = d.Id GROUP BY d.Name"));
+            }
+        }
+
+        /// <summary>
+        /// Grouping rules: a column neither grouped nor aggregated is refused (569), with or
+        /// without GROUP BY; an aggregate inside GROUP BY is refused (574); HAVING without an
+        /// aggregate in the select list is refused (575).
+        /// </summary>
+        [Fact]
+        public void GroupingRulesRefuseLooseColumns()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Contains(569, Errors(db, "SELECT Name, COUNT(*) FROM Emp GROUP BY DeptId"));
+                Assert.Contains(569, Errors(db, "SELECT Name, COUNT(*) FROM Emp"));
+                Assert.Contains(574, Errors(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY COUNT(*)"));
+                Assert.Contains(575, Errors(db, "SELECT DeptId FROM Emp HAVING COUNT(*) > 1"));
+            }
+        }
+
+        /// <summary>
+        /// HAVING keeps the groups whose aggregate passes, also for an aggregate the select list
+        /// does not show.
+        /// </summary>
+        [Fact]
+        public void HavingFiltersGroupsOnAggregates()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "1=2" }, Rows(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY DeptId HAVING COUNT(*) > 1"));
+                Assert.Equal(new[] { "1=2", "2=1" }, Rows(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY DeptId HAVING SUM(Salary) >= 300"));
+            }
+        }
+
+        /// <summary>
+        /// Aggregates without GROUP BY give one row, also over no rows (COUNT 0, SUM NULL); an
+        /// aggregate's argument columns are no loose columns.
+        /// </summary>
+        [Fact]
+        public void AggregatesWithoutGroupByGiveOneRow()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Equal(new[] { "3=Ann=300" }, Rows(db, "SELECT COUNT(*), MIN(Name), MAX(Salary) FROM Emp WHERE Salary > 60"));
+                Assert.Equal(new[] { "0=NULL" }, Rows(db, "SELECT COUNT(*), SUM(Salary) FROM Emp WHERE Id > 100"));
+            }
+        }
+
+        [Fact]
+        public void UnknownTableOrViewIsRefused()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                Assert.Contains(126, Errors(db, "SELECT * FROM NoSuchView"));
+            }
+        }
+    }
+}
