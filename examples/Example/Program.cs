@@ -5,7 +5,8 @@ using VistaDB;
 using VistaDB.DDA;
 
 // Creates a database file, a table with a primary key, writes, changes and seeks rows, then
-// opens the file again and prints what it reads back.
+// opens the file again and prints what it reads back; opened once more, it inserts a row and
+// reads every row through SQL.
 class Program
 {
     static void Main()

@@ -214,7 +214,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		{
 			foreach (IVistaDBIndexInformation info in Schema.Indexes.Values)
 			{
-				if (!info.Primary)
+				// An index whose key columns were not read (KeyStructure null) names none.
+				if (!info.Primary || info.KeyStructure == null)
 				{
 					continue;
 				}

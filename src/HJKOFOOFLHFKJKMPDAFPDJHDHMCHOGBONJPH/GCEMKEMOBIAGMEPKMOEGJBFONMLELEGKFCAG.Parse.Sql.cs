@@ -270,16 +270,21 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		/// <summary>
 		/// Select list: "expr [[AS] alias]", "alias = expr" or "@variable = expr", separated by
-		/// commas. Comparison operators are not read inside an item, so "=" always means an
-		/// alias or a variable assignment.
+		/// commas. An item whose first token is a name, string or variable followed by "=" is
+		/// read up to that "=" (an alias or a variable assignment); any other item is a whole
+		/// expression, comparisons and logical operators included.
 		/// </summary>
 		private void ParseSelectList(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
 		{
 			bool first = true;
 			do
 			{
-				PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression = parser.ScanValueTokenEx(!first, true, 2);
+				if (!first)
+				{
+					parser.MoveNextToken(true);
+				}
 				first = false;
+				PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression = parser.ScanValueTokenEx(false, true, IsAssignedName(parser) ? 2 : 6);
 				string alias = null;
 				string originalName = null;
 				if (parser.CheckTokenCurrent("="))
@@ -310,6 +315,26 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.AddColumn(column);
 			}
 			while (parser.CheckTokenCurrent(","));
+		}
+
+		/// <summary>
+		/// True when the current token is a name, string or variable and the next character that
+		/// is not white space is "=" ("alias = expr", "@variable = expr").
+		/// </summary>
+		private static bool IsAssignedName(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		{
+			TokenType type = parser.TokenCurrent.GetTokenType();
+			if (type != TokenType.Unknown && type != TokenType.Name && type != TokenType.ComplexName && type != TokenType.String)
+			{
+				return false;
+			}
+			string text = parser.SqlToScan;
+			int position = parser.CurrentPosition;
+			while (position < text.Length && char.IsWhiteSpace(text[position]))
+			{
+				position++;
+			}
+			return position < text.Length && text[position] == '=';
 		}
 
 		/// <summary>

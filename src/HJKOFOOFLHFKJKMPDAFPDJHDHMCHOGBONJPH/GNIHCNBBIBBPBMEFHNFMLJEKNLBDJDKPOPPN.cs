@@ -17,6 +17,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ rowTemplate;
     private bool opened;
     private bool eof;
+    /// <summary>
+    /// Rows of a query that cannot be read row by row from its sources (it groups, aggregates,
+    /// sorts or unites rows): they are built when the cursor opens and read from there.
+    /// </summary>
+    private VistaDB.Engine.Internal.IQueryResult rows;
 
     public GNIHCNBBIBBPBMEFHNFMLJEKNLBDJDKPOPPN(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO table, System.Collections.Generic.List<string> columnNames, GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG source, string alias, int index, int lineNumber, int symbolNumber) : base(parent, table, columnNames, source, alias, index, lineNumber, symbolNumber) {
       LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -41,6 +46,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// Valid only after the first open has built the buffers; before that the array is null.
     /// </summary>
     public override VistaDB.Engine.Internal.IVistaDBColumnEx AGGFGFJICCIGPAALKINLDFDGLAGDCFEHNIJA(int columnIndex) {
+      if (rows != null) {
+        return rows.GetColumn(columnIndex);
+      }
       return columnBuffers[columnIndex].EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
     }
     /// <summary>
@@ -52,6 +60,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
       }
       opened = false;
       ECEBMJJKHALIBBGOCABJEKCBIANDNFMICNEM = null;
+      if (rows != null) {
+        rows.Close();
+        rows = null;
+      }
       IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.Close();
     }
 
@@ -78,6 +90,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
       if (columnBuffers == null) {
         BuildColumns();
       }
+      if (!IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.JMGAAOIGMBFODIMLDEPMABIJMILPMHKLANBI()) {
+        ECEBMJJKHALIBBGOCABJEKCBIANDNFMICNEM = null;
+        rows = IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.ExecuteQuery();
+        eof = rows == null || rows.EndOfTable;
+        opened = true;
+        return;
+      }
       // The end-of-data flag is read right after opening, so an empty source reports Eof before
       // any first-row call.
       IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.FMDKGAJJPMBLBOPLGAFHKEGCKDALGIHGJPCM(columnBuffers, flag, out ECEBMJJKHALIBBGOCABJEKCBIANDNFMICNEM);
@@ -92,11 +111,21 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
       if (!opened) {
         return false;
       }
+      if (rows != null) {
+        rows.FirstRow();
+        eof = rows.EndOfTable;
+        return !eof;
+      }
       IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.FirstRow();
       eof = IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.EndOfTable;
       return !eof;
     }
     protected override bool CALCGBOECEIBCGHPJNHIBOJDMEIKCIGFEKEP() {
+      if (rows != null) {
+        rows.NextRow();
+        eof = rows.EndOfTable;
+        return !eof;
+      }
       IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.NextRow();
       eof = IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF.EndOfTable;
       return !eof;

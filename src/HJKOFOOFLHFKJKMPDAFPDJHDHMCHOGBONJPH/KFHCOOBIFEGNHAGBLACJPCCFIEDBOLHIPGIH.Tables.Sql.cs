@@ -85,6 +85,26 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			}
 		}
 
+		/// <summary>
+		/// Factory of a prefix operator at priority 0 (the priority-0 factory base has no
+		/// subclass of its own in the compiled files).
+		/// </summary>
+		private sealed class PrefixOperatorFactory : DGNHKNLJGGFIEPMCNIJDAMPNLNFBHBLMGFGK
+		{
+			private readonly Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create;
+
+			internal PrefixOperatorFactory(Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create)
+			{
+				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
+				this.create = create;
+			}
+
+			public override AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM source, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			{
+				return create(e);
+			}
+		}
+
 		internal partial class ProcedureDictionary
 		{
 			/// <summary>
@@ -93,13 +113,15 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			/// </summary>
 			private void AddOperators()
 			{
-				Add("~" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityOneOperatorFactory1());
+				// The sign and bit-inverse prefixes bind tightest (priority 0), so the right side of
+				// "*" or "-" (parsed at priority 0 or 1) can start with one: 5 * -7, 5 - -7.
+				Add("~" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new IEHAKAHKIMPBGPCCBPMEBHPNFMINOKINGHHK(parser); }));
 				Add("EXISTS" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityOneOperatorFactory2());
 				Add("*", new PriorityOneOperatorFactory3());
 				Add("/", new PriorityOneOperatorFactory4());
 				Add("%", new PriorityOneOperatorFactory5());
-				Add("+" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityTwoOperatorFactory1());
-				Add("-" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityTwoOperatorFactory2());
+				Add("+" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new UnaryPlusOperator(parser); }));
+				Add("-" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new UnaryMinusOperator(parser); }));
 				Add("+", new PriorityTwoOperatorFactory3());
 				Add("-", new PriorityTwoOperatorFactory4());
 				Add("&", new PriorityTwoOperatorFactory5());

@@ -374,6 +374,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     return new VistaDB.CLR.SPExecutor(this, name);
                 }
             }
+            // A name followed by "(" that is no routine at all is an unknown function (error 607,
+            // as for a missing procedure), not a column.
+            if (routine == null && allowFunction && CheckTokenCurrent("("))
+            {
+                throw new VistaDBSQLException(607, name, tokenLine, tokenColumn);
+            }
             // State is rewound to the name token before a function or procedure builds its node.
             // That builder therefore reads from the name again.
             this.RestorePosition(line, column, position, tokenLine, tokenColumn, tokenPosition, name, tokenType, !tokenFlag);

@@ -87,6 +87,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				{
 					result = current;
 				}
+				if (ReturnPending) break;
 			}
 			return result;
 		}

@@ -66,14 +66,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			VistaDB.Engine.Internal.IQueryResult result = null;
 			try
 			{
-				for (int i = 0; i < catchStart; i++)
+				for (int i = 0; i < catchStart && !ReturnPending; i++)
 				{
 					result = Run(i, result);
 				}
 			}
 			catch (VistaDB.Diagnostic.VistaDBException)
 			{
-				for (int i = catchStart; i < SubQueryCount; i++)
+				for (int i = catchStart; i < SubQueryCount && !ReturnPending; i++)
 				{
 					result = Run(i, result);
 				}

@@ -482,6 +482,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					procedure.Description, 
 					null, 
 					procedure.GetCompiledStatement());
+				BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 				added = true; 			}
 			catch (Exception error) 			{
 				// All failures, including those from the call above, are rethrown as error 401
@@ -501,6 +502,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					name, 
 					false);
+				BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 				dropped = true; 			}
 			catch (Exception error) 			{
 				throw new VistaDBException(error, 387, name); 			}

@@ -57,6 +57,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement = batch[i];
 					VistaDB.Engine.Internal.IQueryResult current = statement.ExecuteQuery();
 					affectedRows += statement.AffectedRows;
+					if (batch.ReturnPending) i = batch.SubQueryCount;
 					if (current == null)
 					{
 						continue;

@@ -12,8 +12,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
             {
                 LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK paged = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
-                if (paged != null)
+                if (paged != null && paged.Edited)
                 {
+                    // A copied row keeps the edit mark but not the unsaved-value mark the write
+                    // looks at; setting the mark again gives it both.
+                    paged.Edited = true;
                     paged.IOFMGDOFOOGFMIALLDLFOMPEJOOHFABJKHOH(this, true);
                 }
             }

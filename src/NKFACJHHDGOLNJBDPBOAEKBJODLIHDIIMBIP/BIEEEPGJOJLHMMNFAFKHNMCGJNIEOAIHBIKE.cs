@@ -366,7 +366,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP {
 					prevCursor--;
 					int offset = cursor;
 					cursor = id.HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB (buffer, cursor, dataPrev);
-					id.ENNAKPPBHJOFKHOHDAAMGCHNOJNOGLIGDKNH (rowset.ParentRowset, saveToChache);
+					id.ENNAKPPBHJOFKHOHDAAMGCHNOJNOGLIGDKNH (rowset.ParentRowset ?? rowset, saveToChache);
 					slots.AddSlot (offset, (cursor - offset), clearTable);
 					offset = cursor;
 				} finally {

@@ -44,6 +44,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			// Compiling first fills the parameter list and defaults, so the argument count checked
 			// below already includes filled-in defaults.
 			CompileFunction();
+			bodyStatement.PrepareQuery();
 			if (COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length != NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
 			{
 				throw new VistaDBSQLException(501, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);

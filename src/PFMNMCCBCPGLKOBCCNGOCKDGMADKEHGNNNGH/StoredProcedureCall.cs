@@ -33,6 +33,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 
 		public override SignatureType OnPrepare() {
 			PrepareProcedure();
+			procedureBatch.PrepareQuery();
 			base.OnPrepare();
 			return SignatureType.Expression;
 		}

@@ -153,6 +153,21 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// A view (or derived table) over a grouped query gives the query's groups, under the
+        /// view's column names.
+        /// </summary>
+        [Fact]
+        public void ViewOverGroupedQueryGivesItsGroups()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                db.ExecuteSql("CREATE VIEW DeptPay (Dept, Total) AS SELECT DeptId, SUM(Salary) FROM Emp GROUP BY DeptId", null).Dispose();
+                Assert.Equal(new[] { "Sales=300", "Dev=300" }, Rows(db, "SELECT d.Name, p.Total FROM Dept d INNER JOIN DeptPay p ON p.Dept = d.Id"));
+                Assert.Equal(new[] { "4" }, Rows(db, "SELECT x.C FROM (SELECT COUNT(*) AS C FROM Emp) AS x"));
+            }
+        }
+
         [Fact]
         public void TableVariableHoldsRowsForTheBatch()
         {

@@ -95,6 +95,22 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// The tables of a database opened again, whose index information is read from the file,
+        /// are queried and changed through SQL as in the session that made them.
+        /// </summary>
+        [Fact]
+        public void SqlRunsOnADatabaseOpenedAgain()
+        {
+            CreatePeople().Dispose();
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                Assert.Equal(1, Execute(db, "UPDATE People SET Name = @name WHERE Id = @id", Values("name", "Bobby", "id", 2)));
+                Assert.Equal(new[] { "2=Bobby" }, Rows(db, "SELECT * FROM People WHERE Id = 2"));
+                Assert.Equal(new[] { "3=Cid", "2=Bobby", "1=Ann" }, Rows(db, "SELECT * FROM People ORDER BY Id DESC"));
+            }
+        }
+
         [Fact]
         public void InsertSelectAddsTheRowsTheQueryGives()
         {

@@ -69,6 +69,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                         udf.ScalarValued ? 0 : 1, true, null, udf.Description, null,
                         udf.GetCompiledStatement());
+                    MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 
                     success = true;
                 }
@@ -101,6 +102,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, false);
+                    MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 
                     success = true;
                 }
