@@ -286,6 +286,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 order[0] = 1;
                 order[1] = 2;
                 order[2] = 3;
+                // The catalog key is these three columns; the others are not compared (the
+                // row id orders rows of one key), so values held in pages never decide a seek.
+                System.Array.Clear(order, 3, order.Length - 3);
                 return row;
             }
             protected override void OnCreateSchema(VistaDB.DDA.IVistaDBTableSchema schema) {

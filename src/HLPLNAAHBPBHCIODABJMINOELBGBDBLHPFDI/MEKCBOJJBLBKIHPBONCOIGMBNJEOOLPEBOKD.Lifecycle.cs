@@ -614,6 +614,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             if (commit)
             {
+                // The storage's own tree first: changes made under the lock without a flush (the
+                // catalog's records) are written here, before the header that follows them.
+                Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
                 IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in indexes)
                     index.Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();

@@ -127,7 +127,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void CPDAEPHOGNLBDKAKMFCMMNMPOIOAODMPDEGF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ source)
         {
             for (int i = 0; i < Count && i < source.Count; i++)
-                this[i].Value = source[i].Value;
+            {
+                // A value kept in pages is taken whole (its in-row bytes and page layout too),
+                // else the row would be written back without where to find it.
+                if (this[i] is LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK paged && source[i] is LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK)
+                    paged.OAHHCFMPODNKBGDAJDMLAJCGMGDDPODDAIIO(source[i]);
+                else
+                    this[i].Value = source[i].Value;
+            }
             rowId = source.rowId;
             version = source.version;
             flagged = source.flagged;

@@ -186,5 +186,46 @@ namespace VistaDB.Tests
                 b.Close();
             }
         }
+
+        [Fact]
+        public void PagedAndVariableLengthValuesReadBackAfterUpdateAndReopen()
+        {
+            string longText = new string('x', 5000);
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Docs");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Bin", VistaDBType.VarBinary, 100);
+                schema.AddColumn("Note", VistaDBType.NText);
+                schema.AddColumn("Body", VistaDBType.NText);
+                schema.DefineIndex("PK_Docs", "Id", true, true);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                table.PutInt32("Id", 1);
+                table.PutBinary("Bin", new byte[] { 1, 2, 3 });
+                table.PutString("Note", "short");
+                table.PutString("Body", longText);
+                table.Post();
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                // An update of one column keeps the paged values it does not touch.
+                IVistaDBTable table = db.OpenTable("Docs", false, false);
+                table.First();
+                table.PutString("Note", "changed");
+                table.Post();
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTable table = db.OpenTable("Docs", false, false);
+                table.First();
+                Assert.Equal(new byte[] { 1, 2, 3 }, table.Get("Bin").Value);
+                Assert.Equal("changed", table.Get("Note").Value);
+                Assert.Equal(longText, table.Get("Body").Value);
+                table.Close();
+            }
+        }
     }
 }
