@@ -616,7 +616,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // The storage's own tree first: changes made under the lock without a flush (the
                 // catalog's records) are written here, before the header that follows them.
-                //TMPOFF Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
+                Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
                 IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in indexes)
                     index.Tree.DNNBLHJOMCABJELAJOLEMILKIOGGEPFJBGII();
