@@ -58,7 +58,7 @@ class Program
                 using (IVistaDBQueryResult insert = db.ExecuteSql("INSERT INTO People (Id, Name) VALUES (@id, @name)", values))
                     Console.WriteLine("inserted " + insert.AffectedRows);
 
-                using (IVistaDBQueryResult rows = db.ExecuteSql("SELECT * FROM People", null))
+                using (IVistaDBQueryResult rows = db.ExecuteSql("SELECT Id, Name, LEN(Name) AS NameLength FROM People ORDER BY Id", null))
                 {
                     for (rows.FirstRow(); !rows.EndOfTable; rows.NextRow())
                     {

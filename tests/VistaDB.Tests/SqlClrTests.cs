@@ -94,6 +94,21 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void DroppedTriggerNoLongerFires()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                AddSample(db);
+                Run(db, "CREATE TABLE Items (Id INT PRIMARY KEY)");
+                Run(db, "CREATE TRIGGER ItemsAudit ON Items FOR INSERT AS EXTERNAL NAME ClrSample.ClrSample.Routines.Audit");
+                Run(db, "DROP TRIGGER ItemsAudit");
+                AppDomain.CurrentDomain.SetData("ClrSample.Audit", null);
+                Run(db, "INSERT INTO Items (Id) VALUES (@id)", new Dictionary<string, object> { { "id", 1 } });
+                Assert.Null(AppDomain.CurrentDomain.GetData("ClrSample.Audit"));
+            }
+        }
+
+        [Fact]
         public void AssemblyListedOnceAndDropped()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
