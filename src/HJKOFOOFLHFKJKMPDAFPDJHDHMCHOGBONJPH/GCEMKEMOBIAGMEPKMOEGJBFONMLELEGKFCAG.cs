@@ -184,6 +184,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             // The right-hand SELECT is parsed as its own statement with this one as its parent, so
             // a chain of unions nests one statement per UNION.
             LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML, this, e);
+            LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA = AddUnionRow;
         }
         /// <summary>
         /// Marks the columns, the group list, the HAVING condition and any union partner as

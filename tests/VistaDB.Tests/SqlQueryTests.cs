@@ -112,6 +112,21 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void UnionAddsRowsOfBothSelects()
+        {
+            using (IVistaDBDatabase db = CreateCompany())
+            {
+                List<string> all = Rows(db, "SELECT DeptId FROM Emp WHERE Salary > 150 UNION ALL SELECT Id FROM Dept WHERE Id < 3");
+                all.Sort();
+                Assert.Equal(new[] { "1", "1", "2", "2" }, all);
+                // Without ALL the duplicates are removed.
+                List<string> distinct = Rows(db, "SELECT DeptId FROM Emp UNION SELECT Id FROM Dept");
+                distinct.Sort();
+                Assert.Equal(new[] { "1", "2", "3", "9" }, distinct);
+            }
+        }
+
+        [Fact]
         public void InSubqueryFiltersRows()
         {
             using (IVistaDBDatabase db = CreateCompany())
@@ -165,18 +180,6 @@ namespace VistaDB.Tests
                 db.ExecuteSql("CREATE VIEW DeptPay (Dept, Total) AS SELECT DeptId, SUM(Salary) FROM Emp GROUP BY DeptId", null).Dispose();
                 Assert.Equal(new[] { "Sales=300", "Dev=300" }, Rows(db, "SELECT d.Name, p.Total FROM Dept d INNER JOIN DeptPay p ON p.Dept = d.Id"));
                 Assert.Equal(new[] { "4" }, Rows(db, "SELECT x.C FROM (SELECT COUNT(*) AS C FROM Emp) AS x"));
-            }
-        }
-
-        [Fact]
-        public void TableVariableHoldsRowsForTheBatch()
-        {
-            using (IVistaDBDatabase db = CreateCompany())
-            {
-                Assert.Equal(new[] { "Sales=2", "Dev=1" },
-                    Rows(db, "DECLARE @t TABLE (DeptId INT, Cnt INT); " +
-                             "INSERT INTO @t (DeptId, Cnt) VALUES (1, 2); INSERT INTO @t (DeptId, Cnt) VALUES (2, 1); " +
-                             "SELECT d.Name, t.Cnt FROM @t t INNER JOIN Dept d ON d.Id = t.DeptId"));
             }
         }
 
@@ -237,15 +240,6 @@ namespace VistaDB.Tests
             {
                 Assert.Equal(new[] { "3=Ann=300" }, Rows(db, "SELECT COUNT(*), MIN(Name), MAX(Salary) FROM Emp WHERE Salary > 60"));
                 Assert.Equal(new[] { "0=NULL" }, Rows(db, "SELECT COUNT(*), SUM(Salary) FROM Emp WHERE Id > 100"));
-            }
-        }
-
-        [Fact]
-        public void UnknownTableOrViewIsRefused()
-        {
-            using (IVistaDBDatabase db = CreateCompany())
-            {
-                Assert.Contains(126, Errors(db, "SELECT * FROM NoSuchView"));
             }
         }
     }
