@@ -116,9 +116,9 @@ namespace VistaDB.Tests
         {
             using (IVistaDBDatabase db = CreateCompany())
             {
-                List<string> all = Rows(db, "SELECT DeptId FROM Emp WHERE Salary > 150 UNION ALL SELECT Id FROM Dept WHERE Id < 3");
+                List<string> all = Rows(db, "SELECT DeptId FROM Emp WHERE Salary > 150 UNION ALL SELECT Id FROM Dept WHERE Id < 3 UNION ALL SELECT Id FROM Dept WHERE Id = 3");
                 all.Sort();
-                Assert.Equal(new[] { "1", "1", "2", "2" }, all);
+                Assert.Equal(new[] { "1", "1", "2", "2", "3" }, all);
                 // Without ALL the duplicates are removed.
                 List<string> distinct = Rows(db, "SELECT DeptId FROM Emp UNION SELECT Id FROM Dept");
                 distinct.Sort();
