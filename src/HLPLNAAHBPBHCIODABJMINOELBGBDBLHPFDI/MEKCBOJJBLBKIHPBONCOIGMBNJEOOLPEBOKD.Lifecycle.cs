@@ -323,11 +323,6 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             systemOperation = value;
         }
 
-        internal bool IsSystemOperation()
-        {
-            return systemOperation;
-        }
-
         /// <summary>
         /// Locks the current row before it is changed.
         /// </summary>
