@@ -129,9 +129,10 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// neither is numeric). A date and a number give a date operation (isDate) of the date
 		/// type with the number taken as Float days. Incompatible types raise error 558. The value
 		/// columns the operands are converted into are returned; the signature is Constant when
-		/// both operands are.
+		/// both operands are. In a comparison a date and a character type are compared in the
+		/// date type, the string converted to it.
 		/// </summary>
-		public static SignatureType EGMEEINEEJNIDFBOFCEBGMPDNIAIAFODMCBD(ref AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM left, ref AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM right, out VistaDBType type, out VistaDB.Engine.Internal.IVistaDBColumnEx leftValue, out VistaDB.Engine.Internal.IVistaDBColumnEx rightValue, out bool isDate, bool allowStrings, string text, int line, int column)
+		public static SignatureType EGMEEINEEJNIDFBOFCEBGMPDNIAIAFODMCBD(ref AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM left, ref AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM right, out VistaDBType type, out VistaDB.Engine.Internal.IVistaDBColumnEx leftValue, out VistaDB.Engine.Internal.IVistaDBColumnEx rightValue, out bool isDate, bool allowStrings, string text, int line, int column, bool compare = false)
 		{
 			SignatureType leftSignature = left.Prepare();
 			SignatureType rightSignature = right.Prepare();
@@ -160,6 +161,10 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 					type = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.AJONBAECGKEJFGJHGFJIBNHELDKEIDBBFMJF(leftType, rightType);
 				else
 					type = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.HJPMJCNIMMEIMDENGFPKHHDHJOPFINNHJIKO(leftType, rightType);
+				if (compare && HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.AALDNOGOKOANCCKKLBICPCEKIKGNCHEHEKBM(leftType) && HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.JOBPFBEEKPKHGOBDKNNIFJNBBOIBMKNPMLIO(rightType))
+					type = leftType;
+				if (compare && HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.AALDNOGOKOANCCKKLBICPCEKIKGNCHEHEKBM(rightType) && HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.JOBPFBEEKPKHGOBDKNNIFJNBBOIBMKNPMLIO(leftType))
+					type = rightType;
 				leftValue = parent.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().CreateEmptyColumn(type);
 				rightValue = parent.MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().CreateEmptyColumn(type);
 			}

@@ -378,5 +378,29 @@ namespace VistaDB.Tests
         {
             Assert.Equal(rows, Count("SELECT 1 WHERE " + condition));
         }
+
+        /// <summary>
+        /// A date compared with a string (comparison, BETWEEN, IN) is compared as a date, the
+        /// string converted to it; a string that is no date fails its conversion.
+        /// </summary>
+        [Fact]
+        public void DateComparedWithStringAsDate()
+        {
+            IVistaDBTableSchema schema = db.NewTable("Emp");
+            schema.AddColumn("Hired", VistaDBType.DateTime);
+            IVistaDBTable table = db.CreateTable(schema, false, false);
+            foreach (string day in new[] { "2020-01-15", "2021-06-01", "2019-11-30", "2018-07-07" })
+            {
+                table.Insert();
+                table.PutDateTime("Hired", DateTime.Parse(day, CultureInfo.InvariantCulture));
+                table.Post();
+            }
+            table.Close();
+            Assert.Equal(2, Count("SELECT * FROM Emp WHERE Hired > '2020-01-01'"));
+            Assert.Equal(2, Count("SELECT * FROM Emp WHERE Hired BETWEEN '2019-01-01' AND '2020-12-31'"));
+            Assert.Equal(1, Count("SELECT * FROM Emp WHERE Hired IN ('2018-07-07', '2017-01-01')"));
+            Assert.Equal(1, Count("SELECT 1 WHERE GETUTCDATE() > '2020-01-01'"));
+            Assert.Throws<FormatException>(() => Count("SELECT * FROM Emp WHERE Hired > 'abc'"));
+        }
     }
 }
