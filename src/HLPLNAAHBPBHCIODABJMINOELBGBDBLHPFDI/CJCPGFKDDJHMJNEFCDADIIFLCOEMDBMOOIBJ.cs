@@ -5,8 +5,8 @@ using System.Text;
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     /// <summary>
-    /// Base of the character columns: text held as NChar, cut to the column's length, stored in
-    /// its code page and compared in its culture, ignoring trailing blanks.
+    /// Base of the character columns: text held as NChar, no longer than the column's length,
+    /// stored in its code page and compared in its culture, ignoring trailing blanks.
     /// </summary>
     internal class CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ : PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
     {
@@ -60,12 +60,20 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Text longer than the column is cut to its length.
+        /// Text longer than the column is refused with error 301, which names the column and the
+        /// value.
         /// </summary>
         public override object Value
         {
             set
             {
+                if (value != null && ((string)value).Length > MaxLength)
+                {
+                    VistaDB.Diagnostic.VistaDBException error = new VistaDB.Diagnostic.VistaDBException(301, Name);
+                    error.Data["Column"] = Name;
+                    error.Data["Value"] = value;
+                    throw error;
+                }
                 base.Value = value == null ? value : GKBAMFFHCKMHIFAAIEKFAPBFECALKLAHDEPI((string)value, MaxLength);
             }
         }

@@ -33,7 +33,7 @@ namespace VistaDB.Tests
                 Row row = pattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
                 row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE((uint)i);
                 row[0].Value = random.Next(8) == 0 ? null : (object)random.Next(-50, 50);
-                row[1].Value = new string('x', random.Next(40)) + i;
+                row[1].Value = new string('x', random.Next(37)) + i;
                 rows.Add(row);
             }
             return rows;

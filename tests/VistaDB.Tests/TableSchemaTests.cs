@@ -207,5 +207,37 @@ namespace VistaDB.Tests
                 table.Close();
             }
         }
+
+        [Fact]
+        public void TooLongValueOrTableNameIsRefused()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Dept");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 5);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                table.PutInt32("Id", 1);
+                table.PutString("Name", "abcde");
+                table.Post();
+                table.Insert();
+                VistaDBException error = Assert.Throws<VistaDBException>(() => table.PutString("Name", "abcdefghij"));
+                Assert.Equal(301, error.ErrorId);
+                Assert.Equal("Name", error.Data["Column"]);
+                Assert.Equal("abcdefghij", error.Data["Value"]);
+                table.Close();
+                Dictionary<string, object> values = new Dictionary<string, object> { { "Name", "abcdefghij" } };
+                Assert.True(Assert.ThrowsAny<VistaDBException>(() => db.ExecuteSql("INSERT INTO Dept (Id, Name) VALUES (2, @Name)", values).Dispose()).Contains(301));
+                Assert.True(Assert.ThrowsAny<VistaDBException>(() => db.ExecuteSql("UPDATE Dept SET Name = @Name", values).Dispose()).Contains(301));
+                Assert.Equal(new List<object> { "abcde" }, Column(db.OpenTable("Dept", false, false), "Name"));
+
+                IVistaDBTableSchema longName = db.NewTable(new string('T', 300));
+                longName.AddColumn("Id", VistaDBType.Int);
+                VistaDBException name = Assert.Throws<VistaDBException>(() => db.CreateTable(longName, false, false));
+                Assert.Equal(119, name.ErrorId);
+                Assert.Contains("name exceeds maximum", name.Message);
+            }
+        }
     }
 }
