@@ -177,6 +177,45 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void AlterTableChangesColumnsOfATableWithAPrimaryKey()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Customer");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 40);
+                schema.AddColumn("Country", VistaDBType.NVarChar, 20);
+                schema.AddColumn("Notes", VistaDBType.NVarChar, 20);
+                schema.DefineIndex("PK_Customer", "Id", true, true);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                foreach (var c in new[] { (1, "Ann", "NL"), (2, "Bob", "DE") })
+                {
+                    table.Insert();
+                    table.PutInt32("Id", c.Item1);
+                    table.PutString("Name", c.Item2);
+                    table.PutString("Country", c.Item3);
+                    table.Post();
+                }
+                table.Close();
+
+                IVistaDBTableSchema changed = db.TableSchema("Customer");
+                changed.AddColumn("Email", VistaDBType.NVarChar, 60);
+                changed.AlterColumnName("Country", "Land");
+                changed.DropColumn("Notes");
+                db.AlterTable("Customer", changed);
+
+                Assert.True(db.TableSchema("Customer").Indexes["PK_Customer"].Primary);
+                table = db.OpenTable("Customer", false, false);
+                Assert.Equal(new List<object> { "NL", "DE" }, Column(table, "Land"));
+                Assert.Equal(new List<object> { null, null }, Column(table, "Email"));
+                Assert.ThrowsAny<Exception>(() => table.Get("Notes"));
+                Assert.True(table.Find("2", "PK_Customer", false, false));
+                Assert.Equal("Bob", table.Get("Name").Value);
+                table.Close();
+            }
+        }
+
+        [Fact]
         public void DroppedOrUnknownTableCannotBeOpened()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
