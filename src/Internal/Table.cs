@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (column.InternalType == VistaDBType.NChar)
 				{
 					columnValue = GetStorage().NewColumn();
-					Encoding encoding = Encoding.GetEncoding(((CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ)column).CodePage);
+					Encoding encoding = Encoding.GetEncoding(column.CodePage);
 					columnValue.Value = encoding.GetString(buffer, 0, length);
 				}
 				else if (column.InternalType == VistaDBType.VarBinary)
@@ -368,7 +368,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// truncated.
 				if (column.InternalType == VistaDBType.NChar)
 				{
-					Encoding encoding = Encoding.GetEncoding(((CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ)column).CodePage);
+					Encoding encoding = Encoding.GetEncoding(column.CodePage);
 					buffer = encoding.GetBytes((string)columnValue.Value);
 				}
 				else if (column.InternalType == VistaDBType.VarBinary)

@@ -227,5 +227,32 @@ namespace VistaDB.Tests
                 table.Close();
             }
         }
+
+        [Fact]
+        public void TextColumnsTakeAFileAndGiveItBack()
+        {
+            string source = file + ".txt", copy = file + ".out";
+            File.WriteAllText(source, new string('t', 3000));
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Docs");
+                schema.AddColumn("Note", VistaDBType.Text);
+                schema.AddColumn("Body", VistaDBType.NText);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                table.PutFromFile("Note", source);
+                table.PutFromFile("Body", source);
+                table.Post();
+                table.First();
+                foreach (string column in new[] { "Note", "Body" })
+                {
+                    table.GetToFile(column, copy);
+                    Assert.Equal(File.ReadAllBytes(source), File.ReadAllBytes(copy));
+                }
+                table.Close();
+            }
+            File.Delete(source);
+            File.Delete(copy);
+        }
     }
 }
