@@ -566,6 +566,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH()
         {
+            TakeTransactionLog();
             if (transactionLog == null && header != null && header.DJLJBMLIHBAIILBGJAIOAKBAOKEMDPNNMKHG() != 0UL)
                 transactionLog = MMBDKKPANLBDMEFGBAKJBJJDFBKLCFGFNCLG(header.DJLJBMLIHBAIILBGJAIOAKBAOKEMDPNNMKHG());
             return transactionLog;
@@ -651,6 +652,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         protected virtual void Destroy()
         {
+            KeepTransactionLog();
             ReleaseTransactionLog();
             base.Dispose();
             VistaDB.IO.StorageFile file = IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO();

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
@@ -32,6 +35,35 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
+        /// On the database: the logs of table storages closed while their transaction was
+        /// active, by table name, until the table's next storage takes its log back.
+        /// </summary>
+        private Dictionary<string, HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI> closedLogs;
+
+        /// <summary>
+        /// A storage closed in the active transaction (a SQL statement closes its table after
+        /// it) leaves its log with the database, so the commit or rollback still finds it.
+        /// </summary>
+        private void KeepTransactionLog()
+        {
+            if (transactionLog == null || database == null || TransactionId == 0u)
+                return;
+            if (database.closedLogs == null)
+                database.closedLogs = new Dictionary<string, HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI>(StringComparer.OrdinalIgnoreCase);
+            database.closedLogs[Name] = transactionLog;
+            transactionLog = null;
+        }
+
+        /// <summary>
+        /// Takes back the log a closed storage of the table left with the database.
+        /// </summary>
+        private void TakeTransactionLog()
+        {
+            if (transactionLog == null && database != null && database.closedLogs != null)
+                database.closedLogs.Remove(Name, out transactionLog);
+        }
+
+        /// <summary>
         /// Undoes the rows the log recorded, the last change first: an inserted row and its keys
         /// go, an updated row takes its old values back, a deleted row comes back with its keys.
         /// </summary>
@@ -40,6 +72,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (transactionLog == null)
                 return;
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            SynchronizeWithOtherHandles();
             try
             {
                 foreach (HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI.Change change in transactionLog.ChangesToUndo())

@@ -101,6 +101,18 @@ namespace VistaDB.Tests
             }
         }
 
+        [Fact]
+        public void RollbackUndoesAndCommitKeepsTheBatchDeletesAndUpdates()
+        {
+            using (IVistaDBDatabase db = CreateWithTable())
+            {
+                Execute(db, "INSERT INTO T (Id, Name) VALUES (1, 'a'); INSERT INTO T (Id, Name) VALUES (2, 'b')");
+                Assert.Equal(new[] { "2" }, Rows(db, "BEGIN TRANSACTION; DELETE FROM T WHERE Id = 1; ROLLBACK; SELECT COUNT(*) FROM T"));
+                Assert.Equal(new[] { "1=a", "2=b" }, Rows(db, "BEGIN TRANSACTION; UPDATE T SET Name = 'z'; ROLLBACK; SELECT * FROM T ORDER BY Id"));
+                Assert.Equal(new[] { "2=z" }, Rows(db, "BEGIN TRANSACTION; DELETE FROM T WHERE Id = 1; UPDATE T SET Name = 'z'; COMMIT; SELECT * FROM T"));
+            }
+        }
+
         /// <summary>
         /// A procedure and a function run in the session that created them (the cached routine
         /// lists are read again) and after the database is opened again (their text is read back
