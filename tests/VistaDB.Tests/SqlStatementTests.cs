@@ -196,6 +196,23 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// CREATE INDEX opens the table exclusively; tables the same database used through SQL
+        /// before do not block it.
+        /// </summary>
+        [Fact]
+        public void CreateIndexRunsOnATableEarlierStatementsUsed()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                Execute(db, "CREATE TABLE Pets (Id INT PRIMARY KEY, Name NVARCHAR(20))");
+                Execute(db, "INSERT INTO Pets (Id, Name) VALUES (1, 'Rex')");
+                Execute(db, "CREATE INDEX IX_Pets_Name ON Pets (Name)");
+                Assert.True(db.TableSchema("Pets").Indexes.ContainsKey("IX_Pets_Name"));
+                Assert.Equal(new[] { "1=Rex" }, Rows(db, "SELECT * FROM Pets WHERE Name = @name", Values("name", "Rex")));
+            }
+        }
+
         private static int ErrorOf(IVistaDBDatabase db, string sql)
         {
             return Assert.ThrowsAny<VistaDBException>(() => db.ExecuteSql(sql, null).Dispose()).ErrorId;
