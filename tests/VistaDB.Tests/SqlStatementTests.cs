@@ -198,7 +198,7 @@ namespace VistaDB.Tests
 
         /// <summary>
         /// CREATE INDEX opens the table exclusively; tables the same database used through SQL
-        /// before do not block it.
+        /// before, in a transaction or not, do not block it.
         /// </summary>
         [Fact]
         public void CreateIndexRunsOnATableEarlierStatementsUsed()
@@ -208,6 +208,8 @@ namespace VistaDB.Tests
                 Execute(db, "CREATE TABLE Pets (Id INT PRIMARY KEY, Name NVARCHAR(20))");
                 Execute(db, "INSERT INTO Pets (Id, Name) VALUES (1, 'Rex')");
                 Execute(db, "CREATE INDEX IX_Pets_Name ON Pets (Name)");
+                Execute(db, "BEGIN TRANSACTION; INSERT INTO Pets (Id, Name) VALUES (2, 'Max'); COMMIT");
+                Execute(db, "CREATE INDEX IX_Pets_Id ON Pets (Id)");
                 Assert.True(db.TableSchema("Pets").Indexes.ContainsKey("IX_Pets_Name"));
                 Assert.Equal(new[] { "1=Rex" }, Rows(db, "SELECT * FROM Pets WHERE Name = @name", Values("name", "Rex")));
             }

@@ -194,6 +194,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		#region Transaction methods
 
+        /// <summary>
+        /// The tables OpenTransactedTables opened itself, which ReleaseTables closes again.
+        /// </summary>
+        private readonly List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> transactedTablesOpened = new List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG>();
+
         private List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> OpenTransactedTables()
         {
             IVistaDBTableNameCollection tableNames = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
@@ -205,7 +210,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // Every table named by the session is opened here, but only those with a non-null
                 // header stay in the result. The rest are released at once so nothing is left
                 // open.
+                bool openedHere = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(tableName, false) == null;
                 table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, false);
+                if (openedHere)
+                    transactedTablesOpened.Add(table);
 
                 if (table.GetStorage().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH() == null)
                 {
@@ -232,6 +240,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 table.GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
                 ReleaseObjectLocks(table);
             }
+            // The tables opened only for the commit or rollback are closed, so none stays open
+            // and blocks an exclusive open after the transaction.
+            foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in transactedTablesOpened)
+                table.Dispose();
+            transactedTablesOpened.Clear();
         }
 
         private void CommitTables()

@@ -231,11 +231,9 @@ namespace VistaDB.Engine.SQL
             }
 
 			insertTable.HLGHCNAJBDNPGHOAFDLKCPFLJLFKDDEDJOPI();
-			// Outside a transaction the table is released (opened again on the next run), so it
-			// does not stay open and block an exclusive open of it; in a transaction it stays open,
-			// as the commit or rollback finds the table's changes in its open instance.
-			if (MFMBMJPICDCMPOCCIDGELLLGPJIIFFKDKFAJ().NestedTransactionLevel == 0)
-				insertTable.ANJHMBIKAENBKPHHLFLJAMFPDCCJLJBKMPCN();
+			// The table is released (opened again on the next run), so it does not stay open and
+			// block an exclusive open of it.
+			insertTable.ANJHMBIKAENBKPHHLFLJAMFPDCCJLJBKMPCN();
 
             return null;
         }
