@@ -306,9 +306,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// A pending lazy reader means a value exists but has not yet been loaded, so the
 				// column is not null even if the base value is empty.
+				// A value set and not yet written is null only when it is null itself: the base
+				// keeps the row's bytes of the last read or write.
 				return 
 					GetLazyReader () == null
-					&& base.IsNull;
+					&& ( Edited ? content == null : base.IsNull );
 			}
 		}
 

@@ -68,6 +68,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return Encoding.GetEncoding(codePage).GetString(data, 0, length);
         }
 
+        /// <summary>
+        /// Adding text joins it to this value.
+        /// </summary>
+        protected override PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        {
+            Value = (string)Value + (string)other.Value;
+            return this;
+        }
+
         protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
         {
             return string.Compare((string)Value, (string)other.Value, culture, caseInsensitive ? CompareOptions.IgnoreCase : CompareOptions.None);

@@ -215,6 +215,38 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// Text, NText, VarBinary and Image values written through SQL or the table interface
+        /// read back as stored: as columns, in LEN, WHERE and an UPDATE's SET; a null stays null.
+        /// </summary>
+        [Fact]
+        public void OutOfRowColumnsGiveTheirStoredValues()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                Execute(db, "CREATE TABLE T (Id INT, Tx TEXT, Nt NTEXT, VBin VARBINARY(10), Img IMAGE)");
+                Execute(db, "INSERT INTO T (Id, Tx, Nt, VBin, Img) VALUES (1, 'abc', @n, @b, @b)", Values("n", "ünï", "b", new byte[] { 5, 6 }));
+                Execute(db, "INSERT INTO T (Id) VALUES (3)");
+                IVistaDBTable table = db.OpenTable("T", false, false);
+                table.Insert();
+                table.PutInt32("Id", 2);
+                table.PutString("Tx", "dda");
+                table.Post();
+                table.Close();
+                Assert.Equal(new[] { "1=3=abc=ünï", "3=NULL=NULL=NULL", "2=3=dda=NULL" }, Rows(db, "SELECT Id, LEN(Tx), Tx, Nt FROM T"));
+                using (IVistaDBQueryResult result = db.ExecuteSql("SELECT VBin, Img FROM T WHERE Id = 1", null))
+                {
+                    result.FirstRow();
+                    Assert.Equal(new byte[] { 5, 6 }, result.GetValue(0));
+                    Assert.Equal(new byte[] { 5, 6 }, result.GetValue(1));
+                }
+                Assert.Equal(new[] { "1" }, Rows(db, "SELECT Id FROM T WHERE Tx = 'abc' AND Nt LIKE 'ü%'"));
+                Assert.Equal(new[] { "3", "2" }, Rows(db, "SELECT Id FROM T WHERE Img IS NULL"));
+                Execute(db, "UPDATE T SET Tx = Tx + Tx WHERE Id = 2");
+                Assert.Equal(new[] { "ddadda" }, Rows(db, "SELECT Tx FROM T WHERE Id = 2"));
+            }
+        }
+
         private static int ErrorOf(IVistaDBDatabase db, string sql)
         {
             return Assert.ThrowsAny<VistaDBException>(() => db.ExecuteSql(sql, null).Dispose()).ErrorId;
