@@ -25,11 +25,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal abstract PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
 
         /// <summary>
-        /// An empty column of the type, with the storage's culture and case setting.
+        /// An empty column of the type, with the storage's culture and case setting. It holds a
+        /// value on its way to a column, so its text has no length limit: that column sets one.
         /// </summary>
         internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CreateEmptyColumn(VistaDBType type)
         {
-            return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, !CaseSensitive, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, int.MaxValue, !CaseSensitive, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
         }
 
         /// <summary>

@@ -278,5 +278,31 @@ namespace VistaDB.Tests
                 Assert.Contains("name exceeds maximum", name.Message);
             }
         }
+
+        /// <summary>
+        /// Text and NText are not limited by the column that carries a value to them.
+        /// </summary>
+        [Fact]
+        public void TextTakesAValueLongerThanAnyCharacterColumn()
+        {
+            string big = new string('x', 10000);
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("Docs");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Tx", VistaDBType.Text);
+                schema.AddColumn("NTx", VistaDBType.NText);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.Insert();
+                table.PutInt32("Id", 1);
+                table.PutString("Tx", big);
+                table.PutString("NTx", big + "y");
+                table.Post();
+                table.Close();
+                db.ExecuteSql("INSERT INTO Docs (Id, Tx) VALUES (2, @t)", new Dictionary<string, object> { { "t", big + "z" } }).Dispose();
+                Assert.Equal(new List<object> { big, big + "z" }, Column(db.OpenTable("Docs", false, false), "Tx"));
+                Assert.Equal(big + "y", Column(db.OpenTable("Docs", false, false), "NTx")[0]);
+            }
+        }
     }
 }
