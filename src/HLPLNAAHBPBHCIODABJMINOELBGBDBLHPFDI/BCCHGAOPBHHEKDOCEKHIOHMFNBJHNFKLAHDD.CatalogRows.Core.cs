@@ -108,8 +108,28 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection)hints[0];
 			string columnName = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-			identities.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(null, (string)hints[1], columnName, string.Empty, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value));
+			identities.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(IdentitySeed, (string)hints[1], columnName, string.Empty, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value));
 			return true;
+		}
+
+		/// <summary>
+		/// The seed the catalog leaves to the table: where the table's identity stands, read from
+		/// the open table or from the table opened for it.
+		/// </summary>
+		private string IdentitySeed(string tableName, string columnName)
+		{
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(tableName, true);
+			if (table != null)
+				return table.GetStorage().IdentityValue(columnName);
+			VistaDB.DDA.IVistaDBTable opened = ((VistaDB.DDA.IVistaDBDatabase)this).OpenTable(tableName, false, true);
+			try
+			{
+				return ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)opened).GetStorage().IdentityValue(columnName);
+			}
+			finally
+			{
+				opened.Close();
+			}
 		}
 
 		/// <summary>

@@ -981,6 +981,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
+        /// Where the column's identity stands: the last value it gave, else the highest value a
+        /// row holds, else the seed its first row gets.
+        /// </summary>
+        internal string IdentityValue(string columnName)
+        {
+            int index = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex;
+            IdentityRule rule = identityRules[index];
+            decimal? value = rule.Last ?? HighestValue(index);
+            return value == null ? rule.Seed ?? "1" : value.Value.ToString(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+        }
+
+        /// <summary>
         /// The highest value the column holds in the stored rows; null when no row holds one.
         /// </summary>
         private decimal? HighestValue(int rowIndex)

@@ -215,6 +215,44 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// The altered table's identity carries on from the highest value its rows hold.
+        /// </summary>
+        [Fact]
+        public void AlterTableKeepsTheIdentityOfATable()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("C");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 20);
+                schema.AddColumn("Notes", VistaDBType.NVarChar, 20);
+                schema.DefineIdentity("Id", "100", "5");
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                foreach (string name in new[] { "Ann", "Bob" })
+                {
+                    table.Insert();
+                    table.PutString("Name", name);
+                    table.Post();
+                }
+                table.Close();
+
+                IVistaDBTableSchema changed = db.TableSchema("C");
+                changed.AddColumn("E", VistaDBType.Int);
+                changed.AlterColumnName("Name", "Nm");
+                changed.DropColumn("Notes");
+                db.AlterTable("C", changed);
+
+                table = db.OpenTable("C", false, false);
+                table.Insert();
+                table.PutString("Nm", "Cid");
+                table.Post();
+                Assert.Equal(new List<object> { 100, 105, 110 }, Column(table, "Id"));
+                Assert.Equal(new List<object> { "Ann", "Bob", "Cid" }, Column(table, "Nm"));
+                table.Close();
+            }
+        }
+
         [Fact]
         public void DroppedOrUnknownTableCannotBeOpened()
         {
