@@ -460,6 +460,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         }
                     }
                 }
+                // Only the slow path gets here: the old table object is replaced, so it leaves the
+                // registry and the next open reads the new table.
+                table.Dispose();
                 // Relationships are recreated only after the storage block has finished and the
                 // table is closed, because creating a key opens the foreign tables.
                 if (relationships != null)

@@ -254,6 +254,46 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void AlteredTableIsAlteredAgainAndDroppedInTheSameOpen()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("D");
+                schema.AddColumn("Id", VistaDBType.Int);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                foreach (int id in new[] { 1, 2 })
+                {
+                    table.Insert();
+                    table.PutInt32("Id", id);
+                    table.Post();
+                }
+                table.Close();
+
+                IVistaDBTableSchema changed = db.TableSchema("D");
+                changed.AddColumn("E", VistaDBType.Int);
+                db.AlterTable("D", changed);
+                table = db.OpenTable("D", false, false);
+                table.Insert();
+                table.PutInt32("Id", 3);
+                table.Post();
+                table.Close();
+                changed = db.TableSchema("D");
+                changed.AddColumn("F", VistaDBType.Int);
+                db.AlterTable("D", changed);
+
+                table = db.OpenTable("D", false, false);
+                Assert.Equal(new List<object> { 1, 2, 3 }, Column(table, "Id"));
+                table.Close();
+                db.DropTable("D");
+                db.ExecuteSql("CREATE TABLE D (X INT)", null).Dispose();
+                db.ExecuteSql("INSERT INTO D (X) VALUES (7)", null).Dispose();
+                table = db.OpenTable("D", false, false);
+                Assert.Equal(new List<object> { 7 }, Column(table, "X"));
+                table.Close();
+            }
+        }
+
+        [Fact]
         public void DroppedOrUnknownTableCannotBeOpened()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
