@@ -18,11 +18,30 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private int rootIndex;
 
             /// <summary>
+            /// The field of a table header holding where the table's identities stand, an entry
+            /// a column: its index, its seed and the last value it gave.
+            /// </summary>
+            private int identitiesIndex;
+
+            /// <summary>
             /// The header of a table storage: it heads the B+tree of the table's rows.
             /// </summary>
             internal static DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA Create(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage, int pageSize, CultureInfo culture)
             {
-                return new DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA(storage, EGMDGFLBGIDCGJENMOAMAJLCHCODAKCLAIND.HeaderId.BplusTreeRootNode, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.Type.Unique, pageSize, culture);
+                DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA header = new DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA(storage, EGMDGFLBGIDCGJENMOAMAJLCHCODAKCLAIND.HeaderId.BplusTreeRootNode, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.Type.Unique, pageSize, culture);
+                header.identitiesIndex = header.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(new CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ(string.Empty, 1024, 1252, CultureInfo.InvariantCulture, false));
+                return header;
+            }
+
+            internal string GetIdentities()
+            {
+                return (string)base[identitiesIndex].Value;
+            }
+
+            internal void SetIdentities(string value)
+            {
+                GKIOJNDODBOBAMLIDDMLINPKFHCAPAKCGMLM(GetIdentities() != value);
+                base[identitiesIndex].Value = value;
             }
 
             internal ulong GetRootNode()

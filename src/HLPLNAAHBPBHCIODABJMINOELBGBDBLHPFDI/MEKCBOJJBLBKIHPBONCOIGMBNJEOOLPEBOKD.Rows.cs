@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
 
 using VistaDB;
 using VistaDB.DDA;
@@ -803,6 +805,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step);
             SetIdentity(column, step);
             identityRules[column.RowIndex].Seed = seed;
+            SaveIdentities();
+            IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN();
         }
 
         internal void RemoveIdentity(string columnName)
@@ -875,13 +879,40 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 rule = new IdentityRule();
                 identityRules[column.RowIndex] = rule;
+                // A new rule takes where the identity stands from the table's header.
+                foreach (string entry in MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().GetIdentities().Split(';'))
+                {
+                    string[] parts = entry.Split(':');
+                    if (parts[0] != column.RowIndex.ToString(CultureInfo.InvariantCulture))
+                    {
+                        continue;
+                    }
+                    rule.Seed = parts[1].Length == 0 ? null : parts[1];
+                    rule.Last = parts[2].Length == 0 ? (decimal?)null : decimal.Parse(parts[2], CultureInfo.InvariantCulture);
+                }
             }
             rule.Step = step;
+        }
+
+        /// <summary>
+        /// Puts where each identity stands (its seed, the last value given) into the table's
+        /// header, so that it survives the table being closed.
+        /// </summary>
+        private void SaveIdentities()
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (KeyValuePair<int, IdentityRule> entry in identityRules)
+            {
+                text.Append(entry.Key.ToString(CultureInfo.InvariantCulture)).Append(':').Append(entry.Value.Seed).Append(':');
+                text.Append(entry.Value.Last == null ? null : entry.Value.Last.Value.ToString(CultureInfo.InvariantCulture)).Append(';');
+            }
+            MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetIdentities(text.ToString());
         }
 
         internal void FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
         {
             identityRules.Remove(column.RowIndex);
+            SaveIdentities();
         }
 
         /// <summary>
@@ -970,6 +1001,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     next = rule.Last.Value + Convert.ToDecimal(step.GetResult().Value, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
                 }
                 rule.Last = next;
+                SaveIdentities();
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(VistaDBType.Decimal);
                 value.Value = next;
                 Conversion.Convert(value, column);

@@ -142,6 +142,30 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// The seed and the last value given stay with the table when it closes, so a deleted
+        /// row's id is not given again after a reopen.
+        /// </summary>
+        [Fact]
+        public void IdentityKeepsItsSeedAndLastValueWhenTheDatabaseIsReopened()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+                db.ExecuteSql("CREATE TABLE U (Id INT IDENTITY(100,5), Name NVARCHAR(20))", null).Dispose();
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                foreach (string name in new[] { "a", "b", "c" })
+                    db.ExecuteSql("INSERT INTO U (Name) VALUES (@n)", new Dictionary<string, object> { { "n", name } }).Dispose();
+                db.ExecuteSql("DELETE FROM U WHERE Id = 110", null).Dispose();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                db.ExecuteSql("INSERT INTO U (Name) VALUES ('d')", null).Dispose();
+                IVistaDBTable table = db.OpenTable("U", false, false);
+                Assert.Equal(new List<object> { 100, 105, 115 }, Column(table, "Id"));
+                table.Close();
+            }
+        }
+
         [Fact]
         public void AlterTableAddsAndDropsColumnsAndKeepsRows()
         {
