@@ -140,7 +140,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(dt.TableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
 					continue;
 
-				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = _OpenTable(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false);
+				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = _OpenTable(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false, out bool openedHere);
 				try
 				{
 					// read records
@@ -159,7 +159,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// Runs even when reading fails partway, so the opened table is always handed
 					// back.
-					ReleaseObjectLocks(table);
+					ReleaseObjectLocks(table, openedHere);
 				}
 			}
 		}

@@ -332,7 +332,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = null;
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                bool openedHere;
+                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out openedHere);
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
                 // Unless usage is ignored, the restructure is refused with error 208 when either
                 // storage check reports true.
@@ -446,17 +447,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     }
                     // The table must be closed before it is reopened under newName. Otherwise the
                     // index creation below would work on the old handle.
-                    ReleaseObjectLocks(table);
+                    ReleaseObjectLocks(table, openedHere);
                     if (indexes != null)
                     {
-                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(newName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(newName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out openedHere);
                         try
                         {
                             KHMDOJLOIOLJOPMELDMDDBOEBIBBMGDFHLOI(table, indexes);
                         }
                         finally
                         {
-                            ReleaseObjectLocks(table);
+                            ReleaseObjectLocks(table, openedHere);
                         }
                     }
                 }

@@ -130,7 +130,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 return true;
             }
             BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
-            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG primary = owner._OpenTable(rule.Table, false);
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG primary = owner._OpenTable(rule.Table, false, true, out bool openedHere);
             try
             {
                 string[] primaryColumns = PrimaryKeyColumns(owner, rule.Table);
@@ -138,7 +138,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                owner.ReleaseObjectLocks(primary);
+                owner.ReleaseObjectLocks(primary, openedHere);
             }
         }
 
@@ -159,7 +159,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return false;
             }
-            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = owner._OpenTable(foreignTable, false);
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = owner._OpenTable(foreignTable, false, true, out bool openedHere);
             try
             {
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD foreign = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)table).GetStorage();
@@ -218,7 +218,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                owner.ReleaseObjectLocks(table);
+                owner.ReleaseObjectLocks(table, openedHere);
             }
         }
 

@@ -854,7 +854,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void AddForeignKey(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, string name, string keyExpression, string primaryTable, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity, string description)
         {
             BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
-            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG referenced = owner._OpenTable(primaryTable, false);
+            LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG referenced = owner._OpenTable(primaryTable, false, true, out bool openedHere);
             try
             {
                 owner.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description);
@@ -864,7 +864,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                owner.ReleaseObjectLocks(referenced);
+                owner.ReleaseObjectLocks(referenced, openedHere);
             }
         }
 

@@ -130,5 +130,23 @@ namespace VistaDB.Tests
             Assert.Empty(people.Rows);
             Assert.DoesNotContain(Names[0], File.ReadAllText(xml));
         }
+
+        [Fact]
+        public void TableThatAlterTableOrExportXmlOpensIsClosedAfterIt()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                db.ExecuteSql("CREATE TABLE D (Id INT, Name NVARCHAR(20))", null).Dispose();
+                db.ExecuteSql("INSERT INTO D (Id, Name) VALUES (1, 'a')", null).Dispose();
+                IVistaDBTableSchema changed = db.TableSchema("D");
+                changed.DefineDefaultValue("Name", "'x'", false, "");
+                db.AlterTable("D", changed);
+                db.OpenTable("D", true, false).Close();
+
+                db.ExportXml(xml, VistaDBXmlWriteMode.DataOnly);
+                db.ExecuteSql("CREATE INDEX IX2 ON D (Id)", null).Dispose();
+                db.DropTable("D");
+            }
+        }
     }
 }

@@ -137,5 +137,32 @@ namespace VistaDB.Tests
                 Assert.Equal(5, (int)child.Get("ParentId").Value);
             }
         }
+
+        [Fact]
+        public void ParentThatAForeignKeyOrAChildInsertOpensIsClosedAfterIt()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable parent = CreateTable(db, "Parent", "Size");
+                Insert(parent, 1, "Size", 10);
+                parent.Close();
+                IVistaDBTable child = CreateTable(db, "Child", "ParentId");
+                child.CreateForeignKey("FK_Child_Parent", "ParentId", "Parent", VistaDBReferentialIntegrity.None, VistaDBReferentialIntegrity.None, "Id");
+                db.OpenTable("Parent", true, false).Close();
+
+                Insert(child, 100, "ParentId", 1);
+                db.ExecuteSql("CREATE INDEX IX ON Parent (Size)", null).Dispose();
+                // A table the caller holds open stays open through the insert's check.
+                parent = db.OpenTable("Parent", false, false);
+                db.ExecuteSql("INSERT INTO Child (Id, ParentId) VALUES (101, 1)", null).Dispose();
+                Insert(parent, 2, "Size", 20);
+                Assert.Equal(2, child.RowCount);
+                Assert.Equal(2, parent.RowCount);
+                parent.Close();
+                child.Close();
+                db.DropTable("Child");
+                db.DropTable("Parent");
+            }
+        }
     }
 }

@@ -72,6 +72,25 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		
 		
+		/// <summary>
+		/// As _OpenTable; openedHere tells that no one held the table open, so the operation that
+		/// opened it closes it again through ReleaseObjectLocks(table, openedHere).
+		/// </summary>
+		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG _OpenTable( string name, bool readOnly, bool cached, out bool openedHere )
+		{
+			openedHere = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(name, readOnly) == null;
+			return _OpenTable(name, readOnly, cached);
+		}
+		
+		
+		internal void ReleaseObjectLocks( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table, bool openedHere )
+		{
+			ReleaseObjectLocks(table);
+			if (openedHere && table != null)
+				((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) table).Dispose();
+		}
+		
+		
 		internal void ReleaseObjectLocks( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table )
 		{
 			if (table == null) 
