@@ -10,5 +10,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG)this).ResetOptimizedFiltering();
 		}
+
+		/// <summary>
+		/// Drops the table's foreign key of the name.
+		/// </summary>
+		internal void RemoveForeignKey(string name, bool commit)
+		{
+			GetStorage().RemoveForeignKey(name, commit);
+		}
 	}
 }

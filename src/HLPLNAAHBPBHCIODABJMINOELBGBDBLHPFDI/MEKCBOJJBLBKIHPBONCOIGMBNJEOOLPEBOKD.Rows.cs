@@ -348,6 +348,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
+        /// Takes the index off the storage, so it follows the rows and the cursor no more.
+        /// </summary>
+        internal void UnregisterIndex(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index)
+        {
+            indexes.Remove(index);
+            HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(this, index, false);
+        }
+
+        /// <summary>
         /// Makes the index one of the storage's indexes, kept up with its rows from now on.
         /// </summary>
         internal void RegisterIndex(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index)
@@ -675,12 +684,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         #region Indexes
 
         /// <summary>
-        /// Takes the index off the storage, so it follows the rows and the cursor no more.
+        /// Drops the index: its record leaves the catalog, unless it is a temporary index, and
+        /// the storage lets it go.
         /// </summary>
         internal void AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, bool commit)
         {
-            indexes.Remove(index);
-            HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(this, index, false);
+            if (!index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
+            {
+                ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.KFJPGJEDHBONGIFLAMGFLBJIACEOMKEGLLHN(index); });
+            }
+            UnregisterIndex(index);
             if (commit)
             {
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(false, true);
@@ -692,6 +705,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void EOCEAGPNBJGBFPGEKLDHJDELDIFHHLENICCG(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, string oldName, string newName, bool commit)
         {
+            if (!index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
+            {
+                ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
+            }
             index.SetAlias(newName);
             if (commit)
             {
@@ -802,7 +819,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 throw new VistaDBException(181, columnName);
             }
-            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step);
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step); });
             SetIdentity(column, step);
             identityRules[column.RowIndex].Seed = seed;
             SaveIdentities();
@@ -811,7 +828,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void RemoveIdentity(string columnName)
         {
-            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(this, columnName, true);
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(this, columnName, true); });
             identityRules.Remove(BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex);
         }
 
@@ -823,12 +840,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 throw new VistaDBException(181, columnName);
             }
             SetDefaultValue(column, expression, useInUpdate);
-            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(this, columnName, expression, useInUpdate, description);
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(this, columnName, expression, useInUpdate, description); });
         }
 
         internal void RemoveDefaultValue(string columnName)
         {
-            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(this, columnName, true);
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(this, columnName, true); });
             defaultRules.Remove(BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex);
         }
 
@@ -838,12 +855,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void AddConstraint(string name, string expression, string description, bool insertion, bool update, bool delete)
         {
             AddTableCheck(name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), this, true);
-            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(this, name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), description);
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(this, name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), description); });
         }
 
         internal void RemoveConstraint(string name)
         {
-            DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(this, name, true);
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(this, name, true); });
             StringComparer comparer = GetComparer();
             checkRules.RemoveAll(delegate(CheckRule rule) { return comparer.Equals(rule.Name, name); });
         }
@@ -857,7 +874,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG referenced = owner._OpenTable(primaryTable, false, true, out bool openedHere);
             try
             {
-                owner.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description);
+                ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD catalog) { catalog.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description); });
                 // The open tables take the relationship at once, as when they are opened.
                 AddPrimaryKey(table, name, primaryTable);
                 ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage().AddForeignKey((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced, Name, name, updateIntegrity, deleteIntegrity);
@@ -865,6 +882,39 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             finally
             {
                 owner.ReleaseObjectLocks(referenced, openedHere);
+            }
+        }
+
+        /// <summary>
+        /// Drops the table's relationship to its primary table: its record leaves the catalog,
+        /// so the rows the table writes are no longer checked against it.
+        /// </summary>
+        internal void RemoveForeignKey(string name, bool commit)
+        {
+            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.GOCJFHEBBPPIGLFFHFGEACPHLAJKFDLMBELA(name, this); });
+            StringComparer comparer = GetComparer();
+            childRelationships.RemoveAll(delegate(RelationshipRule rule) { return comparer.Equals(rule.Name, name); });
+            if (commit)
+            {
+                LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(false, true);
+            }
+        }
+
+        /// <summary>
+        /// Changes the database's catalog under the database's lock and writes the change when
+        /// done, as CreateTable does, so that it is kept without a later call.
+        /// </summary>
+        private void ChangeCatalog(Action<BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD> change)
+        {
+            BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+            owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            try
+            {
+                change(owner);
+            }
+            finally
+            {
+                owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
             }
         }
 

@@ -505,7 +505,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		void IVistaDBTable.DropForeignKey(string name)
 		{
 			// Goes through this table's own RemoveForeignKey rather than the rowset.
-			UpdateIndex(name, true);
+			RemoveForeignKey(name, true);
 		}
 
 		void IVistaDBTable.ExportData(IVistaDBTable exportTable, string filter)

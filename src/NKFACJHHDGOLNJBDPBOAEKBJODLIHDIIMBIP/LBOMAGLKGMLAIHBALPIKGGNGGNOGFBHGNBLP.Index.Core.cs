@@ -276,7 +276,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = ParentRowset as HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD;
             if (table != null)
             {
-                table.AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(this, false);
+                table.UnregisterIndex(this);
             }
             pendingKeys = null;
             base.Dispose();

@@ -143,6 +143,102 @@ namespace VistaDB.Tests
         }
 
         /// <summary>
+        /// Table C with primary key PK_C, and table O whose schema the define action fills.
+        /// </summary>
+        private void CreateParentAndOther(Action<IVistaDBTableSchema> define)
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("C");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.DefineIndex("PK_C", "Id", true, true);
+                db.CreateTable(schema, false, false).Close();
+                schema = db.NewTable("O");
+                schema.AddColumn("OId", VistaDBType.Int);
+                schema.AddColumn("CId", VistaDBType.Int);
+                schema.AddColumn("Note", VistaDBType.NVarChar, 20);
+                define(schema);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                if (schema.Indexes.ContainsKey("IX_Note"))
+                {
+                    table.CreateFTSIndex("FTS", "Note");
+                    table.CreateForeignKey("FK_O_C", "CId", "C", VistaDBReferentialIntegrity.None, VistaDBReferentialIntegrity.None, "");
+                }
+                table.Close();
+            }
+        }
+
+        private static string Rules(IVistaDBTableSchema schema)
+        {
+            return string.Join(" ", new[] { string.Join(",", schema.Identities.Keys), string.Join(",", schema.DefaultValues.Keys), string.Join(",", schema.Constraints.Keys), string.Join(",", schema.ForeignKeys.Keys), string.Join(",", schema.Indexes.Keys) });
+        }
+
+        [Fact]
+        public void RulesCreatedOnAnOpenTableAreKeptWhenTheDatabaseIsReopened()
+        {
+            CreateParentAndOther(delegate { });
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTable table = db.OpenTable("O", false, false);
+                table.CreateIdentity("OId", "1", "1");
+                table.CreateDefaultValue("Note", "'n'", false, null);
+                table.CreateConstraint("CK_O", "OId > 0", "", true, true, false);
+                table.CreateForeignKey("FK_O_C", "CId", "C", VistaDBReferentialIntegrity.None, VistaDBReferentialIntegrity.None, "");
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+                Assert.Equal("OId Note CK_O FK_O_C ", Rules(db.TableSchema("O")));
+        }
+
+        [Fact]
+        public void RulesAndIndexesDroppedOnAnOpenTableStayDropped()
+        {
+            CreateParentAndOther(delegate(IVistaDBTableSchema schema)
+            {
+                schema.DefineIdentity("OId", "1", "1");
+                schema.DefineDefaultValue("Note", "'n'", false, null);
+                schema.DefineConstraint("CK_O", "OId > 0", "", true, true, false);
+                schema.DefineIndex("IX_Note", "Note", false, false);
+            });
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTable table = db.OpenTable("O", false, false);
+                table.DropIdentity("OId");
+                table.DropDefaultValue("Note");
+                table.DropConstraint("CK_O");
+                table.RenameIndex("IX_Note", "IX_N2");
+                table.DropFTSIndex();
+                table.DropForeignKey("FK_O_C");
+                table.Insert();
+                table.PutInt32("OId", 0);
+                table.PutInt32("CId", 9);
+                table.Post();
+                table.Close();
+                Assert.Equal("    IX_N2", Rules(db.TableSchema("O")));
+                table = db.OpenTable("O", false, false);
+                table.ActiveIndex = "IX_N2";
+                table.DropIndex("IX_N2");
+                table.Close();
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+                Assert.Equal("    ", Rules(db.TableSchema("O")));
+        }
+
+        [Fact]
+        public void IndexDroppedThroughAlterTableStaysDropped()
+        {
+            CreateParentAndOther(delegate(IVistaDBTableSchema schema) { schema.DefineIndex("IX_Note", "Note", false, false); });
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBTableSchema changed = db.TableSchema("O");
+                changed.DropIndex("IX_Note");
+                db.AlterTable("O", changed);
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+                Assert.Equal("FTS", string.Join(",", db.TableSchema("O").Indexes.Keys));
+        }
+
+        /// <summary>
         /// The seed and the last value given stay with the table when it closes, so a deleted
         /// row's id is not given again after a reopen.
         /// </summary>
