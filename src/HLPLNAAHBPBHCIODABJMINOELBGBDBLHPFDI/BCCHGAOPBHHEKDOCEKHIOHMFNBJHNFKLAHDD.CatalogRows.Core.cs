@@ -39,6 +39,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
 			column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (flags & 1) != 0, (flags & 2) != 0, (flags & 4) != 0, (flags & 8) != 0);
 			column.Description = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+			column.Caption = (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value;
 			column.RowIndex = position;
 			// Records come in name order, so each column is put before the first one with a
 			// higher position, leaving the row in position order.

@@ -297,6 +297,27 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void CaptionAndDescriptionGivenThroughAlterTableAreReadBack()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("T");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 40);
+                db.CreateTable(schema, false, false).Close();
+                IVistaDBTableSchema changed = db.TableSchema("T");
+                changed.DefineColumnAttributes("Id", true, false, false, false, "Number", "the id");
+                db.AlterTable("T", changed);
+                Assert.Equal("Number", db.TableSchema("T")["Id"].Caption);
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                Assert.Equal("Number", db.TableSchema("T")["Id"].Caption);
+                Assert.Equal("the id", db.TableSchema("T")["Id"].Description);
+            }
+        }
+
+        [Fact]
         public void AlterTableChangesColumnsOfATableWithAPrimaryKey()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
