@@ -53,7 +53,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     if (database.EncryptionKey.GetPassword() != null)
                         if (database.EncryptionKey.GetPassword().Length > 0)
-                            throw new VistaDB.Diagnostic.VistaDBException(116, database.Name);
+                            throw new VistaDB.Diagnostic.VistaDBException(116, database.FileName);
                     database.DBLEOLFBCJIBDFADPLBNCABEEOAPGAKDHCEK();
                 }
                 else
@@ -62,7 +62,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // On this branch the storage itself must accept the key, or error 116 is
                     // thrown.
                     if (!storage.ANGLIFCPBAPMNFJEMNAAGGKIDDDOBKLJDMEO(database.EncryptionKey.GetKey()))
-                        throw new VistaDB.Diagnostic.VistaDBException(116, database.Name);
+                        throw new VistaDB.Diagnostic.VistaDBException(116, database.FileName);
                 }
 
                 // Version 0 is never valid and is treated as a corrupt header.

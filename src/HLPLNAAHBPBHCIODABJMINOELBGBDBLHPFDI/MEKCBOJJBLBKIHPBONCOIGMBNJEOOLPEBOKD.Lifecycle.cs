@@ -208,6 +208,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get { return alias; }
         }
 
+        /// <summary>
+        /// The file the storage lives in; a database's Name is its alias.
+        /// </summary>
+        internal string FileName
+        {
+            get { return fileName; }
+        }
+
         internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB()
         {
             if (header != null)

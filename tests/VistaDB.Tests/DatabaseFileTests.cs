@@ -115,6 +115,20 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void ExportRootAndRefusedOpenNameTheDatabaseFile()
+        {
+            CreatePeople(Phrase);
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, Phrase))
+                db.ExportXml(xml, VistaDBXmlWriteMode.DataOnly);
+            DataSet data = new DataSet();
+            data.ReadXml(xml);
+            Assert.Equal(Path.GetFileNameWithoutExtension(file), data.DataSetName);
+
+            VistaDBException refused = Assert.Throws<VistaDBException>(() => VistaDBEngine.OpenDatabase(file, true, false, "another phrase"));
+            Assert.Contains(file, refused.Message);
+        }
+
+        [Fact]
         public void ExportXmlSchemaOnlyDescribesTheTablesWithoutRows()
         {
             CreatePeople(null);

@@ -108,7 +108,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void ExportXml( string fileName, VistaDBXmlWriteMode mode )
 		{
-			FileInfo fileInfo = new FileInfo(Name);
+			FileInfo fileInfo = new FileInfo(FileName);
 			string dataSetName = fileInfo.Name;
 			// Strips the extension from the database file name to get the DataSet name, for
 			// example "sales.vdb" becomes "sales". A name made of only the extension keeps its
