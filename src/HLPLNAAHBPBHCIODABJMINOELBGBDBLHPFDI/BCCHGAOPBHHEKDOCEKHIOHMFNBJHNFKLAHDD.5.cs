@@ -50,7 +50,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CheckNotInUse(tableName, exclusive);
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = null;
-            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
+            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly || DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
             try
             {

@@ -96,6 +96,34 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void ReadOnlyDatabaseRefusesInsertsThroughItsTablesAndSql()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                db.ExecuteSql("CREATE TABLE T (Id INT, Name NVARCHAR(20))", null).Dispose();
+                db.ExecuteSql("INSERT INTO T (Id, Name) VALUES (1, 'a')", null).Dispose();
+            }
+
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, false, true, null))
+            {
+                IVistaDBTable table = db.OpenTable("T", false, false);
+                table.Insert();
+                table.PutInt32("Id", 2);
+                table.PutString("Name", "b");
+                Assert.Equal(208, Assert.Throws<VistaDBException>(() => table.Post()).ErrorId);
+                Assert.Equal(208, Assert.Throws<VistaDBException>(() => db.ExecuteSql("INSERT INTO T (Id, Name) VALUES (3, 'c')", null)).ErrorId);
+
+                IVistaDBQueryResult result = db.ExecuteSql("SELECT Id FROM T", null);
+                List<int> ids = new List<int>();
+                for (result.FirstRow(); !result.EndOfTable; result.NextRow())
+                    ids.Add((int)result.GetValue(0));
+                result.Dispose();
+                Assert.Equal(new[] { 1 }, ids);
+                table.Close();
+            }
+        }
+
+        [Fact]
         public void ExportXmlWritesTheTablesAndTheirRows()
         {
             CreatePeople(null);
