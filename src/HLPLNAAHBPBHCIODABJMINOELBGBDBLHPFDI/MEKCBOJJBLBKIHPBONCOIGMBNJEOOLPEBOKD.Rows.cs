@@ -610,7 +610,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
                 IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), target.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
-                if (!target.FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(true, false) && stopOnError)
+                if (target.PassesNamedFilters(target.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()) && !target.FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(true, false) && stopOnError)
                 {
                     throw new VistaDBException(250, target.Name);
                 }
@@ -791,6 +791,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             StringComparer comparer = GetComparer();
             filters.RemoveAll(delegate(FilterEntry entry) { return entry.Name != null && comparer.Equals(entry.Name, name); });
+        }
+
+        /// <summary>
+        /// Whether the row passes every named filter of the storage, as a copy into it sets.
+        /// </summary>
+        internal bool PassesNamedFilters(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        {
+            return filters.TrueForAll(delegate(FilterEntry entry) { return entry.Name == null || entry.Filter.Evaluate(row); });
         }
 
         private void SetFilter(JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI.FilterType type, int level, string name, JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI filter)

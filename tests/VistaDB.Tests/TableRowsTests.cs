@@ -254,5 +254,29 @@ namespace VistaDB.Tests
             File.Delete(source);
             File.Delete(copy);
         }
+
+        [Fact]
+        public void ExportDataCopiesOnlyTheRowsTheFilterPasses()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreatePeople(db, false);
+                for (int id = 1; id <= 6; id++)
+                    Insert(table, id, "n" + id);
+                string[] filters = { "Id > 4", "Name = 'n2'", "Id > 100", null };
+                string[] expected = { "5=n5 6=n6", "2=n2", "", "1=n1 2=n2 3=n3 4=n4 5=n5 6=n6" };
+                for (int i = 0; i < filters.Length; i++)
+                {
+                    IVistaDBTableSchema schema = db.NewTable("X" + i);
+                    schema.AddColumn("Id", VistaDBType.Int);
+                    schema.AddColumn("Name", VistaDBType.NVarChar, 20);
+                    IVistaDBTable target = db.CreateTable(schema, false, false);
+                    table.ExportData(target, filters[i]);
+                    Assert.Equal(expected[i], Rows(target));
+                    target.Close();
+                }
+                table.Close();
+            }
+        }
     }
 }
