@@ -256,7 +256,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 return false;
             }
             newRow.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
-            newRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TransactionId);
+            newRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TreeTransactionId);
             FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
             SynchronizeWithOtherHandles();
             bool written = false;

@@ -83,6 +83,37 @@ namespace VistaDB.Tests
             }
         }
 
+        private static string SqlRows(IVistaDBDatabase db, string sql)
+        {
+            List<string> rows = new List<string>();
+            using (IVistaDBQueryResult result = db.ExecuteSql(sql, null))
+                for (result.FirstRow(); !result.EndOfTable; result.NextRow())
+                    rows.Add(result.GetValue(0) + "|" + result.GetValue(1));
+            return string.Join(" ; ", rows);
+        }
+
+        [Fact]
+        public void SqlUpdateInTransactionChangesEveryRowItSelects()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                db.ExecuteSql("CREATE TABLE A (Id INT, V INT)", null).Dispose();
+                db.ExecuteSql("CREATE TABLE B (Id INT PRIMARY KEY, V INT)", null).Dispose();
+                for (int i = 1; i <= 5; i++)
+                    foreach (string table in new[] { "A", "B" })
+                        db.ExecuteSql("INSERT INTO " + table + " (Id, V) VALUES (@Id, @Id)", new Dictionary<string, object> { { "Id", i } }).Dispose();
+                db.ExecuteSql("BEGIN TRANSACTION; UPDATE A SET V = V + 100; COMMIT", null).Dispose();
+                Assert.Equal("1|101 ; 2|102 ; 3|103 ; 4|104 ; 5|105", SqlRows(db, "SELECT Id, V FROM A ORDER BY Id"));
+                db.BeginTransaction();
+                using (IVistaDBQueryResult result = db.ExecuteSql("UPDATE B SET V = V * 10 WHERE Id > 0", null))
+                    Assert.Equal(5, result.AffectedRows);
+                db.CommitTransaction();
+                Assert.Equal("1|10 ; 2|20 ; 3|30 ; 4|40 ; 5|50", SqlRows(db, "SELECT Id, V FROM B ORDER BY Id"));
+                db.ExecuteSql("BEGIN TRANSACTION; UPDATE A SET V = V + 100; ROLLBACK", null).Dispose();
+                Assert.Equal("1|101 ; 2|102 ; 3|103 ; 4|104 ; 5|105", SqlRows(db, "SELECT Id, V FROM A ORDER BY Id"));
+            }
+        }
+
         [Fact]
         public void RollbackUndoesInsertUpdateAndDeleteInEveryTable()
         {
