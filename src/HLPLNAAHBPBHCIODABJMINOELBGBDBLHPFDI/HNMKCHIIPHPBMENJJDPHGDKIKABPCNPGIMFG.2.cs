@@ -100,6 +100,10 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 						ApplyWrite(commit, true);
 						break;
 				}
+
+				// The active index follows the row written, whose key may have moved in it.
+				if(status != Status.Delete)
+					FollowTableRow();
 			}
 			finally
 			{

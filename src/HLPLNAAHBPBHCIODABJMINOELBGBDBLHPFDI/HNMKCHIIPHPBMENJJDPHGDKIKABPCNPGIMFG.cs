@@ -253,16 +253,30 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(((IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)index).GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
 				tableStorage.MoveToRow(row);
 				tableStorage.MAPNNFELOKFBOEDCNAHJIKNBNKLGGAPGBALF();
+				// The sought index reads the key it stands on, so its key columns give the row found.
+				index.AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
 				// The active index, when another one was sought, follows the table to its row.
-				LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP active = GetActiveIndex() as LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP;
-				if (active != null && (object)active != (object)index)
+				if ((object)GetActiveIndex() != (object)index)
 				{
-					active.Context = active.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().KeyOf(tableStorage.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), tableStorage.Conversion);
+					FollowTableRow();
 				}
 			}
 			finally
 			{
 				tableStorage.HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(tableStorage, index, true);
+			}
+		}
+
+		/// <summary>
+		/// The active index goes to the key of the table's current row and reads it, so it reads
+		/// and moves on from the row the table stands on.
+		/// </summary>
+		private void FollowTableRow()
+		{
+			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP active = GetActiveIndex() as LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP;
+			if (active != null)
+			{
+				active.Context = active.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().KeyOf(GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), GetStorage().Conversion);
 			}
 		}
 

@@ -5,6 +5,7 @@ using System.IO;
 using EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL;
 using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 using NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP;
+using VistaDB.DDA;
 using VistaDB.IO;
 using Xunit;
 using Index = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP;
@@ -15,6 +16,7 @@ namespace VistaDB.Tests
     public class CursorTests : IDisposable
     {
         private readonly string path = Path.Combine(Path.GetTempPath(), "vdb-cursor-" + Guid.NewGuid().ToString("N") + ".vdb");
+        private readonly string database = Path.Combine(Path.GetTempPath(), "vdb-cursor-db-" + Guid.NewGuid().ToString("N") + ".vdb");
         private readonly JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM files = new JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM();
         private readonly StorageFile file;
         private readonly Row pattern;
@@ -31,6 +33,7 @@ namespace VistaDB.Tests
         {
             files.Dispose();
             File.Delete(path);
+            File.Delete(database);
         }
 
         private Row Key(int value, uint rowId)
@@ -75,6 +78,39 @@ namespace VistaDB.Tests
         private static List<int> Range(int start, int count)
         {
             return new List<int>(System.Linq.Enumerable.Range(start, count));
+        }
+
+        /// <summary>
+        /// Table T (Id, Name) with PK_T on Id and IX_Name on Name, holding the rows given as
+        /// id and name pairs (a null name put as null).
+        /// </summary>
+        private static IVistaDBTable NewTable(IVistaDBDatabase db, params object[] rows)
+        {
+            IVistaDBTableSchema schema = db.NewTable("T");
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.AddColumn("Name", VistaDBType.NVarChar, 40);
+            schema.DefineIndex("PK_T", "Id", true, true);
+            schema.DefineIndex("IX_Name", "Name", false, false);
+            IVistaDBTable table = db.CreateTable(schema, false, false);
+            for (int i = 0; i < rows.Length; i += 2)
+            {
+                table.Insert();
+                table.PutInt32("Id", (int)rows[i]);
+                if (rows[i + 1] == null)
+                    table.PutNull("Name");
+                else
+                    table.PutString("Name", (string)rows[i + 1]);
+                table.Post();
+            }
+            return table;
+        }
+
+        private static string Ids(IVistaDBTable table)
+        {
+            List<string> ids = new List<string>();
+            for (table.First(); !table.EndOfTable; table.Next())
+                ids.Add(table.Get("Id").Value.ToString());
+            return string.Join(" ", ids);
         }
 
         [Fact]
@@ -141,6 +177,59 @@ namespace VistaDB.Tests
 
             index.KCMNPMPHKJIFNFPHIHJNCOAMPHMAKFFMDGIJ(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope);
             Assert.Equal(Range(0, 1000), Scan(index));
+        }
+
+        [Fact]
+        public void GetGivesTheActiveIndexsKeyColumnsOfTheRowFoundPostedOrChanged()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(database, null))
+            {
+                IVistaDBTable table = NewTable(db, 1, "b", 2, null, 3, "a");
+                table.ActiveIndex = "PK_T";
+                Assert.True(table.Find("2", "PK_T", false, false));
+                Assert.Equal(2, table.Get("Id").Value);
+
+                table.Insert();
+                table.PutInt32("Id", 4);
+                table.PutString("Name", "d");
+                table.Post();
+                Assert.Equal(4, table.Get("Id").Value);
+
+                Assert.True(table.Find("1", "PK_T", false, false));
+                table.PutInt32("Id", 7);
+                table.Post();
+                Assert.Equal(7, table.Get("Id").Value);
+
+                table.ActiveIndex = "IX_Name";
+                Assert.True(table.Find("'b'", "IX_Name", false, false));
+                table.PutString("Name", "x");
+                table.Post();
+                Assert.Equal("x", table.Get("Name").Value);
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void NextGoesOnInIndexOrderFromARowWhoseKeyChanged()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(database, null))
+            {
+                IVistaDBTable table = NewTable(db, 2, null, 3, "a", 4, "d", 7, "b");
+                table.ActiveIndex = "PK_T";
+                Assert.True(table.Find("3", "PK_T", false, false));
+                table.PutInt32("Id", 5);
+                table.Post();
+                table.Next();
+                Assert.Equal(7, table.Get("Id").Value);
+
+                Assert.True(table.Find("4", "PK_T", false, false));
+                table.PutString("Name", "e");
+                table.Post();
+                table.Next();
+                Assert.Equal(5, table.Get("Id").Value);
+                Assert.Equal("2 4 5 7", Ids(table));
+                table.Close();
+            }
         }
     }
 }
