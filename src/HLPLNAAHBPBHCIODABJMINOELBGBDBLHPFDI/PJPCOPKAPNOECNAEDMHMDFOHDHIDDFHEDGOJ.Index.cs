@@ -94,8 +94,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// Makes this the lowest key: every column at its smallest value (its largest where the
-        /// column orders descending), with the top row id.
+        /// Makes this the lowest key: every column null, as nulls order first (at its largest
+        /// value where the column orders descending), with the top row id.
         /// </summary>
         internal void InitTop()
         {
@@ -117,7 +117,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             for (int i = 0; i < Count; i++)
             {
                 bool descending = order != null && Array.IndexOf(order, -(i + 1)) >= 0;
-                this[i].Value = (lowest != descending) ? this[i].DummyNull : this[i].MaxValue;
+                this[i].Value = (lowest != descending) ? null : this[i].MaxValue;
             }
         }
 

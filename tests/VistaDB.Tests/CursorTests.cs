@@ -231,5 +231,22 @@ namespace VistaDB.Tests
                 table.Close();
             }
         }
+
+        [Fact]
+        public void RowsWhoseKeyIsNullComeFirstForwardAndAreCounted()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(database, null))
+            {
+                IVistaDBTable table = NewTable(db, 7, "b", 2, null, 5, "a", 4, "d");
+                table.ActiveIndex = "IX_Name";
+                Assert.Equal("2 5 7 4", Ids(table));
+                List<string> backwards = new List<string>();
+                for (table.Last(); !table.StartOfTable; table.Prev())
+                    backwards.Add(table.Get("Id").Value.ToString());
+                Assert.Equal("4 7 5 2", string.Join(" ", backwards));
+                Assert.Equal(4, table.RowCount);
+                table.Close();
+            }
+        }
     }
 }
