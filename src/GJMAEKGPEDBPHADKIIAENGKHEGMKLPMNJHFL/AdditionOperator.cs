@@ -38,6 +38,20 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			return leftType;
 		}
 		/// <summary>
+		/// A NULL operand gives NULL, as in SQL: the left slot takes the operand of the result's
+		/// type, emptied. False when neither operand is NULL, so the operator works the value out.
+		/// </summary>
+		internal static bool NullResult(NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA left, NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA right) {
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD leftValue = left.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD rightValue = right.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
+			if (!leftValue.IsNull && !rightValue.IsNull)
+				return false;
+			if (GetResultType(leftValue.Type, rightValue.Type) != leftValue.Type)
+				left.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(rightValue);
+			left.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = null;
+			return true;
+		}
+		/// <summary>
 		/// The incoming resultType is ignored and recomputed from the actual operand types.
 		/// </summary>
 		protected override void PGJEHMOEPNFBBDNJOGPJLELHJHDIFOOFFEHL(CDOPIHDHJOHMCGIAOJHPLBCBFOFHEJJDNCGE operands, int index, VistaDBType resultType) {
@@ -54,6 +68,8 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			// 1 is read but not written.
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA left = values[index];
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA right = values[index + 1];
+			if (NullResult(left, right))
+				return;
 			left.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(left.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE() + right.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
 		}
 	}

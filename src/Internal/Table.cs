@@ -413,6 +413,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// Throws on a closed table before the expression is evaluated against the current row.
 			ThrowIfClosed();
+			// The storage's row is brought to the current position first, as Get does.
+			SynchronizePosition();
 			return (IVistaDBRow)GetStorage().NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(expression, true);
 		}
 

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
+using VistaDB.DDA;
 using Xunit;
 using BitmapFilter = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.NOCKKHJPCAKFMMAHONPIJDJLAHPFBHNFLMOM;
 using Filter = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JFDIHLMOLKAJHNCCLPKCODDFFEJNKPINAAGI;
@@ -46,6 +49,69 @@ namespace VistaDB.Tests
             Assert.False(filter.Evaluate(NewRow(2, 1)));
             Assert.False(filter.Evaluate(NewRow(3, null)));
             Assert.Equal("qty > 1", filter.Expression);
+        }
+
+        private static void WithDatabase(Action<IVistaDBDatabase> test)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "filter-" + Guid.NewGuid().ToString("N") + ".vdb");
+            try
+            {
+                using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+                    test(db);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Runs the test on table T (Id, Name, Price): (105, Lee, 2.5), (NULL, Nul, NULL), (110, Max, 4).
+        /// </summary>
+        private static void WithTable(Action<IVistaDBTable> test)
+        {
+            WithDatabase(db =>
+            {
+                foreach (string sql in new[] { "CREATE TABLE T (Id Int, Name NVarChar(20), Price Decimal(10,2))",
+                    "INSERT INTO T (Id, Name, Price) VALUES (105, 'Lee', 2.5)", "INSERT INTO T (Name) VALUES ('Nul')",
+                    "INSERT INTO T (Id, Name, Price) VALUES (110, 'Max', 4)" })
+                    db.ExecuteSql(sql, null).Dispose();
+                test(db.OpenTable("T", false, false));
+            });
+        }
+
+        private static List<string> Names(IVistaDBTable table)
+        {
+            List<string> names = new List<string>();
+            for (table.First(); !table.EndOfTable; table.Next())
+                names.Add((string)table.Get("Name").Value);
+            return names;
+        }
+
+        [Fact]
+        public void ArithmeticOnANullColumnFailsTheRow()
+        {
+            WithTable(table =>
+            {
+                table.SetFilter("Id + 5 = 110", false);
+                Assert.Equal(new[] { "Lee" }, Names(table));
+                table.SetFilter("Price * 2 > 6", false);
+                Assert.Equal(new[] { "Max" }, Names(table));
+            });
+        }
+
+        [Fact]
+        public void EvaluateWorksOnTheRowMovedTo()
+        {
+            WithTable(table =>
+            {
+                table.First();
+                Assert.Equal(210, table.Evaluate("Id * 2")[0].Value);
+                table.Next();
+                Assert.Null(table.Evaluate("Id * 2")[0].Value);
+                table.Next();
+                Assert.Equal(220, table.Evaluate("Id * 2")[0].Value);
+            });
         }
 
         [Fact]
