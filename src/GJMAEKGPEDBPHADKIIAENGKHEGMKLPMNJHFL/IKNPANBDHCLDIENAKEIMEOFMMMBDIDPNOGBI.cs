@@ -76,7 +76,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 		{
 			// True only for a non-null Bit result whose value is true; any other type counts as
 			// false.
-			return result != (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)null && result.Type == VistaDB.VistaDBType.Bit && (bool)result.Value;
+			return result != (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)null && result.Type == VistaDB.VistaDBType.Bit && !result.IsNull && (bool)result.Value;
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName]

@@ -20,8 +20,14 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// <returns>A method containing the resultset</returns>
 		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute() {
 			if (ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP()) {
+				var operand = ELBKJEFPFBLJMCBILEDPOMJICLMOEKOJNEJA.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+				// A NULL operand gives NULL, as in the binary operators.
+				if (operand.IsNull) {
+					FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN().Value = null;
+					return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
+				}
 				// The operand's value is negated through the cast type's own minus operator.
-				var val = -(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)ELBKJEFPFBLJMCBILEDPOMJICLMOEKOJNEJA.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
+				var val = -(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)operand;
 
 				// The result object is built from the type of the first negated value and reused
 				// on later runs, so its type stays fixed after the first call.

@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
+using System.IO;
 using GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL;
 using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
+using VistaDB.DDA;
 using VistaDB.Diagnostic;
 using VistaDB.Engine.Core;
 using Xunit;
@@ -119,6 +121,39 @@ namespace VistaDB.Tests
         public void ArithmeticBindsByPriorityAndWrapsOnOverflow(string text, object expected)
         {
             Assert.Equal(expected, Value(text));
+        }
+
+        [Fact]
+        public void SqlUnaryMinusOfNullIsNull()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "expr-" + Guid.NewGuid().ToString("N") + ".vdb");
+            try
+            {
+                using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+                {
+                    db.ExecuteSql("CREATE TABLE Emp (Id INT PRIMARY KEY, Name NVARCHAR(20), Salary INT)", null).Dispose();
+                    db.ExecuteSql("INSERT INTO Emp VALUES (1, 'Ann', 100)", null).Dispose();
+                    db.ExecuteSql("INSERT INTO Emp VALUES (4, 'Dan', NULL)", null).Dispose();
+                    using (IVistaDBQueryResult result = db.ExecuteSql("SELECT Id, -Salary FROM Emp ORDER BY Id", null))
+                    {
+                        result.FirstRow();
+                        Assert.Equal(-100, result.GetValue(1));
+                        result.NextRow();
+                        Assert.Equal(4, result.GetValue(0));
+                        Assert.Null(result.GetValue(1));
+                    }
+                    foreach (string sql in new[] { "SELECT -NULL", "DECLARE @x INT; SELECT -@x" })
+                        using (IVistaDBQueryResult result = db.ExecuteSql(sql, null))
+                        {
+                            result.FirstRow();
+                            Assert.Null(result.GetValue(0));
+                        }
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]

@@ -115,6 +115,29 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void BareBitColumnFilterPassesOnlyTrueRows()
+        {
+            WithDatabase(db =>
+            {
+                db.ExecuteSql("CREATE TABLE B (Id Int, Ok Bit)", null).Dispose();
+                IVistaDBTable table = db.OpenTable("B", false, false);
+                foreach (var row in new[] { (1, (bool?)true), (2, false), (3, null) })
+                {
+                    table.Insert();
+                    table.PutInt32("Id", row.Item1);
+                    if (row.Item2.HasValue)
+                        table.PutBoolean("Ok", row.Item2.Value);
+                    table.Post();
+                }
+                table.SetFilter("Ok", false);
+                List<int> ids = new List<int>();
+                for (table.First(); !table.EndOfTable; table.Next())
+                    ids.Add((int)table.Get("Id").Value);
+                Assert.Equal(new[] { 1 }, ids);
+            });
+        }
+
+        [Fact]
         public void BitmapFilterPassesTheRowsMarkedOn()
         {
             BitmapFilter filter = On(10, 3, 7, 7);
