@@ -113,6 +113,19 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void AListHoldingSeveralRowsShowsTheTableAfterADelete()
+        {
+            VistaDBDataTable list = new VistaDBDataTable(db, "People", false, false, 3, "PK_People", true);
+            IEditableObject view = (IEditableObject)list.AddNew();
+            Column(list, "Id").SetValue(view, 4);
+            Column(list, "Name").SetValue(view, "Dan");
+            view.EndEdit();
+            list.RemoveAt(0);
+            Assert.Equal(new[] { "Bob", "Cid", "Dan" }, Names(list));
+            list.Close();
+        }
+
+        [Fact]
         public void AnEditTheTableRefusesIsRolledBack()
         {
             VistaDBDataTable list = new VistaDBDataTable(db, "People", false, false, 2, "PK_People", true);

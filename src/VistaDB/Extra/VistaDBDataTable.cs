@@ -84,6 +84,7 @@ namespace VistaDB.Extra
         public void RemoveAt(int index)
         {
             rows.DeleteRow(index);
+            RefreshRows();
         }
 
         public void Close()
