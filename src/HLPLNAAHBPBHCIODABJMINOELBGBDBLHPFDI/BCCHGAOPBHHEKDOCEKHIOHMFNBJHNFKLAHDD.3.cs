@@ -117,8 +117,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 												newColumnName = "DESC" + '(' + newColumnName + ')';
 											keyExpression += newColumnName + ";";
 
-											if (columnChange.IBHBCICKDHLHJPIBJCPKLEAIHJALOCAMJPEO())
-												rebuild = rebuild || columnChange.IBHBCICKDHLHJPIBJCPKLEAIHJALOCAMJPEO();
+											// A renamed key column rebuilds the index too, so that its key is
+											// written under the new name.
+											if (columnChange.IBHBCICKDHLHJPIBJCPKLEAIHJALOCAMJPEO() || !DatabaseObject.EqualNames(columnName, newColumn.Name, true))
+												rebuild = true;
 
 										}
 									}
@@ -157,29 +159,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (alteration.BKHBLLGNEMPHGHFEDIANGKKNOAPIHNPDNJGL().ContainsKey(constraintName))
 					{
 						string
-							expression = newConstraint.Expression;
-						bool renamed = false;
-						foreach (IVistaDBColumnAttributes oldColumn in alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC())
-						{
-							string oldName = oldColumn.Name;
-							string newName = null;
-							FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ.FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG
-								change = null;
-							if (alteration.TryGetValue(oldName, out change))
-								if (change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF() != null)
-								{
-									newName = change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF().Name;
-									// The comparison ignores case, so renames that only change
-									// case leave the expression alone. The replacement also
-									// ignores case and rewrites every occurrence.
-									if (!DatabaseObject.EqualNames(oldName, newName, true))
-									{
-										expression = HAPKHEGBKBJIPBMCLNJAFDMGKFEEJFKOEANI.AAPGGDHMMGCNAKICHKMNLNGKELCPPDNGIJMH(expression, oldName, newName, StringComparison.InvariantCultureIgnoreCase, -1);
-										renamed = true;
-
-									}
-								}
-						}
+							expression = alteration.RenameColumns(newConstraint.Expression);
+						bool renamed = expression != newConstraint.Expression;
 						// Only constraints whose expression actually changed are moved from the
 						// pending collection to the update collection.
 						if (renamed)
@@ -192,6 +173,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						}
 					}
 
+			}
+			// A default's expression follows the renamed columns the same way; one kept as it was
+			// is defined again.
+			foreach (IVistaDBDefaultValueInformation defaultValue in alteration.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().EHMHHGHKANDIFPIKNEAINMOMEOJDILPEKNIJ().Values)
+			{
+				string expression = alteration.RenameColumns(defaultValue.Expression);
+				if (expression == defaultValue.Expression)
+					continue;
+				((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)defaultValue).SetExpression(expression);
+				if (!alteration.GetNewDefaultValues().ContainsKey(defaultValue.ColumnName))
+					alteration.GetChangedDefaultValues()[defaultValue.ColumnName] = defaultValue;
 			}
 		}
 		private GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO GPNEJMPJEAPMBEAEKOEHBDIAKCLIFMDMJBKB(

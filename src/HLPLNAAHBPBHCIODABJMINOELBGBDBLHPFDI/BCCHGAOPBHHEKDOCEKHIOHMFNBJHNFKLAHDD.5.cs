@@ -362,8 +362,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(table, difference);
                     // Fast path: when no rebuild is needed and the collection is empty, the table
                     // is altered in place and no copy is made. Each step's result is ORed into
-                    // changed, so a false from a later step never hides an earlier change.
-                    if (!needsRebuild && difference.CPAOGAGGPMPEFMFCELAEJECOOFFAADGBCGOC().Count == 0)
+                    // changed, so a false from a later step never hides an earlier change. A new
+                    // or changed default or constraint takes the copy, where the new table reads
+                    // it as CreateTable does and refuses one that does not parse.
+                    if (!needsRebuild && difference.CPAOGAGGPMPEFMFCELAEJECOOFFAADGBCGOC().Count == 0 && difference.GetNewDefaultValues().Count + difference.GetChangedDefaultValues().Count + difference.GetNewConstraints().Count + difference.BOPIGOKIBKNEMGLBKLACMCMCAICOBNOGDMNP().Count == 0)
                     {
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ mapping = null;
                         if (hasRelations)

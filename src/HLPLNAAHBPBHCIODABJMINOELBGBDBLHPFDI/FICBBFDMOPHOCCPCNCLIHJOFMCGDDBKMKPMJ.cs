@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 using VistaDB;
 using VistaDB.DDA;
@@ -243,6 +244,21 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (!TryGetValue(columnName, out change))
                 return null;
             return change;
+        }
+
+        /// <summary>
+        /// The expression with each name of a renamed column, plain or in brackets, replaced by
+        /// its new name in one pass; quoted text, numbers and other names, even those holding a
+        /// column's name, stay as they are, and so does a rename that only changes case.
+        /// </summary>
+        internal string RenameColumns(string expression)
+        {
+            return Regex.Replace(expression, @"'[^']*'|\d[\w.]*|(?<=\[)[^\]]+(?=\])|[@\w]+", delegate(Match name)
+            {
+                FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG change = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name.Value);
+                IVistaDBColumnAttributes column = change == null ? null : change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
+                return column == null || BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(name.Value, column.Name, true) ? name.Value : column.Name;
+            });
         }
 
         /// <summary>

@@ -50,6 +50,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// and re-keyed here so they stay attached to the column.
 				if (NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.TryGetValue(columnName, out vistaDBIdentityInformation))
 				{
+					// The seed is taken while the table still knows the column by its old name.
+					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).seedValue = vistaDBIdentityInformation.SeedValue;
 					((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).Name = newName;
 					NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Remove(columnName);
 					NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Add(newName, vistaDBIdentityInformation);

@@ -394,6 +394,101 @@ namespace VistaDB.Tests
             }
         }
 
+        /// <summary>
+        /// Table T with PK_T on Id, IX_T_Name on Name, the defaults Cnt = Qty * 10 and
+        /// Name = 'Qty', the constraint CK_T = Qty <= QtyMax, and the rows 1 'a' and 2 'b'.
+        /// </summary>
+        private static void CreateRuledTable(IVistaDBDatabase db)
+        {
+            IVistaDBTableSchema schema = db.NewTable("T");
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.AddColumn("Name", VistaDBType.NVarChar, 20);
+            schema.AddColumn("Qty", VistaDBType.Int);
+            schema.AddColumn("QtyMax", VistaDBType.Int);
+            schema.AddColumn("Cnt", VistaDBType.Int);
+            schema.DefineIndex("PK_T", "Id", true, true);
+            schema.DefineIndex("IX_T_Name", "Name", false, false);
+            schema.DefineDefaultValue("Cnt", "Qty * 10", false, "");
+            schema.DefineDefaultValue("Name", "'Qty'", false, "");
+            schema.DefineConstraint("CK_T", "Qty <= QtyMax", "", true, true, false);
+            db.CreateTable(schema, false, false).Close();
+            Insert(db, "Id, Name, Qty", 1, "a", 1);
+            Insert(db, "Id, Name, Qty", 2, "b", 2);
+        }
+
+        private static void Insert(IVistaDBDatabase db, string columns, int id, string name, int qty)
+        {
+            Dictionary<string, object> values = new Dictionary<string, object> { { "id", id }, { "name", name }, { "qty", qty } };
+            db.ExecuteSql("INSERT INTO T (" + columns + ", QtyMax) VALUES (@id, @name, @qty, 5)", values).Dispose();
+        }
+
+        /// <summary>
+        /// The index keys, the default and the constraint follow the renamed column as a name:
+        /// QtyMax and the string 'Qty' stay.
+        /// </summary>
+        [Theory]
+        [InlineData("Name", "FullName", "Qty <= QtyMax", "Qty * 10")]
+        [InlineData("Id", "Num", "Qty <= QtyMax", "Qty * 10")]
+        [InlineData("Qty", "Amount", "Amount <= QtyMax", "Amount * 10")]
+        public void AlterTableRenamesAColumnThatAnIndexADefaultOrAConstraintUses(string column, string newName, string constraint, string defaultValue)
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                CreateRuledTable(db);
+                IVistaDBTableSchema changed = db.TableSchema("T");
+                changed.AlterColumnName(column, newName);
+                db.AlterTable("T", changed);
+
+                string columns = string.Join(", ", new[] { "Id", "Name", "Qty" }).Replace(column, newName);
+                Insert(db, columns, 3, "0", 3);
+                Assert.Equal(250, Assert.Throws<VistaDBException>(() => Insert(db, columns, 3, "d", 1)).ErrorId);
+                Assert.Equal(250, Assert.Throws<VistaDBException>(() => Insert(db, columns, 4, "d", 9)).ErrorId);
+                IVistaDBTableSchema schema = db.TableSchema("T");
+                Assert.Equal(constraint, schema.Constraints["CK_T"].Expression);
+                Assert.Equal(defaultValue, schema.DefaultValues["Cnt"].Expression);
+                Assert.Equal("'Qty'", schema.DefaultValues[column == "Name" ? newName : "Name"].Expression);
+                IVistaDBTable table = db.OpenTable("T", false, false);
+                table.ActiveIndex = "IX_T_Name";
+                Assert.Equal(new List<object> { "0", "a", "b" }, Column(table, column == "Name" ? newName : "Name"));
+                Assert.Equal(new List<object> { 30, 10, 20 }, Column(table, "Cnt"));
+                Assert.True(table.Find("2", "PK_T", false, false));
+                table.Close();
+            }
+        }
+
+        [Fact]
+        public void AlterTableRenamesAnIdentityColumnAndTheIdentityCarriesOn()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                db.ExecuteSql("CREATE TABLE T4 (Id INT IDENTITY(1,2), Name NVARCHAR(20))", null).Dispose();
+                db.ExecuteSql("INSERT INTO T4 (Name) VALUES ('a')", null).Dispose();
+                db.ExecuteSql("INSERT INTO T4 (Name) VALUES ('b')", null).Dispose();
+                IVistaDBTableSchema changed = db.TableSchema("T4");
+                changed.AlterColumnName("Id", "Num");
+                db.AlterTable("T4", changed);
+
+                db.ExecuteSql("INSERT INTO T4 (Name) VALUES (@n)", new Dictionary<string, object> { { "n", "c" } }).Dispose();
+                Assert.Equal(new List<object> { 1, 3, 5 }, Column(db.OpenTable("T4", false, false), "Num"));
+            }
+        }
+
+        [Fact]
+        public void AlterTableRefusesADefaultThatDoesNotParseAndKeepsTheTable()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                CreateRuledTable(db);
+                IVistaDBTableSchema changed = db.TableSchema("T");
+                changed.DefineDefaultValue("Qty", "Nope + 1", false, "");
+                VistaDBException error = Assert.Throws<VistaDBException>(() => db.AlterTable("T", changed));
+                Assert.True(error.Contains(285));
+
+                Assert.Equal("Cnt,Name", string.Join(",", db.TableSchema("T").DefaultValues.Keys));
+                Assert.Equal(new List<object> { 1, 2 }, Column(db.OpenTable("T", false, false), "Qty"));
+            }
+        }
+
         [Fact]
         public void AlteredTableIsAlteredAgainAndDroppedInTheSameOpen()
         {
