@@ -236,8 +236,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		private void FBKJBMDHDDMHOEELJGALOMNPBJMKPJINBLOG()
 		{
 			// Without grouping expressions and without the flag there is nothing to group, so no
-			// table is built and the result stays null here.
-			if (KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.Count == 0 && !KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII)
+			// table is built and the result stays null here; a DISTINCT aggregate still goes to the
+			// grouping object (one group of all rows), which takes each of its values once.
+			if (KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.Count == 0 && !KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII && !NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.Exists(entry => entry.GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO().FIBLHGBGJJJFPBHAEMHFMBGEKAEFBIPDCKIE()))
 			{
 				return;
 			}

@@ -112,6 +112,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		public void LJPBCDBPHNGMBINPNNDCJHODEIHIIEKGBDLD()
 		{
+			// Without GROUP BY the rows make one group, which is there even when no row is.
+			if (groups.Count == 0 && groupOrder.Count == 0)
+			{
+				Group all = new Group();
+				all.values = new List<object>[aggregates.Count];
+				for (int i = 0; i < aggregates.Count; i++)
+				{
+					all.values[i] = new List<object>();
+				}
+				groupOrder.Add(all);
+			}
 			foreach (Group group in groupOrder)
 			{
 				for (int i = 0; i < aggregates.Count; i++)
@@ -147,6 +158,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 						{
 							break;
 						}
+					}
+					if (!started)
+					{
+						function.ABLJAGGJJIAINIDECKPMGFAMFMKHABBPIGOO();
 					}
 					function.SetChanged();
 				}

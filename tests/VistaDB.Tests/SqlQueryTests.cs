@@ -242,5 +242,28 @@ namespace VistaDB.Tests
                 Assert.Equal(new[] { "0=NULL" }, Rows(db, "SELECT COUNT(*), SUM(Salary) FROM Emp WHERE Id > 100"));
             }
         }
+
+        /// <summary>
+        /// DISTINCT inside an aggregate takes each value once (NULL left out), without GROUP BY as
+        /// with it.
+        /// </summary>
+        [Fact]
+        public void DistinctAggregateTakesEachValueOnce()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                db.ExecuteSql("CREATE TABLE E (Id INT, Dept INT, Name NVARCHAR(20), Sal INT)", null).Dispose();
+                foreach (object[] r in new[] { new object[] { 1, 1, "a", 10 }, new object[] { 2, 1, "b", 10 }, new object[] { 3, 2, "c", 20 }, new object[] { 4, 2, "a", 30 }, new object[] { 5, 3, "d", 10 } })
+                    db.ExecuteSql("INSERT INTO E VALUES (@Id, @Dept, @Name, @Sal)", new Dictionary<string, object> { { "Id", r[0] }, { "Dept", r[1] }, { "Name", r[2] }, { "Sal", r[3] } }).Dispose();
+                db.ExecuteSql("INSERT INTO E (Id, Name) VALUES (@Id, @Name)", new Dictionary<string, object> { { "Id", 6 }, { "Name", "e" } }).Dispose();
+                Assert.Equal(new[] { "3" }, Rows(db, "SELECT COUNT(DISTINCT Dept) FROM E"));
+                Assert.Equal(new[] { "5" }, Rows(db, "SELECT COUNT(DISTINCT Name) FROM E"));
+                Assert.Equal(new[] { "3=5=6" }, Rows(db, "SELECT COUNT(DISTINCT Sal), COUNT(Sal), COUNT(*) FROM E"));
+                Assert.Equal(new[] { "60=20" }, Rows(db, "SELECT SUM(DISTINCT Sal), AVG(DISTINCT Sal) FROM E"));
+                Assert.Equal(new[] { "3=30" }, Rows(db, "SELECT COUNT(DISTINCT Dept), MAX(Sal) FROM E"));
+                Assert.Equal(new[] { "0=NULL" }, Rows(db, "SELECT COUNT(DISTINCT Dept), SUM(DISTINCT Sal) FROM E WHERE Id > 6"));
+                Assert.Equal(new[] { "NULL=1", "1=2", "2=2", "3=1" }, Rows(db, "SELECT Dept, COUNT(DISTINCT Name) FROM E GROUP BY Dept ORDER BY Dept"));
+            }
+        }
     }
 }
