@@ -103,6 +103,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 						}
 					}
 				}
+				else if (AFODAKPPJJFDKMEFMPOIIPDMEKHKADMDBPBC && KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.Count == 0)
+				{
+					// Aggregates without GROUP BY give their one row also when no row can be read.
+					DCCFBBEMBCJJMIHOOIIFDHPNNHGMKEPHDEOB();
+					ready = false;
+				}
 				if (LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH != null)
 				{
 					LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH.ExecuteQuery();
@@ -236,9 +242,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		private void FBKJBMDHDDMHOEELJGALOMNPBJMKPJINBLOG()
 		{
 			// Without grouping expressions and without the flag there is nothing to group, so no
-			// table is built and the result stays null here; a DISTINCT aggregate still goes to the
-			// grouping object (one group of all rows), which takes each of its values once.
-			if (KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.Count == 0 && !KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII && !NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.Exists(entry => entry.GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO().FIBLHGBGJJJFPBHAEMHFMBGEKAEFBIPDCKIE()))
+			// table is built and the result stays null here; a DISTINCT aggregate or a HAVING
+			// condition still goes to the grouping object (one group of all rows), which takes each
+			// DISTINCT value once and drops the group HAVING rejects.
+			if (KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.Count == 0 && !KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII && LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD() == null && !NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.Exists(entry => entry.GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO().FIBLHGBGJJJFPBHAEMHFMBGEKAEFBIPDCKIE()))
 			{
 				return;
 			}

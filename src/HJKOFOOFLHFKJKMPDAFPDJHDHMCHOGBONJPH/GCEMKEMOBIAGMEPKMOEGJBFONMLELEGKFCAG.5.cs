@@ -41,16 +41,18 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                     }
                 }
                 if (foundIndex >= 0) {
-                    // A matching column found past the leading block is moved into it and flagged
-                    // false, so a column referenced again joins the counted part instead of being
-                    // added twice.
-                    if (foundIndex > visibleColumnCount) {
+                    // A matching column found past the leading block (a hidden GROUP BY column)
+                    // is moved into it and flagged false, so a column referenced again joins the
+                    // counted part instead of being added twice; like a new column it is counted
+                    // apart from the columns the result shows.
+                    if (foundIndex >= visibleColumnCount) {
                         column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(foundIndex);
                         column.SetHidden(false);
                         // It is removed before being inserted again so the list never holds the
                         // same column object twice.
                         RemoveAt(foundIndex);
                         InsertColumn(visibleColumnCount, column);
+                        reservedCount++;
                     }
                     return column;
                 }
@@ -60,8 +62,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 alias = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(columnSignature);
                 column = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
                 InsertColumn(visibleColumnCount, column);
-                // Only newly created columns raise this counter, while columns that are moved
-                // leave it unchanged.
+                // Newly created columns raise this counter, as moved columns do above.
                 reservedCount++;
                 return column;
             }

@@ -113,7 +113,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                                                     e.TokenCurrent.GetLineNo(),
                                                     e.TokenCurrent.GetSymbolNo());
             }
+            e.ColumnsRead = LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.Columns;
             LPHAHGLOKBNMGHJNKNGLMBGKHLFOOKJJDJPO.PLJFIMJOEOCDFDGEBPINGBOBMDCKPIPICCBF(e.ScanValueTokenEx(true, true, 6));
+            e.ColumnsRead = null;
         }
         /// <summary>
         /// Gathers every aggregate function used in the aggregate result columns into a fresh list,

@@ -21,15 +21,23 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		}
 
 		/// <summary>
-		/// Compares group keys value by value.
+		/// Compares group keys value by value; text as the database's text columns compare it
+		/// (its culture and case setting, trailing blanks left out), so as DISTINCT and WHERE do.
 		/// </summary>
 		private class KeyComparer : IEqualityComparer<object[]>
 		{
+			private System.StringComparer text;
+
+			public KeyComparer(System.StringComparer text)
+			{
+				this.text = text;
+			}
+
 			public bool Equals(object[] x, object[] y)
 			{
 				for (int i = 0; i < x.Length; i++)
 				{
-					if (!object.Equals(x[i], y[i]))
+					if (x[i] is string && y[i] is string ? text.Compare(((string)x[i]).TrimEnd(), ((string)y[i]).TrimEnd()) != 0 : !object.Equals(x[i], y[i]))
 					{
 						return false;
 					}
@@ -42,7 +50,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				int hash = 17;
 				foreach (object value in key)
 				{
-					hash = hash * 31 + (value == null ? 0 : value.GetHashCode());
+					hash = hash * 31 + (value == null ? 0 : value is string ? text.GetHashCode(((string)value).TrimEnd()) : value.GetHashCode());
 				}
 				return hash;
 			}
@@ -65,7 +73,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			this.groups = groups;
 			this.aggregates = aggregates;
 			this.having = having;
-			groupTable = new Dictionary<object[], Group>(new KeyComparer());
+			groupTable = new Dictionary<object[], Group>(new KeyComparer(System.StringComparer.Create(database.Culture, !database.CaseSensitive)));
 			groupOrder = new List<Group>();
 			for (int i = 0; i < columns.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); i++)
 			{
@@ -166,6 +174,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 					function.SetChanged();
 				}
 				columns.NLLHJMCLNEOEAGAICJIEACJINPBGNBBBOOJF();
+				// The scan is over and its tables closed, so a column reference keeps the value put
+				// in it: one of HAVING that is a grouping column gets the group's key.
+				foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ column in having.Columns)
+				{
+					int keyIndex = groups.FindIndex(entry => entry.GetSignature() == column);
+					if (keyIndex >= 0)
+					{
+						column.FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN().Value = group.key[keyIndex];
+					}
+				}
 				having.NLLHJMCLNEOEAGAICJIEACJINPBGNBBBOOJF();
 				if (!having.GIOJNMJMALFCIGMDDFMLNIJDOHAGDPOMJJDH())
 				{

@@ -25,6 +25,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		}
 
 		/// <summary>
+		/// While set (the HAVING condition is read), each column reference read is added to it.
+		/// </summary>
+		internal List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> ColumnsRead;
+
+		/// <summary>
 		/// The current token.
 		/// </summary>
 		private Token IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO;

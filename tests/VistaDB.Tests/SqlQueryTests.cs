@@ -62,6 +62,22 @@ namespace VistaDB.Tests
         }
 
         /// <summary>
+        /// Through SQL: Emp (Id, Name, DeptId, Salary): Ann 1 100, Bob 1 200, Cid 2 300, Dan 9 NULL,
+        /// Eve NULL 150; C (Name): Ann, ann, ANN, Bob.
+        /// </summary>
+        private IVistaDBDatabase CreateStaff()
+        {
+            IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null);
+            db.ExecuteSql("CREATE TABLE Emp (Id INT PRIMARY KEY, Name NVARCHAR(20), DeptId INT, Salary INT)", null).Dispose();
+            foreach (object[] r in new[] { new object[] { 1, "Ann", 1, 100 }, new object[] { 2, "Bob", 1, 200 }, new object[] { 3, "Cid", 2, 300 }, new object[] { 4, "Dan", 9, null }, new object[] { 5, "Eve", null, 150 } })
+                db.ExecuteSql("INSERT INTO Emp VALUES (@Id, @Name, @DeptId, @Salary)", new Dictionary<string, object> { { "Id", r[0] }, { "Name", r[1] }, { "DeptId", r[2] }, { "Salary", r[3] } }).Dispose();
+            db.ExecuteSql("CREATE TABLE C (Name NVARCHAR(10))", null).Dispose();
+            foreach (string name in new[] { "Ann", "ann", "ANN", "Bob" })
+                db.ExecuteSql("INSERT INTO C VALUES (@Name)", new Dictionary<string, object> { { "Name", name } }).Dispose();
+            return db;
+        }
+
+        /// <summary>
         /// The rows of a query, each as its values joined with '='.
         /// </summary>
         private static List<string> Rows(IVistaDBDatabase db, string sql)
@@ -226,6 +242,58 @@ namespace VistaDB.Tests
             {
                 Assert.Equal(new[] { "1=2" }, Rows(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY DeptId HAVING COUNT(*) > 1"));
                 Assert.Equal(new[] { "1=2", "2=1" }, Rows(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY DeptId HAVING SUM(Salary) >= 300"));
+            }
+        }
+
+        /// <summary>
+        /// HAVING reads a grouping column as the group's value, and without GROUP BY it filters the
+        /// one row.
+        /// </summary>
+        [Fact]
+        public void HavingReadsGroupingColumnsAndFiltersWithoutGroupBy()
+        {
+            using (IVistaDBDatabase db = CreateStaff())
+            {
+                Assert.Equal(new[] { "2=1", "9=1" }, Rows(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY DeptId HAVING DeptId > 1"));
+                Assert.Equal(new[] { "NULL=1" }, Rows(db, "SELECT DeptId, COUNT(*) FROM Emp GROUP BY DeptId HAVING DeptId IS NULL"));
+                Assert.Equal(new[] { "Ann=1" }, Rows(db, "SELECT Name, COUNT(*) FROM Emp GROUP BY Name HAVING Name LIKE 'A%'"));
+                Assert.Empty(Rows(db, "SELECT COUNT(*) FROM Emp HAVING COUNT(*) > 30"));
+            }
+        }
+
+        /// <summary>
+        /// ORDER BY takes a grouping column the select list leaves out, without showing it.
+        /// </summary>
+        [Fact]
+        public void OrderByTakesGroupingColumnLeftOutOfSelect()
+        {
+            using (IVistaDBDatabase db = CreateStaff())
+            {
+                Assert.Equal(new[] { "1", "2", "1", "1" }, Rows(db, "SELECT COUNT(*) FROM Emp GROUP BY DeptId ORDER BY DeptId"));
+            }
+        }
+
+        /// <summary>
+        /// Grouping compares text as the rest of the database does, without case.
+        /// </summary>
+        [Fact]
+        public void GroupingComparesTextWithoutCase()
+        {
+            using (IVistaDBDatabase db = CreateStaff())
+            {
+                Assert.Equal(new[] { "Ann=3", "Bob=1" }, Rows(db, "SELECT Name, COUNT(*) FROM C GROUP BY Name"));
+            }
+        }
+
+        /// <summary>
+        /// An aggregate query without GROUP BY whose WHERE is constant false still gives its row.
+        /// </summary>
+        [Fact]
+        public void AggregateOverConstantFalseWhereGivesOneRow()
+        {
+            using (IVistaDBDatabase db = CreateStaff())
+            {
+                Assert.Equal(new[] { "0" }, Rows(db, "SELECT COUNT(*) FROM Emp WHERE 1 = 0"));
             }
         }
 

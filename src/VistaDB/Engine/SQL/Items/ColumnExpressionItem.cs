@@ -133,7 +133,10 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
         {
             string name;
             string tableName = parser.ParseColumnName(out name);
-            return new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, name, parser);
+            NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ column = new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, name, parser);
+            if (parser.ColumnsRead != null)
+                parser.ColumnsRead.Add(column);
+            return column;
         }
 
         internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
