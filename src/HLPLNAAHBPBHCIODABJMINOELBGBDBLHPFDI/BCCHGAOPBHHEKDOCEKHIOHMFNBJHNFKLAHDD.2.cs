@@ -416,7 +416,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// Both ends must pass the legal-name check. If either end is skipped, there
 					// would be no data table or key columns to link.
-					if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.PrimaryTable) && CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.ForeignTable))
+					if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.PrimaryTable.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())) && CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.ForeignTable.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
 					{
 						DataTable child = dataSet.Tables[relship.ForeignTable];
 						// Throws KeyNotFoundException if the foreign table had no matching foreign

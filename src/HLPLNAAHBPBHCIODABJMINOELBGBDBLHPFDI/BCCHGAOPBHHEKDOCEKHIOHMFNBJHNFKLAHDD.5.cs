@@ -120,6 +120,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // many relations use it or how its name is cased. Every cached table is closed in the
             // finally block, even when a relation fails.
             Dictionary<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG> openTables = new Dictionary<string, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG>(StringComparer.CurrentCultureIgnoreCase);
+            // The tables no one held open before are closed again after.
+            List<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG> openedHere = new List<LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG>();
             try
             {
                 foreach (IVistaDBRelationshipInformation relation in relationships.Values)
@@ -130,8 +132,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         string foreignTableName = relation.ForeignTable;
                         if (!openTables.TryGetValue(foreignTableName, out foreignTable))
                         {
-                            foreignTable = _OpenTable(foreignTableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                            foreignTable = _OpenTable(foreignTableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out bool opened);
                             openTables.Add(foreignTableName, foreignTable);
+                            if (opened)
+                            {
+                                openedHere.Add(foreignTable);
+                            }
                         }
                         string keyName = relation.Name;
                         Int32 number = 0;
@@ -209,7 +215,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 foreach (LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG openTable in openTables.Values)
                 {
-                    ReleaseObjectLocks(openTable);
+                    ReleaseObjectLocks(openTable, openedHere.Contains(openTable));
                 }
                 openTables.Clear();
             }

@@ -883,6 +883,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD catalog) { catalog.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description); });
+                // The table keeps an index of the relationship's name on its key columns, marked
+                // as the foreign key's.
+                table.AddIndex(name, keyExpression, null, false, false, false, false, true, false, false);
                 // The open tables take the relationship at once, as when they are opened.
                 AddPrimaryKey(table, name, primaryTable);
                 ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage().AddForeignKey((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced, Name, name, updateIntegrity, deleteIntegrity);

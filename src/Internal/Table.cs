@@ -506,8 +506,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.DropForeignKey(string name)
 		{
-			// Goes through this table's own RemoveForeignKey rather than the rowset.
+			// Goes through this table's own RemoveForeignKey rather than the rowset; the index of
+			// the relationship's name goes with it.
 			RemoveForeignKey(name, true);
+			UpdateIndex(name, true);
 		}
 
 		void IVistaDBTable.ExportData(IVistaDBTable exportTable, string filter)

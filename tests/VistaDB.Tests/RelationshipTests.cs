@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using VistaDB.DDA;
@@ -11,10 +12,14 @@ namespace VistaDB.Tests
     {
         private readonly string file = Path.Combine(Path.GetTempPath(), "rel-" + Guid.NewGuid().ToString("N") + ".vdb");
 
+        private string Xml { get { return Path.ChangeExtension(file, ".xml"); } }
+
         public void Dispose()
         {
             if (File.Exists(file))
                 File.Delete(file);
+            if (File.Exists(Xml))
+                File.Delete(Xml);
         }
 
         private static IVistaDBTable CreateTable(IVistaDBDatabase db, string name, string otherColumn)
@@ -48,6 +53,36 @@ namespace VistaDB.Tests
             Insert(child, 100, "ParentId", 1);
         }
 
+        /// <summary>
+        /// A parent (Id, primary key) with the row 1 and a child (OId, CId) with a row of it, as a
+        /// new user makes them: the foreign key on the table CreateTable returns, the row by SQL.
+        /// </summary>
+        private IVistaDBDatabase CreateWithForeignKey(string parentName, string childName, string foreignKey)
+        {
+            IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null);
+            IVistaDBTableSchema schema = db.NewTable(parentName);
+            schema.AddColumn("Id", VistaDBType.Int);
+            schema.DefineIndex("PK_" + parentName, "Id", true, true);
+            IVistaDBTable parent = db.CreateTable(schema, false, false);
+            parent.Insert();
+            parent.PutInt32("Id", 1);
+            parent.Post();
+            parent.Close();
+            schema = db.NewTable(childName);
+            schema.AddColumn("OId", VistaDBType.Int);
+            schema.AddColumn("CId", VistaDBType.Int);
+            IVistaDBTable child = db.CreateTable(schema, false, false);
+            child.CreateForeignKey(foreignKey, "CId", parentName, VistaDBReferentialIntegrity.Cascade, VistaDBReferentialIntegrity.Cascade, "");
+            child.Close();
+            InsertChild(db, childName, 6, 1);
+            return db;
+        }
+
+        private static void InsertChild(IVistaDBDatabase db, string childName, int id, int parentId)
+        {
+            db.ExecuteSql("INSERT INTO " + childName + " (OId, CId) VALUES (@id, @parent)", new Dictionary<string, object> { { "id", id }, { "parent", parentId } }).Dispose();
+        }
+
         private static void DeleteFirstRow(IVistaDBTable table)
         {
             table.First();
@@ -67,6 +102,59 @@ namespace VistaDB.Tests
                 Assert.Equal("Parent", relationship.PrimaryTable);
                 Assert.Equal("ParentId", relationship.ForeignKey);
                 Assert.Equal(VistaDBReferentialIntegrity.Cascade, relationship.DeleteIntegrity);
+            }
+        }
+
+        [Fact]
+        public void ForeignKeyHasAnIndexOfItsNameUntilItIsDropped()
+        {
+            using (IVistaDBDatabase db = CreateWithForeignKey("C", "O", "FK_O_C"))
+                Assert.True(db.TableSchema("O").Indexes["FK_O_C"].FKConstraint);
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+            {
+                IVistaDBIndexInformation index = db.TableSchema("O").Indexes["FK_O_C"];
+                Assert.True(index.FKConstraint);
+                Assert.Equal("CId", index.KeyExpression);
+                IVistaDBTable child = db.OpenTable("O", false, false);
+                child.DropForeignKey("FK_O_C");
+                child.Close();
+                Assert.Empty(db.TableSchema("O").Indexes.Keys);
+                Assert.Empty(db.TableSchema("O").ForeignKeys.Keys);
+            }
+        }
+
+        [Fact]
+        public void AlterTableOfTheChildKeepsItsRowsAndItsForeignKey()
+        {
+            using (IVistaDBDatabase db = CreateWithForeignKey("C", "O", "FK_O_C"))
+            {
+                IVistaDBTableSchema schema = db.TableSchema("O");
+                schema.AddColumn("Extra", VistaDBType.Int);
+                db.AlterTable("O", schema);
+                schema = db.TableSchema("O");
+                Assert.Equal("FK_O_C", schema.ForeignKeys.Keys.Single());
+                Assert.True(schema.Indexes["FK_O_C"].FKConstraint);
+                Assert.Throws<VistaDBException>(() => InsertChild(db, "O", 7, 9));
+                IVistaDBTable child = db.OpenTable("O", false, false);
+                Assert.Equal(1, child.RowCount);
+                child.Close();
+                db.DropTable("O");
+            }
+        }
+
+        [Theory]
+        [InlineData("C", "O", "FK_O_C")]
+        [InlineData("Customer", "Orders", "FK_Orders_Customer")]
+        public void DatabaseWithAForeignKeyIsExportedWithTheRelationshipAndTheRows(string parentName, string childName, string foreignKey)
+        {
+            using (IVistaDBDatabase db = CreateWithForeignKey(parentName, childName, foreignKey))
+            {
+                db.ExportXml(Xml, VistaDBXmlWriteMode.SchemaOnly);
+                Assert.Contains(foreignKey, File.ReadAllText(Xml));
+                db.ExportXml(Xml, VistaDBXmlWriteMode.DataOnly);
+                string data = File.ReadAllText(Xml);
+                Assert.Contains("<Id>1</Id>", data);
+                Assert.Contains("<OId>6</OId>", data);
             }
         }
 

@@ -187,7 +187,7 @@ namespace VistaDB.Tests
                 table.Close();
             }
             using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
-                Assert.Equal("OId Note CK_O FK_O_C ", Rules(db.TableSchema("O")));
+                Assert.Equal("OId Note CK_O FK_O_C FK_O_C", Rules(db.TableSchema("O")));
         }
 
         [Fact]
@@ -235,7 +235,7 @@ namespace VistaDB.Tests
                 db.AlterTable("O", changed);
             }
             using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
-                Assert.Equal("FTS", string.Join(",", db.TableSchema("O").Indexes.Keys));
+                Assert.Equal("FK_O_C,FTS", string.Join(",", db.TableSchema("O").Indexes.Keys));
         }
 
         /// <summary>
