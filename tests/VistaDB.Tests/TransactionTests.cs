@@ -115,6 +115,35 @@ namespace VistaDB.Tests
         }
 
         [Fact]
+        public void InsertInTransactionLeavesTheTableOnThePostedRow()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTableSchema schema = db.NewTable("T1");
+                schema.AddColumn("Id", VistaDBType.Int);
+                schema.AddColumn("Name", VistaDBType.NVarChar, 20);
+                IVistaDBTable table = db.CreateTable(schema, false, false);
+                table.CreateIdentity("Id", "10", "1");
+                List<string> seen = new List<string>();
+                foreach (string name in new[] { "a", "b", "c" })
+                {
+                    if (name == "b")
+                        db.BeginTransaction();
+                    table.Insert();
+                    table.PutString("Name", name);
+                    table.Post();
+                    seen.Add(table.Get("Id").Value + "=" + table.Get("Name").Value + "," + table.EndOfTable);
+                }
+                db.CommitTransaction();
+                Assert.Equal(new[] { "10=a,False", "11=b,False", "12=c,False" }, seen);
+                Assert.Equal(new[] { "10=a", "11=b", "12=c" }, Rows(table));
+                db.ExecuteSql("BEGIN TRANSACTION; INSERT INTO T1 (Name) VALUES ('d'); ROLLBACK", null).Dispose();
+                db.ExecuteSql("BEGIN TRANSACTION; INSERT INTO T1 (Name) VALUES ('e'); COMMIT", null).Dispose();
+                Assert.Equal("4|e", SqlRows(db, "SELECT COUNT(*), MAX(Name) FROM T1"));
+            }
+        }
+
+        [Fact]
         public void RollbackUndoesInsertUpdateAndDeleteInEveryTable()
         {
             using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
