@@ -137,14 +137,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				{
 					PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP function = aggregates[i].GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO();
 					List<object> values = group.values[i];
-					Hashtable seen = function.FIBLHGBGJJJFPBHAEMHFMBGEKAEFBIPDCKIE() ? new Hashtable() : null;
+					HashSet<object[]> seen = function.FIBLHGBGJJJFPBHAEMHFMBGEKAEFBIPDCKIE() ? new HashSet<object[]>(groupTable.Comparer) : null;
 					bool started = false;
 					bool seenNull = false;
 					foreach (object value in values)
 					{
 						if (seen != null)
 						{
-							if (value == null ? seenNull : seen.ContainsKey(value))
+							if (value == null ? seenNull : seen.Contains(new object[] { value }))
 							{
 								continue;
 							}
@@ -154,7 +154,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 							}
 							else
 							{
-								seen.Add(value, null);
+								seen.Add(new object[] { value });
 							}
 						}
 						if (!started)

@@ -333,5 +333,22 @@ namespace VistaDB.Tests
                 Assert.Equal(new[] { "NULL=1", "1=2", "2=2", "3=1" }, Rows(db, "SELECT Dept, COUNT(DISTINCT Name) FROM E GROUP BY Dept ORDER BY Dept"));
             }
         }
+
+        /// <summary>
+        /// DISTINCT inside an aggregate takes text that differs only in case as one value, as
+        /// DISTINCT and GROUP BY do under the database's default setting.
+        /// </summary>
+        [Fact]
+        public void DistinctAggregateComparesTextAsGroupByDoes()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                db.ExecuteSql("CREATE TABLE N (Id INT, Name NVARCHAR(20), Dept INT)", null).Dispose();
+                foreach (object[] r in new[] { new object[] { 1, "ann", 1 }, new object[] { 2, "ANN", 1 }, new object[] { 3, "bo", 2 } })
+                    db.ExecuteSql("INSERT INTO N (Id, Name, Dept) VALUES (@Id, @Name, @Dept)", new Dictionary<string, object> { { "Id", r[0] }, { "Name", r[1] }, { "Dept", r[2] } }).Dispose();
+                Assert.Equal(new[] { "2" }, Rows(db, "SELECT COUNT(DISTINCT Name) FROM N"));
+                Assert.Equal(new[] { "1=1", "2=1" }, Rows(db, "SELECT Dept, COUNT(DISTINCT Name) FROM N GROUP BY Dept"));
+            }
+        }
     }
 }
