@@ -72,6 +72,22 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 		}
 
+		void IVistaDBDatabase.ImportXml(string fileName, VistaDBXmlReadMode mode, bool haltOnError)
+		{
+			// As the export: a data import reads the rows of every table of the database.
+			ClearTableNames();
+			foreach (string tableName in BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI().Names)
+				RegisterTableName(tableName);
+			try
+			{
+				ImportXml(fileName, mode, haltOnError);
+			}
+			finally
+			{
+				ClearTableNames();
+			}
+		}
+
 		void IDisposable.Dispose()
 		{
 			Dispose();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using VistaDB.DDA;
 using VistaDB.Diagnostic;
@@ -16,9 +17,13 @@ namespace VistaDB.Tests
 
         private readonly string file = Path.Combine(Path.GetTempPath(), "dbfile-" + Guid.NewGuid().ToString("N") + ".vdb");
         private readonly string xml = Path.Combine(Path.GetTempPath(), "dbfile-" + Guid.NewGuid().ToString("N") + ".xml");
+        private readonly string target = Path.Combine(Path.GetTempPath(), "dbfile-" + Guid.NewGuid().ToString("N") + ".vdb");
 
         public void Dispose()
         {
+            foreach (string other in new[] { target, xml + ".schema" })
+                if (File.Exists(other))
+                    File.Delete(other);
             if (File.Exists(file))
                 File.Delete(file);
             if (File.Exists(xml))
@@ -188,6 +193,94 @@ namespace VistaDB.Tests
                 db.ExportXml(xml, VistaDBXmlWriteMode.DataOnly);
                 db.ExecuteSql("CREATE INDEX IX2 ON D (Id)", null).Dispose();
                 db.DropTable("D");
+            }
+        }
+
+        private const string TableT = "CREATE TABLE T (Id INT PRIMARY KEY, Name NVARCHAR(20), Born DATETIME)";
+        private const string TableU = "CREATE TABLE U (K INT, V NVARCHAR(10))";
+
+        /// <summary>
+        /// T and U with their rows, exported as data to xml and as schema to xml + ".schema".
+        /// </summary>
+        private void ExportTAndU()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                foreach (string sql in new[] { TableT, TableU, "INSERT INTO T (Id, Name, Born) VALUES (1, 'Ann', '2001-02-03')",
+                    "INSERT INTO T (Id, Name, Born) VALUES (2, 'Bo', '1999-12-31')", "INSERT INTO U (K, V) VALUES (7, 'x')" })
+                    db.ExecuteSql(sql, null).Dispose();
+                db.ExportXml(xml, VistaDBXmlWriteMode.DataOnly);
+                db.ExportXml(xml + ".schema", VistaDBXmlWriteMode.SchemaOnly);
+            }
+        }
+
+        private static string Rows(IVistaDBDatabase db, string sql)
+        {
+            List<string> rows = new List<string>();
+            using (IVistaDBQueryResult result = db.ExecuteSql(sql, null))
+                for (result.FirstRow(); !result.EndOfTable; result.NextRow())
+                {
+                    List<string> values = new List<string>();
+                    for (int i = 0; i < result.ColumnCount; i++)
+                        values.Add(result.GetValue(i) is DateTime d ? d.ToString("yyyy-MM-dd") : result.GetValue(i).ToString());
+                    rows.Add(string.Join("|", values));
+                }
+            return string.Join(" ; ", rows);
+        }
+
+        private static string Columns(IVistaDBTableSchema schema)
+        {
+            return string.Join(", ", schema.Cast<IVistaDBColumnAttributes>().Select(c => c.Name + " " + c.Type + " " + c.MaxLength));
+        }
+
+        private const string RowsOfTAndU = "1|Ann|2001-02-03 ; 2|Bo|1999-12-31 / 7|x";
+
+        [Fact]
+        public void ImportXmlDataOnlyFillsTheTablesTheDatabaseHas()
+        {
+            ExportTAndU();
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(target, null))
+            {
+                db.ExecuteSql(TableT, null).Dispose();
+                db.ExecuteSql(TableU, null).Dispose();
+                db.ImportXml(xml, VistaDBXmlReadMode.DataOnly, true);
+                Assert.Equal(RowsOfTAndU, Rows(db, "SELECT Id, Name, Born FROM T ORDER BY Id") + " / " + Rows(db, "SELECT K, V FROM U"));
+            }
+        }
+
+        [Fact]
+        public void ImportXmlSchemaOnlyCreatesTheTablesThatDataOnlyThenFills()
+        {
+            ExportTAndU();
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(target, null))
+            {
+                db.ImportXml(xml + ".schema", VistaDBXmlReadMode.SchemaOnly, true);
+                Assert.Equal("Id Int 4, Name NVarChar 20, Born DateTime 8", Columns(db.TableSchema("T")));
+                Assert.Equal("K Int 4, V NVarChar 10", Columns(db.TableSchema("U")));
+                Assert.True(db.TableSchema("T").Indexes.Values.Single().Primary);
+                Assert.Equal("0", Rows(db, "SELECT COUNT(*) FROM T"));
+
+                db.ImportXml(xml, VistaDBXmlReadMode.DataOnly, true);
+                Assert.Equal(RowsOfTAndU, Rows(db, "SELECT Id, Name, Born FROM T ORDER BY Id") + " / " + Rows(db, "SELECT K, V FROM U"));
+                Assert.Equal(250, Assert.Throws<VistaDBException>(() => db.ExecuteSql("INSERT INTO T (Id, Name) VALUES (1, 'Cy')", null)).ErrorId);
+            }
+        }
+
+        [Fact]
+        public void ImportXmlIntoReadOnlyDatabaseIsRefusedNamingItsFile()
+        {
+            ExportTAndU();
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(target, null))
+            {
+                db.ImportXml(xml + ".schema", VistaDBXmlReadMode.SchemaOnly, true);
+                db.ImportXml(xml, VistaDBXmlReadMode.DataOnly, true);
+            }
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(target, false, true, null))
+            {
+                VistaDBException refused = Assert.Throws<VistaDBException>(() => db.ImportXml(xml, VistaDBXmlReadMode.DataOnly, true));
+                Assert.Equal(337, refused.ErrorId);
+                Assert.Contains(target, refused.Message);
+                Assert.Equal("2", Rows(db, "SELECT COUNT(*) FROM T"));
             }
         }
     }

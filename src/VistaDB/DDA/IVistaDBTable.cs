@@ -125,6 +125,7 @@ namespace VistaDB.DDA
         void CommitTransaction();
         void RollbackTransaction();
         void ExportXml(string fileName, VistaDBXmlWriteMode mode);
+        void ImportXml(string fileName, VistaDBXmlReadMode mode, bool haltOnError);
     }
 
     /// <summary>

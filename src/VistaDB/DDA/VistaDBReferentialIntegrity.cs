@@ -28,7 +28,8 @@ namespace VistaDB.DDA
     /// </summary>
     public enum VistaDBXmlReadMode
     {
-        DataOnly
+        DataOnly,
+        SchemaOnly
     }
 
     /// <summary>

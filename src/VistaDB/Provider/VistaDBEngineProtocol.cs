@@ -132,7 +132,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void ImportXml( string fileName, VistaDBXmlReadMode mode, bool haltOnError )
 		{
 			if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
-				throw new VistaDBException(337, Name);
+				throw new VistaDBException(337, FileName);
 			DataSet dataSet = new DataSet();
 			if (mode == VistaDBXmlReadMode.DataOnly)
 			{
