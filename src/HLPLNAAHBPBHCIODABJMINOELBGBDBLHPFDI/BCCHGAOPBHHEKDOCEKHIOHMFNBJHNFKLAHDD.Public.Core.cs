@@ -40,6 +40,21 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(tableName);
 		}
 
+		void IVistaDBDatabase.AddSyncTracking(string tableName)
+		{
+			AddSyncTracking(tableName);
+		}
+
+		void IVistaDBDatabase.RemoveSyncTracking(string tableName)
+		{
+			RemoveSyncTracking(tableName);
+		}
+
+		IVistaDBValue IVistaDBDatabase.GetLastTimestamp(string tableName)
+		{
+			return GetLastTimestamp(tableName);
+		}
+
 		void IVistaDBDatabase.BeginTransaction()
 		{
 			BeginTransaction(IsolationLevel.ReadCommitted);

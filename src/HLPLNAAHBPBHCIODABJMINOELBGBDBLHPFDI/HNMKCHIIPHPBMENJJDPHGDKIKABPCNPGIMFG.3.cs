@@ -496,6 +496,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			SynchronizePosition();
 			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Delete);
 			PostChanges(true, false);
+			SkipFilteredRows(1);
 		}
 		void IVistaDBTable.Lock(long rowId)
 		{

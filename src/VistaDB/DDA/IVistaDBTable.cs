@@ -121,6 +121,9 @@ namespace VistaDB.DDA
         IVistaDBTableSchema TableSchema(string tableName);
         void AlterTable(string tableName, IVistaDBTableSchema schema);
         void DropTable(string tableName);
+        void AddSyncTracking(string tableName);
+        void RemoveSyncTracking(string tableName);
+        IVistaDBValue GetLastTimestamp(string tableName);
         void BeginTransaction();
         void CommitTransaction();
         void RollbackTransaction();
