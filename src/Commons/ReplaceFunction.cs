@@ -28,6 +28,9 @@ namespace Commons {
 
 			// Every occurrence is replaced, with ordinal matching whatever the case-sensitivity
 			// setting.
+			if (s2.Length == 0) {
+				return s1;
+			}
 			return s1.Replace(s2, s3);
 		}
 

@@ -179,7 +179,7 @@ namespace VistaDB.Tests
             Assert.Equal(501, ErrorOf(Assert.ThrowsAny<Exception>(() => Scalar("SELECT SUBSTRING('abc', 1)"))));
             Assert.Throws<ArgumentOutOfRangeException>(() => Scalar("SELECT LEFT('abc', -1)"));
             Assert.Throws<ArgumentOutOfRangeException>(() => Scalar("SELECT SPACE(-1)"));
-            Assert.Throws<ArgumentException>(() => Scalar("SELECT REPLACE('abc', '', 'x')"));
+            Assert.Equal("abc", Text("SELECT REPLACE('abc', '', 'x')"));
         }
 
         /// <summary>
