@@ -83,7 +83,7 @@ namespace Commons {
 			if (res.Length > length) {
 				int pos = res.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
-				if (pos > length) {
+				if (pos < 0 || pos > length) {
 					return null;
 				} else if (pos == length - 1) {
 					return res.Substring(0, length - 1);

@@ -153,6 +153,7 @@ namespace VistaDB.Tests
         [InlineData("SELECT SPACE(3)", "   ")]
         [InlineData("SELECT STR(123.456, 8, 2)", "  123.46")]
         [InlineData("SELECT STR(123.456)", "       123")]
+        [InlineData("SELECT STR(123456, 3)", "NULL")]
         [InlineData("SELECT STUFF('abcdef', 2, 3, 'XY')", "aXYef")]
         [InlineData("SELECT STUFF('abc', 5, 1, 'x')", "NULL")]
         [InlineData("SELECT SUBSTRING('abcdef', 2, 3)", "bcd")]
