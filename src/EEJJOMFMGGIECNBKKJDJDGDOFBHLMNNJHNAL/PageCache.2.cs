@@ -77,6 +77,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 			{
 				// Count is capped at the page length, so a larger request transfers only one page.
 				count = ((count < this.data.Length) ? count : this.data.Length);
+				bool completed = false;
 				try
 				{
 					stream.Seek((long)this.offset, SeekOrigin.Begin);
@@ -91,12 +92,16 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 					{
 						stream.Write(this.data, 0, count);
 					}
+					completed = true;
 				}
 				finally
 				{
-					// Cleared even when the file operation throws, so a failed write is no longer
+					// Cleared only when the file operation completes, so a failed write stays
 					// flagged as dirty.
-					this.dirty = false;
+					if (completed)
+					{
+						this.dirty = false;
+					}
 				}
 			}
 
