@@ -74,9 +74,11 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 			object obj = this.GetSyncRoot();
 			lock (obj)
 			{
+				bool reloadRequested = reload;
 				for (ulong pageOffset = firstPage; pageOffset <= lastPage && remaining > 0; pageOffset += (ulong)this.pageSize)
 				{
 					bool cached = this.ContainsKey(pageOffset);
+					reload = reloadRequested;
 					PageCache.Page page;
 					if (cached)
 					{
@@ -94,9 +96,8 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 					{
 						if (read && reload)
 						{
-							// A new page loads a whole page; a cached page being reloaded loads
-							// only the remaining count, capped at the page size.
-							page.Sync(this.stream, read, cached ? remaining : this.pageSize);
+							// A new page and a cached page being reloaded both load a whole page.
+							page.Sync(this.stream, read, this.pageSize);
 						}
 						remaining -= (read ? page.ReadTo(buffer, ref offset, ref position, remaining) : page.WriteFrom(buffer, ref offset, ref position, remaining));
 						if (!read)
