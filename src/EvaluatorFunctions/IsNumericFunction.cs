@@ -23,8 +23,8 @@ namespace EvaluatorFunctions
 			{
 				this.BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(0, PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.AJLNDEDOMDMGDGBCBGGLJBPGOLDGJBFOPOIF(parameter, this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP));
 			}
-			// Always reports a constant signature, whatever the argument's own signature is.
-			return VistaDB.Engine.SQL.SignatureType.Constant;
+			// Reports the signature computed from the argument by the base preparation.
+			return result;
 		}
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
