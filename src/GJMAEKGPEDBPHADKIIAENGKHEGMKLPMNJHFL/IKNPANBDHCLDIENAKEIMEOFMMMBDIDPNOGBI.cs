@@ -535,7 +535,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			if (isDecimal)
 			{
 				// count - 1 drops the trailing suffix character so decimal.Parse sees only 12.5.
-				decimal decimalValue = decimal.Parse(new string(GetExpression(), start, count - 1));
+				decimal decimalValue = decimal.Parse(new string(GetExpression(), start, count - 1), System.Globalization.CultureInfo.InvariantCulture);
 				operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimalValue));
 			}
 			else if (hasFraction || hasExponent)

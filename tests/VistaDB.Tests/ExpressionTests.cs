@@ -161,6 +161,16 @@ namespace VistaDB.Tests
         {
             Assert.Equal(15m, Value("price + 2.5m"));
             Assert.Equal(15d, Value("price + 2.5"));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(15m, Value("price + 2.5m"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Throws<DivideByZeroException>(() => Value("qty / 0"));
         }
 
