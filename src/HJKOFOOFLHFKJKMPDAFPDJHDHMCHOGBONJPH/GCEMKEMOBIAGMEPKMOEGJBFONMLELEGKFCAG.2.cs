@@ -118,9 +118,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 					{
 						FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD(null, true, false);
 					}
-					// The result counts as ready only if the table exists and holds at least one
-					// row; a null or empty table falls through to ordering.
-					ready = (FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN != null && FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.RowCount > 0L);
+					// The result counts as ready only if the table is missing or holds no rows;
+					// a table with rows falls through to ordering.
+					ready = (FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN == null || FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.RowCount == 0L);
 				}
 				if (ready)
 				{

@@ -139,6 +139,7 @@ namespace VistaDB.Tests
                 List<string> distinct = Rows(db, "SELECT DeptId FROM Emp UNION SELECT Id FROM Dept");
                 distinct.Sort();
                 Assert.Equal(new[] { "1", "2", "3", "9" }, distinct);
+                Assert.Equal(new[] { "9", "3", "2", "1" }, Rows(db, "SELECT DeptId FROM Emp UNION SELECT Id FROM Dept ORDER BY DeptId DESC"));
             }
         }
 
