@@ -149,7 +149,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 // Each ordered join takes its own pass with the parent sorted on the sort columns
                 // plus that join's column; when there is no sort order, this is on the join column
                 // alone.
-                for (int index = 0, count = joinOrders.Count; index < count; index++)
+                for (int index = 0, count = (joinOrders == null) ? 0 : joinOrders.Count; index < count; index++)
                 {
                     DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.LGPPMCPJKOELKDJMNGJJOKIIBFLJAFMOLEMD(joinOrders[index], false, true); // Will take a long time if sort order is set to external key
                     // Only the very first pass writes parent columns and appends rows; later
