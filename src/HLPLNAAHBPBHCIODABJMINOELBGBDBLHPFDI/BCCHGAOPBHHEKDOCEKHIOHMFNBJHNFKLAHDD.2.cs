@@ -534,10 +534,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 								try
 								{
 									dbObjects.WriteXml(xmlStream, XmlWriteMode.WriteSchema);
-									// The XML, with its schema, is decoded with the system default
-									// encoding and stored as a string property of the outer data
-									// set.
-									extendedProperties.Add(dbObjects.DataSetName, Encoding.Default.GetString(xmlStream.ToArray(), 0, (int)xmlStream.Length));
+									// The XML, with its schema, is decoded as UTF-8 and stored as a
+									// string property of the outer data set.
+									extendedProperties.Add(dbObjects.DataSetName, Encoding.UTF8.GetString(xmlStream.ToArray(), 0, (int)xmlStream.Length));
 								}
 								finally
 								{
