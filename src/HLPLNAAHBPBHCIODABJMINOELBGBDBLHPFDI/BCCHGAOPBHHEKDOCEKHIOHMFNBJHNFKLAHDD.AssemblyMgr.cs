@@ -428,9 +428,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 				if (triggerInfo == null) 				{
 					IVistaDBClrTriggerCollection triggers = GetClrTriggers();
-					// Without trigger info, an existing catalog entry raises error 397.
-					if (triggers.ContainsKey(name)) 					{
+					// Without trigger info, a missing catalog entry raises error 397.
+					if (!triggers.ContainsKey(name)) 					{
 						throw new VistaDBException(397, name); 					}
+					triggerInfo = triggers[name];
 				}
 
 				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
