@@ -110,9 +110,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                                 if (ftsString != null)
                                     bool.Parse(ftsString);
 
-                                // Indexes defined here are passed false in the last argument.
-                                // Indexes built from UniqueConstraints below are passed true.
-                                table.DefineIndex(dc.ColumnName, key, uniqueValue, false);
+                                // Indexes defined here are never primary and pass their unique flag
+                                // last. Indexes built from UniqueConstraints below are passed true.
+                                table.DefineIndex(dc.ColumnName, key, false, uniqueValue);
                             }
                         }
 
@@ -227,9 +227,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 if (DatabaseObject.EqualNames(sectionName, "databaseObjects") == true) {
                     DataSet ds = new DataSet(sectionName);
                     string xml = (string)dbProperties[sectionName];
-                    // Unlike the table sections, this text is encoded with
-                    // Encoding.GetEncoding(0), the system default code page.
-                    using (Stream readStream = new MemoryStream(Encoding.GetEncoding(0).GetBytes(xml))) {
+                    // Like the table sections, this text is encoded with
+                    // Encoding.Unicode, matching the UTF-16 string.
+                    using (Stream readStream = new MemoryStream(Encoding.Unicode.GetBytes(xml))) {
                         using (XmlReader reader = XmlReader.Create(readStream, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null })) {
                             ds.ReadXml(reader);
                         }
