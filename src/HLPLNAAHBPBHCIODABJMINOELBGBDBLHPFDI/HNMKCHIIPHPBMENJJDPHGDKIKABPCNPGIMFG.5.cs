@@ -143,6 +143,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 				if (CJMLLHLFPJOGKIHBMJOHBDBEJIMLKBEAFEGA(newColumn)) {
 					GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = oldColumn.RowIndex;
+				} else if (GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM == oldColumn.RowIndex) {
+					GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = -1;
 				}
 				// The replacement keeps the old column's ordinal and list position, so it does not
 				// count as a new column against the mark.
