@@ -108,8 +108,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         /// <summary>
-        /// The count comes from the bitmap's lazy invert. It is only computed when the stored
-        /// states are actually complemented, and is 0 otherwise.
+        /// The count comes from the bitmap's lazy invert. It is only computed when a count is
+        /// asked for, and is 0 otherwise.
         /// </summary>
         protected virtual long PFBMIMHJMOGKEGLHMCENBKGBOFBOCACFGEDJ(bool countOn)
         {
@@ -301,16 +301,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // without touching any bytes.
                 inverted = ! (inverted);
                 long count = 0;
-                // The bytes are only rewritten, and counted, when a count is asked for and an
-                // inversion is pending. In every other case the result is 0.
-                if (countOn & inverted) {
+                // The bytes are only rewritten, and counted, when a count is asked for. In every
+                // other case the result is 0.
+                if (countOn) {
 
                     for (int index = 0, max = bits.Length; index < max; index++) {
-                        byte state = complementTable [bits[index]];      //complimenet all states
+                        byte state = inverted ? complementTable [bits[index]] : bits[index];      //complimenet all states
                         bits[index] = state;
                         count += onCountTable [state];                        // count ON bits
                     }
-                    // The bytes now hold the complemented states, so the pending flag must be
+                    // The bytes now hold the resolved states, so the pending flag must be
                     // cleared or they would be complemented a second time.
                     inverted = false;
                 }
@@ -367,7 +367,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // The result bytes are stored already resolved, so this bitmap's pending flag is
                 // cleared.
                 inverted = false;
-                other.inverted = false;
+                other.Flush();
                 return count;
             }
 
@@ -418,7 +418,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
 
                 inverted = false;
-                other.inverted = false;
+                other.Flush();
                 return count;
             }
             /// <summary>
