@@ -198,6 +198,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 				}
 				catch
 				{
+					FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI(nodeId);
 					throw;
 				}
 			}
