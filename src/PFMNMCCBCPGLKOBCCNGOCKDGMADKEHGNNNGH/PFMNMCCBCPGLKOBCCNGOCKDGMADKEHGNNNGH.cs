@@ -251,8 +251,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		protected override object FJJMHDHALPHFKBJLJHNMOJAAJFDLOHGDAJMP()
 		{
-			// With no non-null rows the result is null rather than a number.
-			if (count == 0)
+			// With fewer than two non-null rows the result is null rather than a number.
+			if (count < 2)
 				return null;
 
 			// Computes the sum of squared deviations from the running totals. For the values 2 and

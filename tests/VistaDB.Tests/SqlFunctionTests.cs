@@ -310,7 +310,7 @@ namespace VistaDB.Tests
 
         /// <summary>
         /// Aggregates skip NULLs; over no rows they give NULL (COUNT 0); STDEV of one value is
-        /// 0/0 (NaN).
+        /// NULL.
         /// </summary>
         [Fact]
         public void Aggregates()
@@ -319,7 +319,7 @@ namespace VistaDB.Tests
             Assert.Equal(new[] { "6", "2", "12", "4", "3", "4", "2" }, Row("SELECT MAX(V), MIN(V), SUM(V), AVG(V), COUNT(V), COUNT(*), STDEV(V) FROM N"));
             Assert.Equal(new[] { "c", "a", "3.5", "1.5", "1" }, Row("SELECT MAX(S), MIN(S), MAX(F), MIN(F), STDEV(F) FROM N"));
             Assert.Equal(new[] { "NULL", "NULL", "NULL", "0" }, Row("SELECT MAX(V), MIN(V), SUM(V), COUNT(V) FROM N WHERE Id > 10"));
-            Assert.Equal("NaN", Text("SELECT STDEV(V) FROM N WHERE Id = 1"));
+            Assert.Equal("NULL", Text("SELECT STDEV(V) FROM N WHERE Id = 1"));
         }
 
         /// <summary>
