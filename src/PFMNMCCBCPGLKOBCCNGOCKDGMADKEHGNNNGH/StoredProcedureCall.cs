@@ -13,6 +13,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		#region Fields
 		VistaDB.Engine.Internal.IVistaDBObject procedure ;
 		HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA procedureBatch ;
+		List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> positionalArguments ;
 		#endregion
 
 		#region .ctor
@@ -44,10 +45,12 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		}
 
 		void PrepareProcedure() {
-			// On re-prepare the positional list is cleared before being rebuilt, so arguments are
-			// not appended twice.
+			// On re-prepare the positional list is restored from the original arguments before
+			// being rebuilt, so arguments are not appended twice.
 			if(procedureBatch != null)
-				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Clear();
+				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(positionalArguments);
+			else
+				positionalArguments = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC);
 			procedureBatch = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, procedure.Statement, out procedureParameters);
 			// A null parameter list leaves the argument list and the type and value arrays unset.
 			if(procedureParameters == null)
