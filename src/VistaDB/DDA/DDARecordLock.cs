@@ -245,7 +245,7 @@ namespace VistaDB.DDA
 					catch (Exception e)
 					{
                          // Any earlier failure is swallowed so the loop can sleep and retry.
-                         if (timeout == 0)
+                         if (timeout < wait)
                             // the timeout is over
 							throw new VistaDBException(e, 
 								(int)VistaDBErrorCodes.LockNotFree, 
