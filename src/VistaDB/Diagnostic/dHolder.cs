@@ -69,9 +69,9 @@ namespace VistaDB.Diagnostic
                 innerMemory = (int) best;
             }
 
-            // A negative result from the casts above falls back to int.MaxValue so Capacity is
-            // never set below zero.
-            Capacity = innerMemory < 0 ? int.MaxValue : innerMemory;
+            // A negative result from the casts above falls back to zero so Capacity is
+            // never set below zero and the list grows as records are added.
+            Capacity = innerMemory < 0 ? 0 : innerMemory;
             _compressPages = compress;
             // Hands the minimum page size back to the caller; it stays zero when spilling is
             // disabled.
