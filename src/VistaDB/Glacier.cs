@@ -178,8 +178,13 @@ namespace VistaDB
 			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM blockComment = mTypes[mTypes.BlockCommentIndex];
 			if (blockComment.Compare(mEvalStack.GetExpression(), Index, mFacade.GetComparer()) > 0)
 			{
-				// Stops at the start of the end marker without consuming it.
+				// Skips to the end marker and consumes it when present, then the blanks after it.
 				SkipTo(blockComment.GetEndMarker());
+				if (Index < eos)
+				{
+					Index += blockComment.GetEndMarker().Length;
+				}
+				SkipTo(d2);
 				x = eos - Index;
 			}
 			if (x == 0 || mFacade == null)

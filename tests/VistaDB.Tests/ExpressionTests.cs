@@ -118,6 +118,7 @@ namespace VistaDB.Tests
         [InlineData("-qty + 1", -2)]
         [InlineData("qty * 1000000000", -1294967296)]
         [InlineData("32767 + 1", (short)-32768)]
+        [InlineData("2 /* two */ + 3", (short)5)]
         public void ArithmeticBindsByPriorityAndWrapsOnOverflow(string text, object expected)
         {
             Assert.Equal(expected, Value(text));
