@@ -366,7 +366,7 @@ namespace VistaDB.IO
 
 		internal void FreePages(ulong position, int pageCount)
 		{
-			lock(this)
+			lock(syncRoot)
 			{
 				freeSpace.AddFreeBlock(position, pageCount);
 			}
