@@ -90,10 +90,10 @@ namespace VistaDB.Tests
         [InlineData("flag OR flag", false)]
         [InlineData("flag XOR TRUE", true)]
         [InlineData("flag XOR flag", false)]
-        [InlineData("NOT flag", false)]
+        [InlineData("NOT flag", null)]
         [InlineData("flag IS NULL", true)]
         [InlineData("NOT flag IS NULL", false)]
-        public void NullOperandsCountAsFalse(string text, bool expected)
+        public void NullOperandsCountAsFalse(string text, bool? expected)
         {
             Assert.Equal(expected, Value(text));
         }

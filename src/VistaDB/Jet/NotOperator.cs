@@ -26,11 +26,11 @@ namespace VistaDB.Jet
 		{
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = operands[index];
 
-			// A null operand yields false here rather than staying null, so NOT of an unknown
-			// value is treated as false; a non-null operand must hold a bool or the cast throws.
+			// A null operand stays null, so NOT of an unknown value remains unknown;
+			// a non-null operand must hold a bool or the cast throws.
 			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = 
-                (operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value != null &&
-                !((bool)operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value));
+                (operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value == null ? null :
+                (object)!((bool)operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value));
 		}
 	}
 }
