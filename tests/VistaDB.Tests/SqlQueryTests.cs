@@ -186,6 +186,21 @@ namespace VistaDB.Tests
         }
 
         /// <summary>
+        /// A view text longer than the catalog's 2000 characters is stored in two parts; a line
+        /// break that ends the first part stays a line break, so a line comment before it ends
+        /// there.
+        /// </summary>
+        [Fact]
+        public void LongViewKeepsTheLineBreakWhereItsTextIsCut()
+        {
+            string create = "CREATE VIEW Commented AS SELECT Name --";
+            using (IVistaDBDatabase db = CreateCompany())
+                db.ExecuteSql(create + new string('x', 1999 - create.Length) + "\nFROM Emp WHERE Salary > 150", null).Dispose();
+            using (IVistaDBDatabase db = VistaDBEngine.OpenDatabase(file, true, false, null))
+                Assert.Equal(new[] { "Bob", "Cid" }, Rows(db, "SELECT * FROM Commented"));
+        }
+
+        /// <summary>
         /// A view (or derived table) over a grouped query gives the query's groups, under the
         /// view's column names.
         /// </summary>

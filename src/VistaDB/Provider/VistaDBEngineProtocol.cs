@@ -225,7 +225,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// two spaces gives an 8-character head and a tail starting with two spaces.
 					int trimmed = head.Length - expression.Length;
 					if (trimmed > 0)
-						expressionTail = new string(' ', trimmed) + expressionTail;
+						expressionTail = head.Substring(expression.Length) + expressionTail;
 				}
 				else
 				{
