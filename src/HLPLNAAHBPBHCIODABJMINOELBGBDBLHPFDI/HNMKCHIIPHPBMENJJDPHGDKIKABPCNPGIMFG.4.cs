@@ -340,7 +340,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private Dictionary<Int32, String> HDGNKGKJAAKBFDCBMCIMIFBEDGAMGKGPDNFJ;
             private Int32 CHDDMNJEKIIPKOECHFOGDEEIHMANNMFNNGPE;
             private Int32 FPPDJLBCJHOIPPONNECMNBJPAKBNKGOALMLF;
-            private Int32 GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM;
+            private Int32 timestampIndex;
             private Boolean ELCDEDDEKLLHGJEPPHACJJNMMBALFOENHONB;
             private Boolean OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA;
 
@@ -368,7 +368,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.HDGNKGKJAAKBFDCBMCIMIFBEDGAMGKGPDNFJ =
                     new Dictionary<Int32, String>(0x19);
                 // Starts at -1 rather than 0.
-                this.GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = -(0x1);
+                this.timestampIndex = -(0x1);
                 // A null name, or one that is empty after trailing blanks are trimmed, is rejected
                 // with error 152; "Orders  " is stored as "Orders", and leading blanks stay.
                 if (name == null) {
@@ -385,7 +385,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.Description = description;
             }
 
-            Boolean CJMLLHLFPJOGKIHBMJOHBDBEJIMLKBEAFEGA(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+            Boolean IsUserTimestamp(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
                 // Only user timestamp columns match; system columns of that type are excluded.
                 return column.Type == VistaDBType.Timestamp && !column.IsSystem;
             }

@@ -16,17 +16,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			/// <summary>
 			/// Enforces at most one timestamp column per table:
-			/// GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM holds the timestamp column's index, or a
+			/// timestampIndex holds the timestamp column's index, or a
 			/// negative value when there is none. System columns bypass the check.
 			/// </summary>
-			private void HGPEOLEBDGCNNAMLOIGINBJLDHDIGGOBCDNN(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			private void CheckSingleTimestamp(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
 			{
 				if (column.IsSystem) {
 					return;
 				}
 				switch (column.Type) {
 					case VistaDBType.Timestamp:
-						if (GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM >= 0) {
+						if (timestampIndex >= 0) {
 							throw new VistaDBException(157);
 						}
 						break;
@@ -39,16 +39,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			/// </summary>
 			internal IVistaDBColumnAttributes AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
 			{
-				HGPEOLEBDGCNNAMLOIGINBJLDHDIGGOBCDNN(column);
+				CheckSingleTimestamp(column);
 				EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI.Add(column.Name, column);
 				Add(column);
 				// RowIndex always equals the column's position in the list; the ordinal counter
 				// only increases and is never reused, even after drops.
 				column.RowIndex = Count - 1;
 				column.OAACIFNMICKKIOJLGJCEDLFMFALAMCKBOOLO(CHDDMNJEKIIPKOECHFOGDEEIHMANNMFNNGPE++);
-				if (CJMLLHLFPJOGKIHBMJOHBDBEJIMLKBEAFEGA(column))
+				if (IsUserTimestamp(column))
 				{
-					GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = column.RowIndex;
+					timestampIndex = column.RowIndex;
 				}
 				return column;
 			}
@@ -107,8 +107,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// RowIndex must still match the list position here; RemoveAt relies on it before
 				// the reindex below restores it for the remaining columns.
 				RemoveAt(column.RowIndex);
-				if (CJMLLHLFPJOGKIHBMJOHBDBEJIMLKBEAFEGA(column)) {
-					GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = -1;
+				if (IsUserTimestamp(column)) {
+					timestampIndex = -1;
 				}
 				// Columns whose stored ordinal is below the value captured by
 				// EIHLFHEDMJCACGAEGKKOLAKDNFFJAEJEILEN existed before that mark, so their removal
@@ -132,19 +132,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Remove(column.Name);
 				NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.Remove(column.Name);
 			}
-			private void IAHKIAONOHDKGHBPFADCNHHPKBCLIGOMFLBB(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD oldColumn, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn)
+			private void ReplaceColumn(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD oldColumn, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn)
 			{
 				HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(oldColumn);
 				// The timestamp check is skipped when the column being replaced is itself the
 				// timestamp column, so a timestamp may be swapped for another without raising
 				// error 157.
-				if (GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM != oldColumn.RowIndex) {
-					HGPEOLEBDGCNNAMLOIGINBJLDHDIGGOBCDNN(newColumn);
+				if (timestampIndex != oldColumn.RowIndex) {
+					CheckSingleTimestamp(newColumn);
 				}
-				if (CJMLLHLFPJOGKIHBMJOHBDBEJIMLKBEAFEGA(newColumn)) {
-					GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = oldColumn.RowIndex;
-				} else if (GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM == oldColumn.RowIndex) {
-					GKNFKPNJFNPPDDEENHGGGDCEPNNEGPPOADFM = -1;
+				if (IsUserTimestamp(newColumn)) {
+					timestampIndex = oldColumn.RowIndex;
+				} else if (timestampIndex == oldColumn.RowIndex) {
+					timestampIndex = -1;
 				}
 				// The replacement keeps the old column's ordinal and list position, so it does not
 				// count as a new column against the mark.

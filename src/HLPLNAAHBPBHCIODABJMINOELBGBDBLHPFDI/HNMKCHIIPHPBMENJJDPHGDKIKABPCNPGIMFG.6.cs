@@ -85,7 +85,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// encryption and packing flags onto it before it takes the old column's place.
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(newType, (short)column.MaxLength, column.CodePage, !JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive, false);
 				newColumn.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(columnName, column.AllowNull, column.ReadOnly, column.Encrypted, column.Packed);
-				this.IAHKIAONOHDKGHBPFADCNHHPKBCLIGOMFLBB(column, newColumn);
+				this.ReplaceColumn(column, newColumn);
 				return newColumn;
 			}
 
@@ -108,7 +108,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// short, so values outside the short range wrap around.
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(newType, (short)maxLength, (codePage == 0) ? column.CodePage : codePage, !JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive, false);
 				newColumn.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(columnName, column.AllowNull, column.ReadOnly, column.Encrypted, column.Packed);
-				this.IAHKIAONOHDKGHBPFADCNHHPKBCLIGOMFLBB(column, newColumn);
+				this.ReplaceColumn(column, newColumn);
 				return newColumn;
 			}
 
