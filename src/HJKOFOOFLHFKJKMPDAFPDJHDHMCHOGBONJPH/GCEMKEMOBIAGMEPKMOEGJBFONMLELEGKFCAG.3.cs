@@ -13,7 +13,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 return;
             }
 
-            if (FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN == null) // If there's no data
+            if (queryResult == null) // If there's no data
             {
                 if (IODAGLEIFFKENCGHBBFGLBCJFMCFCHHHLAOF) // Add new row to main table
                 {
@@ -27,29 +27,29 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 }
                 for (int index = 0, count = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); index < count; index++) // Just clear all buffers, because we will add new one
                     NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
-                if (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA != null)
+                if (rowCallback != null)
                 {
                     // With a callback and no main table, a single row built from the column
                     // buffers is passed straight to the callback and nothing is stored.
-                    IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA(VistaDB.Engine.SQL.DataRowType.ResultColumnList, NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC, true);
+                    rowCallback(VistaDB.Engine.SQL.DataRowType.ResultColumnList, NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC, true);
                     return;
                 }
                 CPOANOCNJDAGGENCKDFFBAIJKFKPELOAOABG();
-                FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
+                queryResult.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
                 // Values are set by index one at a time, because the buffer order does not match
                 // the column order of the table.
                 for (int index = 0; index < NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.FLGNOEGINLLAINAOKDOBFOEPILEFLJMGKMNB(); index++) // We can't use short syntax (Append method), because rows are not sorted
-                    FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).GetSignature().FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN(), index); // Use quick method to build row
-                FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+                    queryResult.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index).GetSignature().FPOCNFONHHEKEOHCLIMFPJPMMMKAGALMHJMN(), index); // Use quick method to build row
+                queryResult.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
                 return;
             }
 
             // An empty main table gives no join work; the parent cursor is closed, and the result
             // is finalized only when there is no callback.
-            if (FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.RowCount == 0) // There's nothing in main table - cannot continue
+            if (queryResult.RowCount == 0) // There's nothing in main table - cannot continue
             {
                 DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.Close();
-                if (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA == null)
+                if (rowCallback == null)
                     CPOANOCNJDAGGENCKDFFBAIJKFKPELOAOABG();
                 return;
             }
@@ -68,7 +68,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             // The join columns sit at the tail of the main table's columns, so their first index
             // is the total column count minus the join-column count; for example 10 columns with 3
             // join columns puts the first join column at index 7.
-            int joinColumnsStart = FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().Count - NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.PDLHAOIBNBCNFCMDNNIKOBIPINJBCNLAJEIH(); // Where AllColumns starts in join tables
+            int joinColumnsStart = queryResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().Count - NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL.PDLHAOIBNBCNFCMDNNIKOBIPINJBCNLAJEIH(); // Where AllColumns starts in join tables
             FEPAPAGPHELJHPDFJKHMKDPIHEECPMADEHOG[] sortOrder;
             if (KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM.Count == 0) // Build sort order
                 sortOrder = null;
@@ -87,7 +87,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             List<FEPAPAGPHELJHPDFJKHMKDPIHEECPMADEHOG[]> joinOrders = null;
             List<int> joinIndexes = null;
             bool hasUnorderedJoins = false;
-            if (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA != null && !KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII) // We will need to send ArrayList when calling callback
+            if (rowCallback != null && !KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII) // We will need to send ArrayList when calling callback
             {
                 // The list is filled with nulls up front so callers can assign by index; an
                 // ArrayList made with a capacity still has a Count of zero.
@@ -182,11 +182,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     NAHMBBNJBIKCHDGHDJALMJMGGPGFFLFOIOGL[index].GKPBFCDGEOHFJKLKFLBHEHGBCNCANLGAFELO().LGJJPDDNEBFKJEPEPMOJPNFDMNNEIMNGBHIH(joinRow, index);
                 }
 
-                FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.FirstRow();
+                queryResult.FirstRow();
                 joinResult.FirstRow();
-                while (!FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.EndOfTable)
+                while (!queryResult.EndOfTable)
                 {
-                    mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+                    mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = queryResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                     joinRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = joinResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                     // Rows that fail the filter are removed from stored results, or only skipped
                     // when results go to a callback, and the produced-row counter is reduced to
@@ -199,24 +199,24 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                             if (columnWrapper.GetHasAggregate())
                                 mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[index].Value = columnWrapper.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN().Value; // Row buffer is linked to current record in parent column
                         }
-                        if (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA != null)
-                            IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA(VistaDB.Engine.SQL.DataRowType.TableRow, mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ, true); // We can't return current buffer - join tables has changed so buffer does not contain correct values
-                        FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.NextRow();
+                        if (rowCallback != null)
+                            rowCallback(VistaDB.Engine.SQL.DataRowType.TableRow, mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ, true); // We can't return current buffer - join tables has changed so buffer does not contain correct values
+                        queryResult.NextRow();
                     }
                     else
                     {
-                        if (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA == null)
-                            FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.IFMLBNAICEAPAKNCDOANIMAFDAFAPKPAEHCB(); // Row was read with short method - so we need to delete item
+                        if (rowCallback == null)
+                            queryResult.IFMLBNAICEAPAKNCDOANIMAFDAFAPKPAEHCB(); // Row was read with short method - so we need to delete item
                         else
-                            FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.NextRow();
+                            queryResult.NextRow();
                         BMHGDFGLNGPNIDCLHCLKNMJACOJKMBFOEIDG--;
                     }
                     joinResult.NextRow();
                 }
                 joinResult.Close();
 
-                if (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA != null)
-                    FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.Close(); // All done
+                if (rowCallback != null)
+                    queryResult.Close(); // All done
             }
 
             // The buffers are reset to their first row once all passes are done, so later reads
@@ -240,7 +240,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             bool parentChanged;
             VistaDB.Engine.Internal.IRowBufferInternal previousRow = null; // Global variable was changed - need to re-read it, so we use local variable
             VistaDB.Engine.Internal.IRowBufferInternal currentRow = null; // Will catch next value
-            bool writeDirect = (IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA == null || rowValues == null);
+            bool writeDirect = (rowCallback == null || rowValues == null);
             bool singleJoin = (joinIndex >= 0);
             // The produced-row counter is reset at the start of every pass, so the row limit
             // applies to each pass on its own.
@@ -253,7 +253,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII)
                     joinResult.FirstRow();
                 else
-                    FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.FirstRow();
+                    queryResult.FirstRow();
             }
             while (true)
             {
@@ -361,7 +361,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             {
                 if (isFirstPass)
                 {
-                    FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
+                    queryResult.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
                     if (KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII) // We can change row only if it was not re-ordered
                         joinResult.LHEGMECKKEAOELLIPHLOBMGGPNOBFBMIGHDM();
                 }
@@ -381,7 +381,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         if (isFirstPass)
                         {
                             if (writeDirect)
-                                FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[columnIndex], index); // Copy results from parent tables
+                                queryResult.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[columnIndex], index); // Copy results from parent tables
                             else
                                 rowValues[index] = parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[columnIndex];
                             // columnIndex advances only across parent-sourced columns, because
@@ -392,7 +392,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     else if (!KGCIMLCMJEKPBNFFNGEIDDIHGDLECADMFLII) // We need to copy values only if we need to use all row values
                     {
                         if (writeDirect)
-                            FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(columnWrapper.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), index);
+                            queryResult.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(columnWrapper.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(), index);
                         else
                             rowValues[index] = columnWrapper.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
                     }
@@ -422,23 +422,23 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (!isFirstPass)
                     joinResult.NextRow(); // If only row buffer is updated - we require next row only for Insert method
                 else
-                    FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN(); // Write it here to speed up looping later
+                    queryResult.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN(); // Write it here to speed up looping later
             }
             else if (writeDirect)
             {
-                FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
+                queryResult.BHICEBDGAEHKCGGNBBLLMINCIEHLJCCBHFHN();
                 if (!isFirstPass)
-                    FCGEDLPBFELHDIAKBIIABMCJMFAPOCHEGDGN.NextRow();
+                    queryResult.NextRow();
             }
             else
-                IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA(VistaDB.Engine.SQL.DataRowType.ArrayList, rowValues, true); // Copy directy from main table
+                rowCallback(VistaDB.Engine.SQL.DataRowType.ArrayList, rowValues, true); // Copy directy from main table
 
             BMHGDFGLNGPNIDCLHCLKNMJACOJKMBFOEIDG++;
             // Returns true to keep scanning while the produced-row count is below the limit from
             // FELPMKIHAOLOCCLEBHCJAJGDIMGAHDONBBPH, or when NFJIFKPEGONJBKBCFNOGEPKKPOOOHCIAKMMJ
-            // is set and LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH is null; returning false makes the
+            // is set and unionQuery is null; returning false makes the
             // caller stop the whole pass at once.
-            return FELPMKIHAOLOCCLEBHCJAJGDIMGAHDONBBPH() > BMHGDFGLNGPNIDCLHCLKNMJACOJKMBFOEIDG || (NFJIFKPEGONJBKBCFNOGEPKKPOOOHCIAKMMJ && LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH == null); // Don't wait - if one row is enough
+            return FELPMKIHAOLOCCLEBHCJAJGDIMGAHDONBBPH() > BMHGDFGLNGPNIDCLHCLKNMJACOJKMBFOEIDG || (NFJIFKPEGONJBKBCFNOGEPKKPOOOHCIAKMMJ && unionQuery == null); // Don't wait - if one row is enough
         }
 
         private void ANPGEADIMBAFHNFDOGIGFLMFKALCBIGBIONL(int joinIndex, int columnOffset)

@@ -75,8 +75,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
         this.HAOGDGHEEDFGDJAIAPADBPOBMAAPGAIHGBDF != null &&
         !this.AFODAKPPJJFDKMEFMPOIIPDMEKHKADMDBPBC &&
         this.GKCLFMBHNBDIKCCALKGKJNKEPFAOBMCGODHF.Count == 0 &&
-        this.LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH == null &&
-        this.IJKFPAEHINNDMIFNEBDHKNKHNPCLILECLAEA == null &&
+        this.unionQuery == null &&
+        this.rowCallback == null &&
         !this.MJPLEGGMKIECCNOELFGMEOMIELJBKAKNJMPI;
     }
 
@@ -98,12 +98,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
 
     [System.Runtime.CompilerServices.SpecialName]
     public bool MNCBBEFAGGGBLKNCOBHGLAGJMJDLEBNBCFFD() {
-      return this.MIDEFFFDKFAFABILFPNPAMFHMFPEKEJDJDCP;
+      return this.unionAll;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG CMPMCFJBKGBDEJFELJCIJHIMKNDIAJHNMECG() {
-      return this.LFILNIMDFJHCAMNOKLBKMFCAPELPIGJBNMGH;
+      return this.unionQuery;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
