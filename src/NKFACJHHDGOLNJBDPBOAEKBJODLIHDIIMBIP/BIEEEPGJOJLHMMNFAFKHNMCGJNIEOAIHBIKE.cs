@@ -479,7 +479,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP {
 						tempObject = parent.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI (parent.keyIndex);
 						if (newPosNode == null) newPosNode = tempObject;
 						EOBPLDCHOHELFKLGMDJFOJNKJJEIJKJHDOHA ();
-						tree.FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI (PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG ());
+						tree.RemoveNode (PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG ());
 					}
 					return newPosNode;
 				} else {
@@ -518,7 +518,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP {
 		/// <summary>
 		/// The header is read first, then decrypted, then parsed into keys.
 		/// </summary>
-		internal void HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL () {
+		internal void ReadNode () {
 			header.ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME (PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG ());
 			Decrypt ();
 			NGIBNCLOKHNKJLNJLAJHBPPEJANKIJFPGJIF ();

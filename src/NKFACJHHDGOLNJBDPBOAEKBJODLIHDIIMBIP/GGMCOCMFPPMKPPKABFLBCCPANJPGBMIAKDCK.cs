@@ -117,7 +117,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 			if (release)
 			{
 				node.EOBPLDCHOHELFKLGMDJFOJNKJJEIJKJHDOHA();
-				FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI(node.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+				RemoveNode(node.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 				node.Dispose();
 			}
 		}
@@ -153,7 +153,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 			{
 				// Removing full nodes from the cache leaves at most one open node per level.
 				// GetLevelNode and the build loop rely on this.
-				FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI(node.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+				RemoveNode(node.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 				BIEEEPGJOJLHMMNFAFKHNMCGJNIEOAIHBIKE.NodeType type = ((level == 0) ? BIEEEPGJOJLHMMNFAFKHNMCGJNIEOAIHBIKE.NodeType.Leaf : BIEEEPGJOJLHMMNFAFKHNMCGJNIEOAIHBIKE.NodeType.None);
 				BIEEEPGJOJLHMMNFAFKHNMCGJNIEOAIHBIKE newNode = MCFJLLPJANEINFDNFMCHOAEIMAAKILOBACKD(type, level);
 				try
@@ -194,11 +194,11 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 				value = AddNode(nodeId);
 				try
 				{
-					value.HBDJNKMOJMBFDOLIBLKNOFPEINJPEPLMPPFL();
+					value.ReadNode();
 				}
 				catch
 				{
-					FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI(nodeId);
+					RemoveNode(nodeId);
 					throw;
 				}
 			}
@@ -284,7 +284,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 			}
 			for (int index = 0; index < removeCount; index++)
 			{
-				FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI(array[index].PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+				RemoveNode(array[index].PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 				array[index].Dispose();
 			}
 			return true;
@@ -553,7 +553,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
 			return null;
 		}
 
-		internal void FFBDNKFKBDLJAAFBFJHNOIMPLCPNGDEOKLAI(ulong nodeId)
+		internal void RemoveNode(ulong nodeId)
 		{
 			Remove(nodeId);
 		}

@@ -15,7 +15,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 	internal abstract partial class GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE : AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
 	{
 		/// <summary>Argument expressions.</summary>
-		protected List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC;
+		protected List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> argumentList;
 
 		/// <summary>Expected argument types (Unknown: the argument's own type).</summary>
 		protected VistaDBType[] HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO;
@@ -36,7 +36,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			: base(parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
+			argumentList = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
 			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[0];
 			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[0];
 			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = true;
@@ -52,12 +52,12 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = propagateNulls;
 			FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(parser);
-			if (argumentCount >= 0 && NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count != argumentCount)
+			if (argumentCount >= 0 && argumentList.Count != argumentCount)
 				throw new VistaDBSQLException(501, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count];
+			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[argumentList.Count];
 			for (int i = 0; i < HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO.Length; i++)
 				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] = VistaDBType.Unknown;
-			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count];
+			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[argumentList.Count];
 		}
 
 		/// <summary>
@@ -73,9 +73,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			parser.MoveNextToken(true);
 			if (parser.CheckTokenCurrent(")"))
 				return;
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(false, true, 6));
+			argumentList.Add(parser.ScanValueTokenEx(false, true, 6));
 			while (parser.CheckTokenCurrent(","))
-				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(true, true, 6));
+				argumentList.Add(parser.ScanValueTokenEx(true, true, 6));
 			parser.ErrorExpected(")", new string[0]);
 		}
 
@@ -85,19 +85,19 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// <summary>Number of arguments.</summary>
 		public int AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF()
 		{
-			return NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count;
+			return argumentList.Count;
 		}
 
 		/// <summary>Argument expression i.</summary>
 		public AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index)
 		{
-			return NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index];
+			return argumentList[index];
 		}
 
 		/// <summary>Replaces argument expression i.</summary>
 		protected void BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(int index, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression)
 		{
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] = expression;
+			argumentList[index] = expression;
 		}
 
 		/// <summary>
@@ -107,9 +107,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		public override SignatureType OnPrepare()
 		{
 			bool constant = true;
-			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count; i++)
+			for (int i = 0; i < argumentList.Count; i++)
 			{
-				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i];
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = argumentList[i];
 				if ((object)argument == null)
 					continue;
 				if (argument.Prepare() != SignatureType.Constant)
@@ -136,9 +136,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// </summary>
 		private bool EvaluateArguments()
 		{
-			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count && i < COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length; i++)
+			for (int i = 0; i < argumentList.Count && i < COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length; i++)
 			{
-				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i];
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = argumentList[i];
 				if ((object)argument == null)
 					continue;
 				VistaDB.Engine.Internal.IVistaDBColumnEx value = argument.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
@@ -178,7 +178,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		protected override bool InternalGetIsChanged()
 		{
-			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 			{
 				if ((object)argument != null && argument.ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP())
 					return true;
@@ -189,7 +189,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		public override void SetChanged()
 		{
 			base.SetChanged();
-			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 			{
 				if ((object)argument != null)
 					argument.SetChanged();
@@ -198,7 +198,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		public override void ClearChanged()
 		{
-			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 			{
 				if ((object)argument != null)
 					argument.ClearChanged();
@@ -211,7 +211,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			{
 				if (!PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ)
 					return false;
-				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 				{
 					if ((object)argument != null && argument.AlwaysNull)
 						return true;
@@ -225,7 +225,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			get
 			{
 				int count = 0;
-				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 				{
 					if ((object)argument != null)
 						count += argument.ColumnCount;
@@ -238,7 +238,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			useAll = false;
 			bool found = false;
-			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 			{
 				bool all;
 				if ((object)argument != null && argument.HasAggregateFunction(out all))
@@ -252,7 +252,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		public override void GetAggregateFunctions(List<HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP> container)
 		{
-			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 			{
 				if ((object)argument != null)
 					argument.GetAggregateFunctions(container);
@@ -265,11 +265,11 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			if (!base.IsEquals(expr))
 				return false;
 			GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE function = (GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE)expr;
-			if (function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count != NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
+			if (function.argumentList.Count != argumentList.Count)
 				return false;
-			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count; i++)
+			for (int i = 0; i < argumentList.Count; i++)
 			{
-				if (NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i] != function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i])
+				if (argumentList[i] != function.argumentList[i])
 					return false;
 			}
 			return true;
@@ -280,14 +280,14 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE function = expr as GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE;
 			if ((object)function == null)
 				return;
-			for (int i = 0; i < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count && i < function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count; i++)
-				RelinkOperand(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i], function.NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[i], ref position);
+			for (int i = 0; i < argumentList.Count && i < function.argumentList.Count; i++)
+				RelinkOperand(argumentList[i], function.argumentList[i], ref position);
 		}
 
 		public override int GetWidth()
 		{
 			int width = 0;
-			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC)
+			foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 			{
 				if ((object)argument != null && argument.GetWidth() > width)
 					width = argument.GetWidth();

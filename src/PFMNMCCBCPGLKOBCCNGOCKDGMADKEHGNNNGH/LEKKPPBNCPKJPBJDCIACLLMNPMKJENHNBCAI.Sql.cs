@@ -33,7 +33,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			HHGANKEHNBCFFEEFFODAODACJCBKGKBKKKFH = ParseDatePart(parser.TokenCurrent.GetValue());
 			parser.MoveNextToken(true);
 			while (parser.CheckTokenCurrent(","))
-				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(true, true, 6));
+				argumentList.Add(parser.ScanValueTokenEx(true, true, 6));
 			parser.ErrorExpected(")", new string[0]);
 		}
 

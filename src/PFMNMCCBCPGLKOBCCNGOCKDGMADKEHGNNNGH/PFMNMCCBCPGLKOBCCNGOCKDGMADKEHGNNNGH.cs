@@ -276,7 +276,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			if (!e.CheckTokenCurrent( "(" ))
 				throw new VistaDBSQLException( 500, "\"(\"", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP );
 
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add( e.ScanValueTokenEx( true, true, 6 ) );
+			argumentList.Add( e.ScanValueTokenEx( true, true, 6 ) );
 			e.ErrorExpected( "AS", new string[0] );
 			e.MoveNextToken( true );
 
@@ -358,7 +358,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			// so each keeps its own conversion.
 			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG( NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF( 1).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() );
 
-            CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH ncd2 = (NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[0] as CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH);
+            CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH ncd2 = (argumentList[0] as CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH);
 			// A first argument that is always null can never be the result, so the result type
 			// follows the second argument.
 			if ((ncd2 != null) && ( ncd2.AlwaysNull ))

@@ -19,7 +19,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 
 		#region Methods
 		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) {
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
+			argumentList = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
 			outputFlags = new List<bool>();
 			namedArguments = new
 				Dictionary<string, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(
@@ -43,7 +43,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 						if (parser.CheckTokenCurrent("DEFAULT")) {
 							// A named "= DEFAULT" adds null to the positional list rather than the
 							// named map, so it takes a positional slot.
-							NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(null);
+							argumentList.Add(null);
 							parser.MoveNextToken(false);
 						}
 						else {
@@ -58,7 +58,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 						if (namedSeen)
 							throw new VistaDBSQLException(638, parser.TokenCurrent.GetValue(),
 								FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
-						NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parameter);
+						argumentList.Add(parameter);
 					}
 					// OUT or OUTPUT is only recognised after a parameter-style argument; a literal
 					// or DEFAULT always gets a false flag.
@@ -76,7 +76,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 							FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
 					// Null marks a DEFAULT slot, resolved later from the procedure's declared
 					// default.
-					NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(null) ;
+					argumentList.Add(null) ;
 					outputFlags.Add(false);
 					parser.MoveNextToken(false);
 				}
@@ -84,7 +84,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 					if(namedSeen)
 						throw new VistaDBSQLException(638, parser.TokenCurrent.GetValue(),
 							FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD());
-					NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Add(parser.ScanValueTokenEx(false, true, 6)) ;
+					argumentList.Add(parser.ScanValueTokenEx(false, true, 6)) ;
 					outputFlags.Add(false);
 				}
 			} while (parser.CheckTokenCurrent(",") &&

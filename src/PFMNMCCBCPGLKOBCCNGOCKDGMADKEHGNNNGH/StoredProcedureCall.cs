@@ -48,14 +48,14 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			// On re-prepare the positional list is restored from the original arguments before
 			// being rebuilt, so arguments are not appended twice.
 			if(procedureBatch != null)
-				NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(positionalArguments);
+				argumentList = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(positionalArguments);
 			else
-				positionalArguments = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC);
+				positionalArguments = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>(argumentList);
 			procedureBatch = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, procedure.Statement, out procedureParameters);
 			// A null parameter list leaves the argument list and the type and value arrays unset.
 			if(procedureParameters == null)
 				return;
-			NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC = BuildArguments();
+			argumentList = BuildArguments();
 			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType [procedureParameters.Count] ;
 			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[procedureParameters.Count] ;
 			int index = 0;
@@ -92,7 +92,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			if(namedArguments.ContainsKey(name))
 				paramName = ((LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC) namedArguments[name]).MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().Substring(1);
 			else {
-				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index];
+				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = argumentList[index];
 				if (argument != null && argument.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Parameter)
 					paramName = ((LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC) argument).MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK().Substring(1);
 			}
@@ -105,7 +105,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// name decides, being Output or InputOutput.
 		/// </summary>
 		bool IsOutputArgument(int index, string name) {
-			if(NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] != null)
+			if(argumentList[index] != null)
 				return index < outputFlags.Count && outputFlags[index];
 			VistaDB.Engine.Internal.IParameter parameter = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(name);
 			if(parameter == null)
@@ -120,7 +120,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> BuildArguments() {
 			// More arguments than parameters throws error 640; fewer is allowed when defaults
 			// cover the rest.
-			if (NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count +
+			if (argumentList.Count +
 				namedArguments.Count > procedureParameters.Count)
 				throw new VistaDBSQLException(640, MHHPMHJNDIMHIALAKGOHPLGHNDFDFPMFHPBK(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH,
 					CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP) ;
@@ -136,8 +136,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 					argument = null ;
 					// The position only advances for parameters not given by name, e.g. for
 					// parameters a, b, c with b named, the two positional values go to a and c.
-					if (position < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count)
-						argument = NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[position++];
+					if (position < argumentList.Count)
+						argument = argumentList[position++];
 					if (argument == null) {
 						existing = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.DoGetParam(parameter.Name) ;
 						if (existing != null)
@@ -175,8 +175,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
 					// Slots with a parsed argument pass its evaluated value; null slots read the
 					// caller's variable of the same name.
-					if (index < NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC.Count &&
-						NPCLHIBPPKOBDHIJKMHNNKKJNBPNGKMHPOBC[index] != null)
+					if (index < argumentList.Count &&
+						argumentList[index] != null)
 						procedureBatch.DoSetParam(parameter.Name,
 							COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[index].Value, parameter.DataType,
 							parameter.Direction) ;
