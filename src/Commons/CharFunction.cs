@@ -10,16 +10,16 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Int;
+			argumentTypes[0] = VistaDB.VistaDBType.Int;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			int n = (int)argumentValues[0].Value;
 			// Codes outside 0..0xFFFF do not fit in one .NET char, so they yield NULL instead of a
 			// wrapped or truncated character.
 			if (n < 0x00 || n > 0xFFFF) {

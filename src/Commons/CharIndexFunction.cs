@@ -20,12 +20,12 @@ namespace Commons {
 				throw new VistaDBSQLException(501, "CHARINDEX", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
+			resultDataType = VistaDB.VistaDBType.Int;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.NChar;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.NChar;
 			if (AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() == 3) {
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[2] = VistaDB.VistaDBType.Int;
+				argumentTypes[2] = VistaDB.VistaDBType.Int;
 			}
 		}
 
@@ -33,19 +33,19 @@ namespace Commons {
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			string s = (string)argumentValues[0].Value;
 			// An empty search string or empty text returns 0 and does not count as a match at
 			// position 1.
 			if (s.Length == 0)
 				return 0;
 
-			string u = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
+			string u = (string)argumentValues[1].Value;
 			if (u.Length == 0)
 				return 0;
 
 			// The optional start is 1-based, so start 1 becomes index 0. If start is past the end
 			// of the text, the result is 0.
-			int start = AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() == 3 ? (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[2].Value - 1 : 0;
+			int start = AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() == 3 ? (int)argumentValues[2].Value - 1 : 0;
 			if (start >= u.Length)
 				return 0;
 

@@ -6,18 +6,18 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.Int;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
-			string s = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value as string;
+			int n = (int)argumentValues[1].Value;
+			string s = argumentValues[0].Value as string;
 
 			// If n is at least the string length, the whole string comes back. LEFT("abc", 5)
 			// gives "abc" and LEFT("abc", 2) gives "ab".

@@ -6,9 +6,9 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
+			resultDataType = VistaDB.VistaDBType.Int;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
 		}
 
 		#region Overriden methods
@@ -16,7 +16,7 @@ namespace Commons {
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
 			// Trailing whitespace is not counted but leading whitespace is, so "  ab  " gives 4.
-			return ((string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value).TrimEnd().Length;
+			return ((string)argumentValues[0].Value).TrimEnd().Length;
 		}
 
 		#endregion

@@ -6,9 +6,9 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
 		}
 
 		#region Overriden methods
@@ -17,7 +17,7 @@ namespace Commons {
 		{
 			// TrimEnd() with no arguments strips every trailing whitespace character, including
 			// tabs and newlines, not only spaces.
-			return ((string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value).TrimEnd();
+			return ((string)argumentValues[0].Value).TrimEnd();
 		}
 
 		/// <summary>

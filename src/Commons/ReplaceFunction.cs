@@ -6,20 +6,20 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[2] = VistaDB.VistaDBType.NChar;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.NChar;
+			argumentTypes[2] = VistaDB.VistaDBType.NChar;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			string s1 = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
-			string s2 = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
-			string s3 = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[2].Value;
+			string s1 = (string)argumentValues[0].Value;
+			string s2 = (string)argumentValues[1].Value;
+			string s3 = (string)argumentValues[2].Value;
 
 			// A pattern longer than the source returns NULL, not the source unchanged.
 			if (s2.Length > s1.Length) {

@@ -6,10 +6,10 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.Int;
 		}
 
 		#region Overriden methods
@@ -18,12 +18,12 @@ namespace Commons {
 		{
 			// One is subtracted because res already starts with one copy. A count of 0 or less
 			// returns NULL.
-			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value - 1;
+			int n = (int)argumentValues[1].Value - 1;
 			if (n < 0) {
 				return null;
 			}
 
-			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			string s = (string)argumentValues[0].Value;
 			string res = s;
 
 			// For example, ("ab", 3) appends two more copies and gives "ababab".

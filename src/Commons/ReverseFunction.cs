@@ -8,16 +8,16 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			string s = (string)argumentValues[0].Value;
 			int length = s.Length;
 
 			StringBuilder sb = new StringBuilder(length);

@@ -6,18 +6,18 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.Int;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
-			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
+			string s = (string)argumentValues[0].Value;
+			int n = (int)argumentValues[1].Value;
 			// A count larger than the string is clamped, so RIGHT("abc", 5) gives "abc" and
 			// RIGHT("hello", 3) gives "llo".
 			if (n > s.Length) n = s.Length;

@@ -6,16 +6,16 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NVarChar;
+			resultDataType = VistaDB.VistaDBType.NVarChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Int;
+			argumentTypes[0] = VistaDB.VistaDBType.Int;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			int n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			int n = (int)argumentValues[0].Value;
 			System.Text.StringBuilder s = new System.Text.StringBuilder(n);
 			// The builder is sized to n and then filled with spaces, so SPACE(3) gives "   " and
 			// SPACE(0) gives an empty string.

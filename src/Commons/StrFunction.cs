@@ -18,13 +18,13 @@ namespace Commons {
 				throw new VistaDBSQLException(501, "STR", GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Decimal;
+			argumentTypes[0] = VistaDB.VistaDBType.Decimal;
 			if (AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() > 1) {
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
+				argumentTypes[1] = VistaDB.VistaDBType.Int;
 				if (AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() > 2) {
-					HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[2] = VistaDB.VistaDBType.Int;
+					argumentTypes[2] = VistaDB.VistaDBType.Int;
 				}
 			}
 		}
@@ -39,9 +39,9 @@ namespace Commons {
 
 			string s = string.Empty;
 
-			d = (decimal)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			d = (decimal)argumentValues[0].Value;
 			if (AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() > 1) {
-				length = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value;
+				length = (int)argumentValues[1].Value;
 				if (length <= 0)
 					return null;
 			} else {
@@ -56,7 +56,7 @@ namespace Commons {
 			s += "0";
 
 			if (AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF() > 2) {
-				n = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[2].Value;
+				n = (int)argumentValues[2].Value;
 				// Decimals are capped at 16 and a negative count yields NULL. With 2 decimals, the
 				// mask becomes "####0.00".
 				if (n > 16)

@@ -6,24 +6,24 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[2] = VistaDB.VistaDBType.Int;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[3] = VistaDB.VistaDBType.NChar;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.Int;
+			argumentTypes[2] = VistaDB.VistaDBType.Int;
+			argumentTypes[3] = VistaDB.VistaDBType.NChar;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			string s = (string)argumentValues[0].Value;
 			// The start is 1-based, and n2 is the number of characters to delete before inserting
 			// u.
-			int n1 = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value - 1;
-			int n2 = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[2].Value;
-			string u = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[3].Value;
+			int n1 = (int)argumentValues[1].Value - 1;
+			int n2 = (int)argumentValues[2].Value;
+			string u = (string)argumentValues[3].Value;
 
 			// A start outside the string or a negative delete count returns NULL.
 			if (n1 < 0 || n1 >= s.Length || n2 < 0) {

@@ -6,21 +6,21 @@ namespace Commons {
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+			resultDataType = VistaDB.VistaDBType.NChar;
 
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.NChar;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Int;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[2] = VistaDB.VistaDBType.Int;
+			argumentTypes[0] = VistaDB.VistaDBType.NChar;
+			argumentTypes[1] = VistaDB.VistaDBType.Int;
+			argumentTypes[2] = VistaDB.VistaDBType.Int;
 		}
 
 		#region Overriden methods
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			string s = (string)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+			string s = (string)argumentValues[0].Value;
 			// The start position is 1-based and is converted to an index here.
-			int n1 = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value - 1;
-			int n2 = (int)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[2].Value;
+			int n1 = (int)argumentValues[1].Value - 1;
+			int n2 = (int)argumentValues[2].Value;
 
 			// A start outside the string or a negative length returns NULL and does not throw.
 			if (n1 < 0 || n1 >= s.Length || n2 < 0) {

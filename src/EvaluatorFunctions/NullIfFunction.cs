@@ -10,30 +10,30 @@ namespace EvaluatorFunctions
 		public NullIfFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e) : base(e, 2, true)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-			this.PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
-			this.HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.Unknown;
-			this.HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDB.VistaDBType.Unknown;
+			this.propagatesNulls = false;
+			this.argumentTypes[0] = VistaDB.VistaDBType.Unknown;
+			this.argumentTypes[1] = VistaDB.VistaDBType.Unknown;
 		}
 		public override VistaDB.Engine.SQL.SignatureType OnPrepare()
 		{
 			VistaDB.Engine.SQL.SignatureType signatureType = base.OnPrepare();
-			this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+			this.resultDataType = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(0).KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 			PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter = this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(1);
 			// Only a constant second argument is wrapped in a conversion to the first argument's
 			// type.
-			if (signatureType != VistaDB.Engine.SQL.SignatureType.Constant && parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() != this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP && parameter.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant)
+			if (signatureType != VistaDB.Engine.SQL.SignatureType.Constant && parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() != this.resultDataType && parameter.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant)
 			{
-				parameter = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.AJLNDEDOMDMGDGBCBGGLJBPGOLDGJBFOPOIF(parameter, this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
-				this.BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(1, parameter);
+				parameter = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.AJLNDEDOMDMGDGBCBGGLJBPGOLDGJBFOPOIF(parameter, this.resultDataType);
+				this.SetArgument(1, parameter);
 			}
-			this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
-			this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED());
+			this.argumentValues[0] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.resultDataType);
+			this.argumentValues[1] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(parameter.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED());
 			return signatureType;
 		}
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			VistaDB.Engine.Internal.IVistaDBColumnEx first = this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0];
-			VistaDB.Engine.Internal.IVistaDBColumnEx second = this.COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1];
+			VistaDB.Engine.Internal.IVistaDBColumnEx first = this.argumentValues[0];
+			VistaDB.Engine.Internal.IVistaDBColumnEx second = this.argumentValues[1];
 			// A null on either side can never match, so the first value is returned unchanged.
 			if (first.IsNull || second.IsNull)
 			{
@@ -55,7 +55,7 @@ namespace EvaluatorFunctions
 				{
 					return first.Value;
 				}
-				VistaDB.Engine.Internal.IVistaDBColumnEx converted = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP);
+				VistaDB.Engine.Internal.IVistaDBColumnEx converted = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(this.resultDataType);
 				try
 				{
 					ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(second, converted);

@@ -191,7 +191,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 			// The type starts as Unknown so that the first OnPrepare sees a different type and
 			// sets it. The only exception is when the identity column's own type is Unknown.
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Unknown;
+			resultDataType = VistaDBType.Unknown;
 			OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.PIPLCIKGPFHJEEDDLNCPGPJFIDDHHEGLOBFC(this);
 		}
 
@@ -215,9 +215,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 			// When the type differs from the one used before, the cached result is dropped. This
 			// keeps a result built for the previous type from being reused.
-			if (vistaType != IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP)
+			if (vistaType != resultDataType)
 			{
-				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = vistaType;
+				resultDataType = vistaType;
 				CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD = null;
 			}
 
@@ -245,7 +245,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.NChar;
+			this.resultDataType = VistaDBType.NChar;
 			// Starts as changed so the first execute loads the value.
 			this.isChanged = true;
 			this.HFBJHAFMFMAPMMCMAOOFENKDLDONOMIIHKNH = true;
@@ -288,7 +288,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Int;
+			this.resultDataType = VistaDBType.Int;
 		}
 
 		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute()
@@ -323,7 +323,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
-			this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.UniqueIdentifier;
+			this.resultDataType = VistaDBType.UniqueIdentifier;
 		}
 
 		protected override VistaDB.Engine.Internal.IVistaDBColumnEx InternalExecute()
@@ -372,7 +372,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// </summary>
 		public override SignatureType OnPrepare()
 		{
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.BigInt;
+			resultDataType = VistaDBType.BigInt;
 			
 			return SignatureType.Expression;
 		}
@@ -413,7 +413,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		public override SignatureType OnPrepare()
 		{
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Int;
+			resultDataType = VistaDBType.Int;
 
 			return DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 		}

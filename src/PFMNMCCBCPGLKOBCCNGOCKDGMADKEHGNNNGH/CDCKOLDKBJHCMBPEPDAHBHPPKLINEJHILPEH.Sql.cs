@@ -36,7 +36,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		private void Init(VistaDBType type, object value)
 		{
 			DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO = Immutable;
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = type;
+			resultDataType = type;
 			// NULL keeps the Unknown type, so an operator takes the other operand's type; its
 			// value is held in a text column.
 			CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(type == VistaDBType.Unknown ? VistaDBType.NChar : type);
@@ -208,7 +208,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH constant = (CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH)expr;
 			if (AlwaysNull || constant.AlwaysNull)
 				return AlwaysNull && constant.AlwaysNull;
-			return IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP == constant.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP &&
+			return resultDataType == constant.resultDataType &&
 				CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Compare(constant.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD) == 0;
 		}
 
@@ -226,7 +226,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			{
 				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 				this.operand = operand;
-				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = type;
+				resultDataType = type;
 			}
 
 			public override SignatureType OnPrepare()
@@ -283,7 +283,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 			protected override bool IsEquals(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expr)
 			{
-				return base.IsEquals(expr) && IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP == expr.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() && operand == ((ConversionExpression)expr).operand;
+				return base.IsEquals(expr) && resultDataType == expr.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED() && operand == ((ConversionExpression)expr).operand;
 			}
 
 			protected override void RelinkParameters(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expr, ref int position)

@@ -18,13 +18,13 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		protected List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> argumentList;
 
 		/// <summary>Expected argument types (Unknown: the argument's own type).</summary>
-		protected VistaDBType[] HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO;
+		protected VistaDBType[] argumentTypes;
 
 		/// <summary>Evaluated argument values, converted to the expected types.</summary>
-		protected VistaDB.Engine.Internal.IVistaDBColumnEx[] COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB;
+		protected VistaDB.Engine.Internal.IVistaDBColumnEx[] argumentValues;
 
 		/// <summary>When set, a null argument makes the result null.</summary>
-		protected bool PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ;
+		protected bool propagatesNulls;
 
 		/// <summary>Return-value parameter of stored routine calls.</summary>
 		protected VistaDB.Engine.Internal.IParameter EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID;
@@ -37,9 +37,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			argumentList = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[0];
-			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[0];
-			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = true;
+			argumentTypes = new VistaDBType[0];
+			argumentValues = new VistaDB.Engine.Internal.IVistaDBColumnEx[0];
+			propagatesNulls = true;
 		}
 
 		/// <summary>
@@ -50,14 +50,14 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			: this(parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = propagateNulls;
+			propagatesNulls = propagateNulls;
 			FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(parser);
 			if (argumentCount >= 0 && argumentList.Count != argumentCount)
 				throw new VistaDBSQLException(501, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[argumentList.Count];
-			for (int i = 0; i < HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO.Length; i++)
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] = VistaDBType.Unknown;
-			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[argumentList.Count];
+			argumentTypes = new VistaDBType[argumentList.Count];
+			for (int i = 0; i < argumentTypes.Length; i++)
+				argumentTypes[i] = VistaDBType.Unknown;
+			argumentValues = new VistaDB.Engine.Internal.IVistaDBColumnEx[argumentList.Count];
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		}
 
 		/// <summary>Replaces argument expression i.</summary>
-		protected void BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(int index, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression)
+		protected void SetArgument(int index, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression)
 		{
 			argumentList[index] = expression;
 		}
@@ -114,18 +114,18 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 					continue;
 				if (argument.Prepare() != SignatureType.Constant)
 					constant = false;
-				if (i >= HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO.Length || i >= COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length)
+				if (i >= argumentTypes.Length || i >= argumentValues.Length)
 					continue;
 				VistaDBType type = argument.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
-				if (HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] == VistaDBType.Unknown)
+				if (argumentTypes[i] == VistaDBType.Unknown)
 				{
-					COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(type);
+					argumentValues[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(type);
 					continue;
 				}
 				if (type != VistaDBType.Unknown && !argument.AlwaysNull &&
-					!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i], type))
+					!HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(argumentTypes[i], type))
 					throw new VistaDBSQLException(550, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
-				COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i]);
+				argumentValues[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(argumentTypes[i]);
 			}
 			return constant ? SignatureType.Constant : DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 		}
@@ -136,17 +136,17 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// </summary>
 		private bool EvaluateArguments()
 		{
-			for (int i = 0; i < argumentList.Count && i < COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length; i++)
+			for (int i = 0; i < argumentList.Count && i < argumentValues.Length; i++)
 			{
 				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument = argumentList[i];
 				if ((object)argument == null)
 					continue;
 				VistaDB.Engine.Internal.IVistaDBColumnEx value = argument.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
-				if (PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ && value.IsNull)
+				if (propagatesNulls && value.IsNull)
 					return false;
-				if (COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] == null)
-					COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(value.Type);
-				ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i]);
+				if (argumentValues[i] == null)
+					argumentValues[i] = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(value.Type);
+				ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK(value, argumentValues[i]);
 			}
 			return true;
 		}
@@ -209,7 +209,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			get
 			{
-				if (!PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ)
+				if (!propagatesNulls)
 					return false;
 				foreach (AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument in argumentList)
 				{

@@ -13,15 +13,15 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
                 base(e, 1, true)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
-            HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.DateTime;
+            resultDataType = VistaDB.VistaDBType.Int;
+            argumentTypes[0] = VistaDB.VistaDBType.DateTime;
         }
 
         protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
         {
             // The cast assumes the argument has already been converted to the DateTime parameter
             // type.
-            return ((System.DateTime)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value).Month;
+            return ((System.DateTime)argumentValues[0].Value).Month;
         }
     }
 }

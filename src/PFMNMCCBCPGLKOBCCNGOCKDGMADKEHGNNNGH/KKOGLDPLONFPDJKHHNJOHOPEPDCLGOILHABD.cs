@@ -18,8 +18,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
                 base(e, 1)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-            HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.DateTime;
-            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.Int;
+            argumentTypes[0] = VistaDB.VistaDBType.DateTime;
+            resultDataType = VistaDB.VistaDBType.Int;
             dateTimeFormat = null;
             weekDayOffset = 0;
         }
@@ -35,7 +35,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
         protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
         {
-            System.DateTime now = (System.DateTime)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+            System.DateTime now = (System.DateTime)argumentValues[0].Value;
 
             switch (HHGANKEHNBCFFEEFFODAODACJCBKGKBKKKFH)
             {

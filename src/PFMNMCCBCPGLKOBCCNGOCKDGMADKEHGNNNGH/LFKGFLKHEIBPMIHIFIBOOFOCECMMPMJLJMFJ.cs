@@ -26,7 +26,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             // fixed as a constant BigInt.
             if (AlwaysNull)
             {
-                IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.BigInt;
+                resultDataType = VistaDB.VistaDBType.BigInt;
                 return SignatureType.Constant;
             }
             // An argument type that fails this test raises error 558, with the function name in
@@ -37,7 +37,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
                     CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
             }
             // Otherwise the result takes the argument's own type.
-            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = ELBKJEFPFBLJMCBILEDPOMJICLMOEKOJNEJA.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+            resultDataType = ELBKJEFPFBLJMCBILEDPOMJICLMOEKOJNEJA.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
             return result;
         }
 

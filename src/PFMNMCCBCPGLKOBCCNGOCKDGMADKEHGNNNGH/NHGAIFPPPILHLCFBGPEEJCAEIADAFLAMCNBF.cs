@@ -17,8 +17,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
                 base(e, 1)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-            HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDB.VistaDBType.DateTime;
-            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDB.VistaDBType.NChar;
+            argumentTypes[0] = VistaDB.VistaDBType.DateTime;
+            resultDataType = VistaDB.VistaDBType.NChar;
             dateTimeFormat = null;
         }
 
@@ -32,7 +32,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
         protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
         {
-            System.DateTime now = (System.DateTime)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value;
+            System.DateTime now = (System.DateTime)argumentValues[0].Value;
             switch (HHGANKEHNBCFFEEFFODAODACJCBKGKBKKKFH)
             {
                 case DatePart.Year:

@@ -25,7 +25,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			storedFunction = function;
-			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+			propagatesNulls = false;
 		}
 
 		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
@@ -45,7 +45,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			// below already includes filled-in defaults.
 			CompileFunction();
 			bodyStatement.PrepareQuery();
-			if (COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB.Length != argumentList.Count)
+			if (argumentValues.Length != argumentList.Count)
 			{
 				throw new VistaDBSQLException(501, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 			}
@@ -64,7 +64,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				uint num = 0u;
 				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration key in parameters)
 				{
-					bodyStatement.DoSetParam(key.Name, COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[(int)num].Value, key.DataType, key.Direction);
+					bodyStatement.DoSetParam(key.Name, argumentValues[(int)num].Value, key.DataType, key.Direction);
 					num += 1u;
 				}
 			}
@@ -79,15 +79,15 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		private void CompileFunction()
 		{
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Int;
+			resultDataType = VistaDBType.Int;
 			if (bodyStatement != null)
 			{
 				// On a second prepare the parameters declared by the previous compile are cleared,
 				// so redeclaring them below does not raise the duplicate-name error.
 				argumentList.Clear();
 			}
-			bodyStatement = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, storedFunction.Statement, out IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, out parameters, out resultTableStatement);
-			EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ.JMAMAOGCMEDAHGPGIJCLKMHHODCAGBLKBCMO(null, IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP, ParameterDirection.ReturnValue);
+			bodyStatement = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, storedFunction.Statement, out resultDataType, out parameters, out resultTableStatement);
+			EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ.JMAMAOGCMEDAHGPGIJCLKMHHODCAGBLKBCMO(null, resultDataType, ParameterDirection.ReturnValue);
 			// The result table statement runs at compile time, so the table exists before the
 			// function is opened or its schema is read.
 			if (resultTableStatement != null)
@@ -100,8 +100,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				return;
 			}
 			FillDefaultParameters();
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType[parameters.Count];
-			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[parameters.Count];
+			argumentTypes = new VistaDBType[parameters.Count];
+			argumentValues = new VistaDB.Engine.Internal.IVistaDBColumnEx[parameters.Count];
 			int num = 0;
 			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration key in parameters)
 			{
@@ -112,7 +112,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 					throw new VistaDBSQLException(620, '@' + key.Name, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 				}
 				bodyStatement.DoSetParam(key.Name, null, key.DataType, ParameterDirection.Input);
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[num++] = key.DataType;
+				argumentTypes[num++] = key.DataType;
 			}
 		}
 

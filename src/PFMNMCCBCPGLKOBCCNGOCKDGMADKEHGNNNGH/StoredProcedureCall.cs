@@ -22,7 +22,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			: base(parser, -1, false) {
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.procedure = procedure;
-			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+			propagatesNulls = false;
 		}
 		#endregion
 
@@ -56,8 +56,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			if(procedureParameters == null)
 				return;
 			argumentList = BuildArguments();
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO = new VistaDBType [procedureParameters.Count] ;
-			COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB = new VistaDB.Engine.Internal.IVistaDBColumnEx[procedureParameters.Count] ;
+			argumentTypes = new VistaDBType [procedureParameters.Count] ;
+			argumentValues = new VistaDB.Engine.Internal.IVistaDBColumnEx[procedureParameters.Count] ;
 			int index = 0;
 			VistaDB.Engine.Internal.IParameter existing;
 			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
@@ -78,7 +78,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 				else
 					procedureBatch.DoSetParam(parameter.Name, null,
 						parameter.DataType, ParameterDirection.Input);
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[index++] = parameter.DataType ;
+				argumentTypes[index++] = parameter.DataType ;
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 					if (index < argumentList.Count &&
 						argumentList[index] != null)
 						procedureBatch.DoSetParam(parameter.Name,
-							COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[index].Value, parameter.DataType,
+							argumentValues[index].Value, parameter.DataType,
 							parameter.Direction) ;
 					else
 						procedureBatch.DoSetParam(parameter.Name,

@@ -40,7 +40,7 @@ namespace SqlEngine
 			quantifier = CompareQuantifier.None;
 			operandType = VistaDBType.Unknown;
 			rightIsConstant = false;
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Bit;
+			resultDataType = VistaDBType.Bit;
 			// Arithmetic binds tighter than comparison, so the right operand takes operators up
 			// to priority 2.
 			ParseRightOperand(parser, 2);
@@ -83,7 +83,7 @@ namespace SqlEngine
 			VistaDB.Engine.Internal.IVistaDBColumnEx rightValue;
 			SignatureType result = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.CDCKOLDKBJHCMBPEPDAHBHPPKLINEJHILPEH.EGMEEINEEJNIDFBOFCEBGMPDNIAIAFODMCBD(ref NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC, ref MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN, out operandType, out HODFGAEBLCPBGADECHJODKGJNKPBEHPHNGJN, out rightValue, out isDate, true, OMHKMAIJNCEFEHHGFKLPOIANIBBNIGKKGNJB.ToUpper(), GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP, true);
 			ILHAEAKKDOHFKBBHIHNOMFNOJGCFGEMOMIOF = compareWithSet ? null : rightValue;
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Bit;
+			resultDataType = VistaDBType.Bit;
 			rightIsConstant = MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == SignatureType.Constant;
 			return result == SignatureType.Constant ? SignatureType.Constant : DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 		}
@@ -196,8 +196,8 @@ namespace SqlEngine
 			{
 				if (items[i].Prepare() != SignatureType.Constant)
 					constant = false;
-				if (IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP == VistaDBType.Unknown)
-					IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = items[i].KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
+				if (resultDataType == VistaDBType.Unknown)
+					resultDataType = items[i].KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 			}
 			return constant ? SignatureType.Constant : DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 		}

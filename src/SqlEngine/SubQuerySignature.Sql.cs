@@ -41,7 +41,7 @@ namespace SqlEngine
 		/// <summary>The type of the sub-query's single result column (Unknown otherwise).</summary>
 		public override SignatureType OnPrepare()
 		{
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = statement.PrepareQuery();
+			resultDataType = statement.PrepareQuery();
 			return DNNDEOIFIGCDOKIDDFHIGCDNJGELDMFCKKCO;
 		}
 

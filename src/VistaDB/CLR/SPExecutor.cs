@@ -71,7 +71,7 @@ namespace VistaDB.CLR
 			spParamsImpl = null;
 			spOutput = null;
 			// Output values are copied explicitly at the end of OnExecute instead.
-			PJKBGDDACBMMNFPGMFCMBIAOCLFJMHEPIOPJ = false;
+			propagatesNulls = false;
 		}
 		#endregion
 
@@ -255,9 +255,9 @@ namespace VistaDB.CLR
 
 			// check return value
 			if (spMethodSql == null)
-				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = GetVistaDBType(spMethod.ReturnType);
+				resultDataType = GetVistaDBType(spMethod.ReturnType);
 			else
-				IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Unknown;
+				resultDataType = VistaDBType.Unknown;
 
 			// retrieve parameters
 			parameters = spMethod.GetParameters();
@@ -278,7 +278,7 @@ namespace VistaDB.CLR
 				VistaDBType type = ConstructParam(parameters[i], out spParamsImpl[i]);
 
 				// add type, so the stored procedure knows
-				HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[i] = type;
+				argumentTypes[i] = type;
 
 				// retrieve param
 				AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(i);
@@ -594,7 +594,7 @@ namespace VistaDB.CLR
 
 			// retrieve parameters data
 			for (int i = 0; i < AHCDLJOEMANNCJEHJKKKCGLLANDFFHCCMJCF(); i++)
-				spParamsImpl[i].Value = COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i].Value;
+				spParamsImpl[i].Value = argumentValues[i].Value;
 
 			// create parameter array
 			object[] operands = new object[spParamsImpl.Length];
@@ -657,7 +657,7 @@ namespace VistaDB.CLR
 						clrParam = spParamsImpl[param.Position].Value;
 
 						// only when the types are compatible
-						if (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(param.Param.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED(), COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[i].Type))
+						if (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.LOBMDNPEIHNELMNAJEKLLILPNNECEJPNLECG.KAHMEMLOPIKCECHCNHKCKKIMNBGPAPKFLLKE(param.Param.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED(), argumentValues[i].Type))
 							param.Param.SetValue(clrParam);
 					}
 				}

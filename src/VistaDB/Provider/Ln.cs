@@ -16,8 +16,8 @@ namespace VistaDB.Provider
 		{
 			Debug.Assert(true);
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
+			resultDataType = VistaDBType.Float;
+			argumentTypes[0] = VistaDBType.Float;
 		}
 
 		/// <summary>
@@ -25,7 +25,7 @@ namespace VistaDB.Provider
 		/// </summary>
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			return Math.Log((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value);
+			return Math.Log((double)argumentValues[0].Value);
 		}
 	}
 }

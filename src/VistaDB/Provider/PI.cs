@@ -14,7 +14,7 @@ namespace VistaDB.Provider
 		{
 			Debug.Assert(true);
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
+			resultDataType = VistaDBType.Float;
 		}
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()

@@ -14,9 +14,9 @@ namespace VistaDB.Provider
 		{
 			Debug.Assert(true);
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[1] = VistaDBType.Float;
+			resultDataType = VistaDBType.Float;
+			argumentTypes[0] = VistaDBType.Float;
+			argumentTypes[1] = VistaDBType.Float;
 		}
 
 		/// <summary>
@@ -24,7 +24,7 @@ namespace VistaDB.Provider
 		/// </summary>
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
-			return Math.Pow((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value, (double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[1].Value);
+			return Math.Pow((double)argumentValues[0].Value, (double)argumentValues[1].Value);
 		}
 	}
 }

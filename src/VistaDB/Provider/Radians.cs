@@ -14,14 +14,14 @@ namespace VistaDB.Provider
 		{
 			Debug.Assert(true);
 
-			IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Float;
-			HGNDBDEBKNPOJINPOIFFFEMNNGKFNNBGPBJO[0] = VistaDBType.Float;
+			resultDataType = VistaDBType.Float;
+			argumentTypes[0] = VistaDBType.Float;
 		}
 
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF()
 		{
 			// Degrees times pi over 180, so 180 gives about 3.14159 and 90 about 1.5708.
-			return (double)(((double)COHDDADDLGKJIEGPLNDGCAECBDLEMEDLDFJB[0].Value) * Math.PI/(double)180);
+			return (double)(((double)argumentValues[0].Value) * Math.PI/(double)180);
 		}
 	}
 }

@@ -59,7 +59,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
             this.tableNameOrAlias = tableName;
             this.columnName = columnName;
-            base.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = VistaDBType.Unknown;
+            base.resultDataType = VistaDBType.Unknown;
 
             this.owner = null;
             this.itemIndex = -1;
@@ -110,7 +110,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
             this.tableNameOrAlias = owner.OODJGNMKDBMDLLNGGMCMDHMEKGEGBAGIODMJ();
             this.columnName = ownerTable.PHMBOJHGAFEIOGCLPPOJLFJHCLLJJCEEOFGE(itemIndex);
-            this.IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = ownerTable.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(itemIndex);
+            this.resultDataType = ownerTable.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(itemIndex);
             this.width = ownerTable.GetWidth(itemIndex);
             this.owner = owner;
             this.itemIndex = itemIndex;
@@ -245,7 +245,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
                 throw new VistaDBSQLException(567, this.columnName, GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH, CDFJAMJOECELFFHOMEMNMBMIDCLBPKFJNLGP);
 
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN ownerTable = this.owner.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG();
-            IKJGLNAENFLACBCHKEJBMBJBFEFAOCJOBODP = ownerTable.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(this.itemIndex);
+            resultDataType = ownerTable.FEHJJCKCECMOJKOMJKIKONJPHBGLAAIAMNNB(this.itemIndex);
             width = ownerTable.GetWidth(this.itemIndex);
             allowNull = ownerTable.CFMAPMBNELOCBLLFLBHGKHCKAMBKBJFFAAIJ(this.itemIndex);
             isUnique = ownerTable.GLOIAMLBNHIFEDJGLNGHALIPKCHJODNIOEOG(this.itemIndex);
