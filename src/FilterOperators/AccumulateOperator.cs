@@ -10,18 +10,18 @@ namespace FilterOperators
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = stack[index + 1];
             // The operand at index + 1 is added into the current row's column at this index, while
             // resultRow keeps the value from before the addition.
-            System.Int32 rowIndex = entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex;
+            System.Int32 rowIndex = entry.GetValue().RowIndex;
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)table).FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD current = currentRow[rowIndex];
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD result = resultRow[rowIndex];
             // The prior value is copied out first so the result row records the value before
             // accumulation, not after it.
             result.Value = current.Value;
-            current += operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
+            current += operand.GetValue();
             // Each call bumps the row's counter by one, so after three accumulated values the
             // counter has grown by three.
             currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1u);
-            entry.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(TrueOperator.TrueValue);
+            entry.SetValue(TrueOperator.TrueValue);
         }
     }
 }

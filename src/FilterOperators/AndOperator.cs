@@ -18,11 +18,11 @@ namespace FilterOperators
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = stack[index + 1];
             // A null operand is treated as false, so null AND true gives false here instead of a
             // three-valued null.
-            System.Boolean left = (System.Boolean)(entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
-            System.Boolean right = (System.Boolean)(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
+            System.Boolean left = (System.Boolean)(entry.GetValue().IsNull ? (object)false : entry.GetValue().Value);
+            System.Boolean right = (System.Boolean)(operand.GetValue().IsNull ? (object)false : operand.GetValue().Value);
             // The result is written into the left entry's own column, which becomes the output of
             // this operator.
-            entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = !left ? false : right;
+            entry.GetValue().Value = !left ? false : right;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace FilterOperators
         {
             // A copy is pushed so that writes made into the stack entry never reach the shared
             // false constant.
-            stack[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(FalseValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+            stack[index].SetValue(FalseValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
         }
 
         static FalseOperator()

@@ -16,7 +16,7 @@ namespace FilterOperators
         {
             // A copy of the null bit is pushed so that later writes into the stack entry leave the
             // shared constant null.
-            stack[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(NullValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+            stack[index].SetValue(NullValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
         }
 
         static NullOperator()

@@ -18,10 +18,10 @@ namespace FilterOperators
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = stack[index + 1];
             // A null operand counts as false, so null OR false gives false and null OR true gives
             // true, never null.
-            System.Boolean left = (System.Boolean)(entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
-            System.Boolean right = (System.Boolean)(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
+            System.Boolean left = (System.Boolean)(entry.GetValue().IsNull ? (object)false : entry.GetValue().Value);
+            System.Boolean right = (System.Boolean)(operand.GetValue().IsNull ? (object)false : operand.GetValue().Value);
             // The result overwrites the left entry's value in place.
-            entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = left ? true : right;
+            entry.GetValue().Value = left ? true : right;
         }
     }
 }

@@ -14,13 +14,13 @@ namespace FilterOperators
         protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ extraRow)
         {
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA entry = stack[index];
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source = entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source = entry.GetValue();
             // The source is captured before the slot is replaced, because SetValue swaps in a
             // fresh empty NChar column and the original value would otherwise be lost.
-            entry.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(table.CreateEmptyColumn(VistaDBType.NChar));
+            entry.SetValue(table.CreateEmptyColumn(VistaDBType.NChar));
             // Null is kept as null rather than converted, so a null input never becomes a text
             // value.
-            entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = source.IsNull ? null : source.Value.ToString();
+            entry.GetValue().Value = source.IsNull ? null : source.Value.ToString();
         }
 
     }

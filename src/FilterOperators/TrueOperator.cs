@@ -16,7 +16,7 @@ namespace FilterOperators
         {
             // A duplicate is pushed so that a later operator writing into this stack entry cannot
             // alter the shared constant.
-            stack[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(TrueValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+            stack[index].SetValue(TrueValue.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
         }
 
         static TrueOperator()

@@ -18,10 +18,10 @@ namespace FilterOperators
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = stack[index + 1];
             // Null operands are read as false before comparing, so null XOR true gives true and
             // null XOR null gives false.
-            System.Boolean left = (System.Boolean)(entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
-            System.Boolean right = (System.Boolean)(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? (object)false : operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
+            System.Boolean left = (System.Boolean)(entry.GetValue().IsNull ? (object)false : entry.GetValue().Value);
+            System.Boolean right = (System.Boolean)(operand.GetValue().IsNull ? (object)false : operand.GetValue().Value);
             // The result replaces the left entry's value.
-            entry.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = left ^ right;
+            entry.GetValue().Value = left ^ right;
         }
     }
 }

@@ -42,7 +42,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 				return;
 			// The quotient replaces the left value. What a zero divisor yields depends on the
 			// value type's division operator.
-			left.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(left.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE() / right.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+			left.SetValue(left.GetValue() / right.GetValue());
 		}
 	}
 }

@@ -13,14 +13,14 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK c, int Index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN Context, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA Database, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ ResultColumns, ref bool DoSkipRow, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MarkReceiver)
 		{
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
-			int RowId = SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex;
+			int RowId = SColumn.GetValue().RowIndex;
 			// Writes into SColumn the value copied from the result column that SColumn's own
 			// RowIndex selects, with false passed to the copy. RowIndex is read before the write
 			// because the write can replace the value object.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(ResultColumns[SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex].JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+			SColumn.SetValue(ResultColumns[SColumn.GetValue().RowIndex].JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 			// Puts back the RowIndex saved before the write. The copied value carries the result
 			// column's RowIndex, and later lookups for this slot rely on the original one.
-			SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex = RowId;
+			SColumn.GetValue().RowIndex = RowId;
 		}
 	}
 
@@ -54,11 +54,11 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
             // conditions.
             if (MarkReceiver == null)
             {
-                bool b1 = (bool)SColumn1.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value;
-                bool b2 = (bool)SColumn2.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value;
+                bool b1 = (bool)SColumn1.GetValue().Value;
+                bool b2 = (bool)SColumn2.GetValue().Value;
                 // The result goes into the first operand's slot. The second operand at Index + 1
                 // is left as it is for the caller to drop.
-                SColumn1.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = b1 && b2;
+                SColumn1.GetValue().Value = b1 && b2;
                 return;
             }
 
@@ -80,7 +80,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			}
 			else
 			{
-				markColumns.Add(SColumn1.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+				markColumns.Add(SColumn1.GetValue());
 			}
 
 			if (columnsMark != null)
@@ -89,7 +89,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			}
 			else
 			{
-				markColumns.Add(SColumn2.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+				markColumns.Add(SColumn2.GetValue());
 			}
 
 			// The receiver is reset before filling so that it ends up with only this call's marks.
@@ -128,14 +128,14 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn2 = c[Index + 1];
 			// The target column is looked up in ResultColumns by the first operand's RowIndex, so
 			// the assignment writes to the result row, not to the operand slot.
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column1 = ResultColumns[SColumn1.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().RowIndex];
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column2 = SColumn2.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column1 = ResultColumns[SColumn1.GetValue().RowIndex];
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column2 = SColumn2.GetValue();
 			// Converts the source value into the target column using the database's conversion
 			// rules. Any failure to convert surfaces here before the result is set.
 			Database.Conversion.Convert(Column2, Column1);
 			// The function's own result is a Bit, as declared in the constructor, so the value
 			// assigned goes to the target column and not to the expression.
-			SColumn1.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(FilterOperators.TrueOperator.TrueValue);
+			SColumn1.SetValue(FilterOperators.TrueOperator.TrueValue);
         }
     }
 
@@ -152,7 +152,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
 			// The time is read on each evaluation, so two rows of one statement can get different
 			// values.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(DateTime.UtcNow));
+			SColumn.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(DateTime.UtcNow));
 		}
 	}
 
@@ -169,7 +169,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
 			// Uses local time, so the result depends on the server's time zone and shifts across
 			// daylight-saving changes, unlike GetUtcDateFunction.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(DateTime.Now));
+			SColumn.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(DateTime.Now));
 		}
 	}
 
@@ -186,7 +186,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
 			// Local date with the time set to midnight. For example 14:30 on a given day becomes
 			// 00:00 of that same local day.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(DateTime.Now.Date));
+			SColumn.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(DateTime.Now.Date));
 		}
 	}
 
@@ -202,7 +202,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 		{
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
 			// A new Guid is made on each evaluation, so each row gets its own value.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF(System.Guid.NewGuid()));
+			SColumn.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF(System.Guid.NewGuid()));
 		}
 	}
 
@@ -223,7 +223,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			// form and is parsed with the engine's own format provider, so numbers, and strings in
 			// that format, both convert. Text that doesn't parse throws FormatException, and
 			// values beyond float range are handled by float.Parse.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.FloatDataType() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.FloatDataType(float.Parse(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat())));
+			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.FloatDataType() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.FloatDataType(float.Parse(SColumn.GetValue().Value.ToString(), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat())));
 		}
 	}
 
@@ -242,7 +242,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			// Same text round trip as ToReal but to double. The shared format provider keeps the
 			// decimal separator of ToString and Parse the same, apart from any culture difference
 			// in ToString itself.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DoubleDataType() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DoubleDataType(double.Parse(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat())));
+			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DoubleDataType() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DoubleDataType(double.Parse(SColumn.GetValue().Value.ToString(), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat())));
 		}
 	}
 
@@ -261,7 +261,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			// Unlike the float conversions, this parse has no format provider and uses the current
 			// culture. A separator mismatch with the text form can throw or misread the value, and
 			// text out of decimal range throws OverflowException.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimal.Parse(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString())));
+			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimal.Parse(SColumn.GetValue().Value.ToString())));
 		}
 	}
 
@@ -280,7 +280,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			// Parses to decimal with the current culture, like ToDecimal, and wraps the result as
 			// Money. Any limits on money's range or scale are left to the Money value's
 			// constructor.
-			SColumn.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK(decimal.Parse(SColumn.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString())));
+			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK(decimal.Parse(SColumn.GetValue().Value.ToString())));
 		}
 	}
 }

@@ -108,7 +108,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			{
 				if (op.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == syntax.DEAGLMDHLJPKDLHHLAAEIIHPAMLNPJPDKGNF)
 				{
-					return op.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE();
+					return op.GetValue();
 				}
 			}
 			return null;
@@ -289,7 +289,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 					// without a value takes the first entry.
 					while (entry.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == id && entry.KODEADINNAJOMCHAJNODFKNLPLHNADCKHALC() == operation)
 					{
-						if (node.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE() == (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)null || node.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().InternalType == entry.EHNJCIKELBAIFOLGEMBIAPGIALGDNJMAELMC())
+						if (node.GetValue() == (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)null || node.GetValue().InternalType == entry.EHNJCIKELBAIFOLGEMBIAPGIALGDNJMAELMC())
 						{
 							break;
 						}
@@ -421,7 +421,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			int id = syntax.DEAGLMDHLJPKDLHHLAAEIIHPAMLNPJPDKGNF;
 			PushOperand(syntax[id]);
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = PeekOperand();
-			operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(value);
+			operand.SetValue(value);
 			operand.AHFEPNDEHPELEAPKIHEPPPINJNNFOBABMPEI(variableContext);
 		}
 		
@@ -472,7 +472,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			// stringContext.
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.NCharField value = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.NCharField(text, 8192, stringContext.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB(), true, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.CharField.DefaultCodePage);
 			constant.CBNPLDFIDJDPPLGMONACBDLLHKDIHLHECHDA(value);
-			operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(value);
+			operand.SetValue(value);
 			operand.AHFEPNDEHPELEAPKIHEPPPINJNNFOBABMPEI(null);
 			// Returns characters consumed including both quotes and each doubled quote. Example:
 			// 'it''s' gives text it's (4), plus 2 quotes, plus 1 escape = 8.
@@ -536,14 +536,14 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			{
 				// count - 1 drops the trailing suffix character so decimal.Parse sees only 12.5.
 				decimal decimalValue = decimal.Parse(new string(GetExpression(), start, count - 1), System.Globalization.CultureInfo.InvariantCulture);
-				operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimalValue));
+				operand.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimalValue));
 			}
 			else if (hasFraction || hasExponent)
 			{
 				// Any fraction or exponent makes the constant a double, parsed with the format
 				// provider returned here rather than the current culture.
 				double doubleValue = double.Parse(new string(GetExpression(), start, count), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat());
-				operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DoubleDataType(doubleValue));
+				operand.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DoubleDataType(doubleValue));
 			}
 			else
 			{
@@ -553,18 +553,18 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 				long longValue = long.Parse(new string(GetExpression(), start, count));
 				if (longValue > 2147483647L)
 				{
-					operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE(longValue));
+					operand.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE(longValue));
 				}
 				else if (longValue > 32767L)
 				{
-					operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO((int)longValue));
+					operand.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO((int)longValue));
 				}
 				else
 				{
-					operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK((short)longValue));
+					operand.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK((short)longValue));
 				}
 			}
-			constant.CBNPLDFIDJDPPLGMONACBDLLHKDIHLHECHDA(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+			constant.CBNPLDFIDJDPPLGMONACBDLLHKDIHLHECHDA(operand.GetValue());
 			operand.AHFEPNDEHPELEAPKIHEPPPINJNNFOBABMPEI(null);
 			return count;
 		}
@@ -685,7 +685,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 			{
 				if (op.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD().KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == syntax.DEAGLMDHLJPKDLHHLAAEIIHPAMLNPJPDKGNF)
 				{
-					variables.Add(op.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+					variables.Add(op.GetValue());
 				}
 			}
 			return variables;

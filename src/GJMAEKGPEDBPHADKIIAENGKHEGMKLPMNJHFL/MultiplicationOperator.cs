@@ -41,7 +41,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			if (AdditionOperator.NullResult(left, right))
 				return;
 			// The product replaces the left value. The right value at index + 1 is only read.
-			left.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(left.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE() * right.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+			left.SetValue(left.GetValue() * right.GetValue());
 		}
 	}
 }

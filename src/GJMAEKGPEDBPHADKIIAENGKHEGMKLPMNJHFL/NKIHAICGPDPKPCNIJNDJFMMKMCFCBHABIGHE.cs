@@ -27,7 +27,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL
 		{
 			// Operators work on their operands in place, so the slot gets a copy and the
 			// constant keeps its value for the next row.
-			c[Index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(value.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+			c[Index].SetValue(value.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 		}
 	}
 }

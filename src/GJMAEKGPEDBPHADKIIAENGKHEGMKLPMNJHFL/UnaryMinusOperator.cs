@@ -14,9 +14,9 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK values, int index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN context, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA scope, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ source, ref bool handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ target) {
 			// Overwrites the operand's value with its negation, so the result lives at
 			// values[index]. For example, 5 becomes -5. A NULL operand stays NULL.
-			if (values[index].HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull)
+			if (values[index].GetValue().IsNull)
 				return;
-			values[index].GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(-values[index].HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE());
+			values[index].SetValue(-values[index].GetValue());
 		}
 		/// <summary>
 		/// Unary operators take no option, so the clone passes only the text and the position.

@@ -29,11 +29,11 @@ namespace VistaDB.Jet
             NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA leftOperand = operands[index];
             NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA rightOperand = operands[index + 1];
 
-            leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(
+            leftOperand.SetValue(
                     new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(
                         CompareValues(
-                            leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
-                            rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE(),
+                            leftOperand.GetValue(),
+                            rightOperand.GetValue(),
                             database) > 0));
         }
     }

@@ -39,17 +39,17 @@ namespace VistaDB.Jet
                     new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(true);
 
             // A null mode gives true when the left value is null.
-            if (rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull)
+            if (rightOperand.GetValue().IsNull)
             {
                 result =
                     new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(
-                        leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull);
+                        leftOperand.GetValue().IsNull);
             }
-            else if (!((bool)rightOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value))
+            else if (!((bool)rightOperand.GetValue().Value))
             {
                 result =
                     new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(
-                        !leftOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().IsNull);
+                        !leftOperand.GetValue().IsNull);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace VistaDB.Jet
                     new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType();
             }
 
-            leftOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(result);
+            leftOperand.SetValue(result);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace VistaDB.Jet
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA operand = operands[index];
 
 			// Only flags the operand's value; no result is computed here.
-			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Edited = true;
+			operand.GetValue().Edited = true;
 		}
 	}
 
@@ -61,8 +61,8 @@ namespace VistaDB.Jet
 				(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)(object)database;
 
 			// A null value throws on ToString, so the operand must be non-null.
-			bool referenced = checker.JLMDKPBAJIOLFMJAODHGGDECNGBFDINAKGFC(operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString());
-			operand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? FilterOperators.TrueOperator.TrueValue :
+			bool referenced = checker.JLMDKPBAJIOLFMJAODHGGDECNGBFDINAKGFC(operand.GetValue().Value.ToString());
+			operand.SetValue(referenced ? FilterOperators.TrueOperator.TrueValue :
 				FilterOperators.FalseOperator.FalseValue);
 		}
 
@@ -111,9 +111,9 @@ namespace VistaDB.Jet
 			NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI checker =
 				(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)(object)database;
 
-			bool referenced = checker.PNOJBHPPDPEAKCBJCIGEGKFKGAIKJPONGPNM(firstOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), secondOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value.ToString(), (VistaDB.DDA.VistaDBReferentialIntegrity)(short)integrityOperand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value);
+			bool referenced = checker.PNOJBHPPDPEAKCBJCIGEGKFKGAIKJPONGPNM(firstOperand.GetValue().Value.ToString(), secondOperand.GetValue().Value.ToString(), (VistaDB.DDA.VistaDBReferentialIntegrity)(short)integrityOperand.GetValue().Value);
 			// The result replaces the first operand; the other two slots are left as they are.
-			firstOperand.GKPLLLKKHHGBLIJLBECDOONNKEEHPKOONLAF(referenced ? FilterOperators.TrueOperator.TrueValue :
+			firstOperand.SetValue(referenced ? FilterOperators.TrueOperator.TrueValue :
 				FilterOperators.FalseOperator.FalseValue);
 		}
 

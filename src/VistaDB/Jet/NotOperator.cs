@@ -28,9 +28,9 @@ namespace VistaDB.Jet
 
 			// A null operand stays null, so NOT of an unknown value remains unknown;
 			// a non-null operand must hold a bool or the cast throws.
-			operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value = 
-                (operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value == null ? null :
-                (object)!((bool)operand.HLOGOLMEHAJOOPAAKGADAHMCALKHLOLNCHLE().Value));
+			operand.GetValue().Value = 
+                (operand.GetValue().Value == null ? null :
+                (object)!((bool)operand.GetValue().Value));
 		}
 	}
 }
