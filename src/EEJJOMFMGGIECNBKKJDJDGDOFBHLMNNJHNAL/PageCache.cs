@@ -71,8 +71,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 			int offset = bufferOffset;
 			firstPage -= firstPage % (ulong)this.pageSize;
 			lastPage -= lastPage % (ulong)this.pageSize;
-			object obj = this.GetSyncRoot();
-			lock (obj)
+			lock (this.GetSyncRoot())
 			{
 				bool reloadRequested = reload;
 				for (ulong pageOffset = firstPage; pageOffset <= lastPage && remaining > 0; pageOffset += (ulong)this.pageSize)
@@ -106,8 +105,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 							{
 								page.Sync(this.stream, read, remaining);
 							}
-							object obj2 = this.syncRoot;
-							lock (obj2)
+							lock (this.syncRoot)
 							{
 								// Writing into a page at or past the known end grows the length to
 								// that page's end, so the length is page aligned.
@@ -132,19 +130,14 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
 		internal void Flush()
 		{
-			object obj = this.GetSyncRoot();
-			lock (obj)
+			lock (this.GetSyncRoot())
 			{
-				using (System.Collections.Generic.Dictionary<ulong, PageCache.Page>.ValueCollection.Enumerator enumerator = this.Values.GetEnumerator())
+				foreach (PageCache.Page current in this.Values)
 				{
-					while (enumerator.MoveNext())
+					if (current.IsDirty())
 					{
-						PageCache.Page current = enumerator.Current;
-						if (current.IsDirty())
-						{
-							// Writes the full page back and clears its dirty mark.
-							current.Sync(this.stream, false);
-						}
+						// Writes the full page back and clears its dirty mark.
+						current.Sync(this.stream, false);
 					}
 				}
 				// After writing back, the length is reread from the file on next use.
@@ -154,8 +147,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
 		internal void ReleaseCleanPages(ulong storageId)
 		{
-			object obj = this.GetSyncRoot();
-			lock (obj)
+			lock (this.GetSyncRoot())
 			{
 				// Offsets are collected first because the dictionary cannot be changed while its
 				// values are enumerated.
@@ -178,8 +170,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 
 		internal void RemovePages(ulong storageId)
 		{
-			object obj = this.GetSyncRoot();
-			lock (obj)
+			lock (this.GetSyncRoot())
 			{
 				ulong[] array = new ulong[this.Count];
 				int num = 0;
@@ -240,8 +231,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 		/// </summary>
 		internal void Release()
 		{
-			object obj = this.GetSyncRoot();
-			lock (obj)
+			lock (this.GetSyncRoot())
 			{
 				this.Flush();
 				this.Reset();
@@ -253,8 +243,7 @@ namespace EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL
 		/// </summary>
 		internal void Trim()
 		{
-			object obj = this.GetSyncRoot();
-			lock (obj)
+			lock (this.GetSyncRoot())
 			{
 				System.Collections.Generic.List<ulong> clean = new System.Collections.Generic.List<ulong>();
 				foreach (PageCache.Page current in this.Values)
