@@ -16,7 +16,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void AddAssembly(string name, byte[] image, string description, bool commit)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			bool added = false;
 
 			try
@@ -69,12 +69,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// The first argument is true whenever the body did not reach the success flag,
 				// including after the error 389 throws. The second argument is the caller's commit
 				// request.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!added, commit); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!added, commit); 			}
 		}
 
 		internal void UpdateAssembly(string name, byte[] image, string description)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			bool updated = false;
 
 			try 			{
@@ -142,12 +142,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			finally 			{
 				// Unlike AddAssembly, the commit flag here is derived from the outcome: a
 				// successful update always commits.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!updated, updated); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!updated, updated); 			}
 		}
 
 		internal void DropAssembly(string name, bool force)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			bool dropped = false;
 
 			try 			{
@@ -196,12 +196,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			catch (Exception error) 			{
 				throw new VistaDBException(error, 393, name); 			}
 			finally 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, dropped); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, dropped); 			}
 		}
 
 		internal IVistaDBAssemblyCollection GetAssemblies(bool fullLoad)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP collection;
             IVistaDBAssemblyCollection result;
 
@@ -219,7 +219,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			finally 			{
 				// This is the only place here that passes true. GetAssemblies does no commit or
 				// rollback step of its own.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true); 			}
+				UnlockTree(true); 			}
 			return result; 		}
 
 		#endregion
@@ -361,7 +361,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 
 			bool added = false;
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 
 			try 			{
 				string resolvedTableName;
@@ -409,13 +409,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			catch (Exception error) 			{
 				throw new VistaDBException(error, 395, name); 			}
 			finally 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!added, added); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!added, added); 			}
 		}
 
 		internal void DropClrTrigger(string name, bool commit, IVistaDBClrTriggerInformation triggerInfo)
 		{
 			bool dropped = false;
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 
 			try 			{
 				// Any cached instance is removed first, so a dropped trigger cannot keep running
@@ -442,7 +442,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			catch (Exception error) 			{
 				throw new VistaDBException(error, 396, name); 			}
 			finally 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, commit); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, commit); 			}
 		}
 
 		internal Hosting.ClrHosting.ClrMethod GetClrTrigger(string name)
@@ -466,7 +466,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void AddStoredProcedure(VistaDB.Engine.Internal.IVistaDBObject procedure)
 		{
 			bool added = false;
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 
 			try 			{
 				// This call runs on the procedure name before the record is written.
@@ -490,13 +490,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// under the procedure's name.
 				throw new VistaDBException(error, 401, procedure.Name); 			}
 			finally 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!added, added); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!added, added); 			}
 		}
 
 		internal void DropStoredProcedure(string name, bool commit)
 		{
 			bool dropped = false;
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 
 			try 			{
 				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
@@ -509,7 +509,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDBException(error, 387, name); 			}
 			finally 			{
 				// Callers that drop several objects pass commit false and commit once themselves.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, commit); 			}
+				UnlockTree(false); 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!dropped, commit); 			}
 		}
 	}
 }

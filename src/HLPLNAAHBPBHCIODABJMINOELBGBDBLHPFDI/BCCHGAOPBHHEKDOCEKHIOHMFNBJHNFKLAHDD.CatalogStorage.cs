@@ -94,7 +94,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             bool Success = false;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -107,13 +107,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             catch (Exception ex)
             {
                 // Any failure, including an existing VistaDBException, is wrapped as error 386.
-                // The finally block still runs KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE and
+                // The finally block still runs UnlockTree and
                 // LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO.
                 throw new VistaDBException(ex, 386, ID);
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 // The first argument is true only on failure. The second argument passes Success
                 // here, while the assembly registration passes true.
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!Success, Success);
@@ -178,9 +178,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (HostedAssembly == null)
             {
                 // When the hosted assembly is missing, the stale registration is removed unless
-                // DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF returns true. The error is raised either
+                // IsReadOnly returns true. The error is raised either
                 // way.
-                if (!DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+                if (!IsReadOnly())
                     DeleteObjects(Type, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, WhatOfThisDatabse, true);
 
                 throw new VistaDBException((Type == VdbObjects.CLRTrigger) ? 397 : 383, WhatOfThisDatabse);
@@ -197,7 +197,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         void HPAFGMBLNJDIMAFPCGBAJOBPCICPGAHDJCHJ(string ID, byte[] Data, string CLRAssemblyName, string CLRAssemblyFilename, string CLRAssemblyFullFilename, string CLRAssemblyRuntime)
         {
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             bool Success = false;
 
@@ -215,7 +215,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!Success, true);
             }
         }
@@ -231,7 +231,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             bool success = false;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -255,7 +255,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
             }
         }
@@ -326,7 +326,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             base.OnActivateHeader(headerSlice);
 
             // After activation it is rebuilt from the culture the activated header reports.
-            ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new VistaDB.Engine.Core.DataTypeMap(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK = new VistaDB.Engine.Core.DataTypeMap(GetCulture());
         }
 
         protected override void OnCreateHeader(ulong headerSlice)
@@ -448,7 +448,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (ID == null)
                 return (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO();
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -488,7 +488,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	{
 		internal void IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(string name)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(name, deleteOpenDb: true, closeOpenDb: false, checkIfInDbBeneath: true, checkIfInTransaction: true);
@@ -27,13 +27,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The closing call always receives true here, while the overload below passes the
 				// deleteOpenDb flag.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
 		internal void IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(string name, bool deleteOpenDb, bool closeOpenDb, bool checkIfInDbBeneath, bool checkIfInTransaction)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(name, deleteOpenDb, closeOpenDb, checkIfInDbBeneath, checkIfInTransaction);
@@ -46,16 +46,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The same deleteOpenDb value decides how this call finishes, whether the delete
 				// succeeded or threw.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(deleteOpenDb);
+				UnlockTree(deleteOpenDb);
 			}
 		}
 
 		internal TableNameCollection BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI()
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
-				TableNameCollection result = new TableNameCollection(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+				TableNameCollection result = new TableNameCollection(GetCulture());
 				BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Table;
 				ulong parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP);
@@ -67,13 +67,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
 		internal VistaDB.DDA.IVistaDBRelationshipCollection MEDJHFGBEICGBPKFBNDHOGHIGEJECIEKIJGM()
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO();
@@ -84,13 +84,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
 		internal string GCKECODJNJBPDNADJLEHBGINHBOEJOGDPMEP()
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				ArrayList arrayList = new ArrayList();
@@ -107,13 +107,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
 		internal void KJKFJBJDAACJCEGPHPIPEDMOKKMLAGNPEAPE(string description)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				// The existing description is always removed first; a null or empty argument
@@ -126,7 +126,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal VistaDB.Engine.Internal.IRowBufferInternal MNEHKDOJNFPCLEDJCKFIOINEGINGIDCHMPDA(string tableName)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				string storedName;
@@ -157,7 +157,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 

@@ -50,12 +50,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CheckNotInUse(tableName, exclusive);
             HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = null;
-            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly || DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly || IsReadOnly() ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
+            LockTree();
             try
             {
                 // The empty-name check sits inside the try so that the finally block still runs
-                // after FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN has been called.
+                // after LockTree has been called.
                 if (string.IsNullOrEmpty(tableName))
                 {
                     throw new VistaDBException(152);
@@ -85,7 +85,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 
@@ -132,7 +132,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         string foreignTableName = relation.ForeignTable;
                         if (!openTables.TryGetValue(foreignTableName, out foreignTable))
                         {
-                            foreignTable = _OpenTable(foreignTableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out bool opened);
+                            foreignTable = _OpenTable(foreignTableName, IsReadOnly(), true, out bool opened);
                             openTables.Add(foreignTableName, foreignTable);
                             if (opened)
                             {
@@ -245,7 +245,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // FileMode.CreateNew makes creation fail if the storage already exists. A
             // non-exclusive request opens it shared.
             VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.CreateNew, !exclusive, false, (readOnly ? FileAccess.Read : FileAccess.ReadWrite), IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             // This flag separates an error 301 raised while the name is being looked up, which
             // means the table name is too long, from errors raised later while the storage is
             // written.
@@ -318,7 +318,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 
@@ -334,12 +334,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             bool committed = false;
             bool changed = false;
             IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(tempName, true, false, false, false);
-            this.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            this.LockTree();
             try
             {
                 GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = null;
                 bool openedHere;
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out openedHere);
+                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, IsReadOnly(), true, out openedHere);
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
                 // Unless usage is ignored, the restructure is refused with error 208 when either
                 // storage check reports true.
@@ -351,7 +351,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     }
                 }
                 HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = null;
-                storage.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                storage.LockTree();
                 try
                 {
                     // When usage is ignored, a new Guid is assigned only if the current one is
@@ -419,7 +419,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     tempSchema.FPKCBNBLHLFOHHCDHAEBGBEINPDGFIAJGAAE(false);
                     // The temporary table is opened exclusive and created without schema objects,
                     // so indexes are not maintained row by row during the copy.
-                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG tempTable = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tempSchema, true, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false);
+                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG tempTable = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tempSchema, true, IsReadOnly(), false);
                     try
                     {
                         table.GetStorage().KKNNHFABLODEPLBDCPNEALKDOEKFALEDMFEA(difference);
@@ -443,7 +443,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 finally
                 {
-                    storage.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                    storage.UnlockTree(false);
                     // Storage is rolled back only when nothing changed and nothing was committed.
                     // A fast path that altered the table in place keeps its work even if a later
                     // step fails.
@@ -458,7 +458,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     ReleaseObjectLocks(table, openedHere);
                     if (indexes != null)
                     {
-                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(newName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out openedHere);
+                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(newName, IsReadOnly(), true, out openedHere);
                         try
                         {
                             KHMDOJLOIOLJOPMELDMDDBOEBIBBMGDFHLOI(table, indexes);
@@ -490,7 +490,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!committed, true);
                 if (!committed)
                 {

@@ -137,10 +137,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Only tables that pass the same name check used when the schema was built are
 				// read. The upper-cased name is checked, in the same locale as the data set.
-				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(dt.TableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
+				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(dt.TableName.ToUpper(GetCulture())))
 					continue;
 
-				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = _OpenTable(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false, out bool openedHere);
+				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = _OpenTable(dt.TableName, IsReadOnly(), false, out bool openedHere);
 				try
 				{
 					// read records
@@ -175,7 +175,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			string keySeparator = ":";
 
 			dataSet.Namespace = "VistaDB";
-			dataSet.Locale = JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+			dataSet.Locale = GetCulture();
 
 			PropertyCollection extendedProperties = dataSet.ExtendedProperties;
 			extendedProperties.Add("sensitivity", CaseSensitive);
@@ -187,7 +187,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			foreach (string tableName in db.Names)
 			{
 				// only legal tables to process, some database objects are system ones
-				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(tableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
+				if (!CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(tableName.ToUpper(GetCulture())))
 					continue;
 
 				// The name is checked first, so system objects are never opened here.
@@ -259,7 +259,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (vdbti.Indexes.Count > 0)
 				{
 					DataSet indexDataSet = new DataSet("indexes");
-					indexDataSet.Locale = JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+					indexDataSet.Locale = GetCulture();
 					// The table name carries the owning table, for example "indexes:Orders". This
 					// keeps the name unique when several such schemas are stored.
 					DataTable indexes = new DataTable(indexDataSet.DataSetName + keySeparator + dt.TableName);
@@ -330,7 +330,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (vdbti.Identities.Count > 0)
 				{
 					DataSet identDataSet = new DataSet("identities");
-					identDataSet.Locale = JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+					identDataSet.Locale = GetCulture();
 					DataTable identities = new DataTable(identDataSet.DataSetName + keySeparator + dt.TableName);
 					identDataSet.Tables.Add(identities);
 
@@ -352,7 +352,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (vdbti.Constraints.Count > 0)
 				{
 					DataSet constraintDataSet = new DataSet("constraints");
-					constraintDataSet.Locale = JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+					constraintDataSet.Locale = GetCulture();
 					DataTable constraints = new DataTable(constraintDataSet.DataSetName + keySeparator + dt.TableName);
 					constraintDataSet.Tables.Add(constraints);
 
@@ -383,7 +383,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (vdbti.DefaultValues.Count > 0)
 				{
 					DataSet defaultDataSet = new DataSet("defaultValues");
-					defaultDataSet.Locale = JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+					defaultDataSet.Locale = GetCulture();
 					DataTable defaultValues = new DataTable(defaultDataSet.DataSetName + keySeparator + dt.TableName);
 					defaultDataSet.Tables.Add(defaultValues);
 
@@ -416,7 +416,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// Both ends must pass the legal-name check. If either end is skipped, there
 					// would be no data table or key columns to link.
-					if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.PrimaryTable.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())) && CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.ForeignTable.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB())))
+					if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.PrimaryTable.ToUpper(GetCulture())) && CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(relship.ForeignTable.ToUpper(GetCulture())))
 					{
 						DataTable child = dataSet.Tables[relship.ForeignTable];
 						// Throws KeyNotFoundException if the foreign table had no matching foreign

@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDBType type, short maxLength, int codePage, bool caseInsensitive, bool isSync)
         {
-            CultureInfo culture = JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+            CultureInfo culture = GetCulture();
             int size = maxLength > 0 ? maxLength : DefaultLength;
             int page = codePage == 0 ? CharField.DefaultCodePage : codePage;
             PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;

@@ -17,7 +17,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal abstract string Name { get; }
 
-        internal abstract CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+        internal abstract CultureInfo GetCulture();
 
         /// <summary>
         /// The storage's columns, in row order.
@@ -30,7 +30,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CreateEmptyColumn(VistaDBType type)
         {
-            return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, int.MaxValue, !CaseSensitive, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, int.MaxValue, !CaseSensitive, GetCulture());
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal StringComparer GetComparer()
         {
-            return StringComparer.Create(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB(), true);
+            return StringComparer.Create(GetCulture(), true);
         }
 
         internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(string name)
@@ -67,7 +67,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 int end = index + name.Length;
                 if (end < source.Length && (char.IsLetterOrDigit(source[end]) || source[end] == '_'))
                     continue;
-                if (string.Compare(new string(source, index, name.Length), name, !caseSensitive, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB()) == 0)
+                if (string.Compare(new string(source, index, name.Length), name, !caseSensitive, GetCulture()) == 0)
                     found = column;
             }
             return found;

@@ -180,7 +180,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                 // Each table is created and its handle disposed straight away. The schema stays in
                 // the dictionary so relations can refer to it by id.
-                CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(table, !EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true).Dispose();
+                CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(table, !IsShared(), IsReadOnly(), true).Dispose();
                 dictionary.Add(dt.TableName, (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table);
             }
 
@@ -284,7 +284,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// </summary>
         private void CopyData(DataSet source) {
             foreach (DataTable dt in source.Tables) {
-                IVistaDBTable dst = _OpenTable(dt.TableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+                IVistaDBTable dst = _OpenTable(dt.TableName, IsReadOnly());
                 dst.EnforceConstraints = false;
                 dst.EnforceIdentities = false;
                 try {

@@ -132,11 +132,11 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		// When the active index is a separate object the table is prepared as well, and the
 		// finally below undoes it under the same reference test, so the two calls always pair up.
 		if((object)GetStorage() != (object)i)
-			GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			GetStorage().LockTree();
 
 		try
 		{
-			i.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			i.LockTree();
 			try
 			{
 				i.NFDLBFOJHPDECBOOFLKEPIPIHEFBELJEJGEB(_key, true);
@@ -149,13 +149,13 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 			{
 				// This runs even when the key removal fails, so the index call at 119 is always
 				// matched.
-				i.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				i.UnlockTree(true);
 			}
 		}
 		finally
 		{
 			if((object)GetStorage() != (object)i)
-				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				GetStorage().UnlockTree(true);
 		}
 	}
 
@@ -237,15 +237,15 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 
             foreach(string str in strs)
             {
-                if(vs.Contains(database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ToUpper(str)))
+                if(vs.Contains(database.GetCulture().TextInfo.ToUpper(str)))
                     throw new VistaDBException(147, str + "cannot contain occur more than once in index " + name);
 
-                vs.Add(database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ToUpper(str));
+                vs.Add(database.GetCulture().TextInfo.ToUpper(str));
             }
         }
 
         // Culture 0 means use the table's culture; any other value is a culture identifier.
-        CultureInfo cultureInfo = culture == 0 ? GetStorage().JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() : new CultureInfo(culture);
+        CultureInfo cultureInfo = culture == 0 ? GetStorage().GetCulture() : new CultureInfo(culture);
         NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK("", name, indexExpression, descending, GetStorage(), GetTableSchema(), GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA(), cultureInfo, GetStorage().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
 
         // A key index is always marked unique, even when unique is false.

@@ -23,7 +23,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> keyColumns = index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB();
 			// The table is held from here until the outer finally, and released there even if the
 			// scan throws.
-			GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			GetStorage().LockTree();
 			try
 			{
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
@@ -121,7 +121,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+				GetStorage().UnlockTree(false);
 			}
 		}
 		/// <summary>
@@ -131,7 +131,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void ABKPCIFJHHAHPBMLDLJOHJFAJNPFMCBLEJOI(IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI foreignTable, string indexName)
 		{
 			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)FindIndex(indexName);
-			GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			GetStorage().LockTree();
 			try
 			{
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
@@ -154,7 +154,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+				GetStorage().UnlockTree(false);
 			}
 		}
 		internal void HNDOHMGHPLELIDCIMJFOAABKFEMKNDOGJEOH()
@@ -395,22 +395,22 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = GetStorage();
 			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = GetActiveIndex();
-			table.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			table.LockTree();
 			try
 			{
-				index.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+				index.LockTree();
 				try
 				{
 					index.GOJOPKJEGONAKBAMHCJIDGAHDKPDANEMIKKK(lowKey, highKey, scopeType, flag);
 				}
 				finally
 				{
-					index.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+					index.UnlockTree(true);
 				}
 			}
 			finally
 			{
-				table.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				table.UnlockTree(true);
 			}
 		}
 		void IVistaDBTable.SetScope(string lowValue, string highValue)
@@ -504,7 +504,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// passed on. Unlock mirrors this.
 			if (rowId <= 0)
 			{
-				GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+				GetStorage().LockTree();
 				rowId = 0L;
 			}
 			// After the check above, rowId is at least 1, and the cast to uint keeps only the low
@@ -515,7 +515,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			if (rowId <= 0)
 			{
-				GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				GetStorage().UnlockTree(true);
 				rowId = 0L;
 			}
 			GetStorage().BMHNHBIMEHHLMIPLFEBKFGMCGPDDJPAGALBB((uint)rowId, true, true);

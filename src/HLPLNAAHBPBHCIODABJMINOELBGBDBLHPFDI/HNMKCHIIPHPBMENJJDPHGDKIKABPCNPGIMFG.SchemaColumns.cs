@@ -422,7 +422,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Text columns given only a length use the ANSI code page of the owner's culture
 				// as the scale argument.
-				return((IVistaDBTableSchema)(this)).AddColumn(name, type, maxLength, JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB().TextInfo.ANSICodePage);
+				return((IVistaDBTableSchema)(this)).AddColumn(name, type, maxLength, JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.GetCulture().TextInfo.ANSICodePage);
 			}
 			#endregion
 		}

@@ -111,13 +111,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         public Boolean IsReadOnly {
             get {
-                return this.GetStorage().DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF();
+                return this.GetStorage().IsReadOnly();
             }
         }
 
         Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.IsExclusive {
             get {
-                return (this.GetStorage().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA() == false &&
+                return (this.GetStorage().IsShared() == false &&
                     this.GetStorage().MMMCMONPLOJIMPGGBLAHKGKLNBJBEJOPIIGH() == false);
             }
         }
@@ -169,19 +169,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Two nested pairs: storage is entered first and left
             // last, the index inside it, so each release runs in reverse order even when the map
             // build throws.
-            this.storage.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            this.storage.LockTree();
             try {
-                index.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                index.LockTree();
                 try {
                     return index.EFFMNDFDGDCBAHMPCHELFMCHAPIENCCJOIJM(
                         (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)lowValue,
                         (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)highValue,
                         flag);
                 } finally {
-                    index.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                    index.UnlockTree(true);
                 }
             } finally {
-                this.storage.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                this.storage.UnlockTree(true);
             }
         }
 

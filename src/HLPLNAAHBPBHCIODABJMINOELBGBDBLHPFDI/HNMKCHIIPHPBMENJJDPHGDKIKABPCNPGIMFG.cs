@@ -288,10 +288,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool TrySeek(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, bool partial, bool nearest, bool synchronize)
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = GetStorage();
-			tableStorage.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			tableStorage.LockTree();
 			try
 			{
-				index.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+				index.LockTree();
 				try
 				{
 					if (key == null)
@@ -325,12 +325,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 				finally
 				{
-					index.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(synchronize);
+					index.UnlockTree(synchronize);
 				}
 			}
 			finally
 			{
-				tableStorage.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(synchronize);
+				tableStorage.UnlockTree(synchronize);
 			}
 		}
 
@@ -362,7 +362,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			Monitor.Enter(syncRoot);
 			try
 			{
-				owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+				owner.LockTree();
 				bool savedFirstOption = owner.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().DirectRead;
 				owner.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().DirectRead = true;
 				bool savedSecondOption = owner.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().DirectWrite;
@@ -370,7 +370,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				GetStorage().NKGNBKHPKCOFCPGDMIIPBLNFHMNKHGGBEBEB(true);
 				try
 				{
-					GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+					GetStorage().LockTree();
 					try
 					{
 						uint rows = GetStorage().RowCount;
@@ -507,13 +507,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					}
 					finally
 					{
-						GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+						GetStorage().UnlockTree(false);
 						GetStorage().LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!hasIndexes, hasIndexes);
 					}
 				}
 				finally
 				{
-					owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+					owner.UnlockTree(false);
 					owner.LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!hasIndexes, hasIndexes);
 					// The two owner options were forced on for the rebuild and are put back to
 					// their saved values on every exit path.
@@ -548,7 +548,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			bool lockHere = !postponedSynchronization;
 			if (lockHere)
 			{
-				GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+				GetStorage().LockTree();
 			}
 			try
 			{
@@ -562,7 +562,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				if (lockHere)
 				{
-					GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+					GetStorage().UnlockTree(true);
 				}
 			}
 			SetStatus(Status.NoAction);

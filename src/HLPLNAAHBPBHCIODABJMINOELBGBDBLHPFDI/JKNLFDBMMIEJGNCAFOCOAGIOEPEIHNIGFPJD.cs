@@ -23,7 +23,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private int auxiliaryIndex;
 
-		internal CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB()
+		internal CultureInfo GetCulture()
 		{
 			return culture;
 		}

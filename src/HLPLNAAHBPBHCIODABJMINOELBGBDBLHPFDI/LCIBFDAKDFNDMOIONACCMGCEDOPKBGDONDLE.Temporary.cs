@@ -22,7 +22,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             string fileName = Path.Combine(Path.GetTempPath(), "vdb" + Guid.NewGuid().ToString("N") + ".tmp");
             LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE storage = new LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE(fileName, name, database, pattern);
-            storage.DoAfterConstruction(database.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            storage.DoAfterConstruction(database.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), database.GetCulture());
             return storage;
         }
 

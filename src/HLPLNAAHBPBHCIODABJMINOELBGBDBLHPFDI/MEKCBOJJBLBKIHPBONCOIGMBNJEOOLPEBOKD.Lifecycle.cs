@@ -62,7 +62,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal static MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string name, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType)
         {
             MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = new MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD(database.fileName, name, database, database.connection, database.parser, database.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), source, tableType);
-            storage.DoAfterConstruction(database.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            storage.DoAfterConstruction(database.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), database.GetCulture());
             return storage;
         }
 
@@ -216,11 +216,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get { return fileName; }
         }
 
-        internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB()
+        internal override CultureInfo GetCulture()
         {
             if (header != null)
-                return header.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
-            return database == null ? CultureInfo.InvariantCulture : database.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+                return header.GetCulture();
+            return database == null ? CultureInfo.InvariantCulture : database.GetCulture();
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void IPFGIIJEILEOMADIGMBBDFFJHHAEMDDHFOJN()
         {
-            if (header != null && header.KBNBLGAKPFKDPMEEHFOJPNKOACALEFILDDCA() && IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() != null && !DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+            if (header != null && header.KBNBLGAKPFKDPMEEHFOJPNKOACALEFILDDCA() && IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() != null && !IsReadOnly())
             {
                 header.ICGMMBOHOIOGPODFBKPEGBJMAMJHECKNOPHD(StorageId);
                 header.KeepVersion();
@@ -462,7 +462,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Opened to share with other handles.
         /// </summary>
-        internal bool EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA()
+        internal bool IsShared()
         {
             VistaDB.IO.StorageFile.AccessOptions options = accessOptions ?? (database == null ? null : database.accessOptions);
             return (object)options != null && options.IsShared();
@@ -471,7 +471,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Opened for reading only.
         /// </summary>
-        internal bool DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF()
+        internal bool IsReadOnly()
         {
             VistaDB.IO.StorageFile.AccessOptions options = accessOptions ?? (database == null ? null : database.accessOptions);
             return (object)options != null && options.IsReadOnlyAccess();
@@ -511,7 +511,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private bool NeedsRowLocks()
         {
-            return IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() != null && EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA();
+            return IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() != null && IsShared();
         }
 
         /// <summary>

@@ -201,7 +201,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     row[i].Value = null;
                 }
             }
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             SynchronizeWithOtherHandles();
             bool written = false;
             try
@@ -232,7 +232,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(commit);
+                UnlockTree(commit);
             }
             if (commit)
             {
@@ -257,7 +257,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             newRow.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             newRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TreeTransactionId);
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             SynchronizeWithOtherHandles();
             bool written = false;
             try
@@ -286,7 +286,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(commit);
+                UnlockTree(commit);
             }
             if (commit)
             {
@@ -308,7 +308,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return false;
             }
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             SynchronizeWithOtherHandles();
             bool removed = false;
             try
@@ -328,7 +328,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(commit);
+                UnlockTree(commit);
             }
             if (commit)
             {
@@ -432,7 +432,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             uint lastId = MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().NKOAAICCEPOIMHBLMCGOBGBIBFDEPPFONDBC();
             PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ found = null;
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             try
             {
                 EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
@@ -454,7 +454,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
             }
             return found;
         }
@@ -515,7 +515,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool GABCBDLBCEFAKCCBJIHHOIBNNIODAIJOACKP()
         {
-            return DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF();
+            return IsReadOnly();
         }
 
         /// <summary>
@@ -524,14 +524,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void AAKPMKKMOCNCELEPDCLKEHGBIJINOFIFFMGH()
         {
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             bulkDepth++;
         }
 
         internal void JLNAEOEEADKKMKKAJANLPOGFADLILHFENAEM()
         {
             bulkDepth--;
-            KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            UnlockTree(true);
         }
 
         /// <summary>
@@ -582,7 +582,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target)
         {
-            target.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            target.LockTree();
             copyTarget = target;
         }
 
@@ -595,7 +595,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target = copyTarget;
             copyTarget = null;
-            target.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+            target.UnlockTree(true);
         }
 
         /// <summary>
@@ -918,14 +918,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private void ChangeCatalog(Action<BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD> change)
         {
             BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
-            owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            owner.LockTree();
             try
             {
                 change(owner);
             }
             finally
             {
-                owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                owner.UnlockTree(true);
             }
         }
 
@@ -1053,13 +1053,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 if (rule.Last == null)
                 {
-                    next = rule.Seed == null ? 1m : Convert.ToDecimal(rule.Seed, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                    next = rule.Seed == null ? 1m : Convert.ToDecimal(rule.Seed, GetCulture());
                 }
                 else
                 {
                     GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.IKNPANBDHCLDIENAKEIMEOFMMMBDIDPNOGBI step = NewParser().Parse(rule.Step, this, false);
                     step.Evaluate(row);
-                    next = rule.Last.Value + Convert.ToDecimal(step.GetResult().Value, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                    next = rule.Last.Value + Convert.ToDecimal(step.GetResult().Value, GetCulture());
                 }
                 rule.Last = next;
                 SaveIdentities();
@@ -1082,7 +1082,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             int index = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex;
             IdentityRule rule = identityRules[index];
             decimal? value = rule.Last ?? HighestValue(index);
-            return value == null ? rule.Seed ?? "1" : value.Value.ToString(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+            return value == null ? rule.Seed ?? "1" : value.Value.ToString(GetCulture());
         }
 
         /// <summary>
@@ -1102,7 +1102,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     {
                         continue;
                     }
-                    decimal value = Convert.ToDecimal(column.Value, JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+                    decimal value = Convert.ToDecimal(column.Value, GetCulture());
                     if (highest == null || value > highest.Value)
                     {
                         highest = value;

@@ -290,8 +290,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     return;
                 }
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
-                storage.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
-                storage.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                storage.LockTree();
+                storage.UnlockTree(false);
             }
         }
 

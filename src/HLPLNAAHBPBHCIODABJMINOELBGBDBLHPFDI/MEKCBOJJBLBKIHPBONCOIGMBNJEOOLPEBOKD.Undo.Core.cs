@@ -71,7 +71,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             if (transactionLog == null)
                 return;
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
             SynchronizeWithOtherHandles();
             try
             {
@@ -100,7 +100,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
             LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(false, true);
         }

@@ -133,7 +133,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             return false;
         }
 
-        internal void FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN()
+        internal void LockTree()
         {
             System.Threading.Monitor.Enter(lockRoot);
         }
@@ -141,7 +141,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// <summary>
         /// Releases the lock; with flush set, the changed pages of the tree are written first.
         /// </summary>
-        internal void KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(bool flush)
+        internal void UnlockTree(bool flush)
         {
             try
             {

@@ -33,9 +33,9 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             get { return ParentRowset.CaseSensitive; }
         }
 
-        internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB()
+        internal override CultureInfo GetCulture()
         {
-            return ParentRowset.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB();
+            return ParentRowset.GetCulture();
         }
 
         internal override HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()

@@ -23,7 +23,7 @@ namespace VistaDB.Tests
         internal override DataTypeMap Conversion => new DataTypeMap(CultureInfo.InvariantCulture);
         internal override bool CaseSensitive => false;
         internal override string Name => "Test";
-        internal override CultureInfo JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB() => CultureInfo.InvariantCulture;
+        internal override CultureInfo GetCulture() => CultureInfo.InvariantCulture;
         internal override Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN() => CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ();
     }
 }

@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	{
 		internal bool _SeekRow( MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
 		{
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
 			try
 			{
 				// A lock is taken only when the table belongs to another provider; a non-exclusive
@@ -34,7 +34,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _AddConstraint( bool isInitializing, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)relationship.ParentRowset;
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF());
+			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
 			try
 			{
 				if (table.GetProvider() != parent)
@@ -100,7 +100,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// other tables stay open for reuse.
 			if (!st.IsTemporary())
 				return;
-			if (st.GetProvider().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA())
+			if (st.GetProvider().IsShared())
 				return;
 			st.Dispose();
 		}
@@ -131,7 +131,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void ImportXml( string fileName, VistaDBXmlReadMode mode, bool haltOnError )
 		{
-			if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+			if (IsReadOnly())
 				throw new VistaDBException(337, FileName);
 			DataSet dataSet = new DataSet();
 			if (mode == VistaDBXmlReadMode.DataOnly)
@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// Names are stored in upper case under the database culture, so lookups ignore case; a
 			// repeated name keeps its first index.
-			string upperName = tableName.ToUpper(JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB());
+			string upperName = tableName.ToUpper(GetCulture());
 			if (CKLMEEHLEFJFEKHGFFCIECJOGPJMLGMDCDHH.ContainsName(upperName))
 				return;
 			// Each new name gets the next sequential index, starting at zero.
@@ -208,7 +208,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void _CreateView( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view )
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				// The stored expression column holds at most maxLength characters; anything longer
@@ -245,14 +245,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 		
 		
 		internal void _DropView( LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO view )
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				DeleteObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, true);
@@ -260,14 +260,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 		
 		
 		internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF GetViews()
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				// The cached list is returned while the catalog version is unchanged; any catalog
@@ -287,7 +287,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 		
@@ -315,7 +315,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _RegisterClrProcedure( string procedureName, string fullMethodName, string assemblyName, string description )
 		{
 			bool registered = false;
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				try
@@ -346,7 +346,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+				UnlockTree(false);
 				// The catalog change is rolled back when registration failed and committed when it
 				// succeeded; the in-memory entry is added only after the catalog row is written.
 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!registered, registered);
@@ -357,7 +357,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _UnregisterClrProcedure( string procedureName, bool commit, IVistaDBClrProcedureInformation procedureInformation )
 		{
 			bool unregistered = false;
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				try
@@ -386,7 +386,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+				UnlockTree(false);
 				// A failure always rolls back; on success the caller's commit flag decides whether
 				// the change is committed now.
 				LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!unregistered, commit);
@@ -396,7 +396,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal ClrProcedureCollection GetClrProcedures()
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				ClrProcedureCollection coll = new ClrProcedureCollection();
@@ -412,14 +412,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 		
 		
 		internal EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG GetClrTriggers()
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG coll = new EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
@@ -434,14 +434,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 		
 		
 		internal EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG GetTriggers( string tableName )
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG coll;
@@ -469,7 +469,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 		

@@ -22,7 +22,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // The lock taken here is released with true in the finally block, whether the method
             // returns from the lookup, after the scan, or by throwing.
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -42,7 +42,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 
@@ -54,7 +54,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             bool success = false;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -80,7 +80,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
             }
         }
@@ -94,7 +94,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             bool success = false;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -113,7 +113,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, commit);
             }
         }
@@ -123,7 +123,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CCEKCJGNEEMADLMNDJMLNJNHBKIFCHDPHGOA GetUdfs()
         {
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             try
             {
@@ -143,7 +143,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 
@@ -224,7 +224,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     result.Add(table);
                     // The lock taken here is held until ReleaseTables, so the tables stay locked
                     // across the whole commit or rollback.
-                    table.GetStorage().FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                    table.GetStorage().LockTree();
                 }
             }
 
@@ -237,7 +237,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // the table itself.
             foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in instances)
             {
-                table.GetStorage().KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                table.GetStorage().UnlockTree(true);
                 ReleaseObjectLocks(table);
             }
             // The tables opened only for the commit or rollback are closed, so none stays open
@@ -256,7 +256,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                LockTree();
 
                 bool success = false;
 
@@ -299,7 +299,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // The session lock is released before the end call. On success the work is
                     // committed, and on failure it is rolled back; the two flags are always
                     // opposite.
-                    KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                    UnlockTree(false);
                     LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
                 }
             }
@@ -315,7 +315,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                LockTree();
 
                 bool success = false;
 
@@ -342,7 +342,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 finally
                 {
-                    KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                    UnlockTree(false);
                     LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
                 }
             }
@@ -368,10 +368,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // When this returns true, begin, commit and rollback all return without doing
             // anything.
-            if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+            if (IsReadOnly())
                 return;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             bool success = false;
 
@@ -406,17 +406,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if (!success)
                     TpIsolationLevel = IsolationLevel.ReadCommitted;
 
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                UnlockTree(false);
                 LJEAHEMFNMMHPGGKAEPLDEPEKHPGCABCOGKO(!success, success);
             }
         }
 
         internal void CommitTransaction()
         {
-            if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+            if (IsReadOnly())
                 return;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             // The id is captured before the tables are committed, so OnTransactionEnded gets the
             // id that was active at the start even if committing changes TransactionId.
@@ -444,16 +444,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // Unlike begin, this release passes true and makes no separate end call; the
                 // commit itself happens inside CommitTables.
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 
         internal void RollbackTransaction()
         {
-            if (DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF())
+            if (IsReadOnly())
                 return;
 
-            FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+            LockTree();
 
             // Captured up front for the same reason as in CommitTransaction.
             uint transactionId = TransactionId;
@@ -477,7 +477,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             finally
             {
-                KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                UnlockTree(true);
             }
         }
 
@@ -535,14 +535,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             VistaDB.IO.StorageFile.AccessOptions openParameters =
                 new VistaDB.IO.StorageFile.AccessOptions(
-                    FileMode.Open, owner.EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), false,
-                    owner.DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite,
+                    FileMode.Open, owner.IsShared(), false,
+                    owner.IsReadOnly() ? FileAccess.Read : FileAccess.ReadWrite,
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage,
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
 
             try
             {
-                owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                owner.LockTree();
 
                 try
                 {
@@ -556,7 +556,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // The owner's lock is released with true whether the read succeeds or throws.
                     // Any failure, including one while opening, is reported as 454 with the
                     // owner's name.
-                    owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+                    owner.UnlockTree(true);
                 }
             }
             catch (Exception e)
@@ -573,8 +573,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             VistaDB.IO.StorageFile.AccessOptions openParameters =
                 new VistaDB.IO.StorageFile.AccessOptions(
-                    FileMode.CreateNew, owner.EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA(), false,
-                    owner.DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF() ? FileAccess.Read : FileAccess.ReadWrite,
+                    FileMode.CreateNew, owner.IsShared(), false,
+                    owner.IsReadOnly() ? FileAccess.Read : FileAccess.ReadWrite,
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage,
                     IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
 
@@ -582,7 +582,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                owner.FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+                owner.LockTree();
 
                 try
                 {
@@ -599,7 +599,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 finally
                 {
-                    owner.KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(false);
+                    owner.UnlockTree(false);
 
                     // A failure rolls back. A success commits only when includeTransactionId is
                     // true.
@@ -656,7 +656,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(
                     MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(this),
-                    true, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false).Dispose();
+                    true, IsReadOnly(), false).Dispose();
                 return;
             }
 

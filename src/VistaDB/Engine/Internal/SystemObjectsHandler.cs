@@ -43,7 +43,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private void RegisterTrackedTable(string tableName)
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out bool openedHere);
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, IsReadOnly(), true, out bool openedHere);
 			try
 			{
 				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
@@ -65,7 +65,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private void UnregisterTrackedTable(string tableName)
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), true, out bool openedHere);
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, IsReadOnly(), true, out bool openedHere);
 			if (trackingTable == null)
 				return;
 
@@ -88,7 +88,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void AddSyncTracking(string tableName)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				try
@@ -118,7 +118,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (tombstoneName != null)
 						ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tombstoneName, tombstoneSchema, true, false);
 					else
-						CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tombstoneSchema, true, DBDLJFPNBJCJCKMLPDIKOOPDJLAGBGGNGMHF(), false).Dispose();
+						CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tombstoneSchema, true, IsReadOnly(), false).Dispose();
 
 					CheckAnchorTable();
 					RegisterTrackedTable(tableName);
@@ -134,13 +134,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The schema lock is released in every case, and only after the error has been
 				// wrapped.
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
 		internal void RemoveSyncTracking(string tableName)
 		{
-			FDMNGBDNNAPNLMOLMINJMMFADCGLHLNILKPN();
+			LockTree();
 			try
 			{
 				try
@@ -175,7 +175,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				KHBLMMIAKBDMMKLFOGGHBNNFFNJKAFEBKBGE(true);
+				UnlockTree(true);
 			}
 		}
 
@@ -347,7 +347,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					// An open table blocks an exclusive request, and it blocks any request when it
 					// is not open in shared mode.
-					if ((exclusive) || (!table.GetStorage().EPMIJCFMNJLMMIJALJBIEIKKODOOILCMBIFA()))
+					if ((exclusive) || (!table.GetStorage().IsShared()))
 					{
 						throw new VistaDBException(109, tableName);
 					}

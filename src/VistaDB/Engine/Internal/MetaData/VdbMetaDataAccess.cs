@@ -15,7 +15,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string.Empty, i.Name, i.KeyExpression,
                 i.FullTextSearch,
                 metaData.GetStorage(), metaData.GetTableSchema(), this,
-                this.JEKKHDECNLJOAANMBHKBHHKFCOIDGJAPKEAB(), metaData.GetStorage().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
+                this.GetCulture(), metaData.GetStorage().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
 
             // A full text index is rejected with error 52 unless the flag says to skip full text
             // indexes, in which case it is dropped without error.
