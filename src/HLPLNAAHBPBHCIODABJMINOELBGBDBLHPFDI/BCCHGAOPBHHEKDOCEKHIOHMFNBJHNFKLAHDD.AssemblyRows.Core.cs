@@ -11,13 +11,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool GBEGEHOJBOJIMLMGDBILEGKPCLDEIHNFCEFK(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = (GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO)hints[0];
-			string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
+			string name = (string)row[nameColumnIndex].Value;
 			relationships.Add(name, new GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA(name,
-				(ulong)(long)row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value,
-				(string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value,
-				(ulong)(long)row[LJENCMHOBINPKAAKCBEOFGJBCKMDCMGDLGED].Value,
-				(int)(long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value,
-				(string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value));
+				(ulong)(long)row[foreignReferenceColumnIndex].Value,
+				(string)row[scriptValueColumnIndex].Value,
+				(ulong)(long)row[referenceColumnIndex].Value,
+				(int)(long)row[optionsColumnIndex].Value,
+				(string)row[descriptionColumnIndex].Value));
 			return true;
 		}
 
@@ -29,10 +29,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool FGIJEOILGNGGKOIMOKOPFNLIEGGECIKHLEHE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP assemblies = (FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP)hints[0];
-			assemblies.KLAJBLPJLBEOLCBCKPAFOAGKCLCCLPLABDBO((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value,
-				(byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value,
-				(string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value,
-				(string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value,
+			assemblies.KLAJBLPJLBEOLCBCKPAFOAGKCLCCLPLABDBO((string)row[nameColumnIndex].Value,
+				(byte[])row[extraBlobColumnIndex].Value,
+				(string)row[scriptValueColumnIndex].Value,
+				(string)row[descriptionColumnIndex].Value,
 				LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG());
 			return true;
 		}

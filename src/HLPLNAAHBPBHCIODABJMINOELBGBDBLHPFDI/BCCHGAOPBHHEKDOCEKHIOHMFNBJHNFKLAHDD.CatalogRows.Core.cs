@@ -15,7 +15,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			TableNameCollection tables = (TableNameCollection)hints[0];
-			tables.AddTable((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (ulong)(long)row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value);
+			tables.AddTable((string)row[nameColumnIndex].Value, (ulong)(long)row[objectIdColumnIndex].Value);
 			return true;
 		}
 
@@ -28,8 +28,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ columns = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)hints[0];
 			bool insensitive = (bool)hints[1];
-			ulong signature = (ulong)(long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
-			int position = (int)(long)row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
+			ulong signature = (ulong)(long)row[optionsColumnIndex].Value;
+			int position = (int)(long)row[objectIdColumnIndex].Value;
 			// Unpacks in the reverse order of GetTypeSignature: 8 flag bits, 16 bits of code page,
 			// 32 bits of max length, then the type.
 			int flags = (int)(signature & 0xFF);
@@ -37,9 +37,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			int maxLength = (int)((signature >> 24) & 0xFFFFFFFF);
 			VistaDB.VistaDBType type = (VistaDB.VistaDBType)(int)(signature >> 56);
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
-			column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (flags & 1) != 0, (flags & 2) != 0, (flags & 4) != 0, (flags & 8) != 0);
-			column.Description = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
-			column.Caption = (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value;
+			column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE((string)row[nameColumnIndex].Value, (flags & 1) != 0, (flags & 2) != 0, (flags & 4) != 0, (flags & 8) != 0);
+			column.Description = (string)row[descriptionColumnIndex].Value;
+			column.Caption = (string)row[scriptValueColumnIndex].Value;
 			column.RowIndex = position;
 			// Records come in name order, so each column is put before the first one with a
 			// higher position, leaving the row in position order.
@@ -65,7 +65,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			UserDefinedFunctionCollection functions = (UserDefinedFunctionCollection)hints[0];
-			functions.AddFunction((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value, (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value == 0L, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value);
+			functions.AddFunction((string)row[nameColumnIndex].Value, (byte[])row[extraBlobColumnIndex].Value, (long)row[optionsColumnIndex].Value == 0L, (string)row[descriptionColumnIndex].Value, (bool)row[statusColumnIndex].Value);
 			return true;
 		}
 
@@ -76,7 +76,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool AddClrProcedureInformation(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			ClrProcedureCollection procedures = (ClrProcedureCollection)hints[0];
-			procedures.AddProcedure((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (byte[])row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value);
+			procedures.AddProcedure((string)row[nameColumnIndex].Value, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value, (bool)row[statusColumnIndex].Value);
 			return true;
 		}
 
@@ -87,7 +87,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool AddClrTriggerInformation(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG triggers = (EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG)hints[0];
-			triggers.AddTrigger((string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (byte[])row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value, (ulong)(long)row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value, (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value);
+			triggers.AddTrigger((string)row[nameColumnIndex].Value, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value, (bool)row[statusColumnIndex].Value, (ulong)(long)row[foreignReferenceColumnIndex].Value, (long)row[optionsColumnIndex].Value);
 			return true;
 		}
 
@@ -108,8 +108,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool LoadIdentity(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection)hints[0];
-			string columnName = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-			identities.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(IdentitySeed, (string)hints[1], columnName, string.Empty, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value));
+			string columnName = (string)row[nameColumnIndex].Value;
+			identities.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(IdentitySeed, (string)hints[1], columnName, string.Empty, (string)row[scriptValueColumnIndex].Value));
 			return true;
 		}
 
@@ -145,8 +145,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool LoadDefaultValue(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection)hints[0];
-			string columnName = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-			defaults.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation(columnName, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value != 0L, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value));
+			string columnName = (string)row[nameColumnIndex].Value;
+			defaults.Add(columnName, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation(columnName, (string)row[scriptValueColumnIndex].Value, (long)row[optionsColumnIndex].Value != 0L, (string)row[descriptionColumnIndex].Value));
 			return true;
 		}
 
@@ -162,8 +162,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool LoadConstraint(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection)hints[0];
-			string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-			constraints.Add(name, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation(name, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value, (int)(long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value));
+			string name = (string)row[nameColumnIndex].Value;
+			constraints.Add(name, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation(name, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (int)(long)row[optionsColumnIndex].Value));
 			return true;
 		}
 

@@ -19,9 +19,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool LoadIndex(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
 		{
 			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM)hints[0];
-			string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-			long type = (long)row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
-			indexes.Add(name, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, name, (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value, (type & 1L) == 0L, (type & 2L) != 0L, false, false, (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value, (type & 4L) != 0L, false, (ulong)(long)row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value, (byte[])row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value));
+			string name = (string)row[nameColumnIndex].Value;
+			long type = (long)row[optionsColumnIndex].Value;
+			indexes.Add(name, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, name, (string)row[scriptValueColumnIndex].Value, (type & 1L) == 0L, (type & 2L) != 0L, false, false, (bool)row[statusColumnIndex].Value, (type & 4L) != 0L, false, (ulong)(long)row[objectIdColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value));
 			return true;
 		}
 	}

@@ -280,7 +280,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 IDEGJIFAGBLFOCOAIMJJLPGIDMFHIHKPNLHD(table);
                 if (!nameChecked && dbException.ErrorId == 301)
                 {
-                    throw new VistaDBException(dbException, 119, tableName + " name exceeds maximum of " + FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].MaxLength.ToString() + " characters for this database.");
+                    throw new VistaDBException(dbException, 119, tableName + " name exceeds maximum of " + FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[nameColumnIndex].MaxLength.ToString() + " characters for this database.");
                 }
                 // Error 301 may be nested inside other exceptions. The chain is walked to the
                 // innermost 301, and its Data["Column"] tells whether a column name or the
@@ -297,13 +297,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         object column = inner.Data["Column"];
                         if (column != null)
                         {
-                            if (column.ToString().Equals(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Name))
+                            if (column.ToString().Equals(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[nameColumnIndex].Name))
                             {
-                                throw new VistaDBException(dbException, 119, tableName + " column name " + inner.Data["Value"].ToString() + " exceeds maximum of " + FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].MaxLength.ToString() + " characters for this database.");
+                                throw new VistaDBException(dbException, 119, tableName + " column name " + inner.Data["Value"].ToString() + " exceeds maximum of " + FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[nameColumnIndex].MaxLength.ToString() + " characters for this database.");
                             }
-                            if (column.ToString().Equals(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Name))
+                            if (column.ToString().Equals(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[descriptionColumnIndex].Name))
                             {
-                                throw new VistaDBException(dbException, 119, tableName + " description exceeds maximum of " + FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].MaxLength.ToString() + " characters for this database.");
+                                throw new VistaDBException(dbException, 119, tableName + " description exceeds maximum of " + FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[descriptionColumnIndex].MaxLength.ToString() + " characters for this database.");
                             }
                         }
                     }

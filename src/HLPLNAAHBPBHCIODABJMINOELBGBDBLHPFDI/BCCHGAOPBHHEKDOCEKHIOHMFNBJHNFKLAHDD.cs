@@ -24,27 +24,27 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private VistaDB.Engine.Core.DataTypeMap ENNIJDCGHCEFJCMAFAFLDNGELOIFHHFAGONK;
 
-		private int HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN;
+		private int typeIdColumnIndex;
 
-		private int LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG;
+		private int foreignReferenceColumnIndex;
 
-		private int NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH;
+		private int nameColumnIndex;
 
-		private int GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD;
+		private int objectIdColumnIndex;
 
-		private int LJENCMHOBINPKAAKCBEOFGJBCKMDCMGDLGED;
+		private int referenceColumnIndex;
 
-		private int ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH;
+		private int optionsColumnIndex;
 
-		private int NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE;
+		private int statusColumnIndex;
 
-		private int PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ;
+		private int scriptValueColumnIndex;
 
-		private int MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ;
+		private int descriptionColumnIndex;
 
-		private int IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO;
+		private int extraBinaryColumnIndex;
 
-		private int IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO;
+		private int extraBlobColumnIndex;
 
 		private VistaDB.Glacier ILAOLGAGLFHKBOCMMLEFICGNGMIFBGKFKKMN;
 
@@ -383,22 +383,22 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				maximumLength4 = 128;
 			}
-			HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN = schema.AddColumn("typeId", VistaDBType.Int).RowIndex;
-			LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG = schema.AddColumn("foreignReference", VistaDBType.BigInt).RowIndex;
-			NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH = schema.AddColumn("name", VistaDBType.NChar, maximumLength, CharField.UnicodeCodePage).RowIndex;
+			typeIdColumnIndex = schema.AddColumn("typeId", VistaDBType.Int).RowIndex;
+			foreignReferenceColumnIndex = schema.AddColumn("foreignReference", VistaDBType.BigInt).RowIndex;
+			nameColumnIndex = schema.AddColumn("name", VistaDBType.NChar, maximumLength, CharField.UnicodeCodePage).RowIndex;
 			// These three columns are defined before the rest and get the same attributes. Their
 			// row indexes are cached in fields so rows can be read by position later.
 			schema.DefineColumnAttributes("typeId", false, true, columnFlag, false, null, null);
 			schema.DefineColumnAttributes("foreignReference", false, true, columnFlag, false, null, null);
 			schema.DefineColumnAttributes("name", false, true, columnFlag, false, null, null);
-			GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD = schema.AddColumn("objectId", VistaDBType.BigInt).RowIndex;
-			LJENCMHOBINPKAAKCBEOFGJBCKMDCMGDLGED = schema.AddColumn("reference", VistaDBType.BigInt).RowIndex;
-			ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH = schema.AddColumn("options", VistaDBType.BigInt).RowIndex;
-			NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE = schema.AddColumn("status", VistaDBType.Bit).RowIndex;
-			PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ = schema.AddColumn("scriptValue", VistaDBType.NChar, maximumLength3, CharField.UnicodeCodePage).RowIndex;
-			MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ = schema.AddColumn("description", VistaDBType.NChar, maximumLength2, CharField.UnicodeCodePage).RowIndex;
-			IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO = schema.AddColumn("extraBinary", VistaDBType.VarBinary, maximumLength4).RowIndex;
-			IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO = schema.AddColumn("extraBlob", VistaDBType.Image).RowIndex;
+			objectIdColumnIndex = schema.AddColumn("objectId", VistaDBType.BigInt).RowIndex;
+			referenceColumnIndex = schema.AddColumn("reference", VistaDBType.BigInt).RowIndex;
+			optionsColumnIndex = schema.AddColumn("options", VistaDBType.BigInt).RowIndex;
+			statusColumnIndex = schema.AddColumn("status", VistaDBType.Bit).RowIndex;
+			scriptValueColumnIndex = schema.AddColumn("scriptValue", VistaDBType.NChar, maximumLength3, CharField.UnicodeCodePage).RowIndex;
+			descriptionColumnIndex = schema.AddColumn("description", VistaDBType.NChar, maximumLength2, CharField.UnicodeCodePage).RowIndex;
+			extraBinaryColumnIndex = schema.AddColumn("extraBinary", VistaDBType.VarBinary, maximumLength4).RowIndex;
+			extraBlobColumnIndex = schema.AddColumn("extraBlob", VistaDBType.Image).RowIndex;
 			if (BJLBKPNHNECDFMODNNJDNAKGKHKMJIJFFMPP())
 			{
 				OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema);

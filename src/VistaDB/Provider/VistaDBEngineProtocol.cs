@@ -213,7 +213,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The stored expression column holds at most maxLength characters; anything longer
 				// spills into the binary tail so the full expression survives a reload.
-				int maxLength = MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].MaxLength;
+				int maxLength = MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[scriptValueColumnIndex].MaxLength;
 				string expression, expressionTail;
 				if (view.Expression.Length > maxLength)
 				{

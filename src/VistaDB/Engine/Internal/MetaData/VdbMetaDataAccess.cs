@@ -242,14 +242,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // of that type and id.
                 this.ScopeTop().InitTop();
                 this.ScopeBottom().InitBottom();
-                this.ScopeTop()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
-                this.ScopeTop()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
-                this.ScopeTop()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value = name;
-                this.ScopeBottom()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
-                this.ScopeBottom()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
+                this.ScopeTop()[typeIdColumnIndex].Value = (int)objectType;
+                this.ScopeTop()[foreignReferenceColumnIndex].Value = (long)objectId;
+                this.ScopeTop()[nameColumnIndex].Value = name;
+                this.ScopeBottom()[typeIdColumnIndex].Value = (int)objectType;
+                this.ScopeBottom()[foreignReferenceColumnIndex].Value = (long)objectId;
 
                 if (name != null)
-                    this.ScopeBottom()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value = name;
+                    this.ScopeBottom()[nameColumnIndex].Value = name;
 
                 this.MoveToRow(this.ScopeTop());
                 // DeleteRow advances the cursor, so the loop ends when the range is exhausted.
@@ -282,7 +282,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN];
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[typeIdColumnIndex];
 
                 if (typeColumn.IsNull)
                     return objRec;
@@ -292,10 +292,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if ((int)typeColumn.Value != 1)
                     return objRec;
 
-                if (!DatabaseObject.EqualNames(name, (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value))
+                if (!DatabaseObject.EqualNames(name, (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[nameColumnIndex].Value))
                     return objRec;
 
-                objRec = (ulong)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value;
+                objRec = (ulong)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[objectIdColumnIndex].Value;
 
                 // Both EmptyReference and zero are treated as no table, and the method returns
                 // EmptyReference for either.
@@ -305,9 +305,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     return objRec;
                 }
 
-                primaryTable = (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+                primaryTable = (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[descriptionColumnIndex].Value;
                 // The stored sub-type is read as long and narrowed through int to the enum.
-                tableType = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType)(int)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value;
+                tableType = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType)(int)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[optionsColumnIndex].Value;
                 return objRec;
             }
             finally
@@ -327,17 +327,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (name != null)
                 name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
-            row[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
-            row[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
-            row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value = name;
-            row[GNGPBAEMHABKJFOCPMBEKPCFBFIGCCMOPDGD].Value = (long)parentId;
-            row[LJENCMHOBINPKAAKCBEOFGJBCKMDCMGDLGED].Value = (long)relatedId;
-            row[ONLKPECMDANKIHAEKGOIAIIGPOMHPINCNMOH].Value = subType;
-            row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value = option;
-            row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value = description;
-            row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value = referenceName;
-            row[IFJGCNCBNHFEOOPOKEDLAAKOGCFJLHFJOEKO].Value = data;
-            row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value = script;
+            row[typeIdColumnIndex].Value = (int)objectType;
+            row[foreignReferenceColumnIndex].Value = (long)objectId;
+            row[nameColumnIndex].Value = name;
+            row[objectIdColumnIndex].Value = (long)parentId;
+            row[referenceColumnIndex].Value = (long)relatedId;
+            row[optionsColumnIndex].Value = subType;
+            row[statusColumnIndex].Value = option;
+            row[scriptValueColumnIndex].Value = description;
+            row[descriptionColumnIndex].Value = referenceName;
+            row[extraBinaryColumnIndex].Value = data;
+            row[extraBlobColumnIndex].Value = script;
         }
 
         private void IterateObjects(VdbObjects objectType, ulong objectId, PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN handler, params object[] hints)
@@ -346,10 +346,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 this.ScopeTop().InitTop();
                 this.ScopeBottom().InitBottom();
-                this.ScopeTop()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
-                this.ScopeTop()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG].Value = (long)objectId;
-                this.ScopeBottom()[HPAMLEGEKPKKLNOKHLGJEJBEAFCOIJBEIBKN].Value = (int)objectType;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD idColumn = this.ScopeBottom()[LPJBHNAJHOJIDICAMDMFDKAFLFDEMOGECGAG];
+                this.ScopeTop()[typeIdColumnIndex].Value = (int)objectType;
+                this.ScopeTop()[foreignReferenceColumnIndex].Value = (long)objectId;
+                this.ScopeBottom()[typeIdColumnIndex].Value = (int)objectType;
+                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD idColumn = this.ScopeBottom()[foreignReferenceColumnIndex];
 
                 // For relationships and CLR triggers the upper id bound comes from hints[1],
                 // widening the range beyond the single objectId; hints[1] must then hold a boxed
@@ -378,7 +378,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private bool EnumeratePrimaryKeys(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
         {
             // parms[0] must be the ArrayList that collects the referenced table names.
-            string referenceName = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
+            string referenceName = (string)row[descriptionColumnIndex].Value;
             ArrayList results = (ArrayList)parms[0];
             results.Add(referenceName);
             return true;
@@ -386,10 +386,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private bool LoadReferences(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
         {
-            string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-            string description = (string)row[PLJMGNPNNCHBDDLCJIKGAKAKAJCDMIGLEMDJ].Value;
-            string referenceName = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
-            byte[] script = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
+            string name = (string)row[nameColumnIndex].Value;
+            string description = (string)row[scriptValueColumnIndex].Value;
+            string referenceName = (string)row[descriptionColumnIndex].Value;
+            byte[] script = (byte[])row[extraBlobColumnIndex].Value;
             ViewList relationshipReader = (ViewList)parms[0];
             relationshipReader.AddView(name, description, script, referenceName);
             return true;
@@ -397,10 +397,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private bool LoadChecks(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
         {
-            string name = (string)row[NNFINMGECCJDALHHGBBHPAIJJGIGICIOIFMH].Value;
-            byte[] rawCheck = (byte[])row[IJNJCKLOMPHNOFNLMKHNDPOGIEODNCKIHJOO].Value;
-            string checkExpression = (string)row[MMFCLMGLJHNGNNBNDKMMAPCPHDMJCLIOGCDJ].Value;
-            bool option = (bool)row[NOMFAHBFBJEBPFLBHLDCJMJCKCFJHKAIKDGE].Value;
+            string name = (string)row[nameColumnIndex].Value;
+            byte[] rawCheck = (byte[])row[extraBlobColumnIndex].Value;
+            string checkExpression = (string)row[descriptionColumnIndex].Value;
+            bool option = (bool)row[statusColumnIndex].Value;
             StoredProcedureCollection checkReader = (StoredProcedureCollection)parms[0];
             checkReader.AddProcedure(name, rawCheck, checkExpression, option);
             return true;
