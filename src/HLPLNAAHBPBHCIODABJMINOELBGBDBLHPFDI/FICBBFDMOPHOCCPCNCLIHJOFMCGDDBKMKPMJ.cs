@@ -257,7 +257,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG change = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(name.Value);
                 IVistaDBColumnAttributes column = change == null ? null : change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
-                return column == null || BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(name.Value, column.Name, true) ? name.Value : column.Name;
+                return column == null || Database.DatabaseObject.EqualNames(name.Value, column.Name, true) ? name.Value : column.Name;
             });
         }
 
@@ -375,7 +375,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Whether the rows must be copied into a table of the new layout: a column was
         /// dropped or added, or a kept column needs its values rewritten. Forcing always copies.
         /// </summary>
-        internal bool DPPJNKFIOADKFJNEHFFICLDKAMHKJMGIBCIO(bool force, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database)
+        internal bool DPPJNKFIOADKFJNEHFFICLDKAMHKJMGIBCIO(bool force, Database database)
         {
             if (force)
                 return true;

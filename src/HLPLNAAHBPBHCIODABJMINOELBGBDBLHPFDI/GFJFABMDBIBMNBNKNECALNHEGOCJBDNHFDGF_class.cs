@@ -14,14 +14,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// The file is created from the name, type and byte order first, then wrapped. Any failure
 		/// in that step leaves nothing to clean up here.
 		/// </summary>
-		internal static BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA AllocateGenericIndex(string fileName, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD indexType, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ byteOrder) 
+		internal static BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA AllocateGenericIndex(string fileName, Database indexType, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ byteOrder) 
 		{
 			LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE file = LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(fileName, indexType, byteOrder);
 
 			return new BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA(file, indexType);
     	}
 
-        protected BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA(LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE vistaDBFile, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD indexType) : base(vistaDBFile, indexType) { }
+        protected BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA(LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE vistaDBFile, Database indexType) : base(vistaDBFile, indexType) { }
 
 		protected override bool IsAllowPooling() 
 		{
@@ -38,7 +38,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// The parameter order is type then file name, the reverse of AllocateGenericIndex.
 		/// </summary>
-		internal static DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN AllocateExternalIndex(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD externalType, string fileName) 
+		internal static DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN AllocateExternalIndex(Database externalType, string fileName) 
 		{
 			HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI externalIndex = HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(externalType, fileName);
 
@@ -48,7 +48,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// Private, so instances come only from AllocateExternalIndex.
 		/// </summary>
-		private DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN(HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI externalIndex, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD externalType) : base(externalIndex, externalType) 
+		private DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN(HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI externalIndex, Database externalType) : base(externalIndex, externalType) 
 		{
 		}
 		#endregion

@@ -19,7 +19,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The log of the storage named name for the transaction given, kept in memory only.
         /// </summary>
-        internal static HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI ForTransaction(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, string name, uint transactionId)
+        internal static HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI ForTransaction(Database database, string name, uint transactionId)
         {
             HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI log = NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(database, name);
             log.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().CBNCJNFIHGHCDCJILKNICJIGBBPFNILDLFLM(transactionId);

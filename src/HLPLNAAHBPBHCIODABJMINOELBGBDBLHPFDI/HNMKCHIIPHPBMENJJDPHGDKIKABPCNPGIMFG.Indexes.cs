@@ -299,7 +299,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 		i = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(i);
 
 		// When the old and new names compare equal after normalization there is nothing to rename.
-		if(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(e, i))
+		if(Database.DatabaseObject.EqualNames(e, i))
 			return;
 
 		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = FindIndex(e);

@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// The database the table was opened through.
 		/// </summary>
-		internal BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD GetProvider()
+		internal Database GetProvider()
 		{
 			return database;
 		}

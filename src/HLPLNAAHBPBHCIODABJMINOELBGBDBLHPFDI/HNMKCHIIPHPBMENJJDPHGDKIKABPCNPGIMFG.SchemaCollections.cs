@@ -11,7 +11,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			internal partial class OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBIndexInformation>, IVistaDBIndexCollection
 			{
-				internal class IndexInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBIndexInformation, IVistaDBDatabaseObject
+				internal class IndexInformation: Database.DatabaseObject, IVistaDBIndexInformation, IVistaDBDatabaseObject
 				{
 					private string tableName;
 					private string keyExpression;
@@ -24,7 +24,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					private bool fullTextSearch;
 					private HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN[] keyStructure;
 					private ulong position;
-					public IndexInformation(string tableName, string name, string keyExpression, bool unique, bool primary, bool optionFlag, bool stateFlag, bool fkConstraint, bool fullTextSearch, bool temporary, ulong position, byte[] keyData): base(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Index, name, null)
+					public IndexInformation(string tableName, string name, string keyExpression, bool unique, bool primary, bool optionFlag, bool stateFlag, bool fkConstraint, bool fullTextSearch, bool temporary, ulong position, byte[] keyData): base(Database.VdbObjects.Index, name, null)
 					{
 						LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 						this.tableName = tableName;
@@ -196,11 +196,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			
 			internal class DefaultValueCollection: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBDefaultValueInformation>, IVistaDBDefaultValueCollection
 			{
-				internal class DefaultValueInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBDefaultValueInformation, IVistaDBDatabaseObject
+				internal class DefaultValueInformation: Database.DatabaseObject, IVistaDBDefaultValueInformation, IVistaDBDatabaseObject
 				{
 					private string expression;
 					private bool useInUpdate;
-					internal DefaultValueInformation(string columnName, string expression, bool useInUpdate, string description): base(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.DefaultValue, columnName, description)
+					internal DefaultValueInformation(string columnName, string expression, bool useInUpdate, string description): base(Database.VdbObjects.DefaultValue, columnName, description)
 					{
 						LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 						this.expression = expression;
@@ -254,13 +254,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			
 			internal class IdentityCollection: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBIdentityInformation>, IVistaDBIdentityCollection
 			{
-				internal class IdentityInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBIdentityInformation, IVistaDBDatabaseObject
+				internal class IdentityInformation: Database.DatabaseObject, IVistaDBIdentityInformation, IVistaDBDatabaseObject
 				{
 					internal string stepExpression;
 					internal string seedValue;
 					internal string tableName;
 					private SeedValueProvider seedProvider;
-					internal IdentityInformation(SeedValueProvider seedProvider, string tableName, string columnName, string seedValue, string stepExpression): base(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Identity, columnName, null)
+					internal IdentityInformation(SeedValueProvider seedProvider, string tableName, string columnName, string seedValue, string stepExpression): base(Database.VdbObjects.Identity, columnName, null)
 					{
 						LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 						this.seedProvider = seedProvider;
@@ -311,7 +311,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// The seed is compared by its stored field, not through SeedValue, so an
 						// unresolved empty seed does not match a resolved one even if the provider
 						// would return that value.
-						return base.Equals(obj) && string.Compare(seedValue, other.seedValue) == 0 && string.Compare(stepExpression, other.stepExpression) == 0 && BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(tableName, other.tableName);
+						return base.Equals(obj) && string.Compare(seedValue, other.seedValue) == 0 && string.Compare(stepExpression, other.stepExpression) == 0 && Database.DatabaseObject.EqualNames(tableName, other.tableName);
 					}
 					public override int GetHashCode()
 					{
@@ -327,11 +327,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			
 			internal class ConstraintCollection: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBConstraintInformation>, IVistaDBConstraintCollection
 			{
-				internal class ConstraintInformation: BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBConstraintInformation, IVistaDBDatabaseObject
+				internal class ConstraintInformation: Database.DatabaseObject, IVistaDBConstraintInformation, IVistaDBDatabaseObject
 				{
 					private string expression;
 					private int options;
-					internal ConstraintInformation(string name, string expression, string description, int options): base(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Constraint, name, description)
+					internal ConstraintInformation(string name, string expression, string description, int options): base(Database.VdbObjects.Constraint, name, description)
 					{
 						LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 						this.expression = expression;

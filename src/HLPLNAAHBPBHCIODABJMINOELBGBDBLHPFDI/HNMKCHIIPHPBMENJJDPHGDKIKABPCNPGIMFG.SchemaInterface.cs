@@ -22,9 +22,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// false decides whether the rename is a no-op and returns early. Otherwise the
 				// rename goes ahead without the call on 34, which only runs when the names differ
 				// under the first comparison.
-				if (BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(columnName, newName, true))
+				if (Database.DatabaseObject.EqualNames(columnName, newName, true))
 				{
-					if (BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(columnName, newName, false))
+					if (Database.DatabaseObject.EqualNames(columnName, newName, false))
 					{
 						return column;
 					}

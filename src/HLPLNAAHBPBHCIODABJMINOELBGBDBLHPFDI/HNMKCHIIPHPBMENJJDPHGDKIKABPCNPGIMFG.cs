@@ -25,7 +25,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private ulong rowCount;
 
-		private BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database;
+		private Database database;
 
 		private MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage;
 
@@ -57,7 +57,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return tableType;
 		}
 
-		internal static HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG CreateTable(string name, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, TableType tableType)
+		internal static HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG CreateTable(string name, Database database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, TableType tableType)
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(name, database, source, tableType);
 			return new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG(tableStorage, database);
@@ -355,7 +355,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			bool rebuildFailed = false;
 			bool hasIndexes = false;
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = GetStorage();
-			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+			Database owner = GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
 			object syncRoot = owner.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().SyncRoot;
 			// The whole rebuild runs under the owner's sync object, so no other rebuild or write
 			// on the same owner can overlap with it.

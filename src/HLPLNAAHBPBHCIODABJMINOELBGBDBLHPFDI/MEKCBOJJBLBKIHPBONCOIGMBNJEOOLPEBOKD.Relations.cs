@@ -129,7 +129,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return true;
             }
-            BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+            Database owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG primary = owner._OpenTable(rule.Table, false, true, out bool openedHere);
             try
             {
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal override bool PNOJBHPPDPEAKCBJCIGEGKFKGAIKJPONGPNM(string foreignTable, string relationship, VistaDBReferentialIntegrity integrity)
         {
             IVistaDBRelationshipInformation information = RelationshipRecord(relationship);
-            BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+            Database owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
             string[] primaryColumns = information == null || relationOldRow == null ? null : PrimaryKeyColumns(owner, Name);
             if (primaryColumns == null)
             {
@@ -242,7 +242,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The columns of the table's primary key, the key its foreign tables refer to; null
         /// when the table has no primary key.
         /// </summary>
-        private static string[] PrimaryKeyColumns(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, string tableName)
+        private static string[] PrimaryKeyColumns(Database database, string tableName)
         {
             using (IVistaDBTableSchema schema = database.DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false))
             {

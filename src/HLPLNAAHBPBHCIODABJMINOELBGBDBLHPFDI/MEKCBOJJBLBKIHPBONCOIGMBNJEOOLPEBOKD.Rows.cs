@@ -691,7 +691,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             if (!index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
             {
-                ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.KFJPGJEDHBONGIFLAMGFLBJIACEOMKEGLLHN(index); });
+                ChangeCatalog(delegate(Database owner) { owner.KFJPGJEDHBONGIFLAMGFLBJIACEOMKEGLLHN(index); });
             }
             UnregisterIndex(index);
             if (commit)
@@ -707,7 +707,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             if (!index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
             {
-                ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
+                ChangeCatalog(delegate(Database owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
             }
             index.SetAlias(newName);
             if (commit)
@@ -827,7 +827,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 throw new VistaDBException(181, columnName);
             }
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step); });
+            ChangeCatalog(delegate(Database owner) { owner.PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(this, column.Name, step); });
             SetIdentity(column, step);
             identityRules[column.RowIndex].Seed = seed;
             SaveIdentities();
@@ -836,7 +836,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void RemoveIdentity(string columnName)
         {
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(this, columnName, true); });
+            ChangeCatalog(delegate(Database owner) { owner.NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(this, columnName, true); });
             identityRules.Remove(BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex);
         }
 
@@ -848,12 +848,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 throw new VistaDBException(181, columnName);
             }
             SetDefaultValue(column, expression, useInUpdate);
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(this, columnName, expression, useInUpdate, description); });
+            ChangeCatalog(delegate(Database owner) { owner.IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(this, columnName, expression, useInUpdate, description); });
         }
 
         internal void RemoveDefaultValue(string columnName)
         {
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(this, columnName, true); });
+            ChangeCatalog(delegate(Database owner) { owner.JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(this, columnName, true); });
             defaultRules.Remove(BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName).RowIndex);
         }
 
@@ -863,12 +863,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void AddConstraint(string name, string expression, string description, bool insertion, bool update, bool delete)
         {
             AddTableCheck(name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), this, true);
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(this, name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), description); });
+            ChangeCatalog(delegate(Database owner) { owner.BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(this, name, expression, BKPEHEJFEDEDEDKHDMCMGDFEKPMALGBBDHJG.From(insertion, update, delete), description); });
         }
 
         internal void RemoveConstraint(string name)
         {
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(this, name, true); });
+            ChangeCatalog(delegate(Database owner) { owner.LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(this, name, true); });
             StringComparer comparer = GetComparer();
             checkRules.RemoveAll(delegate(CheckRule rule) { return comparer.Equals(rule.Name, name); });
         }
@@ -878,11 +878,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void AddForeignKey(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, string name, string keyExpression, string primaryTable, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity, string description)
         {
-            BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+            Database owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG referenced = owner._OpenTable(primaryTable, false, true, out bool openedHere);
             try
             {
-                ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD catalog) { catalog.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description); });
+                ChangeCatalog(delegate(Database catalog) { catalog.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description); });
                 // The table keeps an index of the relationship's name on its key columns, marked
                 // as the foreign key's.
                 table.AddIndex(name, keyExpression, null, false, false, false, false, true, false, false);
@@ -902,7 +902,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void RemoveForeignKey(string name, bool commit)
         {
-            ChangeCatalog(delegate(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner) { owner.GOCJFHEBBPPIGLFFHFGEACPHLAJKFDLMBELA(name, this); });
+            ChangeCatalog(delegate(Database owner) { owner.GOCJFHEBBPPIGLFFHFGEACPHLAJKFDLMBELA(name, this); });
             StringComparer comparer = GetComparer();
             childRelationships.RemoveAll(delegate(RelationshipRule rule) { return comparer.Equals(rule.Name, name); });
             if (commit)
@@ -915,9 +915,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Changes the database's catalog under the database's lock and writes the change when
         /// done, as CreateTable does, so that it is kept without a later call.
         /// </summary>
-        private void ChangeCatalog(Action<BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD> change)
+        private void ChangeCatalog(Action<Database> change)
         {
-            BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
+            Database owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
             owner.LockTree();
             try
             {

@@ -154,9 +154,9 @@ namespace Hosting
 			return string.Compare(first, second, true, CultureInfo.InvariantCulture) == 0;
 		}
 
-		internal static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection ListProcedures(string assemblyName, Assembly assembly)
+		internal static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection ListProcedures(string assemblyName, Assembly assembly)
 		{
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection();
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection();
 			Type[] types = assembly.GetTypes();
 			int number = 1;
 			Type[] typeArray = types;
@@ -174,7 +174,7 @@ namespace Hosting
 							string fullName = string.Concat(type.FullName, ".", method.Name);
 							// Candidates are numbered from 1 in the order reflection lists them,
 							// giving placeholder names such as "Not assigned #3".
-							result.AddProcedure(string.Concat("Not assigned #", number.ToString()), HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullName, method.ToString()), null, Encoding.Unicode.GetBytes(assemblyName), false);
+							result.AddProcedure(string.Concat("Not assigned #", number.ToString()), HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullName, method.ToString()), null, Encoding.Unicode.GetBytes(assemblyName), false);
 							number++;
 						}
 					}
@@ -210,9 +210,9 @@ namespace Hosting
 			return result;
 		}
 
-		internal static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG ListTriggers(string assemblyName, Assembly assembly)
+		internal static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG ListTriggers(string assemblyName, Assembly assembly)
 		{
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG();
 			Type[] types = assembly.GetTypes();
 			int number = 1;
 			Type[] typeArray = types;
@@ -230,7 +230,7 @@ namespace Hosting
 						if (method.IsStatic && type.IsPublic && method.MemberType == MemberTypes.Method && method.GetParameters().Length <= 0)
 						{
 							string fullName = string.Concat(type.FullName, ".", method.Name);
-							result.AddTrigger(string.Concat("Not assigned #", number.ToString()), HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullName, method.ToString()), (string)null, Encoding.Unicode.GetBytes(assemblyName), false, 0uL, 0L);
+							result.AddTrigger(string.Concat("Not assigned #", number.ToString()), HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullName, method.ToString()), (string)null, Encoding.Unicode.GetBytes(assemblyName), false, 0uL, 0L);
 							number++;
 						}
 					}
@@ -276,7 +276,7 @@ namespace Hosting
 
 		internal VistaDB.DDA.IVistaDBClrProcedureCollection GetSystemProcedures()
 		{
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection();
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection result = new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database.ClrProcedureCollection();
 			foreach (string name in systemProcedureNames)
 			{
 				ClrHosting.ClrMethod method = Find(name);

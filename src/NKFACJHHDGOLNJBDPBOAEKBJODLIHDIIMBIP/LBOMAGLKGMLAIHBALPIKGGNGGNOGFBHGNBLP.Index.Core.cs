@@ -16,7 +16,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         private IndexHeader header;
         private KeyExpression keyExpression;
         private bool fullText;
-        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database;
+        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database database;
 
         /// <summary>
         /// The index has no record in the catalog yet: it is built, then written there.
@@ -35,7 +35,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// when the table builds its indexes. The file name is empty for an index in its table's
         /// file; the connection is the one the table's expressions run in.
         /// </summary>
-        internal static LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string fileName, string alias, string expression, bool fullText, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, CultureInfo culture, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption)
+        internal static LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string fileName, string alias, string expression, bool fullText, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database database, CultureInfo culture, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption)
         {
             KeyExpression key = new KeyExpression(expression, parent, encryption);
             ulong position = FindStoredPosition(database, parent.StorageId, alias);
@@ -60,7 +60,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// The page of the header of the table's index of that name, as its catalog record keeps
         /// it; none when the catalog holds no such index.
         /// </summary>
-        private static ulong FindStoredPosition(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database, ulong tableId, string alias)
+        private static ulong FindStoredPosition(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database database, ulong tableId, string alias)
         {
             ulong position = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             if (database == null || tableId == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)

@@ -16,7 +16,7 @@ namespace VistaDB.DDA
 		/// </summary>
 		public static IVistaDBDatabase CreateDatabase(string fileName, string encryptionPhrase)
 		{
-			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database = NewDatabase(fileName, encryptionPhrase, CultureInfo.CurrentCulture);
+			Database database = NewDatabase(fileName, encryptionPhrase, CultureInfo.CurrentCulture);
 			database.CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(new VistaDB.IO.StorageFile.AccessOptions(FileMode.CreateNew, false, false, FileAccess.ReadWrite, false, false), 0uL, false);
 			return database;
 		}
@@ -26,7 +26,7 @@ namespace VistaDB.DDA
 		/// </summary>
 		public static IVistaDBDatabase OpenDatabase(string fileName, bool exclusive, bool readOnly, string encryptionPhrase)
 		{
-			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database = NewDatabase(fileName, encryptionPhrase, CultureInfo.CurrentCulture);
+			Database database = NewDatabase(fileName, encryptionPhrase, CultureInfo.CurrentCulture);
 			try
 			{
 				database.JCJNLDDDNLJEEEGJEFKKEOHGKBIEGJIMDDDN(new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly ? FileAccess.Read : FileAccess.ReadWrite, false, false), 0uL);
@@ -40,11 +40,11 @@ namespace VistaDB.DDA
 			return database;
 		}
 
-		private static BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD NewDatabase(string fileName, string encryptionPhrase, CultureInfo culture)
+		private static Database NewDatabase(string fileName, string encryptionPhrase, CultureInfo culture)
 		{
 			IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.EncryptionKey key = string.IsNullOrEmpty(encryptionPhrase) ? IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.EncryptionKey.GetEmpty() : IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.EncryptionKey.Create(encryptionPhrase);
 			Connection connection = new Connection(culture);
-			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(fileName, connection, key, PageSize, culture.LCID, false, false);
+			Database database = Database.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(fileName, connection, key, PageSize, culture.LCID, false, false);
 			connection.Database = database;
 			return database;
 		}
@@ -57,7 +57,7 @@ namespace VistaDB.DDA
 		{
 			private readonly CultureInfo culture;
 
-			internal BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD Database;
+			internal Database Database;
 
 			internal Connection(CultureInfo culture)
 			{

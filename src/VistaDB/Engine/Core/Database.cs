@@ -6,7 +6,7 @@ using VistaDB.DDA;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         internal partial class TableNameCollection
             : IVistaDBTableNameCollection
@@ -170,7 +170,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.list = value;
             }
 
-            public bool IsCurrent(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp)
+            public bool IsCurrent(Database.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp)
             {
                 // A cache that has never been filled counts as stale, whatever the version is.
                 if (this.GetList() == null)
@@ -191,7 +191,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// Records the stamp's version together with the list. Only the version is stored,
             /// because freshness is later judged from the stamp passed to IsCurrent.
             /// </summary>
-            public void Update(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T list)
+            public void Update(Database.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T list)
             {
                 this.SetVersion(stamp.GetVersion());
                 this.SetList(list);
@@ -200,10 +200,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         /// <summary>
         /// Maps an id to a versioned snapshot of a dictionary. Each entry is checked against a
-        /// BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC before its items are copied out.
+        /// Database.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC before its items are copied out.
         /// </summary>
         private class CachedMap<T>
-            : Dictionary<ulong, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry>
+            : Dictionary<ulong, Database.CachedMap<T>.Entry>
             where T : System.Collections.IDictionary
         {
             internal struct Entry
@@ -239,9 +239,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
             }
 
-            public bool TryFill(ulong key, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T target)
+            public bool TryFill(ulong key, Database.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T target)
             {
-                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry entry;
+                Database.CachedMap<T>.Entry entry;
 
                 if (this.TryGetValue(key, out entry) == false)
                     return false;
@@ -263,12 +263,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// Stores a new entry or replaces the old one under this key with the stamp's version.
             /// The result is always true.
             /// </summary>
-            public bool Store(ulong key, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T items)
+            public bool Store(ulong key, Database.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC stamp, T items)
             {
                 if (this.ContainsKey(key) == true)
-                    this[key] = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry(stamp.GetVersion(), items);
+                    this[key] = new Database.CachedMap<T>.Entry(stamp.GetVersion(), items);
                 else
-                    this.Add(key, new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.CachedMap<T>.Entry(stamp.GetVersion(), items));
+                    this.Add(key, new Database.CachedMap<T>.Entry(stamp.GetVersion(), items));
 
                 return true;
             }
@@ -293,7 +293,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
 
             internal partial class StoredProcedureInformation
-                : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject
+                : Database.DatabaseObject
                 , IVistaDBDatabaseObject
                 , VistaDB.Engine.Internal.IVistaDBObject
             {
@@ -411,7 +411,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
 
             internal class ClrProcedureInformation
-                : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject
+                : Database.DatabaseObject
                 , IVistaDBClrProcedureInformation
                 , IVistaDBDatabaseObject
             {

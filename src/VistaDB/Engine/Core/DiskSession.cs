@@ -9,7 +9,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
 		#region Database object enumeration
 
@@ -29,11 +29,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if (BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.IsCurrent(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
                     return BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.GetList();
 
-                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.StoredProcedureCollection procedures = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.StoredProcedureCollection();
+                Database.StoredProcedureCollection procedures = new Database.StoredProcedureCollection();
 
-                IterateObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure,
+                IterateObjects(Database.VdbObjects.StoredProcedure,
                     PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
-                    new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadChecks),
+                    new Database.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadChecks),
                     new object[] { procedures });
 
                 BLEDJFMBODJOKECJMHKGAPPMNCOCJNGMCOHF.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), procedures);
@@ -63,7 +63,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // Runs on the name before the new entry is written.
                     ValidateClrProcedureName(udf.Name);
 
-                    InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
+                    InsertObject(false, Database.VdbObjects.UDF,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, udf.Name,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
@@ -100,7 +100,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 try
                 {
-                    DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
+                    DeleteObjects(Database.VdbObjects.UDF,
                         PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, false);
                     MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 
@@ -130,11 +130,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if (MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.IsCurrent(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()))
                     return MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.GetList();
 
-                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.UserDefinedFunctionCollection udfs = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.UserDefinedFunctionCollection();
+                Database.UserDefinedFunctionCollection udfs = new Database.UserDefinedFunctionCollection();
 
-                IterateObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.UDF,
+                IterateObjects(Database.VdbObjects.UDF,
                     PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
-                    new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM),
+                    new Database.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM),
                     new object[] { udfs });
 
                 MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), udfs);
@@ -485,7 +485,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             get
             {
-                return ((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC)base.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()).GetCurrentTransactionId();
+                return ((Database.DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC)base.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD()).GetCurrentTransactionId();
             }
         }
 

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// <summary>
 	/// Provides helper methods for executing common metadata queries
 	/// </summary>
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
         internal void AddIndexFromTable(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBIndexInformation i)
         {

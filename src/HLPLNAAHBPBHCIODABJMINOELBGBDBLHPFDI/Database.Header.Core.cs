@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD
+    internal partial class Database
     {
         internal partial class DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC
         {

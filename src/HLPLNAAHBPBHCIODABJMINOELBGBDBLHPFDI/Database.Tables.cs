@@ -8,7 +8,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
         {
@@ -103,12 +103,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// This overload starts with an empty name list, so only names reserved within this call
         /// count as collisions.
         /// </summary>
-        internal void LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships)
+        internal void LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(Database.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships)
         {
             LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(relationships, new List<string>());
         }
 
-        internal void LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships, IList<string> globalNames)
+        internal void LLMMGCPNOEHMJMPJFKMENDCCGJNIAHCNFALM(Database.GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships, IList<string> globalNames)
         {
             // With no relations there is nothing to open, so the call returns before any table is
             // touched.

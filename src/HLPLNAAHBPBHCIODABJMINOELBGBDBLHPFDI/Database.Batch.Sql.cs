@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// SQL from a caller of the library: the batch runs on the SQL connection the database's
 	/// session context holds.
 	/// </summary>
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : IVistaDBDatabase
+	internal partial class Database : IVistaDBDatabase
 	{
 		/// <summary>
 		/// The SQL connection of the session; made on first use and kept as the session context

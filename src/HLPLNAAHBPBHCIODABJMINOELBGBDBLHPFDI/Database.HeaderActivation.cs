@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
 
         internal enum VdbObjects
@@ -45,7 +45,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// </summary>
             protected override bool OnActivateSchema() {
                 
-                BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD database = (BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB();
+                Database database = (Database)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB();
 
                 // On this branch any non-empty key is refused with 116. A null or zero-length key
                 // passes.

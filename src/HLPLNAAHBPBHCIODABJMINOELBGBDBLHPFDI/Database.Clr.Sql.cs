@@ -6,7 +6,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// <summary>
 	/// The .NET objects as SQL statements change them, and the triggers a statement runs.
 	/// </summary>
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD
+	internal partial class Database
 	{
 		void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG.DropAssemblyObject(string name)
 		{

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// <summary>
 	/// The database as a caller of the library sees it: its tables, transactions and export.
 	/// </summary>
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : IVistaDBDatabase
+	internal partial class Database : IVistaDBDatabase
 	{
 		IVistaDBTable IVistaDBDatabase.OpenTable(string tableName, bool exclusive, bool readOnly)
 		{

@@ -4,7 +4,7 @@ using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
 		internal void IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(string name)
 		{
@@ -56,7 +56,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				TableNameCollection result = new TableNameCollection(GetCulture());
-				BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Table;
+				Database.VdbObjects objectType = Database.VdbObjects.Table;
 				ulong parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP);
 				object[] parameters = new object[1] {
@@ -94,7 +94,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				ArrayList arrayList = new ArrayList();
-				BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Description;
+				Database.VdbObjects objectType = Database.VdbObjects.Description;
 				ulong parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(EnumeratePrimaryKeys);
 				object[] parameters = new object[1] {
@@ -118,10 +118,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The existing description is always removed first; a null or empty argument
 				// therefore clears the description without writing a new one.
-				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Description, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, null, false);
+				DeleteObjects(Database.VdbObjects.Description, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, null, false);
 				if (description != null && description.Length != 0)
 				{
-					InsertObject(true, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Description, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ALGGHLHALBKBJKBLNDANDADOHHLDEPGEEKAM, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, null, description, null, null);
+					InsertObject(true, Database.VdbObjects.Description, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ALGGHLHALBKBJKBLNDANDADOHHLDEPGEEKAM, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, null, description, null, null);
 				}
 			}
 			finally
@@ -166,14 +166,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// The schema options are narrowed to int before widening to long, so they are stored
 			// as a signed 32-bit value in the long option field.
 			long tableOptions = (int)((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)(object)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO();
-			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, table.Name, table.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableOptions, true, null, schema.Description, null, null);
+			InsertObject(false, Database.VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, table.Name, table.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableOptions, true, null, schema.Description, null, null);
 			foreach (VistaDB.DDA.IVistaDBColumnAttributes column in schema)
 			{
 				ulong value = GetTypeSignature(column);
 				// Each column is recorded under the table's storage id as parent, with its row
 				// index as its own id and the value computed from its attributes as the option
 				// field.
-				InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Column, table.StorageId, column.Name, (ulong)column.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)value, true, null, column.Description, null, null);
+				InsertObject(false, Database.VdbObjects.Column, table.StorageId, column.Name, (ulong)column.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)value, true, null, column.Description, null, null);
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// The index record is passed twice: first with its current alias and stored
 			// expression, then with the name and key expression from the index information, so
 			// both the old and new form are available to the update.
-			ReplaceObject(isNew, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Index, index.ParentRowset.StorageId, indexInfo.Name, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), indexInfo.KeyExpression, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
+			ReplaceObject(isNew, Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null, Database.VdbObjects.Index, index.ParentRowset.StorageId, indexInfo.Name, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), indexInfo.KeyExpression, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
 			// The follow-up call runs only when the index's current flag and the requested primary
 			// setting differ, that is, when the primary status changes in either direction.
 			if (index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM() ^ indexInfo.Primary)
@@ -236,7 +236,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				text = text.Substring(0, maxLength);
 			}
-			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), text, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
+			InsertObject(false, Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), text, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
 			// Unlike the update path, this runs whenever the index reports the flag, not only when
 			// it changes.
 			if (index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM())
@@ -263,7 +263,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDB.Diagnostic.VistaDBException(199, relationshipName);
 			}
 			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, false);
+			DeleteObjects(Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, false);
 		}
 
 		internal bool BNLKNGEEIACMBMADCLPJNHNJMAOLOPOKLBBB(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName)
@@ -287,7 +287,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(table, columnName, false);
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Identity, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, expression, null, null, null);
+			InsertObject(false, Database.VdbObjects.Identity, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, expression, null, null, null);
 		}
 
 		internal void NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName, bool mustExist)
@@ -297,7 +297,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDB.Diagnostic.VistaDBException(185, columnName);
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Identity, table.StorageId, columnName, false);
+			DeleteObjects(Database.VdbObjects.Identity, table.StorageId, columnName, false);
 		}
 
 		internal bool PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName)
@@ -316,7 +316,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			// The update flag is stored in the option field as 1 or 0.
-			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.DefaultValue, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, useInUpdate ? 1 : 0, true, expression, description, null, null);
+			InsertObject(false, Database.VdbObjects.DefaultValue, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, useInUpdate ? 1 : 0, true, expression, description, null, null);
 		}
 
 		internal void JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName, bool mustExist)
@@ -326,7 +326,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDB.Diagnostic.VistaDBException(192, columnName);
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.DefaultValue, table.StorageId, columnName, false);
+			DeleteObjects(Database.VdbObjects.DefaultValue, table.StorageId, columnName, false);
 		}
 
 		internal bool HDJPCIJMNPMGHILNOFICDPJNAONANLNBOJKJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string constraintName)
@@ -346,7 +346,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			// This is the only record written here with false in that position, where tables,
 			// columns, identities, defaults and relationships pass true.
-			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Constraint, table.StorageId, constraintName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, option, false, expression, description, null, null);
+			InsertObject(false, Database.VdbObjects.Constraint, table.StorageId, constraintName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, option, false, expression, description, null, null);
 		}
 
 		internal void LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string constraintName, bool mustExist)
@@ -356,7 +356,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDB.Diagnostic.VistaDBException(195, constraintName);
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Constraint, table.StorageId, constraintName, false);
+			DeleteObjects(Database.VdbObjects.Constraint, table.StorageId, constraintName, false);
 		}
 
 		internal void CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(string relationshipName, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD referencedTable, string keyExpression, VistaDB.DDA.VistaDBReferentialIntegrity updateIntegrity, VistaDB.DDA.VistaDBReferentialIntegrity deleteIntegrity, string description)
@@ -373,7 +373,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			int integrityOptions = (int)GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA.NLNGMNLCDFLBCIMJNLKCEDBDIIPNPEFKMFDD(updateIntegrity, deleteIntegrity);
 			// The referenced table's storage id goes in the second parent slot, linking the two
 			// tables in one record.
-			InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Relationship, table.StorageId, relationshipName, 0uL, referencedTable.StorageId, integrityOptions, true, keyExpression, description, null, null);
+			InsertObject(false, Database.VdbObjects.Relationship, table.StorageId, relationshipName, 0uL, referencedTable.StorageId, integrityOptions, true, keyExpression, description, null, null);
 		}
 
 		internal void GOCJFHEBBPPIGLFFHFGEACPHLAJKFDLMBELA(string relationshipName, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table)
@@ -384,13 +384,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDB.Diagnostic.VistaDBException(205, relationshipName);
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Relationship, table.StorageId, relationshipName, false);
+			DeleteObjects(Database.VdbObjects.Relationship, table.StorageId, relationshipName, false);
 		}
 
 		internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(ulong tablePointer, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ triggers)
 		{
 			bool insensitive = !CaseSensitive;
-			BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects objectType = BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Column;
+			Database.VdbObjects objectType = Database.VdbObjects.Column;
 			ulong parentId = tablePointer;
 			PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(APGMEPFBFJMCDILFPCFLMPIHBGCGCHHHHCOE);
 			// Case sensitivity is passed to the callback so trigger names are matched according to

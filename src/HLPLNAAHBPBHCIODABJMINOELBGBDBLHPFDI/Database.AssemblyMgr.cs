@@ -10,7 +10,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
 		#region Internal Methods
 
@@ -49,14 +49,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					}
 				}
 
-				InsertObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
+				InsertObject(false, Database.VdbObjects.Assembly, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					name, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					0L, 
 					true, 
-                    BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(assembly.FullName, assembly.ImageRuntimeVersion, runtimeVersion), 
+                    Database.FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(assembly.FullName, assembly.ImageRuntimeVersion, runtimeVersion), 
 					description, 
 					null, 
 					image);
@@ -121,14 +121,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 								Hosting.ClrHosting.CreateMethod(trigger.FullHostedName, assembly); 							}
 						}
 
-						UpdateObject(false, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
+						UpdateObject(false, Database.VdbObjects.Assembly, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 							name, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 							0L, 
 							true,
-							BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(assembly.FullName, assembly.ImageRuntimeVersion, runtimeVersion), 
+							Database.FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(assembly.FullName, assembly.ImageRuntimeVersion, runtimeVersion), 
 							description, 
 							null, 
 							image);
@@ -184,7 +184,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						if (assemblyInfo == null) 						{
 							throw new VistaDBException(390, name); 						}
 
-						DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly, 
+						DeleteObjects(Database.VdbObjects.Assembly, 
 							PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 	
 							name, 
 							false);
@@ -208,13 +208,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try 			{
 				// fullLoad is handed to the collection. Callers that only need names or existence
 				// pass false.
-				collection = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP(fullLoad); 
-				int objectType = (int)BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.Assembly;
+				collection = new Database.FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP(fullLoad); 
+				int objectType = (int)Database.VdbObjects.Assembly;
 				UInt64 parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ; 
-				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN loader = new BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(FGIJEOILGNGGKOIMOKOPFNLIEGGECIKHLEHE); 
+				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN loader = new Database.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(FGIJEOILGNGGKOIMOKOPFNLIEGGECIKHLEHE); 
 				object[] args = new object[] { collection };
 
-				IterateObjects((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects)objectType, parentId, loader, args); 
+				IterateObjects((Database.VdbObjects)objectType, parentId, loader, args); 
 				result = collection; 			}
 			finally 			{
 				// This is the only place here that passes true. GetAssemblies does no commit or
@@ -225,7 +225,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		#endregion
 		#region Internal Methods- Views
 
-		internal void CopyViewsFrom(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD source)
+		internal void CopyViewsFrom(Database source)
 		{
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.BDNFLOBALEMGOPBJOBDPMBMEDADPDFAJBKGF views = source.GetViews();
 			bool isValid;
@@ -268,7 +268,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					_CreateView(view); 			}
 		}
 
-		internal void CopySqlRoutinesFrom(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD source)
+		internal void CopySqlRoutinesFrom(Database source)
 		{
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.JBBDKLPBDGDHBEIMEDJFEAEOMBKEBPOKAMMM procedures = source.GetStoredProcedures();
 			// There is no per-item error handling. The first procedure or routine that fails stops
@@ -283,7 +283,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		#endregion
 
-		internal void CopyClrObjectsFrom(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD source)
+		internal void CopyClrObjectsFrom(Database source)
 		{
 			IVistaDBAssemblyCollection assemblies = source.GetAssemblies(false);
 			string runtimeVersion; Assembly loaded;
@@ -390,14 +390,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 Hosting.ClrHosting.ClrMethod trigger = Hosting.ClrHosting.CreateMethod(fullHostedName, assemblyInfo.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN()); 				
 
 				InsertObject(false, 
-					BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
+					Database.VdbObjects.CLRTrigger, 
 					tableId, 
 					name, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					(int)action, 
 					true, 
-                    BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullHostedName, trigger.GetMethod().ToString()), 
+                    Database.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullHostedName, trigger.GetMethod().ToString()), 
 					description, 
                     Encoding.Unicode.GetBytes(assemblyName), 
 					null);
@@ -434,8 +434,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					triggerInfo = triggers[name];
 				}
 
-				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger, 
-					((BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)triggerInfo).IHIJFJGMNHGFBDILAMLFAEFOBNNLHGBHIKLD(), 
+				DeleteObjects(Database.VdbObjects.CLRTrigger, 
+					((Database.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC)triggerInfo).IHIJFJGMNHGFBDILAMLFAEFOBNNLHGBHIKLD(), 
 					name, 
 					false);
 				dropped = true; 			}
@@ -449,7 +449,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			return IBCCGAKPFOBMFOGHNOGCNCAPPPNIOAIMBPNJ(name, 
 				IKKEMIBJKMOABLAABJIAMJEACPHHMHMPJCDL, 
-				BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.CLRTrigger); 		}
+				Database.VdbObjects.CLRTrigger); 		}
 
 		/// <summary>
 		/// Any failure, including a missing trigger, is rethrown wrapped as error 388.
@@ -472,7 +472,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// This call runs on the procedure name before the record is written.
 				ValidateClrProcedureName(procedure.Name);
 				InsertObject(false,
-					BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
+					Database.VdbObjects.StoredProcedure, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					procedure.Name, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
@@ -499,7 +499,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			LockTree();
 
 			try 			{
-				DeleteObjects(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.VdbObjects.StoredProcedure, 
+				DeleteObjects(Database.VdbObjects.StoredProcedure, 
 					PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 
 					name, 
 					false);

@@ -7,13 +7,13 @@ using VistaDB.Diagnostic;
 using VistaDB.DDA;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
         internal partial class EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBClrTriggerInformation>, VistaDB.DDA.IVistaDBClrTriggerCollection {
-            internal void IPJADHBMADPBBEBHBMGJOAJCIHNPKCDBJEGA(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC trigger) {
+            internal void IPJADHBMADPBBEBHBMGJOAJCIHNPKCDBJEGA(Database.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC trigger) {
                 // Rebuilds the trigger from its parts. The assembly name is stored as UTF-16
                 // bytes, which the constructor decodes with the same Encoding.Unicode, and hosted
                 // name and signature are re-joined into one NUL-separated string.
-                this.Add(trigger.Name, new GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC(trigger.Name, BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(trigger.JHKGPFHMCPKEKACEPIFNJEEEIGGENAEDBCIA(), trigger.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD()), trigger.Description, Encoding.Unicode.GetBytes(trigger.AIPNNLIFPAFGCODMMAFDPPDDDOLIJLNAPGFF()), trigger.DKCLAFKAJDPHFHIKAEEAEMINHBDPLMEJDIBJ(), trigger.IHIJFJGMNHGFBDILAMLFAEFOBNNLHGBHIKLD(), (long)((IVistaDBClrTriggerInformation)trigger).TriggerAction));
+                this.Add(trigger.Name, new GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC(trigger.Name, Database.ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(trigger.JHKGPFHMCPKEKACEPIFNJEEEIGGENAEDBCIA(), trigger.JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD()), trigger.Description, Encoding.Unicode.GetBytes(trigger.AIPNNLIFPAFGCODMMAFDPPDDDOLIJLNAPGFF()), trigger.DKCLAFKAJDPHFHIKAEEAEMINHBDPLMEJDIBJ(), trigger.IHIJFJGMNHGFBDILAMLFAEFOBNNLHGBHIKLD(), (long)((IVistaDBClrTriggerInformation)trigger).TriggerAction));
             }
 
             internal void LPCLKBCGKHIMKIOANMHHLAHHMGDEKINDNFCG(string hostedName) {
@@ -31,14 +31,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             /// Refreshes each trigger's table name from its stored table id, or filters triggers
             /// down to one table.
             /// </summary>
-            internal void ODAHLPPOLFGCGNPBHBMIEGMBLHPDHCANIMGO(BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.TableNameCollection database, string tableName) {
+            internal void ODAHLPPOLFGCGNPBHBMIEGMBLHPDHCANIMGO(Database.TableNameCollection database, string tableName) {
                 List<string> toRemove = new List<string>();
 
                 foreach (GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC trigger in this.Values) {
                     var currentTable = database.GetName(trigger.IHIJFJGMNHGFBDILAMLFAEFOBNNLHGBHIKLD());
                     // A null tableName keeps every trigger and only refreshes its table name.
                     // Otherwise, triggers whose table name does not match are dropped.
-                    if(tableName != null && !BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject.EqualNames(tableName, currentTable)) {
+                    if(tableName != null && !Database.DatabaseObject.EqualNames(tableName, currentTable)) {
                         toRemove.Add(trigger.Name);
                     } else {
                         trigger.KAGFGMNCOKECEGHJOHLDEPFODHIGGNNAKOFN(currentTable);
@@ -52,7 +52,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 }
             }
 
-            internal class GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBClrTriggerInformation, IVistaDBDatabaseObject {
+            internal class GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC : Database.DatabaseObject, IVistaDBClrTriggerInformation, IVistaDBDatabaseObject {
                 private string signature;
                 private string fullHostedName;
                 private bool isActive;
@@ -190,7 +190,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 this.Add(name, new JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP(name, image, loadAssemblies, versionInfo, description, resolver));
             }
 
-            internal class JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBAssemblyInformation, IVistaDBDatabaseObject {
+            internal class JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP : Database.DatabaseObject, IVistaDBAssemblyInformation, IVistaDBDatabaseObject {
                 private string fullName;
                 private string imageRuntimeVersion;
                 private string runtimeVersion;
@@ -323,7 +323,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         }
 
         internal partial class GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBRelationshipInformation>, VistaDB.DDA.IVistaDBRelationshipCollection {
-            internal partial class LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA : BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD.DatabaseObject, IVistaDBRelationshipInformation {
+            internal partial class LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA : Database.DatabaseObject, IVistaDBRelationshipInformation {
                 private ulong BFDNHEIBIDGBJCLHKOKKJHMMBBHEGKIDIODH;
                 private string GBCAPGFODAJIMPFKJDDBAMJGBFHIIFLFDGPI;
                 private string JJIFBDBJKEMPMAJGCILJMPOMLLNOOJLIFFKH;

@@ -5,7 +5,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     using VistaDB.DDA;
     using VistaDB.Diagnostic;
 
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         void JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(string ID, bool Factor, bool HB, bool checkInUse, bool dropOriginal)
         {

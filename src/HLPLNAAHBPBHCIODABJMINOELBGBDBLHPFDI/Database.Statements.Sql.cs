@@ -9,7 +9,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// The database as SQL statements see it: each member of the statement interface is the
 	/// database's own member of the same use.
 	/// </summary>
-	internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG
+	internal partial class Database : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.EPDBIBCBPBNBKEDPNOCAPIPODEALGICDGHOG
 	{
 		/// <summary>
 		/// The identity value the session gave last; null until a row of a table with an

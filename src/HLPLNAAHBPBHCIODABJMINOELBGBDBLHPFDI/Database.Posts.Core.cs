@@ -1,11 +1,11 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
     {
         /// <summary>
         /// The name the catalog of a database is stored under.
         /// </summary>
-        static BCCHGAOPBHHEKDOCEKHIOHMFNBJHNFKLAHDD()
+        static Database()
         {
             MEELKLBPLHAHJKEICBDJHHPAOMMBCNCFFIHP = "__DatabaseSchema";
         }
