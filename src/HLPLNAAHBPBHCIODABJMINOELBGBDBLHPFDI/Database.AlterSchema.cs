@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
-		private bool BDAAFJPNOGJKLLLAHAAIIKKFMLLHCIJLLBJN(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration, bool option)
+		private bool BDAAFJPNOGJKLLLAHAAIIKKFMLLHCIJLLBJN(Table table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration, bool option)
 		{
 			bool modified = false;
 			IVistaDBIndexInformation index = null;
@@ -62,18 +62,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			return modified;
 		}
-		private void CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration)
+		private void CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(Table table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration)
 		{
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
+			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
 				oldIndexes = alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
+			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
 				newIndexes = alteration.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
 			IVistaDBIndexInformation newIndex = null;
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD database = table.GetStorage();
 			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
 				columns = database.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
 			string indexName = null;
-			foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation oldIndex in oldIndexes.Values)
+			foreach (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation oldIndex in oldIndexes.Values)
 			{
 				indexName = oldIndex.Name;
 				// Only indexes that exist in both the old and new schema, and that are listed in
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 										alteration.NAMIIFBABHGNBNGKOAJIOJHMJHJMFFNLBIEL().Remove(indexName);
 										alteration.CPAOGAGGPMPEFMFCELAEJECOOFFAADGBCGOC().Add(indexName, newIndex);
 									}
-									((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)(object)newIndex).SetKeyExpression(keyExpression);
+									((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)(object)newIndex).SetKeyExpression(keyExpression);
 								}
 							}
 			}
@@ -165,7 +165,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// pending collection to the update collection.
 						if (renamed)
 						{
-							((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)(object)newConstraint).SetExpression(
+							((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)(object)newConstraint).SetExpression(
 								expression);
 							alteration.BKHBLLGNEMPHGHFEDIANGKKNOAPIHNPDNJGL().Remove(
 								constraintName);
@@ -181,13 +181,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				string expression = alteration.RenameColumns(defaultValue.Expression);
 				if (expression == defaultValue.Expression)
 					continue;
-				((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)defaultValue).SetExpression(expression);
+				((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)defaultValue).SetExpression(expression);
 				if (!alteration.GetNewDefaultValues().ContainsKey(defaultValue.ColumnName))
 					alteration.GetChangedDefaultValues()[defaultValue.ColumnName] = defaultValue;
 			}
 		}
 		private GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO GPNEJMPJEAPMBEAEKOEHBDIAKCLIFMDMJBKB(
-			FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ indexes, bool option)
+			FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ indexes, bool option)
 		{
 			string tableName = alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().Name;
 			Dictionary<string, GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA>
@@ -275,7 +275,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// same columns as the old one, after renames. It returns the new table's columns.
 		/// </summary>
 		private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ DNMCNGBAOPGKEFEDEBIMPIJHGHGNJCBGOIBG(
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration,
+			Table table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration,
 			IVistaDBTableSchema schema)
 		{
 			bool opened = false;
@@ -288,7 +288,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					newTable = CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(schema, true,
 						IsReadOnly(), true);
 					opened = true;
-					columns = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable).GetStorage()
+					columns = ((Table)(object)newTable).GetStorage()
 						.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 					IVistaDBIndexCollection
 						oldIndexes = alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
@@ -315,7 +315,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (newPrimary == null)
 						return columns;
 					LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP
-						primaryIndex = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable)[newPrimary.Name];
+						primaryIndex = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)(object)((Table)(object)newTable)[newPrimary.Name];
 					IVistaDBKeyColumn[]
 						oldKey = oldPrimary.KeyStructure, newKey = primaryIndex.CFFOBAMELIGJMGGNMPIKMJLKIKLJAMAHHEOK().KeyStructure;
 					// A different number of key columns is rejected with error 321, the same error
@@ -331,7 +331,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						bool found = false;
 						foreach (IVistaDBKeyColumn newKeyColumn in newKey)
 						{
-							string keyColumnName = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)(object)newTable).GetStorage()
+							string keyColumnName = ((Table)(object)newTable).GetStorage()
 								.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[newKeyColumn.RowIndex].Name;
 							// Matching is by name only, not by position or direction. Reordered
 							// key columns therefore still pass.

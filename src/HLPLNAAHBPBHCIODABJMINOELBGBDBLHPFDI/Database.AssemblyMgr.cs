@@ -365,7 +365,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			try 			{
 				string resolvedTableName;
-				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
+				Table.TableType tableType;
                 // The table is resolved first, so an unknown table fails before any name checks.
                 // The returned id becomes the trigger's parent.
                 UInt64 tableId = LookupTable(tableName, out resolvedTableName, out tableType, true);

@@ -17,7 +17,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 string DatabaseName;
 
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
+                Table.TableType TableType;
 
                 ulong StorageSlice = LookupTable(ID, out DatabaseName, out TableType, HB);
 
@@ -36,7 +36,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     // dropOriginal applies only to plain tables; any other table type raises error
                     // 209.
-                    if (TableType != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
+                    if (TableType != Table.TableType.Default)
                         throw new VistaDBException(209, ID);
 
                     // The companion object's name is the prefix constant joined to ID. The lookup
@@ -47,7 +47,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                     // The companion is removed first, and only when it exists and is a tombstone.
                     // After that the object named by ID is removed.
-                    if (TableType == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Tombstone)
+                    if (TableType == Table.TableType.Tombstone)
                         if (OStorageSlice != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                             JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(OID, OStorageSlice, false);
                 }
@@ -237,7 +237,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 string ProgramTable;
 
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
+                Table.TableType TableType;
 
                 // The trigger is attached to the storage slice of its table. The lookup result is
                 // not checked before it is used.
@@ -441,12 +441,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(string ID, bool unchecked_)
+        internal Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(string ID, bool unchecked_)
         {
             // A null ID returns the object from CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO, cast,
             // without taking the lock taken below.
             if (ID == null)
-                return (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO();
+                return (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO();
 
             LockTree();
 
@@ -454,7 +454,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 string DatabaseName;
 
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
+                Table.TableType TableType;
 
                 ulong StorageSlice = LookupTable(ID, out DatabaseName, out TableType, true);
 
@@ -463,7 +463,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if (StorageSlice == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                     return null;
 
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ Result = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(ID, TableType, DatabaseName, StorageSlice, this);
+                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ Result = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(ID, TableType, DatabaseName, StorageSlice, this);
 
                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ StorageType = MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(StorageSlice, LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO());
 
@@ -496,13 +496,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             string TableName;
 
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType TableType;
+            Table.TableType TableType;
 
             ulong StorageSlice = LookupTable(DatabaseName, out TableName, out TableType, true);
 
             // Only the index collection is filled here, not a full schema. The method returns true
             // as soon as one primary index is found, and false when there are none.
-            IVistaDBIndexCollection Result = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+            IVistaDBIndexCollection Result = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
 
             DFKPBBLOLOADHIIBEPBOLILHNEOKGOGMFKGP(StorageSlice, Result);
 
@@ -513,7 +513,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return false;
         }
 
-        internal void CBMFEHBCGIJHDLNNOAPBHBKBGPKDEFFDJAAJ(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG Entity, IVistaDBTableSchema schemaTable)
+        internal void CBMFEHBCGIJHDLNNOAPBHBKBGPKDEFFDJAAJ(Table Entity, IVistaDBTableSchema schemaTable)
         {
             // The schema is applied in a fixed order. Step two takes its input from Entity rather
             // than from Entity itself.

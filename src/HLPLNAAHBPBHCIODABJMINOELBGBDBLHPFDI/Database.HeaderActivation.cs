@@ -241,7 +241,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             private bool OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA = false;
 
-            internal void EBHBIDLAFMLBHGENDBDANIHLEBAGLPNJONKH(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG record) {
+            internal void EBHBIDLAFMLBHGENDBDANIHLEBAGLPNJONKH(Table record) {
                 this.Push(record);
             }
 
@@ -250,7 +250,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// the stack is empty, and the cast throws if anything other than a record was pushed.
             /// </summary>
             internal void BPKCPECCGDBOOHLLHDFBGLEFLINMGOMPOBPL() {
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG record = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)this.Pop();
+                Table record = (Table)this.Pop();
                 record.Dispose();
             }
 
@@ -265,7 +265,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA = true;
                     GC.SuppressFinalize(this);
-                    foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG item in this)
+                    foreach (Table item in this)
                     {
                         item.Dispose();
                     }

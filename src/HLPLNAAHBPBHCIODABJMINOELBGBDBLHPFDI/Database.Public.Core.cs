@@ -17,7 +17,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		IVistaDBTableSchema IVistaDBDatabase.NewTable(string tableName)
 		{
-			return new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tableName, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default, null, 0uL, this);
+			return new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tableName, Table.TableType.Default, null, 0uL, this);
 		}
 
 		IVistaDBTable IVistaDBDatabase.CreateTable(IVistaDBTableSchema schema, bool exclusive, bool readOnly)
@@ -32,7 +32,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBDatabase.AlterTable(string tableName, IVistaDBTableSchema schema)
 		{
-			ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tableName, (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema, false, false);
+			ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tableName, (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema, false, false);
 		}
 
 		void IVistaDBDatabase.DropTable(string tableName)
@@ -117,7 +117,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			StringComparison comparison = caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
 			if (string.Equals(Name, name, comparison))
 				return this;
-			foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.Values)
+			foreach (Table table in PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.Values)
 			{
 				if (string.Equals(table.GetStorage().Name, name, comparison))
 					return table.GetStorage();

@@ -61,7 +61,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				return lastSessionIdentity;
 			}
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, true);
+			Table table = (Table)_OpenTable(tableName, true);
 			if (table == null)
 			{
 				return null;

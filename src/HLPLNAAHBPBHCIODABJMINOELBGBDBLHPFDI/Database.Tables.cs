@@ -49,7 +49,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG FEMDGNIIGEFOFFBEKFMIAFODDBFEAONFMPHC(string tableName, bool exclusive, bool readOnly, bool withRelations)
         {
             PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.CheckNotInUse(tableName, exclusive);
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = null;
+            Table table = null;
             VistaDB.IO.StorageFile.AccessOptions openMode = new VistaDB.IO.StorageFile.AccessOptions(FileMode.Open, !exclusive, false, readOnly || IsReadOnly() ? FileAccess.Read : FileAccess.ReadWrite, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().IsIsolatedStorage, IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ABHMBPJLEEIEDAOOFGEHKMFLCDEFBKPEJOLH());
             LockTree();
             try
@@ -60,8 +60,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     throw new VistaDBException(152);
                 }
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
-                table = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.CreateTable(tableName, this, null, schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
+                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
+                table = Table.CreateTable(tableName, this, null, schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
                 storage.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
@@ -92,7 +92,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Indexes are created first, then the remaining schema objects, in this order.
         /// </summary>
-        internal void LELKJOGNMNGOCOKHCMABAIILCFIOMBFPIPEK(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, IVistaDBTableSchema schema)
+        internal void LELKJOGNMNGOCOKHCMABAIILCFIOMBFPIPEK(Table table, IVistaDBTableSchema schema)
         {
             KHMDOJLOIOLJOPMELDMDDBOEBIBBMGDFHLOI(table, schema.Indexes);
             PGFAOBIIKJIEGJKIGKEILEDBOADFKGOLKBHI(table, schema);
@@ -229,7 +229,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(IVistaDBTableSchema schema, Boolean exclusive, Boolean readOnly, Boolean createSchemaObjects)
         {
             string tableName = schema.Name;
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = null;
+            Table table = null;
             if (schema.ColumnCount == 0)
             {
                 throw new VistaDBException(124, tableName);
@@ -238,9 +238,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 throw new VistaDBException(154, NFFPKENLKEBJCAGMANCMAKNGLFDAPMFMMBBJ.ToString());
             }
-            if (((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN() >= OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK())
+            if (((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN() >= OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK())
             {
-                throw new VistaDBException(167, ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN().ToString() + " bytes");
+                throw new VistaDBException(167, ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN().ToString() + " bytes");
             }
             // FileMode.CreateNew makes creation fail if the storage already exists. A
             // non-exclusive request opens it shared.
@@ -253,7 +253,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 string existingName;
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
+                Table.TableType tableType;
                 ulong existingId = LookupTable(tableName, out existingName, out tableType, false);
                 nameChecked = true;
                 // Any id other than this sentinel means the name is already in use, which is error
@@ -263,12 +263,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     throw new VistaDBException(145, tableName);
                 }
                 ulong storageId = GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
-                table = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.CreateTable(tableName, this, null, ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
+                table = Table.CreateTable(tableName, this, null, ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
                 storage.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
                 storage.CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openMode, storageId, true);
-                ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).ALOOKGPPEHCKHMBIPJMHHFDINLLAKJBIFHNO(storage.StorageId);
+                ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).ALOOKGPPEHCKHMBIPJMHHFDINLLAKJBIFHNO(storage.StorageId);
                 if (createSchemaObjects)
                 {
                     LELKJOGNMNGOCOKHCMABAIILCFIOMBFPIPEK(table, schema);
@@ -322,7 +322,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal void ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(string tableName, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ newSchema, Boolean ignoreUsage, Boolean option)
+        internal void ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(string tableName, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ newSchema, Boolean ignoreUsage, Boolean option)
         {
             // The temporary name is derived from the original name before that name is normalised
             // on the next line. The same temporary name is passed to
@@ -339,7 +339,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = null;
                 bool openedHere;
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, IsReadOnly(), true, out openedHere);
+                Table table = (Table)_OpenTable(tableName, IsReadOnly(), true, out openedHere);
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
                 // Unless usage is ignored, the restructure is refused with error 208 when either
                 // storage check reports true.
@@ -350,7 +350,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         throw new VistaDBException(208, storage.Name);
                     }
                 }
-                HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = null;
+                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = null;
                 storage.LockTree();
                 try
                 {
@@ -360,10 +360,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     {
                         MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetDatabaseGuid(Guid.NewGuid());
                     }
-                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
+                    Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
                     bool hasRelations;
                     FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ difference = CompareSchemas(oldSchema, newSchema, out hasRelations);
-                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tempSchema = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tempName, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default, newSchema.Description, 0, this);
+                    Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tempSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tempName, Table.TableType.Default, newSchema.Description, 0, this);
                     bool needsRebuild = difference.DPPJNKFIOADKFJNEHFFICLDKAMHKJMGIBCIO(false, this);
                     CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(table, difference);
                     // Fast path: when no rebuild is needed and the collection is empty, the table
@@ -419,7 +419,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     tempSchema.FPKCBNBLHLFOHHCDHAEBGBEINPDGFIAJGAAE(false);
                     // The temporary table is opened exclusive and created without schema objects,
                     // so indexes are not maintained row by row during the copy.
-                    HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG tempTable = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tempSchema, true, IsReadOnly(), false);
+                    Table tempTable = (Table)CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(tempSchema, true, IsReadOnly(), false);
                     try
                     {
                         table.GetStorage().KKNNHFABLODEPLBDCPNEALKDOEKFALEDMFEA(difference);
@@ -458,7 +458,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     ReleaseObjectLocks(table, openedHere);
                     if (indexes != null)
                     {
-                        table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(newName, IsReadOnly(), true, out openedHere);
+                        table = (Table)_OpenTable(newName, IsReadOnly(), true, out openedHere);
                         try
                         {
                             KHMDOJLOIOLJOPMELDMDDBOEBIBBMGDFHLOI(table, indexes);
@@ -506,7 +506,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void JMCIAGPHPOCFPJIDEMHANFDPNLBGJFBKLIKB(string tableName)
         {
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(tableName);
+            Table table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(tableName);
             if (table != null)
             {
                 table.Dispose();

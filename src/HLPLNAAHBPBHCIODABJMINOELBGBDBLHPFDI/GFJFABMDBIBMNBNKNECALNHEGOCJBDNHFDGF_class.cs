@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// <summary>
 	/// Index over a generic index file opened by name.
 	/// </summary>
-	internal class BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA : HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal class BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA : Table
 	{
 		#region Internal Constructors / Destructors
 		/// <summary>
@@ -32,7 +32,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     #endregion
 
 	#region Class DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN
-	internal class DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN : HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal class DBAOKNJBHFDCMJFBDLDJFBFGHGHHOABJFCHN : Table
 	{
 		#region Internal Constructors / Destructors
 		/// <summary>

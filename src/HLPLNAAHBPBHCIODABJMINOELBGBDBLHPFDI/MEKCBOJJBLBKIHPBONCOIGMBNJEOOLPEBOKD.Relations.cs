@@ -134,7 +134,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             try
             {
                 string[] primaryColumns = PrimaryKeyColumns(owner, rule.Table);
-                return primaryColumns != null && ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)primary).GetStorage().FindRows(primaryColumns, key, true).Count > 0;
+                return primaryColumns != null && ((Table)primary).GetStorage().FindRows(primaryColumns, key, true).Count > 0;
             }
             finally
             {
@@ -162,7 +162,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = owner._OpenTable(foreignTable, false, true, out bool openedHere);
             try
             {
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD foreign = ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)table).GetStorage();
+                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD foreign = ((Table)table).GetStorage();
                 string[] foreignColumns = KeyColumns(information.ForeignKey);
                 List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> children = foreign.FindRows(foreignColumns, oldKey, integrity == VistaDBReferentialIntegrity.None);
                 if (children.Count == 0)

@@ -666,12 +666,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Relationships of the table with itself are held while frozen; freezing nests.
         /// </summary>
-        internal void NBBGMCJJHAKFOFNNHHPBKFLCJGHLAIBDOEKC(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table)
+        internal void NBBGMCJJHAKFOFNNHHPBKFLCJGHLAIBDOEKC(Table table)
         {
             frozenRelationships++;
         }
 
-        internal void OOBJCEPNBKINEALBGNOMFEFAONHLMHPJNNPF(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table)
+        internal void OOBJCEPNBKINEALBGNOMFEFAONHLMHPJNNPF(Table table)
         {
             if (frozenRelationships > 0)
             {
@@ -707,7 +707,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             if (!index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
             {
-                ChangeCatalog(delegate(Database owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
+                ChangeCatalog(delegate(Database owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
             }
             index.SetAlias(newName);
             if (commit)
@@ -719,7 +719,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Lets go of the index the table is about to take out to update it.
         /// </summary>
-        internal void MACEJNJLLGMPAGAHAAKIIEMBICMMEFMKKDNP(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, string name, bool commit)
+        internal void MACEJNJLLGMPAGAHAAKIIEMBICMMEFMKKDNP(Table table, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, string name, bool commit)
         {
             AJMLELOPLFJINPNPJNPOKJHGDNCBNJNMACDH(index, commit);
         }
@@ -876,19 +876,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Adds the relationship of the table's key columns to the primary table.
         /// </summary>
-        internal void AddForeignKey(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, string name, string keyExpression, string primaryTable, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity, string description)
+        internal void AddForeignKey(Table table, string name, string keyExpression, string primaryTable, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity, string description)
         {
             Database owner = DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG referenced = owner._OpenTable(primaryTable, false, true, out bool openedHere);
             try
             {
-                ChangeCatalog(delegate(Database catalog) { catalog.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description); });
+                ChangeCatalog(delegate(Database catalog) { catalog.CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(name, table.GetStorage(), ((Table)referenced).GetStorage(), keyExpression, updateIntegrity, deleteIntegrity, description); });
                 // The table keeps an index of the relationship's name on its key columns, marked
                 // as the foreign key's.
                 table.AddIndex(name, keyExpression, null, false, false, false, false, true, false, false);
                 // The open tables take the relationship at once, as when they are opened.
                 AddPrimaryKey(table, name, primaryTable);
-                ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced).GetStorage().AddForeignKey((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)referenced, Name, name, updateIntegrity, deleteIntegrity);
+                ((Table)referenced).GetStorage().AddForeignKey((Table)referenced, Name, name, updateIntegrity, deleteIntegrity);
             }
             finally
             {

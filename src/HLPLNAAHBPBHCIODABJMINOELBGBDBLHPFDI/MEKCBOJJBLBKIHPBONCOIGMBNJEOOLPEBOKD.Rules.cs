@@ -79,7 +79,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// its keys as the update and delete integrity say. A relationship of the same name is
         /// taken again.
         /// </summary>
-        internal void AddForeignKey(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, string foreignTable, string name, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity)
+        internal void AddForeignKey(Table table, string foreignTable, string name, VistaDBReferentialIntegrity updateIntegrity, VistaDBReferentialIntegrity deleteIntegrity)
         {
             RelationshipRule rule = FindRelationship(parentRelationships, name);
             if (rule == null)
@@ -99,7 +99,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The table is the foreign table of a relationship: its keys refer to the rows of the
         /// primary table.
         /// </summary>
-        internal void AddPrimaryKey(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, string name, string primaryTable)
+        internal void AddPrimaryKey(Table table, string name, string primaryTable)
         {
             RelationshipRule rule = FindRelationship(childRelationships, name);
             if (rule == null)
@@ -283,7 +283,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             }
 
-            internal void Lock(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table, bool shared)
+            internal void Lock(Table table, bool shared)
             {
                 if (!shared)
                 {

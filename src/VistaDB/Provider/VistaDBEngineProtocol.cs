@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	{
 		internal bool _SeekRow( MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
 		{
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
+			Table table = (Table) _OpenTable(tableName, IsReadOnly());
 			try
 			{
 				// A lock is taken only when the table belongs to another provider; a non-exclusive
@@ -34,7 +34,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		internal void _AddConstraint( bool isInitializing, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)relationship.ParentRowset;
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) _OpenTable(tableName, IsReadOnly());
+			Table table = (Table) _OpenTable(tableName, IsReadOnly());
 			try
 			{
 				if (table.GetProvider() != parent)
@@ -57,9 +57,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// A table that is already registered is reused; otherwise a new table object is
 			// created.
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(name, readOnly);
+			Table table = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(name, readOnly);
 			if (table == null)
-				table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) FEMDGNIIGEFOFFBEKFMIAFODDBFEAONFMPHC(name, false, readOnly, cached);
+				table = (Table) FEMDGNIIGEFOFFBEKFMIAFODDBFEAONFMPHC(name, false, readOnly, cached);
 			else
 				table.EnableOptimizations();
 			return table;
@@ -87,7 +87,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			ReleaseObjectLocks(table);
 			if (openedHere && table != null)
-				((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) table).Dispose();
+				((Table) table).Dispose();
 		}
 		
 		
@@ -95,7 +95,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			if (table == null) 
 				return;
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG st = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG) table;
+			Table st = (Table) table;
 			// Only temporary tables are disposed, and only when their provider is not shared;
 			// other tables stay open for reuse.
 			if (!st.IsTemporary())
@@ -457,7 +457,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				else
 				{
 					string name;
-					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType childType;
+					Table.TableType childType;
 					// A named table is resolved to its object id, and only that table's triggers
 					// are collected.
 					ulong childId = LookupTable(tableName, out name, out childType, true);

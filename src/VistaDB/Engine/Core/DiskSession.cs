@@ -167,8 +167,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             VistaDB.IO.StorageFile.AccessOptions openParameters;
 
             string[] names = new string[2];
-            names[0] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.RowIdColumnName;
-            names[1] = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.RowStateColumnName;
+            names[0] = Table.RowIdColumnName;
+            names[1] = Table.RowStateColumnName;
 
             foreach (string name in names)
             {
@@ -197,13 +197,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The tables OpenTransactedTables opened itself, which ReleaseTables closes again.
         /// </summary>
-        private readonly List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> transactedTablesOpened = new List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG>();
+        private readonly List<Table> transactedTablesOpened = new List<Table>();
 
-        private List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> OpenTransactedTables()
+        private List<Table> OpenTransactedTables()
         {
             IVistaDBTableNameCollection tableNames = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
-            List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> result = new List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG>(tableNames.Count);
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table;
+            List<Table> result = new List<Table>(tableNames.Count);
+            Table table;
 
             foreach (string tableName in tableNames)
             {
@@ -211,7 +211,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // header stay in the result. The rest are released at once so nothing is left
                 // open.
                 bool openedHere = PJNFIMONDCJCEOBJOPKILOMNHGEEIANFJOPE.FindTable(tableName, false) == null;
-                table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, false);
+                table = (Table)_OpenTable(tableName, false);
                 if (openedHere)
                     transactedTablesOpened.Add(table);
 
@@ -231,18 +231,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return result;
         }
 
-        private void ReleaseTables(List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> instances)
+        private void ReleaseTables(List<Table> instances)
         {
             // Undoes OpenTransactedTables for each kept table: its lock is released first, then
             // the table itself.
-            foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in instances)
+            foreach (Table table in instances)
             {
                 table.GetStorage().UnlockTree(true);
                 ReleaseObjectLocks(table);
             }
             // The tables opened only for the commit or rollback are closed, so none stays open
             // and blocks an exclusive open after the transaction.
-            foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in transactedTablesOpened)
+            foreach (Table table in transactedTablesOpened)
                 table.Dispose();
             transactedTablesOpened.Clear();
         }
@@ -252,7 +252,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Tables are opened and locked before the session lock is taken. They are released
             // only after the session lock is dropped, so the lock order is the reverse of the
             // release order.
-            List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> tables = OpenTransactedTables();
+            List<Table> tables = OpenTransactedTables();
 
             try
             {
@@ -265,7 +265,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI header;
                     int count;
 
-                    foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in tables)
+                    foreach (Table table in tables)
                     {
                         header = table.GetStorage().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
                         count = 0;
@@ -311,7 +311,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void RollbackTables()
         {
-            List<HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG> tables = OpenTransactedTables();
+            List<Table> tables = OpenTransactedTables();
 
             try
             {
@@ -323,7 +323,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI header;
 
-                    foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in tables)
+                    foreach (Table table in tables)
                     {
                         header = table.GetStorage().NHDBKBCFDNJMCIINHEPPDFBLEHHJIOBKDDKH();
                         // Unlike commit, rollback touches every opened table unconditionally, with
@@ -626,13 +626,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             string result = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + tables;
             string foundName;
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
+            Table.TableType tableType;
 
             ulong tablePosition = LookupTable(result, out foundName, out tableType, false);
 
             // selected_Tables is set before the not-found check, so the out value is always
             // assigned, even when null is returned.
-            selected_Tables = tableType == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Tombstone;
+            selected_Tables = tableType == Table.TableType.Tombstone;
 
             // Not found returns null. When found, the built name is returned, not foundName.
             if (tablePosition == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
@@ -644,7 +644,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private void CheckAnchorTable()
         {
             string foundName;
-            HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType;
+            Table.TableType tableType;
 
             ulong tablePosition = LookupTable(
                 MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC,
@@ -661,7 +661,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
 
             // A name that exists but belongs to a table of another type raises error 213.
-            if (tableType != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Anchor)
+            if (tableType != Table.TableType.Anchor)
                 throw new VistaDBException(213, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC);
         }
 

@@ -15,14 +15,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool DropAnchorIfUnused()
 		{
 			IVistaDBTableNameCollection tableNames = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ anchorSchema = null;
+			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ anchorSchema = null;
 
 			foreach (string tableName in tableNames)
 			{
-				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+				Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
 				// The anchor is remembered instead of dropped at once, because a tracked table
 				// found later in the list must cancel the drop.
-				if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Anchor)
+				if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == Table.TableType.Anchor)
 					anchorSchema = schema;
 				else if (schema.KKLPFICKJDDIFFMBJBGBEHJEKBKBGLMKMOGP())
 					return false;
@@ -69,7 +69,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (trackingTable == null)
 				return;
 
-			((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)trackingTable).GetStorage().SetSystemOperation(true);
+			((Table)trackingTable).GetStorage().SetSystemOperation(true);
 			try
 			{
 				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
@@ -81,7 +81,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			finally
 			{
-				((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)trackingTable).GetStorage().SetSystemOperation(false);
+				((Table)trackingTable).GetStorage().SetSystemOperation(false);
 				ReleaseObjectLocks(trackingTable, openedHere);
 			}
 		}
@@ -93,8 +93,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				try
 				{
-					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
-					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
+					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != Table.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
 					bool isTombstone;
@@ -109,7 +109,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 					// The tombstone table copies every column of the tracked table, including the
 					// sync columns just added, so a deleted row can be kept with all its values.
-					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Tombstone, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
+					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
 					foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
 						tombstoneSchema.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 
@@ -145,8 +145,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				try
 				{
-					HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
-					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default)
+					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != Table.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
 					if (RemoveSyncColumns(schema))
@@ -181,7 +181,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal VistaDB.Engine.Internal.IVistaDBColumnEx GetLastTimestamp(string tableName)
 		{
-			HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG)_OpenTable(tableName, true, true, out bool openedHere);
+			Table table = (Table)_OpenTable(tableName, true, true, out bool openedHere);
 			if (table == null)
 				return null;
 
@@ -293,7 +293,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			#endregion
 		}
 
-		private class OpenTableList : Dictionary<ulong, HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG>
+		private class OpenTableList : Dictionary<ulong, Table>
 		{
 			#region internal methods
 
@@ -301,12 +301,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 			}
 
-			internal HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG FindTable(string tableName, bool includeReadOnly)
+			internal Table FindTable(string tableName, bool includeReadOnly)
 			{
 				ulong latestTransactionId = 0;
-				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG found = null;
+				Table found = null;
 
-				foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in Values)
+				foreach (Table table in Values)
 				{
 					if (table.IsClosed)
 						continue;
@@ -327,9 +327,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				return found;
 			}
 
-			internal HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG FindTable(string tableName)
+			internal Table FindTable(string tableName)
 			{
-				foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in Values)
+				foreach (Table table in Values)
 				{
 					if (table.IsClosed)
 						continue;
@@ -342,7 +342,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			internal void CheckNotInUse(string tableName, bool exclusive)
 			{
-				HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table = FindTable(tableName);
+				Table table = FindTable(tableName);
 				if (table != null)
 				{
 					// An open table blocks an exclusive request, and it blocks any request when it
@@ -356,7 +356,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			internal bool ApplySetting(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN.Settings setting, object value)
 			{
-				foreach (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG table in Values)
+				foreach (Table table in Values)
 				{
 					if (table == null)
 						continue;

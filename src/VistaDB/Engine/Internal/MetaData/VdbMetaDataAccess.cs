@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// </summary>
 	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
 	{
-        internal void AddIndexFromTable(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBIndexInformation i)
+        internal void AddIndexFromTable(Table metaData, IVistaDBIndexInformation i)
         {
             NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP recordSchema = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string.Empty, i.Name, i.KeyExpression,
                 i.FullTextSearch,
@@ -44,7 +44,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private void AddIndexesFromSchema(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
+        private void AddIndexesFromSchema(Table metaData, IVistaDBTableSchema i)
         {
             IVistaDBIndexCollection indexes = i.Indexes;
             // The returned database is not used here.
@@ -105,7 +105,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 try
                 {
                     table.AddTableCheck(check.Name, check.Expression,
-                        ((HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
+                        ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
                 }
                 catch (Exception)
                 {
@@ -127,7 +127,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private void AddTableRelationshipsFromSchema(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
+        private void AddTableRelationshipsFromSchema(Table metaData, IVistaDBTableSchema i)
         {
             MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD accessTable = metaData.GetStorage();
             IVistaDBRelationshipCollection relationships = i.ForeignKeys;
@@ -158,7 +158,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private void AddIdentitiesAndDefaults(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG metaData, IVistaDBTableSchema i)
+        private void AddIdentitiesAndDefaults(Table metaData, IVistaDBTableSchema i)
         {
             foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
             {
@@ -268,7 +268,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private ulong LookupTable(string name, out string primaryTable, out HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType tableType, bool throwIfMissing)
+        private ulong LookupTable(string name, out string primaryTable, out Table.TableType tableType, bool throwIfMissing)
         {
             // Only the key columns matter for the seek; the remaining values are placeholders for
             // the probe row.
@@ -278,7 +278,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             this.MoveToRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG());
             ulong objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             primaryTable = null;
-            tableType = HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType.Default;
+            tableType = Table.TableType.Default;
 
             try
             {
@@ -307,7 +307,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 primaryTable = (string)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[descriptionColumnIndex].Value;
                 // The stored sub-type is read as long and narrowed through int to the enum.
-                tableType = (HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.TableType)(int)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[optionsColumnIndex].Value;
+                tableType = (Table.TableType)(int)(long)this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[optionsColumnIndex].Value;
                 return objRec;
             }
             finally

@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal partial class Table
 	{
 		/// <summary>
 		/// A table taken again from the open tables is made ready for optimized filtering: the

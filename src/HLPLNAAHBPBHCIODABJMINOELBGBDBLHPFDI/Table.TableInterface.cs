@@ -6,11 +6,11 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
+    internal partial class Table : Dictionary<string,
     NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG,
     IVistaDBTable, IDisposable
     {
-        static HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG() {
+        static Table() {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             RowIdColumnName = "INSERTED";
             RowStateColumnName = "DELETED";
@@ -304,7 +304,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Runs only when Dispose never did; it shares the same flag and passes false so the
         /// release path knows it is on the finalizer thread.
         /// </summary>
-        ~HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG() {
+        ~Table() {
             if (this.flag == false) {
                 this.flag = true;
                 this.GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN(false);

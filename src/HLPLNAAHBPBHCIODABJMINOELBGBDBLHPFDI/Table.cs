@@ -11,7 +11,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
+	internal partial class Table : Dictionary<string, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
 	{
 		internal static readonly string RowIdColumnName;
 
@@ -57,10 +57,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return tableType;
 		}
 
-		internal static HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG CreateTable(string name, Database database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, TableType tableType)
+		internal static Table CreateTable(string name, Database database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, TableType tableType)
 		{
 			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(name, database, source, tableType);
-			return new HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG(tableStorage, database);
+			return new Table(tableStorage, database);
 		}
 
 		internal ulong GetInternalId()

@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal partial class Table
 	{
 		/// <summary>
 		/// Moves the cursor on in the direction (1 forward, -1 back) while the row under it fails
@@ -16,7 +16,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			while (!EndOfTable && !StartOfTable && !filter.Evaluate(GetCurrentRow()))
 			{
 				GetActiveIndex().DFCLBMNCOFOMKNPMCFGNNDGDCKHDMEHIHGIJ(direction);
-				SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+				SetStatus(Table.Status.SynchPosition);
 			}
 		}
 
@@ -30,7 +30,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			for (; rows != 0; rows -= step)
 			{
 				GetActiveIndex().DFCLBMNCOFOMKNPMCFGNNDGDCKHDMEHIHGIJ(step);
-				SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+				SetStatus(Table.Status.SynchPosition);
 				SkipFilteredRows(step);
 			}
 		}

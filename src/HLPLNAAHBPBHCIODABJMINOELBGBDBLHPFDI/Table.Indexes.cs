@@ -8,7 +8,7 @@ using VistaDB.DDA;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
+internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
 {
 	private void DeleteRow(bool commit)
 	{
@@ -349,7 +349,7 @@ internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string,
 	/// <summary>
 	/// This function copies data from the source to the destination.
 	/// </summary>
-	internal void CopyDataTo(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG operation, string s, bool bLockErrors, bool primary)
+	internal void CopyDataTo(Table operation, string s, bool bLockErrors, bool primary)
 	{
 		string marker = null;
 

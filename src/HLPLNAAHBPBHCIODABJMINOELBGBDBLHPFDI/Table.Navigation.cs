@@ -8,7 +8,7 @@ using VistaDB.DDA;
 using VistaDB.Diagnostic;
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG : Dictionary<string, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
+	internal partial class Table : Dictionary<string, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
 	{
 		/// <summary>
 		/// Applies a referential-integrity action to every row of this table whose key, under the
@@ -44,7 +44,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// when no row matches.
 						while (TrySeek(key, index, false, false, false))
 						{
-							SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = keyColumns[j];
@@ -61,7 +61,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// what ends this loop.
 						while (TrySeek(key, index, false, false, false))
 						{
-							SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column2 = keyColumns[j];
@@ -91,7 +91,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// written back and is posted again.
 						while (TrySeek(key, index, false, false, false))
 						{
-							SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								int rowIndex = keyColumns[j].RowIndex;
@@ -210,14 +210,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			SynchronizePosition();
 			try
 			{
-				SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Update);
+				SetStatus(Table.Status.Update);
 				GetStorage().EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(column.RowIndex, column.Type, GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), value);
 			}
 			catch (System.Exception ex)
 			{
 				// On failure the status is reset to NoAction, so a failed write does not leave the
 				// row flagged for update.
-				SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.NoAction);
+				SetStatus(Table.Status.NoAction);
 				// Rethrowing with "throw ex" resets the exception's stack trace to this method.
 				throw ex;
 			}
@@ -365,19 +365,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		public void First()
 		{
 			GetActiveIndex().LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN();
-			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			SetStatus(Table.Status.SynchPosition);
 			SkipFilteredRows(1);
 		}
 		public void Last()
 		{
 			GetActiveIndex().MDKOGJINEHIMGGHNJOHONFMNNHICPINOODEO();
-			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			SetStatus(Table.Status.SynchPosition);
 			SkipFilteredRows(-1);
 		}
 		public void MoveBy(int rows)
 		{
 			MovePassing(rows);
-			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.SynchPosition);
+			SetStatus(Table.Status.SynchPosition);
 		}
 		public void Next()
 		{
@@ -481,7 +481,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		void IVistaDBTable.Insert()
 		{
 			GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().InitTop();
-			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.InsertBlank);
+			SetStatus(Table.Status.InsertBlank);
 		}
 		void IVistaDBTable.Post()
 		{
@@ -494,7 +494,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		void IVistaDBTable.Delete()
 		{
 			SynchronizePosition();
-			SetStatus(HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG.Status.Delete);
+			SetStatus(Table.Status.Delete);
 			PostChanges(true, false);
 			SkipFilteredRows(1);
 		}

@@ -2,7 +2,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal partial class Table
 	{
 		/// <summary>
 		/// Sets the current key: the active index is positioned on the first key not below the

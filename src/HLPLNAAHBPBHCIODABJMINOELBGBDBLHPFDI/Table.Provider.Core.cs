@@ -2,7 +2,7 @@ using NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal partial class Table
 	{
 		/// <summary>
 		/// The database the table was opened through.

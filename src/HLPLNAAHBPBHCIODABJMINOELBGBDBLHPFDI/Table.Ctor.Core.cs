@@ -4,7 +4,7 @@ using System.Threading;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG
+	internal partial class Table
 	{
 		/// <summary>
 		/// The last id handed to a table; every table gets the next one, so two tables open on the
@@ -23,7 +23,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// order. Index names are matched ignoring case. The storage is added as it is, not as a key
 		/// index, so it never becomes the primary key index of the table.
 		/// </summary>
-		internal HNMKCHIIPHPBMENJJDPHGDKIKABPCNPGIMFG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage, Database database)
+		internal Table(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage, Database database)
 			: base(StringComparer.OrdinalIgnoreCase)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
