@@ -10,7 +10,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		#region Internal Methods
 

@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		/// <summary>
 		/// Catalog walk callback for relationship records: hints[0] is the relationship collection.

@@ -4,7 +4,7 @@ using System.Text;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		#region Catalog record readers
 

@@ -5,7 +5,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     using VistaDB.DDA;
     using VistaDB.Diagnostic;
 
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : DataStorage
     {
         void JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(string ID, bool Factor, bool HB, bool checkInUse, bool dropOriginal)
         {
@@ -41,9 +41,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                     // The companion object's name is the prefix constant joined to ID. The lookup
                     // on the next line builds the same string again, so both must stay in step.
-                    string OID = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID;
+                    string OID = DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID;
 
-                    ulong OStorageSlice = LookupTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID, out DatabaseName, out TableType, false);
+                    ulong OStorageSlice = LookupTable(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + ID, out DatabaseName, out TableType, false);
 
                     // The companion is removed first, and only when it exists and is a tombstone.
                     // After that the object named by ID is removed.
@@ -76,7 +76,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             ReplaceObject(DDLTransaction, VdbObjects.Column, StorageSlice, oldColumnAttributes.Name, (ulong)oldColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, oldColumnAttributes.Caption, oldColumnAttributes.Description, null, null, VdbObjects.Column, StorageSlice, newColumnAttributes.Name, (ulong)newColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, newColumnAttributes.Caption, newColumnAttributes.Description, null, null);
         }
 
-        bool EODADMFOKEEOGMFCPMNFIEGCEEFAJFCDLOLI(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD database, string ID)
+        bool EODADMFOKEEOGMFCPMNFIEGCEEFAJFCDLOLI(DataStorage database, string ID)
         {
             var events = (GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO)MEDJHFGBEICGBPKFBNDHOGHIGEJECIEKIJGM();
 

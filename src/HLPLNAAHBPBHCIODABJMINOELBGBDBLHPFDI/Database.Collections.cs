@@ -7,7 +7,7 @@ using VistaDB.Diagnostic;
 using VistaDB.DDA;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
+    internal partial class Database : DataStorage {
         internal partial class EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBClrTriggerInformation>, VistaDB.DDA.IVistaDBClrTriggerCollection {
             internal void IPJADHBMADPBBEBHBMGJOAJCIHNPKCDBJEGA(Database.EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG.GLEIJINECGGEBNIMEKHCABHGJINAPGDPEMBC trigger) {
                 // Rebuilds the trigger from its parts. The assembly name is stored as UTF-16

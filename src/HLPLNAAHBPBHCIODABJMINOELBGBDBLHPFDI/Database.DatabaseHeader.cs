@@ -1,5 +1,5 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
+    internal partial class Database : DataStorage {
         internal partial class GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBRelationshipInformation>, VistaDB.DDA.IVistaDBKeyedCollection<string, VistaDB.DDA.IVistaDBRelationshipInformation>, VistaDB.DDA.IVistaDBRelationshipCollection, System.Collections.Generic.ICollection<VistaDB.DDA.IVistaDBRelationshipInformation>, System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<VistaDB.DDA.IVistaDBRelationshipInformation> {
             internal partial class LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA : Database.DatabaseObject, VistaDB.DDA.IVistaDBRelationshipInformation, VistaDB.DDA.IVistaDBDatabaseObject {
                 VistaDB.DDA.VistaDBReferentialIntegrity VistaDB.DDA.IVistaDBRelationshipInformation.DeleteIntegrity { get {
@@ -24,7 +24,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 }
             }
         }
-        internal partial class DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA {
+        internal partial class DPHMNDFCKPPDOLGKEOFEDDDLBAFEIBIBCDCC : DataStorage.DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA {
             private const short HeaderRevision = 10;
             private const int SignatureValue = 1945218526;
             internal static readonly string DefaultDescription;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : DataStorage
     {
 
         internal enum VdbObjects
@@ -209,10 +209,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // error 51 is thrown so the rebuild cannot repeat in a loop.
                     if (!ODODIBEAKMPGAMMDKNDLOLHADPLOOJGKAEDJ())
                     {
-                        ((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB()).AOFCOMBEJNNOJLJCJEKOLAMLNACLOEMLFHDH(DFFGAPPJBJBBDODFEMFEKIIMKOJBCEAPBBOM(this));
+                        ((DataStorage)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB()).AOFCOMBEJNNOJLJCJEKOLAMLNACLOEMLFHDH(DFFGAPPJBJBBDODFEMFEKIIMKOJBCEAPBBOM(this));
                         // After swapping in the rebuilt header, the failing id is passed on and
                         // handled is set so the caller knows the error was absorbed.
-                        ((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB()).MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(id);
+                        ((DataStorage)INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB()).MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(id);
                         handled = true;
                         return;
                     }

@@ -2,7 +2,7 @@ using System;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		/// <summary>
 		/// Index records of a table, as the index writes them: the index's header page in the

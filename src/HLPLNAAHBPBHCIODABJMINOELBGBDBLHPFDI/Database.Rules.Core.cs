@@ -2,7 +2,7 @@ using VistaDB;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		/// <summary>
 		/// Adds the sync columns to the schema: the timestamp of a row's last change, which the
@@ -18,7 +18,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					return false;
 			}
 
-			schema.GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.SyncTimestampColumn, VistaDBType.Timestamp);
+			schema.GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.SyncTimestampColumn, VistaDBType.Timestamp);
 			return true;
 		}
 	}

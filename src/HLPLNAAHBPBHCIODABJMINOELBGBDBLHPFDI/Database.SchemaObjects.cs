@@ -4,7 +4,7 @@ using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		internal void IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ(string name)
 		{
@@ -130,7 +130,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 		}
 
-		internal void PIBGJNHIJKBAONHIBPFANEJLLMFJIIACAFGB(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table)
+		internal void PIBGJNHIJKBAONHIBPFANEJLLMFJIIACAFGB(DataStorage table)
 		{
 			// Each column is processed by two calls before the table-level step and the final
 			// write, which uses the name lookup result for this table.
@@ -212,7 +212,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index, VistaDB.DDA.IVistaDBIndexInformation indexInfo, bool isNew)
 		{
-			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
+			((DataStorage)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			// The index record is passed twice: first with its current alias and stored
 			// expression, then with the name and key expression from the index information, so
 			// both the old and new form are available to the update.
@@ -227,7 +227,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void NIDNCBPDFDGNIPEOAEABCOEFPJHMGCLMMBPL(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index)
 		{
-			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
+			((DataStorage)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			int maxLength = MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[scriptValueColumnIndex].MaxLength;
 			string text = index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD();
 			// The stored expression is cut to the maximum length of the catalog column, so a long
@@ -262,18 +262,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				throw new VistaDB.Diagnostic.VistaDBException(199, relationshipName);
 			}
-			((MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
+			((DataStorage)index.ParentRowset).MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			DeleteObjects(Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, false);
 		}
 
-		internal bool BNLKNGEEIACMBMADCLPJNHNJMAOLOPOKLBBB(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName)
+		internal bool BNLKNGEEIACMBMADCLPJNHNJMAOLOPOKLBBB(DataStorage table, string columnName)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection();
 			GAEDPKLGFKBCLMJJMIGMGJINCKGGHBJBDKJP(table.StorageId, identities, table.Name);
 			return identities.ContainsKey(columnName);
 		}
 
-		internal void PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName, string expression)
+		internal void PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(DataStorage table, string columnName, string expression)
 		{
 			// Any identity and default already defined on the column are removed first, so a
 			// column never carries an identity together with a default, and an existing identity
@@ -290,7 +290,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			InsertObject(false, Database.VdbObjects.Identity, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, expression, null, null, null);
 		}
 
-		internal void NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName, bool mustExist)
+		internal void NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(DataStorage table, string columnName, bool mustExist)
 		{
 			if (mustExist && !BNLKNGEEIACMBMADCLPJNHNJMAOLOPOKLBBB(table, columnName))
 			{
@@ -300,14 +300,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			DeleteObjects(Database.VdbObjects.Identity, table.StorageId, columnName, false);
 		}
 
-		internal bool PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName)
+		internal bool PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(DataStorage table, string columnName)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection();
 			AIJOAAEPMJKONFEJEBHDPBCAFDAPFLOGLBJO(table.StorageId, defaults);
 			return defaults.ContainsKey(columnName);
 		}
 
-		internal void IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName, string expression, bool useInUpdate, string description)
+		internal void IPPOIHDFMKCILFLLKLEOIEGMDACIAHODPLMK(DataStorage table, string columnName, string expression, bool useInUpdate, string description)
 		{
 			// An existing default for the column is replaced, not added alongside.
 			if (PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(table, columnName))
@@ -319,7 +319,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			InsertObject(false, Database.VdbObjects.DefaultValue, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, useInUpdate ? 1 : 0, true, expression, description, null, null);
 		}
 
-		internal void JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string columnName, bool mustExist)
+		internal void JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(DataStorage table, string columnName, bool mustExist)
 		{
 			if (mustExist && !PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(table, columnName))
 			{
@@ -329,14 +329,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			DeleteObjects(Database.VdbObjects.DefaultValue, table.StorageId, columnName, false);
 		}
 
-		internal bool HDJPCIJMNPMGHILNOFICDPJNAONANLNBOJKJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string constraintName)
+		internal bool HDJPCIJMNPMGHILNOFICDPJNAONANLNBOJKJ(DataStorage table, string constraintName)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection();
 			JKOJHHOOMAKINNJMEAOPGHKPELOCJBGCNDKC(table.StorageId, constraints);
 			return constraints.ContainsKey(constraintName);
 		}
 
-		internal void BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string constraintName, string expression, int option, string description)
+		internal void BICGHIOBJGKFBBNCOGGDAJPPCCKGPHHBBIIE(DataStorage table, string constraintName, string expression, int option, string description)
 		{
 			// Re-adding a constraint with an existing name replaces it instead of failing.
 			if (HDJPCIJMNPMGHILNOFICDPJNAONANLNBOJKJ(table, constraintName))
@@ -349,7 +349,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			InsertObject(false, Database.VdbObjects.Constraint, table.StorageId, constraintName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, option, false, expression, description, null, null);
 		}
 
-		internal void LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, string constraintName, bool mustExist)
+		internal void LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(DataStorage table, string constraintName, bool mustExist)
 		{
 			if (mustExist && !HDJPCIJMNPMGHILNOFICDPJNAONANLNBOJKJ(table, constraintName))
 			{
@@ -359,7 +359,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			DeleteObjects(Database.VdbObjects.Constraint, table.StorageId, constraintName, false);
 		}
 
-		internal void CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(string relationshipName, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD referencedTable, string keyExpression, VistaDB.DDA.VistaDBReferentialIntegrity updateIntegrity, VistaDB.DDA.VistaDBReferentialIntegrity deleteIntegrity, string description)
+		internal void CMFKOAGHHEAJCBHAAPGBGPOHJDKBFEBJNMGD(string relationshipName, DataStorage table, DataStorage referencedTable, string keyExpression, VistaDB.DDA.VistaDBReferentialIntegrity updateIntegrity, VistaDB.DDA.VistaDBReferentialIntegrity deleteIntegrity, string description)
 		{
 			// A relationship name already present on the table is an error (204); relationships
 			// are not silently replaced like constraints.
@@ -376,7 +376,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			InsertObject(false, Database.VdbObjects.Relationship, table.StorageId, relationshipName, 0uL, referencedTable.StorageId, integrityOptions, true, keyExpression, description, null, null);
 		}
 
-		internal void GOCJFHEBBPPIGLFFHFGEACPHLAJKFDLMBELA(string relationshipName, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table)
+		internal void GOCJFHEBBPPIGLFFHFGEACPHLAJKFDLMBELA(string relationshipName, DataStorage table)
 		{
 			// Dropping an unknown relationship fails with error 205.
 			if (!EODADMFOKEEOGMFCPMNFIEGCEEFAJFCDLOLI(table, relationshipName))

@@ -68,7 +68,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			try
 			{
-				MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
+				DataStorage storage = table.GetStorage();
 				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = null;
 				if (columnName != null)
 				{

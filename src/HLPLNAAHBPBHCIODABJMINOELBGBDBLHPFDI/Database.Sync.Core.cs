@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		/// <summary>
 		/// Takes every sync column out of the schema; true when there was one, so the table must

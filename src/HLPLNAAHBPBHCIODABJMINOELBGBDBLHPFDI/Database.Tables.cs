@@ -8,7 +8,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : DataStorage
     {
         internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
         {
@@ -62,7 +62,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
                 table = Table.CreateTable(tableName, this, null, schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
+                DataStorage storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
                 storage.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
                 storage.JCJNLDDDNLJEEEGJEFKKEOHGKBIEGJIMDDDN(openMode, schema.PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP());
@@ -264,7 +264,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 ulong storageId = GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
                 table = Table.CreateTable(tableName, this, null, ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
+                DataStorage storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
                 storage.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
                 storage.CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openMode, storageId, true);
@@ -328,7 +328,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // on the next line. The same temporary name is passed to
             // IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ both here and in the outer finally block, so
             // the step runs before and after every attempt.
-            string tempName = string.Format(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.BKMFEFOKKCEMANLOBAIDHKHOGINJEAMAJJOP, tableName);
+            string tempName = string.Format(DataStorage.BKMFEFOKKCEMANLOBAIDHKHOGINJEAMAJJOP, tableName);
             tableName = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(tableName);
             string newName = newSchema.Name;
             bool committed = false;
@@ -340,7 +340,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = null;
                 bool openedHere;
                 Table table = (Table)_OpenTable(tableName, IsReadOnly(), true, out openedHere);
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
+                DataStorage storage = table.GetStorage();
                 // Unless usage is ignored, the restructure is refused with error 208 when either
                 // storage check reports true.
                 if (!ignoreUsage)

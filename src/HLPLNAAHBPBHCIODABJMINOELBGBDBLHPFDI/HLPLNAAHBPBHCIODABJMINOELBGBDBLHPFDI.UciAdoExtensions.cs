@@ -9,7 +9,7 @@ using VistaDB.DDA;
 using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD {
+    internal partial class Database : DataStorage {
 
         /// <summary>
         /// Rebuilds the schema from a DataSet: one table per DataTable, then the relations between
@@ -355,7 +355,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// Applies differences in default values, identities and constraints from the comparer to
         /// dst. The result is true if anything was dropped or created.
         /// </summary>
-        private bool AddConstraintAndIdentityToNameSpace(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ dv) {
+        private bool AddConstraintAndIdentityToNameSpace(DataStorage dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ dv) {
             bool added = false;
             src.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA();
             src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();

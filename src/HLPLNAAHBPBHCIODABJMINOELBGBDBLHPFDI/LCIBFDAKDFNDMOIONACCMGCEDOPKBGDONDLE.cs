@@ -4,7 +4,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// A temporary storage in memory, shaped after a pattern row; holds the INSERTED and
     /// DELETED rows a trigger reads.
     /// </summary>
-    internal partial class LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE : DataStorage
     {
     }
 }

@@ -23,7 +23,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// order. Index names are matched ignoring case. The storage is added as it is, not as a key
 		/// index, so it never becomes the primary key index of the table.
 		/// </summary>
-		internal Table(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage, Database database)
+		internal Table(DataStorage storage, Database database)
 			: base(StringComparer.OrdinalIgnoreCase)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

@@ -13,7 +13,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 	private void DeleteRow(bool commit)
 	{
 		SynchronizePosition();
-		MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = GetStorage();
+		DataStorage table = GetStorage();
 
 		// The row id is read before the delete so the error message can still name the row once it
 		// is gone.
@@ -121,7 +121,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 			// Only committed changes bump the shared counter, so a non-committed post leaves this
 			// view's stamp equal to what it saw before.
 			if(commit)
-				rowCount = ++MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
+				rowCount = ++DataStorage.GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
 		}
 	}
 
@@ -356,7 +356,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 		GetStorage().CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(operation.GetStorage());
 		GetStorage().EJKECFEEOIGENNLGCMBLGMKKOEMNKGJJEHPB();
 
-        MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = operation.GetStorage();
+        DataStorage table = operation.GetStorage();
 
         // The target's error setting is saved here and restored in the finally, whatever
         // bLockErrors sets during the copy.

@@ -27,7 +27,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private Database database;
 
-		private MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage;
+		private DataStorage storage;
 
 		private IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI activeIndex;
 
@@ -57,9 +57,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return tableType;
 		}
 
-		internal static Table CreateTable(string name, Database database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, TableType tableType)
+		internal static Table CreateTable(string name, Database database, DataStorage source, TableType tableType)
 		{
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(name, database, source, tableType);
+			DataStorage tableStorage = DataStorage.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(name, database, source, tableType);
 			return new Table(tableStorage, database);
 		}
 
@@ -68,7 +68,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return internalId;
 		}
 
-		internal MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD GetStorage()
+		internal DataStorage GetStorage()
 		{
 			return storage;
 		}
@@ -243,7 +243,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// The index is detached for the move and reattached in the finally block, even if the move
 		/// throws.
 		/// </summary>
-		private void SynchronizeStorage(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index)
+		private void SynchronizeStorage(DataStorage tableStorage, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index)
 		{
 			tableStorage.HIMKAGNKGAJHBKEKCDAMIIGECHJNNLACCEFP(tableStorage, index, false);
 			try
@@ -287,7 +287,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		private bool TrySeek(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, bool partial, bool nearest, bool synchronize)
 		{
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = GetStorage();
+			DataStorage tableStorage = GetStorage();
 			tableStorage.LockTree();
 			try
 			{
@@ -354,7 +354,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			bool rebuildFailed = false;
 			bool hasIndexes = false;
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD tableStorage = GetStorage();
+			DataStorage tableStorage = GetStorage();
 			Database owner = GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA();
 			object syncRoot = owner.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().SyncRoot;
 			// The whole rebuild runs under the owner's sync object, so no other rebuild or write

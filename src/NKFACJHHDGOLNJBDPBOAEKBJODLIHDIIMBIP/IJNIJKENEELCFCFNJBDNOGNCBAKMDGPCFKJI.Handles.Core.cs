@@ -8,7 +8,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// </summary>
         private void SynchronizeHandles()
         {
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = (parentRowset ?? this) as HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD;
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage storage = (parentRowset ?? this) as HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage;
             if (storage != null)
             {
                 storage.SynchronizeWithOtherHandles();

@@ -35,7 +35,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// when the table builds its indexes. The file name is empty for an index in its table's
         /// file; the connection is the one the table's expressions run in.
         /// </summary>
-        internal static LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string fileName, string alias, string expression, bool fullText, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database database, CultureInfo culture, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption)
+        internal static LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string fileName, string alias, string expression, bool fullText, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database database, CultureInfo culture, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption)
         {
             KeyExpression key = new KeyExpression(expression, parent, encryption);
             ulong position = FindStoredPosition(database, parent.StorageId, alias);
@@ -237,7 +237,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             indexHeader.SetRootNode(Tree.MPPFALEHDIJMFEICMHAMMBLPKDJDNLNEGPNF().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             indexHeader.AAOJDKNBINPLIOCJHLDJKJFHEPKGEHPEMMEK();
             indexHeader.ICGMMBOHOIOGPODFBKPEGBJMAMJHECKNOPHD(StorageId);
-            ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)ParentRowset).RegisterIndex(this);
+            ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage)ParentRowset).RegisterIndex(this);
             isNew = false;
             if (database != null && !JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
             {
@@ -273,7 +273,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// </summary>
         internal override void Dispose()
         {
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table = ParentRowset as HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD;
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage table = ParentRowset as HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage;
             if (table != null)
             {
                 table.UnregisterIndex(this);
@@ -286,7 +286,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// The header of an index storage: the storage header with the root of the key tree, and
         /// after it the index option.
         /// </summary>
-        internal class IndexHeader : HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA
+        internal class IndexHeader : HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage.DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA
         {
             private int optionIndex;
 

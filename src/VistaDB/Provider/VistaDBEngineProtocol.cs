@@ -8,9 +8,9 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
-		internal bool _SeekRow( MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
+		internal bool _SeekRow( DataStorage connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
 		{
 			Table table = (Table) _OpenTable(tableName, IsReadOnly());
 			try
@@ -33,7 +33,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		internal void _AddConstraint( bool isInitializing, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP relationship, string tableName, string keyName, VistaDBReferentialIntegrity referentialIntegrity )
 		{
-			MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD parent = (MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD)relationship.ParentRowset;
+			DataStorage parent = (DataStorage)relationship.ParentRowset;
 			Table table = (Table) _OpenTable(tableName, IsReadOnly());
 			try
 			{

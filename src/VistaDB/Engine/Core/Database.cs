@@ -6,7 +6,7 @@ using VistaDB.DDA;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : DataStorage
     {
         internal partial class TableNameCollection
             : IVistaDBTableNameCollection

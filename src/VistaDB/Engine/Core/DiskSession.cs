@@ -9,7 +9,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class Database : DataStorage
 	{
 		#region Database object enumeration
 
@@ -157,7 +157,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return PABJKNEKHJIBBLLFDKFCLIHLFFACOGFBLPCL;
         }
 
-        internal BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[] CreateTriggerTables(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, TriggerAction action)
+        internal BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA[] CreateTriggerTables(DataStorage table, TriggerAction action)
         {
             // Both arrays have exactly two slots, one per name in names; adding a name means
             // enlarging result too, or the loop overruns it.
@@ -527,7 +527,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return ReadSessionToken(this, recordPos);
         }
 
-        internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI ReadSessionToken(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD owner, ulong recordPos)
+        internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI ReadSessionToken(DataStorage owner, ulong recordPos)
         {
             // Position 0 means no token was stored, so null is returned instead of reading.
             if (recordPos == 0ul)
@@ -565,7 +565,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI WriteSessionToken(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD owner, bool includeTransactionId)
+        internal HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI WriteSessionToken(DataStorage owner, bool includeTransactionId)
         {
             // Returns null instead of writing when AFDG... is false.
             if (!AFDGFFPNPCOPOHMICJCMGHMHMBDPHJJBBOLG())
@@ -624,7 +624,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private string GetSelectedFileName(string tables, out bool selected_Tables)
         {
-            string result = MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + tables;
+            string result = DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + tables;
             string foundName;
             Table.TableType tableType;
 
@@ -647,7 +647,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             Table.TableType tableType;
 
             ulong tablePosition = LookupTable(
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC,
+                DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC,
                 out foundName, out tableType, false);
 
             // If the table is missing it is created and the returned object is disposed at once;
@@ -655,14 +655,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (tablePosition == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(
-                    MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(this),
+                    DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(this),
                     true, IsReadOnly(), false).Dispose();
                 return;
             }
 
             // A name that exists but belongs to a table of another type raises error 213.
             if (tableType != Table.TableType.Anchor)
-                throw new VistaDBException(213, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC);
+                throw new VistaDBException(213, DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC);
         }
 
 		#endregion

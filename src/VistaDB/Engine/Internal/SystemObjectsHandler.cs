@@ -8,7 +8,7 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
 		#region sync tracking
 
@@ -43,10 +43,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private void RegisterTrackedTable(string tableName)
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, IsReadOnly(), true, out bool openedHere);
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, IsReadOnly(), true, out bool openedHere);
 			try
 			{
-				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
+				trackingTable.SetFilter(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
 				trackingTable.First();
 				// A name that is already registered returns at once, so registering twice never
 				// adds a duplicate row.
@@ -54,7 +54,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					return;
 
 				trackingTable.Insert();
-				((IVistaDBTable)trackingTable).PutString(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn, tableName);
+				((IVistaDBTable)trackingTable).PutString(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn, tableName);
 				trackingTable.Post();
 			}
 			finally
@@ -65,14 +65,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private void UnregisterTrackedTable(string tableName)
 		{
-			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, IsReadOnly(), true, out bool openedHere);
+			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG trackingTable = _OpenTable(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, IsReadOnly(), true, out bool openedHere);
 			if (trackingTable == null)
 				return;
 
 			((Table)trackingTable).GetStorage().SetSystemOperation(true);
 			try
 			{
-				trackingTable.SetFilter(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
+				trackingTable.SetFilter(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TableNameColumn + "='" + EscapeFilterValue(tableName) + "'", true);
 				trackingTable.First();
 				// Each Delete is expected to move the cursor on, so this loop ends once every row
 				// matching the filter is gone.
@@ -109,7 +109,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 					// The tombstone table copies every column of the tracked table, including the
 					// sync columns just added, so a deleted row can be kept with all its values.
-					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
+					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
 					foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
 						tombstoneSchema.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 

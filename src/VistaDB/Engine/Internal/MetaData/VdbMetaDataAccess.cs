@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// <summary>
 	/// Provides helper methods for executing common metadata queries
 	/// </summary>
-	internal partial class Database : MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+	internal partial class Database : DataStorage
 	{
         internal void AddIndexFromTable(Table metaData, IVistaDBIndexInformation i)
         {
@@ -55,7 +55,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private void AddColumnRulesFromSchema(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD table, IVistaDBTableSchema i)
+        private void AddColumnRulesFromSchema(DataStorage table, IVistaDBTableSchema i)
         {
             IVistaDBIdentityCollection identities = i.Identities;
             foreach (IVistaDBIdentityInformation identity in identities.Values)
@@ -129,7 +129,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void AddTableRelationshipsFromSchema(Table metaData, IVistaDBTableSchema i)
         {
-            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD accessTable = metaData.GetStorage();
+            DataStorage accessTable = metaData.GetStorage();
             IVistaDBRelationshipCollection relationships = i.ForeignKeys;
             foreach (IVistaDBRelationshipInformation rel in relationships.Values)
             {

@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         /// <summary>
         /// The name a table takes while it is rebuilt under a new structure; {0} is the table's

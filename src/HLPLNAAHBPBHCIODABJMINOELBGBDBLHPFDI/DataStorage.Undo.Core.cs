@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         /// <summary>
         /// The transaction a table's tree writes under: none, since the table's log keeps what

@@ -14,7 +14,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// removing rows with the keys of the attached indexes, row locks, filters, the copy of rows
     /// into another storage and the schema rules the table hands on to its database.
     /// </summary>
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         /// <summary>
         /// A stamp raised by every committed post of any table, so a table can tell that rows
@@ -28,7 +28,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private bool postOwner;
         private bool internalOperation;
         private int bulkDepth;
-        private MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD copyTarget;
+        private DataStorage copyTarget;
         private Dictionary<uint, bool> lockedRows = new Dictionary<uint, bool>();
         private TriggerAction preparedTriggers;
         private int frozenRelationships;
@@ -580,7 +580,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Holds the target of a copy until the copy ends.
         /// </summary>
-        internal void CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target)
+        internal void CODOFNPMKJIEPHMIIEFGONNCJMHKJAGJCNNK(DataStorage target)
         {
             target.LockTree();
             copyTarget = target;
@@ -593,7 +593,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return;
             }
-            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target = copyTarget;
+            DataStorage target = copyTarget;
             copyTarget = null;
             target.UnlockTree(true);
         }
@@ -602,7 +602,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Copies every row of the storage, in its own order, into the target as new rows; with
         /// stopOnError a row the target refuses ends the copy with an error.
         /// </summary>
-        internal void DDJBHGNOJEPFDHBIEEBPFEHFGHEJGKPPEFID(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD target, bool stopOnError)
+        internal void DDJBHGNOJEPFDHBIEEBPFEHFGHEJGKPPEFID(DataStorage target, bool stopOnError)
         {
             uint total = RowCount;
             uint done = 0u;

@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         /// <summary>
         /// Before a row goes into the tree: each changed column whose value lives in pages

@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         internal partial class DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA
         {

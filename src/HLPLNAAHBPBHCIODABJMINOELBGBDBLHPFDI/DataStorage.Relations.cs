@@ -15,7 +15,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// the rows it deletes or whose key it changes. The operators ask the storage, which finds
     /// the relationship's key columns in the relationship records of its database.
     /// </summary>
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ relationOldRow;
         private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ relationNewRow;
@@ -162,7 +162,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG table = owner._OpenTable(foreignTable, false, true, out bool openedHere);
             try
             {
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD foreign = ((Table)table).GetStorage();
+                DataStorage foreign = ((Table)table).GetStorage();
                 string[] foreignColumns = KeyColumns(information.ForeignKey);
                 List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> children = foreign.FindRows(foreignColumns, oldKey, integrity == VistaDBReferentialIntegrity.None);
                 if (children.Count == 0)

@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// columns, its relationships with other tables, its timestamps; and the locks a storage
     /// takes on the tables of other handles.
     /// </summary>
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         private List<RelationshipRule> childRelationships = new List<RelationshipRule>();
         private List<RelationshipRule> parentRelationships = new List<RelationshipRule>();
@@ -207,9 +207,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal class TimestampGenerator
         {
-            private MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage;
+            private DataStorage storage;
 
-            internal TimestampGenerator(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage)
+            internal TimestampGenerator(DataStorage storage)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 this.storage = storage;
@@ -289,7 +289,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     return;
                 }
-                MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = table.GetStorage();
+                DataStorage storage = table.GetStorage();
                 storage.LockTree();
                 storage.UnlockTree(false);
             }

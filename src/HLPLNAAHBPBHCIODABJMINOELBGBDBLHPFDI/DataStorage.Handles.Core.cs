@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         /// <summary>
         /// Counts the posts written in the database, kept on the database's own storage.
@@ -21,7 +21,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void SynchronizeWithOtherHandles()
         {
-            if (DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA() == null || seenStamp == DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PostStamp || GetType() != typeof(MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD) || header == null || header.KBNBLGAKPFKDPMEEHFOJPNKOACALEFILDDCA() || IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() == null || StorageId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA() == null || seenStamp == DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA().PostStamp || GetType() != typeof(DataStorage) || header == null || header.KBNBLGAKPFKDPMEEHFOJPNKOACALEFILDDCA() || IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() == null || StorageId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 return;
             }

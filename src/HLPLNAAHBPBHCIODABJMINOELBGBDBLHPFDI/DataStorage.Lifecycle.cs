@@ -11,7 +11,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// The life of a table storage: where it is kept, its header, creating and opening it in
     /// its file, and the settings a table takes from its database.
     /// </summary>
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD
+    internal partial class DataStorage
     {
         /// <summary>
         /// Row locks are taken on bytes far past the end of any file, one byte a row, each
@@ -24,7 +24,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private Database database;
         private LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection;
         private VistaDB.Glacier parser;
-        private MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source;
+        private DataStorage source;
         private Table.TableType tableType;
         private DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA header;
         private VistaDB.DDA.IVistaDBTableSchema declaredSchema;
@@ -42,7 +42,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         protected uint creatingTransactionId;
 
-        protected MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD(string fileName, string alias, Database database, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, VistaDB.Glacier parser, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, Table.TableType tableType)
+        protected DataStorage(string fileName, string alias, Database database, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, VistaDB.Glacier parser, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, DataStorage source, Table.TableType tableType)
             : base(null, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, encryption, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, encryption, null), null)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -59,9 +59,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The storage of a table of the database, kept in the database's file with its page
         /// size and culture.
         /// </summary>
-        internal static MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string name, Database database, MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD source, Table.TableType tableType)
+        internal static DataStorage NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string name, Database database, DataStorage source, Table.TableType tableType)
         {
-            MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD storage = new MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD(database.fileName, name, database, database.connection, database.parser, database.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), source, tableType);
+            DataStorage storage = new DataStorage(database.fileName, name, database, database.connection, database.parser, database.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), source, tableType);
             storage.DoAfterConstruction(database.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), database.GetCulture());
             return storage;
         }

@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// with the table's name, header and the transaction-aware row operations the table and
     /// the database build on.
     /// </summary>
-    internal partial class MEKCBOJJBLBKIHPBONCOIGMBNJEOOLPEBOKD : NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
+    internal partial class DataStorage : NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI
     {
         /// <summary>
         /// Header of a table storage: the storage header with the index type in front.
