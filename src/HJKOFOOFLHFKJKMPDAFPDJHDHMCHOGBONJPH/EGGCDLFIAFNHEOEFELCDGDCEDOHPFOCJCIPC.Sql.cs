@@ -14,7 +14,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private List<string> columnNames;
 
-		private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG query;
+		private SelectStatement query;
 
 		private string expression;
 
@@ -49,7 +49,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			parser.ErrorExpected("AS");
 			parser.MoveNextToken(true);
 			parser.ErrorExpected("SELECT");
-			query = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, parser);
+			query = new SelectStatement(connection, this, parser);
 			int end = parser.EndOfText ? parser.SqlToScan.Length : parser.TokenCurrent.GetCursorPos();
 			expression = "CREATE " + parser.SqlToScan.Substring(start, end - start).Trim();
 		}

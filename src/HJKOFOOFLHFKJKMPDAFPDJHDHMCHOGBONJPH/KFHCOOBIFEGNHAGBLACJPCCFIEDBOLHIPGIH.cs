@@ -259,7 +259,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         {
                             // Names are looked up as routine calls only for these two kinds of
                             // statement. Otherwise they go straight to the fallback parse.
-                            if (((object)this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI is KPCCFADDIFGNNJNJCPIJPBFGJMIFKLOHEFOM) || ((object)this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI is GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG))
+                            if (((object)this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI is KPCCFADDIFGNNJNJCPIJPBFGJMIFKLOHEFOM) || ((object)this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI is SelectStatement))
                             {
                                 operand = ParseRoutineCall(false);
                             }

@@ -50,7 +50,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// Redirects the node to the temporary table: when it is the expression of the result
 		/// column, it is bound to that column's slot of the holder's rows.
 		/// </summary>
-		public void SwitchToTempTable(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.AFJMHCGCLHDOEMHLDBBCLBOIEGFEMFJAHOFD row, int index, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column)
+		public void SwitchToTempTable(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.AFJMHCGCLHDOEMHLDBBCLBOIEGFEMFJAHOFD row, int index, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SelectStatement.ResultColumn column)
 		{
 			if (this == column.GetSignature())
 			{

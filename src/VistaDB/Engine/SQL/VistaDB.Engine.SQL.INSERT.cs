@@ -9,7 +9,7 @@ namespace VistaDB.Engine.SQL
 {
     internal class StatementInsert : HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
     {
-        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG selectStatement;
+        private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SelectStatement selectStatement;
         private HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK insertTable;
         private long recordExecuted;
         private List<ColumnEntry> columns;
@@ -72,7 +72,7 @@ namespace VistaDB.Engine.SQL
 
                 if (bParen)
                 {
-                    selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(cn, this, p, 0);
+                    selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SelectStatement(cn, this, p, 0);
 
                     selectStatement.DoParse();
                     
@@ -118,7 +118,7 @@ namespace VistaDB.Engine.SQL
 			{
 				p.MoveNextToken(true);
 
-				selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, p, 0);
+				selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SelectStatement(connection, this, p, 0);
 
 				selectStatement.DoParse();
 
@@ -126,7 +126,7 @@ namespace VistaDB.Engine.SQL
 			}
 			else if (r.GetTokenType() == TokenType.Unknown && p.CheckTokenCurrent("SELECT"))
 			{
-                selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, p, 0);
+                selectStatement = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SelectStatement(connection, this, p, 0);
                 selectStatement.DoParse();
             }
             else

@@ -1,5 +1,5 @@
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
-    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG {
+    internal partial class SelectStatement {
         internal partial class ResultColumn {
             /// <summary>
             /// Display width of the column: set from its expression at prepare and widened by a

@@ -2,7 +2,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     using PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH;
     using ColumnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ;
 
-    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
+    internal partial class SelectStatement : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
         internal partial class ResultColumn {
             private PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
             private string alias;
@@ -272,14 +272,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             }
         }
         internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<ResultColumn> {
-            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG parent;
+            private SelectStatement parent;
             /// <summary>
             /// Counts only entries added while not hidden; changing a column's hidden flag later
             /// through SetHidden does not update this count.
             /// </summary>
             private int visibleColumnCount;
             private int reservedCount;
-            public AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG e) {
+            public AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO(SelectStatement e) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 parent = e;
                 visibleColumnCount = 0;

@@ -1,10 +1,10 @@
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
-    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG {
+    internal partial class SelectStatement {
         private partial class KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF {
             /// <summary>
             /// The SELECT statement the ORDER BY list belongs to.
             /// </summary>
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG() {
+            public SelectStatement INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG() {
                 return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
             }
 

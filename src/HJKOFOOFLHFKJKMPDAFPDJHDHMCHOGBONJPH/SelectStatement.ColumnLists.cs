@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using VistaDB.Diagnostic;
 using HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH;
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
-    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
-        internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn> {
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH statement) {
-                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = null;
+    internal partial class SelectStatement : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
+        internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<SelectStatement.ResultColumn> {
+            public SelectStatement.ResultColumn DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH statement) {
+                SelectStatement.ResultColumn column = null;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ columnSignature;
                 string alias;
                 int foundIndex = -1;
                 for (int index = 0; index < Count; index++) {
-                    column = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
+                    column = (SelectStatement.ResultColumn)this[index];
                     // With no table name, a match on the column's alias is accepted at once,
                     // before the signature kind is looked at.
                     if (tableName == null && parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, column.GetAlias(), true) == 0) {
@@ -60,7 +60,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // the end of the leading block under a unique alias.
                 columnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.Create(tableName, columnName, statement);
                 alias = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(columnSignature);
-                column = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
+                column = new SelectStatement.ResultColumn((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
                 InsertColumn(visibleColumnCount, column);
                 // Newly created columns raise this counter, as moved columns do above.
                 reservedCount++;
@@ -70,7 +70,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// The lists are equal when their counts match and each column equals the column at the
             /// same position. Order matters.
             /// </summary>
-            public bool HLILMCHBIPLGBNDGBMCKBECIFPEMFFIBGCGI(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO other) {
+            public bool HLILMCHBIPLGBNDGBMCKBECIFPEMFFIBGCGI(SelectStatement.AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO other) {
                 if (Count != other.Count) {
                     return false;
                 }
@@ -101,7 +101,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 int index = 0;
                 int count = Count;
                 while (index < count) {
-                    GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
+                    SelectStatement.ResultColumn column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
                     if (!column.Prepare()) {
                         // The removed entry was counted in the leading visible block, so that
                         // count drops by one here. Each inserted expansion is added at index +
@@ -116,7 +116,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         while (offset < expandedCount) {
                             PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ expandedColumn = expanded[offset];
                             string name = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(expandedColumn);
-                            InsertColumn(index + offset, new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn(expandedColumn, name));
+                            InsertColumn(index + offset, new SelectStatement.ResultColumn(expandedColumn, name));
                             offset++;
                         }
                         // One slot came from the removed entry, so only the extra inserted columns
@@ -141,7 +141,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // references are not output columns.
                 count = visibleColumnCount;
                 while (index < count) {
-                    GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
+                    SelectStatement.ResultColumn column = NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
                     if (column.GetHasAggregate()) {
                         // The column count this aggregate expression allows is compared with how
                         // many non-aggregate columns it uses.
@@ -150,7 +150,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         System.Collections.IEnumerator enumerator = GetEnumerator();
                         try {
                             while (enumerator.MoveNext()) {
-                                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn other = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)enumerator.Current;
+                                SelectStatement.ResultColumn other = (SelectStatement.ResultColumn)enumerator.Current;
                                 if (!other.GetHasAggregate()) {
                                     // The call advances usedCount by reference for every
                                     // non-aggregate column the expression depends on.
@@ -205,12 +205,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// with an empty or matching table, then alias with a matching table alias. It returns
             /// null when none matches.
             /// </summary>
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn DFPIFMFNFJJOPIBBHPFEAAPHGJJOOHIIOKLF(string tableName, string columnName) {
-                GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn result = null;
+            public SelectStatement.ResultColumn DFPIFMFNFJJOPIBBHPFEAAPHGJJOOHIIOKLF(string tableName, string columnName) {
+                SelectStatement.ResultColumn result = null;
                 System.Collections.IEnumerator enumerator = GetEnumerator();
                 try {
                     while (enumerator.MoveNext()) {
-                        GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column = (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)enumerator.Current;
+                        SelectStatement.ResultColumn column = (SelectStatement.ResultColumn)enumerator.Current;
                         if (parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetTableAlias(), tableName, true) == 0 && parent.CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML.FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(column.GetColumnName(), columnName, true) == 0) {
                             result = column;
                             return result;
@@ -259,27 +259,27 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// Out-of-range positions return null rather than throwing, so callers check for null.
             /// </summary>
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index) {
+            public SelectStatement.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index) {
                 if (index < 0 || index >= Count) {
                     return null;
                 }
-                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
+                return (SelectStatement.ResultColumn)this[index];
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string name) {
+            public SelectStatement.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string name) {
                 int index = IndexOfColumn(name);
                 if (index < 0) {
                     return null;
                 }
-                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
+                return (SelectStatement.ResultColumn)this[index];
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature) {
+            public SelectStatement.ResultColumn NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature) {
                 int index = IndexOfColumn(signature);
                 if (index < 0) {
                     return null;
                 }
-                return (GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn)this[index];
+                return (SelectStatement.ResultColumn)this[index];
             }
             public bool ILLEAJHFCHGJNFEDIBIONDMDKBPNLIMHOBKP() {
                 int index = 0;
@@ -305,8 +305,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
         /// One ORDER BY entry is bound to a result column only after the select list is expanded.
         /// </summary>
         private class ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD {
-            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF owner;
-            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn column;
+            private SelectStatement.KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF owner;
+            private SelectStatement.ResultColumn column;
             private VistaDB.Engine.SQL.OrderDirection direction;
             private int lineNo;
             private int symbolNo;
@@ -316,7 +316,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             private string tableName;
             private string text;
             private int columnIndex;
-            public ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF owner, string text, bool byOrdinal, int ordinal, string columnName, string tableName, int lineNo, int symbolNo, VistaDB.Engine.SQL.OrderDirection direction) {
+            public ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD(SelectStatement.KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF owner, string text, bool byOrdinal, int ordinal, string columnName, string tableName, int lineNo, int symbolNo, VistaDB.Engine.SQL.OrderDirection direction) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 this.owner = owner;
                 this.lineNo = lineNo;
@@ -331,7 +331,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 // A value of -1 marks an entry that is not yet bound.
                 columnIndex = -1;
             }
-            public bool HLILMCHBIPLGBNDGBMCKBECIFPEMFFIBGCGI(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD other) {
+            public bool HLILMCHBIPLGBNDGBMCKBECIFPEMFFIBGCGI(SelectStatement.ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD other) {
                 // Before binding, the entries are compared by how they were written: ordinal,
                 // names ignoring case, and direction.
                 if (column == null || other.column == null) {
@@ -359,7 +359,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 columnIndex = owner.INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG().NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.IndexOf(column);
             }
             [System.Runtime.CompilerServices.SpecialName]
-            public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn PLKHOCGKNHHLMFOJIKCPMJNGJMOKOFAHOHBD() {
+            public SelectStatement.ResultColumn PLKHOCGKNHHLMFOJIKCPMJNGJMOKOFAHOHBD() {
                 return column;
             }
             [System.Runtime.CompilerServices.SpecialName]
@@ -371,9 +371,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 return columnIndex;
             }
         }
-        private partial class KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF : System.Collections.Generic.List<GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD> {
-            private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
-            public KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG owner) {
+        private partial class KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF : System.Collections.Generic.List<SelectStatement.ONOHDLNCBDDOLBKNIFCHOJCMEBHHIAOBGIOD> {
+            private SelectStatement OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+            public KHLBGPCMKBGCBKGNAHBKAMNKLDCHJKJFFCHF(SelectStatement owner) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = owner;
             }

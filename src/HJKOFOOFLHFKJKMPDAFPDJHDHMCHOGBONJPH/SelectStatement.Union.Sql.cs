@@ -3,7 +3,7 @@ using VistaDB.Engine.SQL;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG
+	internal partial class SelectStatement
 	{
 		/// <summary>
 		/// Row receiver of the SELECT on the right of UNION: appends its row (column list, table

@@ -4,7 +4,7 @@ using VistaDB.Engine.SQL;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG
+	internal partial class SelectStatement
 	{
 		/// <summary>
 		/// Receives the rows of the query instead of the result table: the kind of the row data, the
@@ -19,11 +19,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		internal class GroupList : List<ResultColumn>
 		{
-			private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG owner;
+			private SelectStatement owner;
 			private List<int> lineNumbers;
 			private List<int> symbolNumbers;
 
-			public GroupList(GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG owner)
+			public GroupList(SelectStatement owner)
 			{
 				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 				this.owner = owner;
@@ -123,7 +123,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// SELECT on the right of UNION; null without UNION.
 		/// </summary>
-		private GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG unionQuery;
+		private SelectStatement unionQuery;
 
 		/// <summary>
 		/// Receiver of the rows instead of the result table; null when rows are stored.
@@ -144,7 +144,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Builds and parses the SELECT that starts at the parser's current token (the right side
 		/// of UNION, a derived table).
 		/// </summary>
-		public GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		public SelectStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
 			: this(connection, parent, parser, 0L)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -261,7 +261,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			}
 			// ORDER BY after a chain of UNIONs orders the whole result, so it is left to the
 			// first SELECT of the chain.
-			GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG owner = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI as GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG;
+			SelectStatement owner = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI as SelectStatement;
 			if ((owner == null || !owner.parsingUnion) && parser.CheckTokenCurrent("ORDER"))
 			{
 				ParseOrderBy(parser);
@@ -362,7 +362,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				parser.MoveNextToken(true);
 				if (parser.CheckTokenCurrent("SELECT"))
 				{
-					GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG query = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(connection, this, parser);
+					SelectStatement query = new SelectStatement(connection, this, parser);
 					parser.ErrorExpected(")");
 					parser.MoveNextToken(false);
 					string queryAlias = ParseAlias(parser);

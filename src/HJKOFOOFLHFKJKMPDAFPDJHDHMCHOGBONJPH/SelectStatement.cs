@@ -12,7 +12,7 @@ using VistaDB.Engine.Core;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult
+    internal partial class SelectStatement : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult
     {
         private void FEONKOPIKLKDDJFBCBPNBPDHMJFDBJKNNNHA(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
         {
@@ -185,7 +185,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             e.ErrorExpected("SELECT");
             // The right-hand SELECT is parsed as its own statement with this one as its parent, so
             // a chain of unions nests one statement per UNION.
-            unionQuery = new GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG(CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML, this, e);
+            unionQuery = new SelectStatement(CLHDMBENNHFMICPLBPLLAFMKOMHFGPCCDJML, this, e);
             unionQuery.rowCallback = AddUnionRow;
         }
         /// <summary>

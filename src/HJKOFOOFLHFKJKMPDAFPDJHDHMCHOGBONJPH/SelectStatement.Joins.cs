@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-    internal partial class GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult
+    internal partial class SelectStatement : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult
     {
         private void DCCFBBEMBCJJMIHOOIIFDHPNNHGMKEPHDEOB()
         {
@@ -340,7 +340,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         private bool OEAMIGPPMEECEOMIGDPIJNNKBLJJIPMEIAAM(EOPHIPFIAJAOPBADHIJDJDLOOBKEDHDHHMLG joinResult, int joinIndex, bool writeDirect, bool isFirstPass, ArrayList rowValues, AFJMHCGCLHDOEMHLDBBCLBOIEGFEMFJAHOFD parentRow)
         {
             int columnIndex; // Index a row_buffers
-            GCEMKEMOBIAGMEPKMOEGJBFONMLELEGKFCAG.ResultColumn columnWrapper; // Row buffer
+            SelectStatement.ResultColumn columnWrapper; // Row buffer
             PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.HDAHPOMLHLKAKEEIGOOMKCHLOCKDJCADKHOP joinWrapper;// Join table wrapper
 
             // With a specific join index only that join's buffer is switched; otherwise every
