@@ -10,12 +10,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// The row currently held; null until the query puts one in.
 		/// </summary>
-		public VistaDB.Engine.Internal.IRowBufferInternal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+		public VistaDB.Engine.Internal.IRowBufferInternal Row;
 
 		public AFJMHCGCLHDOEMHLDBBCLBOIEGFEMFJAHOFD()
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = null;
+			Row = null;
 		}
 	}
 }

@@ -186,8 +186,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 joinResult.FirstRow();
                 while (!queryResult.EndOfTable)
                 {
-                    mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = queryResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
-                    joinRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = joinResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+                    mainRow.Row = queryResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+                    joinRow.Row = joinResult.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                     // Rows that fail the filter are removed from stored results, or only skipped
                     // when results go to a callback, and the produced-row counter is reduced to
                     // match.
@@ -197,10 +197,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         {
                             ResultColumn columnWrapper = NIFOOLLLJHEIMBLBCFGPDMMONFGENICOIBPC.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(index);
                             if (columnWrapper.GetHasAggregate())
-                                mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[index].Value = columnWrapper.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN().Value; // Row buffer is linked to current record in parent column
+                                mainRow.Row[index].Value = columnWrapper.GetSignature().EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN().Value; // Row buffer is linked to current record in parent column
                         }
                         if (rowCallback != null)
-                            rowCallback(VistaDB.Engine.SQL.DataRowType.TableRow, mainRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ, true); // We can't return current buffer - join tables has changed so buffer does not contain correct values
+                            rowCallback(VistaDB.Engine.SQL.DataRowType.TableRow, mainRow.Row, true); // We can't return current buffer - join tables has changed so buffer does not contain correct values
                         queryResult.NextRow();
                     }
                     else
@@ -292,7 +292,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         // The previous row is stored only when change checks are enabled; if they
                         // are not, previousRow stays null and is never compared.
                         previousRow = checkParentChanged ? DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.PIGPGGLEPLIGJFBKMMFKJHEGAECKGIHGIPIF() : null; // Store value for future checks only if checkParentChanged is true
-                        parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.JIOINDJKIHOHIALOKEPACBALLLLMJIINBLBC(); // Store all columns
+                        parentRow.Row = DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.JIOINDJKIHOHIALOKEPACBALLLLMJIINBLBC(); // Store all columns
                     }
                 }
                 // A new output row is closed when the parent changes; on the first iteration
@@ -312,7 +312,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         if (!DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.EndOfTable)
                         {
                             previousRow = currentRow;
-                            parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ = DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.JIOINDJKIHOHIALOKEPACBALLLLMJIINBLBC();
+                            parentRow.Row = DNLCCOJCKEPFCGMGGKLECLONELFNLMEBPGGP.JIOINDJKIHOHIALOKEPACBALLLLMJIINBLBC();
                         }
                     }
                     else
@@ -381,9 +381,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                         if (isFirstPass)
                         {
                             if (writeDirect)
-                                queryResult.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[columnIndex], index); // Copy results from parent tables
+                                queryResult.JEJKCAGMPFKNNNAMOFOEBEAPHFMIIHGPLDBH(parentRow.Row[columnIndex], index); // Copy results from parent tables
                             else
-                                rowValues[index] = parentRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[columnIndex];
+                                rowValues[index] = parentRow.Row[columnIndex];
                             // columnIndex advances only across parent-sourced columns, because
                             // parentRow holds just those values in order.
                             columnIndex++;

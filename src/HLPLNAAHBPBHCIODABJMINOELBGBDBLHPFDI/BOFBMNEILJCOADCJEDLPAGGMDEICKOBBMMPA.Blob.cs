@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// the row was read, so its column names the pages of that read. The owner takes what is
         /// read from them.
         /// </summary>
-        internal void LAIABBJPFEIKOCMAOPAKFGJJMKJOOOGAGMGH(LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK owner, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        internal void LAIABBJPFEIKOCMAOPAKFGJJMKJOOOGAGMGH(LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK owner, Row row)
         {
             LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK column = (LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK)row[owner.RowIndex];
             column.IMHIDCACDMGDEKFAAEJFLCBBNNLHCCFCMPAC(this, false, row, false);

@@ -22,13 +22,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The storage's columns, in row order.
         /// </summary>
-        internal abstract PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
+        internal abstract Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
 
         /// <summary>
         /// An empty column of the type, with the storage's culture and case setting. It holds a
         /// value on its way to a column, so its text has no length limit: that column sets one.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CreateEmptyColumn(VistaDBType type)
+        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CreateEmptyColumn(VistaDBType type)
         {
             return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, int.MaxValue, !CaseSensitive, GetCulture());
         }
@@ -41,10 +41,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return StringComparer.Create(GetCulture(), true);
         }
 
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(string name)
+        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(string name)
         {
             StringComparer comparer = GetComparer();
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
             {
                 if (column.Name != null && comparer.Equals(column.Name, name))
                     return column;
@@ -56,10 +56,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The column whose name stands at the index of the source as a whole word, the longest
         /// of them; null when there is none.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Find(char[] source, int index, bool caseSensitive)
+        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Find(char[] source, int index, bool caseSensitive)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD found = null;
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD found = null;
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
             {
                 string name = column.Name;
                 if (string.IsNullOrEmpty(name) || index + name.Length > source.Length || (found != null && name.Length <= found.Name.Length))

@@ -17,7 +17,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// evaluated in turn into the key's columns; the columns left over take the lowest value
         /// for a low key and the highest for a high one.
         /// </summary>
-        internal abstract PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(string expression, bool low);
+        internal abstract Row NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(string expression, bool low);
 
         /// <summary>
         /// Tells the rowset that a setting of its environment changed; false when it cannot take

@@ -14,7 +14,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         internal ColumnMappingCollection.ColumnMapping
-            GetMapping(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
+            GetMapping(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
         {
             // Returns null when no pairing is keyed by this source column's name.
             return Contains(sourceColumn.Name)
@@ -23,8 +23,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         internal void AddMapping(
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn,
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn)
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn,
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn)
         {
             // Pairings are keyed by source column name, so GetMapping, RemoveMapping and
             // ContainsMapping look up by that name. The converter is chosen from the source and
@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void AddMapping(
             BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG generator,
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn)
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn)
         {
             // The "New_" prefix keeps generator keys apart from source-column keys. For a target
             // column named Total the key is "New_Total", so a source column also named Total does
@@ -47,14 +47,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Removing a name that has no pairing does nothing.
         /// </summary>
-        internal void RemoveMapping(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
+        internal void RemoveMapping(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
         {
             string key = sourceColumn.Name;
             if (this.Contains(key))
                 this.Remove(key);
         }
 
-        internal bool ContainsMapping(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
+        internal bool ContainsMapping(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
         {
             return this.Contains(sourceColumn.Name);
         }
@@ -65,14 +65,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal class ColumnMapping
         {
-            private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn;
-            private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn;
+            private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn;
+            private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn;
             private BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG generator;
             private VistaDB.Engine.Core.DataTypeMap.ConversionMethod converter;
 
             internal ColumnMapping
-                (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source,
-                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
+                (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source,
+                 Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
                  VistaDB.Engine.Core.DataTypeMap.ConversionMethod convert)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -83,7 +83,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             internal ColumnMapping
                 (BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG valueGenerator,
-                 PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
+                 Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
                  VistaDB.Engine.Core.DataTypeMap.ConversionMethod convert)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -92,12 +92,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 converter = convert;
             }
 
-            internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GetSourceColumn()
+            internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GetSourceColumn()
             {
                 return sourceColumn;
             }
 
-            internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GetTargetColumn()
+            internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GetTargetColumn()
             {
                 return targetColumn;
             }
@@ -107,7 +107,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// every other pairing has a source column, or this throws at the type check below.
             /// </summary>
             internal void CopyValue
-                (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ sourceRow, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ targetRow, CultureInfo culture)
+                (Row sourceRow, Row targetRow, CultureInfo culture)
             {
                 // The generator branch is tried first because generator pairings have no source
                 // column to dereference.

@@ -7,9 +7,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// (VarBinary, Image, long text) writes its value, in the row when it is short enough,
         /// else in pages of this storage; the row then holds where to read it back.
         /// </summary>
-        private void WriteColumnPages(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        private void WriteColumnPages(Row row)
         {
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
             {
                 LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK paged = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
                 if (paged != null && paged.Edited)

@@ -70,7 +70,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 return OnActivateSchema();
             }
 
-            internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ AllocateDefaultRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+            internal Row AllocateDefaultRow(Row row)
             {
                 return OnAllocateDefaultRow(row);
             }
@@ -111,7 +111,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// A table header keeps no columns: the table's columns come from its schema.
             /// </summary>
-            protected virtual PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ OnAllocateDefaultRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+            protected virtual Row OnAllocateDefaultRow(Row row)
             {
                 return row;
             }

@@ -28,7 +28,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private Table.TableType tableType;
         private DNFCLLMIMCHABJINFMFCJGDPIDKOOCHBCIJA header;
         private VistaDB.DDA.IVistaDBTableSchema declaredSchema;
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ defaultRow;
+        private Row defaultRow;
         private VistaDB.IO.StorageFile.AccessOptions accessOptions;
         private bool ownsFile;
         private HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI transactionLog;
@@ -43,7 +43,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         protected uint creatingTransactionId;
 
         protected DataStorage(string fileName, string alias, Database database, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LDDLHFCKEFDBCPCAPDFHCMGMFIHBOMEHOCAM connection, VistaDB.Glacier parser, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, DataStorage source, Table.TableType tableType)
-            : base(null, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, encryption, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, encryption, null), null)
+            : base(null, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, encryption, Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, encryption, null), null)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             this.fileName = fileName;
@@ -226,16 +226,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The storage's columns: those of the declared schema, then those the header adds.
         /// </summary>
-        internal override PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()
+        internal override Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()
         {
             if (defaultRow == null)
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), IsClustered ? new int[0] : null);
+                Row row = Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), IsClustered ? new int[0] : null);
                 if (declaredSchema != null)
                 {
                     foreach (VistaDB.DDA.IVistaDBColumnAttributes column in declaredSchema)
                     {
-                        row.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)column).JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+                        row.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)column).JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
                     }
                 }
                 if (header != null)
@@ -285,7 +285,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             defaultRow = null;
             ResetLayout(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), headerSlice, header.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN());
-            if (header.GetRootNode() != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (header.GetRootNode() != Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 Tree.GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(header.GetRootNode());
         }
 
@@ -396,7 +396,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             OnDeclareNewStorage(declaredSchema);
             ulong headerSlice = StorageId;
             // A storage in a file of its own starts the file: its header takes the first page.
-            if (headerSlice == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || ownsFile)
+            if (headerSlice == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || ownsFile)
                 headerSlice = OnGetFreeCluster(1);
             ResetLayout(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), headerSlice, (int)diskPageSize, MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN());
             // The rows start as an empty tree: a root that is a leaf, named by the header.
@@ -637,7 +637,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void Refresh()
         {
             VistaDB.IO.StorageFile file = IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO();
-            if (header == null || file == null || StorageId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (header == null || file == null || StorageId == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 return;
             file.ResetCache(StorageId, false);
             header.ADBKADLCEELBLMKIFFOIAFIICGMJIOCCIMME(StorageId);

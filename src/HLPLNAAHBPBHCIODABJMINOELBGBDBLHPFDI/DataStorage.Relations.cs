@@ -17,8 +17,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// </summary>
     internal partial class DataStorage
     {
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ relationOldRow;
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ relationNewRow;
+        private Row relationOldRow;
+        private Row relationNewRow;
         private bool relationCommit;
         private int cascadeDepth;
 
@@ -49,14 +49,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// refer to rows its primary tables have; a row deleted (newRow null) or changed must
         /// not leave rows of its foreign tables referring to its old key.
         /// </summary>
-        private bool PassesRelationships(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldRow, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ newRow, bool commit)
+        private bool PassesRelationships(Row oldRow, Row newRow, bool commit)
         {
             if (childRelationships.Count == 0 && parentRelationships.Count == 0)
             {
                 return true;
             }
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ keptOld = relationOldRow;
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ keptNew = relationNewRow;
+            Row keptOld = relationOldRow;
+            Row keptNew = relationNewRow;
             bool keptCommit = relationCommit;
             relationOldRow = oldRow;
             relationNewRow = newRow;
@@ -123,7 +123,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return true;
             }
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key = KeyValues(relationNewRow, KeyColumns(information.ForeignKey));
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key = KeyValues(relationNewRow, KeyColumns(information.ForeignKey));
             // A key with a null part refers to no row.
             if (HasNull(key))
             {
@@ -151,8 +151,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return false;
             }
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] oldKey = KeyValues(relationOldRow, primaryColumns);
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] newKey = relationNewRow == null ? null : KeyValues(relationNewRow, primaryColumns);
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] oldKey = KeyValues(relationOldRow, primaryColumns);
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] newKey = relationNewRow == null ? null : KeyValues(relationNewRow, primaryColumns);
             // An old key with a null part is referred to by no row; an update that keeps the key
             // changes no reference.
             if (HasNull(oldKey) || (newKey != null && SameKey(oldKey, newKey)))
@@ -164,7 +164,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 DataStorage foreign = ((Table)table).GetStorage();
                 string[] foreignColumns = KeyColumns(information.ForeignKey);
-                List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> children = foreign.FindRows(foreignColumns, oldKey, integrity == VistaDBReferentialIntegrity.None);
+                List<Row> children = foreign.FindRows(foreignColumns, oldKey, integrity == VistaDBReferentialIntegrity.None);
                 if (children.Count == 0)
                 {
                     return false;
@@ -176,7 +176,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 foreign.cascadeDepth++;
                 try
                 {
-                    foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ child in children)
+                    foreach (Row child in children)
                     {
                         foreign.MoveToRow(child);
                         bool followed;
@@ -188,10 +188,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         {
                             // Cascade gives the children the new key; SetNull empties their key.
                             foreign.MEFGAONKGHKMGGIANKNIJLMDNILNEDMKOPNB();
-                            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ edit = foreign.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
+                            Row edit = foreign.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
                             for (int i = 0; i < foreignColumns.Length; i++)
                             {
-                                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = edit[foreign.KeyColumn(foreignColumns[i]).RowIndex];
+                                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = edit[foreign.KeyColumn(foreignColumns[i]).RowIndex];
                                 if (integrity == VistaDBReferentialIntegrity.Cascade)
                                 {
                                     Conversion.Convert(newKey[i], column);
@@ -270,9 +270,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return columns;
         }
 
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KeyColumn(string name)
+        private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KeyColumn(string name)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
             if (column == null)
             {
                 throw new VistaDBException(181, name);
@@ -283,9 +283,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The values of the row's key columns.
         /// </summary>
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] KeyValues(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, string[] columns)
+        private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] KeyValues(Row row, string[] columns)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key = new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[columns.Length];
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key = new Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[columns.Length];
             for (int i = 0; i < columns.Length; i++)
             {
                 key[i] = row[KeyColumn(columns[i]).RowIndex];
@@ -293,9 +293,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return key;
         }
 
-        private static bool HasNull(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key)
+        private static bool HasNull(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key)
         {
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in key)
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in key)
             {
                 if (value.IsNull)
                 {
@@ -305,7 +305,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return false;
         }
 
-        private bool SameKey(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] left, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] right)
+        private bool SameKey(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] left, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] right)
         {
             for (int i = 0; i < left.Length; i++)
             {
@@ -331,15 +331,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// the columns' types; with firstOnly the search ends at the first. The cursor is where
         /// it was afterwards.
         /// </summary>
-        private List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> FindRows(string[] columns, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key, bool firstOnly)
+        private List<Row> FindRows(string[] columns, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key, bool firstOnly)
         {
-            List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> rows = new List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ>();
+            List<Row> rows = new List<Row>();
             int[] rowIndexes = new int[columns.Length];
             object[] values = new object[columns.Length];
             for (int i = 0; i < columns.Length && i < key.Length; i++)
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KeyColumn(columns[i]);
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(column.Type);
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KeyColumn(columns[i]);
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(column.Type);
                 Conversion.Convert(key[i], value);
                 rowIndexes[i] = column.RowIndex;
                 values[i] = value.Value;
@@ -350,7 +350,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC())
                 {
                     AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
-                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+                    Row row = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                     bool matches = true;
                     for (int i = 0; i < rowIndexes.Length && matches; i++)
                     {

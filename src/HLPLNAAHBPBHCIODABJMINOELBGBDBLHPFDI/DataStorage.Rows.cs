@@ -22,8 +22,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal static ulong GGFIIHMMPEDJAMBOFBPDLBDDNEOGHKHELHPF;
 
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ editRow;
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ lastInsertedRow;
+        private Row editRow;
+        private Row lastInsertedRow;
         private bool suppressErrors;
         private bool postOwner;
         private bool internalOperation;
@@ -89,7 +89,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The row being edited: what the next insert or update writes.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()
+        internal Row FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()
         {
             if (editRow == null || editRow.Count != CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().Count)
             {
@@ -104,7 +104,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void MEFGAONKGHKMGGIANKNIJLMDNILNEDMKOPNB()
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
+            Row row = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
             row.CPDAEPHOGNLBDKAKMFCMMNMPOIOAODMPDEGF(FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG());
             row.LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN();
         }
@@ -112,9 +112,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Puts a value into the column of the row at rowIndex, converted to the column's type.
         /// </summary>
-        internal void EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(int rowIndex, VistaDBType type, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, VistaDB.Engine.Internal.IVistaDBValue value)
+        internal void EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(int rowIndex, VistaDBType type, Row row, VistaDB.Engine.Internal.IVistaDBValue value)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[rowIndex];
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[rowIndex];
             if (value == null)
             {
                 column.Value = null;
@@ -128,15 +128,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// name, or through the schema changes given for the copy when there are some; a target
         /// column no source column goes to is left null and unedited.
         /// </summary>
-        internal void IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ source, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ target)
+        internal void IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(Row source, Row target)
         {
             StringComparer comparer = GetComparer();
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
             {
                 column.Value = null;
             }
             target.LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN();
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD from in source)
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD from in source)
             {
                 string name = from.Name;
                 if (name == null)
@@ -155,7 +155,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         name = change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF().Name;
                     }
                 }
-                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
+                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
                 {
                     if (column.Name != null && comparer.Equals(column.Name, name))
                     {
@@ -177,7 +177,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// A new empty column of the storage's text type.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NewColumn()
+        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NewColumn()
         {
             return CreateEmptyColumn(VistaDBType.NChar);
         }
@@ -192,8 +192,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool FGDEKMNPALMBNPCLBPKHICJKGNBGCLKIKMMH(bool commit, bool blank)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ edited = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = edited.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            Row edited = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
+            Row row = edited.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
             for (int i = 0; i < row.Count; i++)
             {
                 if (blank || !edited[i].Edited)
@@ -213,8 +213,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().OBOGDHLJNCABJIKHFONOFIJGLBIDEGPAMGLI());
                 row.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(TreeTransactionId);
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ none = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-                none.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+                Row none = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                none.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
                 WriteColumnPages(row);
                 written = Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(none, row, TreeTransactionId);
                 if (written)
@@ -222,8 +222,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     LogChange(null, row);
                     foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                     {
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ noKey = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-                        noKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+                        Row noKey = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                        noKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
                         index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(noKey, IndexKey(index, row), TreeTransactionId);
                     }
                     MoveToRow(row);
@@ -249,9 +249,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool HDBBJOHGKHHFLFKENLCDLLMOINIPPMOLLPAO(bool commit)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldRow = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ newRow = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-            if (oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB || oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
+            Row oldRow = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            Row newRow = FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            if (oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB || oldRow.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == Row.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
             {
                 return false;
             }
@@ -274,8 +274,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     LogChange(oldRow, newRow);
                     foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                     {
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldKey = IndexKey(index, oldRow);
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ newKey = IndexKey(index, newRow);
+                        Row oldKey = IndexKey(index, oldRow);
+                        Row newKey = IndexKey(index, newRow);
                         if (oldKey - newKey != 0)
                         {
                             index.Tree.JDMMANBEJHOACCKCNHJDMDAJABMEAPPEBBHN(oldKey, newKey, TreeTransactionId);
@@ -303,8 +303,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool KJHGOOPEPGDLLHOOPNBNPDIFMJCILGODDCOB(bool commit)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-            if (row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB || row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
+            Row row = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            if (row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB || row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG() == Row.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
             {
                 return false;
             }
@@ -371,13 +371,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The key an index holds for the row: each key column takes the row's column of the
         /// same name, and the key points at the row by its row id.
         /// </summary>
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ IndexKey(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        private Row IndexKey(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, Row row)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+            Row key = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
             StringComparer comparer = GetComparer();
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in key)
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in key)
             {
-                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in row)
+                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in row)
                 {
                     if (value.Name != null && column.Name != null && comparer.Equals(value.Name, column.Name))
                     {
@@ -395,7 +395,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Whether a unique index of the storage holds the row's key for another row already;
         /// an update that keeps the old row's key takes no other row's.
         /// </summary>
-        private bool KeyTaken(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ oldRow)
+        private bool KeyTaken(Row row, Row oldRow)
         {
             foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
             {
@@ -404,12 +404,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     continue;
                 }
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = IndexKey(index, row);
+                Row key = IndexKey(index, row);
                 if (oldRow != null && key.JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(IndexKey(index, oldRow), false))
                 {
                     continue;
                 }
-                if (index.Tree.NLMLAFJBCBKADGIJHHAMELKADDFFPNOPMAEH(key) != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
+                if (index.Tree.NLMLAFJBCBKADGIJHHAMELKADDFFPNOPMAEH(key) != Row.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG)
                 {
                     return true;
                 }
@@ -420,7 +420,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The row last written by this storage.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GetLastRowByRowIndex()
+        internal Row GetLastRowByRowIndex()
         {
             return lastInsertedRow;
         }
@@ -428,10 +428,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The row holding the last row id the storage gave; null when it is gone.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GetLastRow()
+        internal Row GetLastRow()
         {
             uint lastId = MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().NKOAAICCEPOIMHBLMCGOBGBIBFDEPPFONDBC();
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ found = null;
+            Row found = null;
             LockTree();
             try
             {
@@ -796,7 +796,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Whether the row passes every named filter of the storage, as a copy into it sets.
         /// </summary>
-        internal bool PassesNamedFilters(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        internal bool PassesNamedFilters(Row row)
         {
             return filters.TrueForAll(delegate(FilterEntry entry) { return entry.Name == null || entry.Filter.Evaluate(row); });
         }
@@ -822,7 +822,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void SetIdentity(string columnName, string seed, string step)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
             if (column == null)
             {
                 throw new VistaDBException(181, columnName);
@@ -842,7 +842,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void SetDefaultValue(string columnName, string expression, bool useInUpdate, string description)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
             if (column == null)
             {
                 throw new VistaDBException(181, columnName);
@@ -933,7 +933,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Makes the column an identity stepping by the step expression; an identity already
         /// set on the column keeps its seed and last value.
         /// </summary>
-        internal void SetIdentity(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string step)
+        internal void SetIdentity(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string step)
         {
             IdentityRule rule;
             if (!identityRules.TryGetValue(column.RowIndex, out rule))
@@ -970,7 +970,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetIdentities(text.ToString());
         }
 
-        internal void FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal void FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
         {
             identityRules.Remove(column.RowIndex);
             SaveIdentities();
@@ -980,7 +980,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Gives the column a default value: the expression fills the column when a new row
         /// leaves it unset, and with useInUpdate also when an update leaves it unchanged.
         /// </summary>
-        internal void SetDefaultValue(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string expression, bool useInUpdate)
+        internal void SetDefaultValue(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string expression, bool useInUpdate)
         {
             DefaultRule rule = new DefaultRule();
             rule.Expression = NewParser().Parse(expression, this, false);
@@ -988,7 +988,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             defaultRules[column.RowIndex] = rule;
         }
 
-        internal void JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal void JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
         {
             defaultRules.Remove(column.RowIndex);
         }
@@ -1025,12 +1025,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// identities are enforced, the identity values of a new row, before the row is written
         /// as a new row (insert) or over the old one.
         /// </summary>
-        private void ApplyRules(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ edited, bool insert)
+        private void ApplyRules(Row row, Row edited, bool insert)
         {
             StampTimestamps(row);
             foreach (KeyValuePair<int, DefaultRule> entry in defaultRules)
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
                 if ((edited != null && edited[entry.Key].Edited) || (!insert && !entry.Value.UseInUpdate))
                 {
                     continue;
@@ -1044,7 +1044,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             foreach (KeyValuePair<int, IdentityRule> entry in identityRules)
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
                 IdentityRule rule = entry.Value;
                 decimal next;
                 if (rule.Last == null)
@@ -1063,11 +1063,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 rule.Last = next;
                 SaveIdentities();
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(VistaDBType.Decimal);
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(VistaDBType.Decimal);
                 value.Value = next;
                 Conversion.Convert(value, column);
                 // A copy of the value just given is the session's last identity (@@IDENTITY).
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD kept = CreateEmptyColumn(column.Type);
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD kept = CreateEmptyColumn(column.Type);
                 kept.Value = column.Value;
                 DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA()?.KeepLastIdentity(kept);
             }
@@ -1097,7 +1097,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC())
                 {
                     AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
-                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIndex];
+                    Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIndex];
                     if (column.IsNull)
                     {
                         continue;
@@ -1120,7 +1120,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Whether the row meets every check constraint checked on the operation, while
         /// constraints are enforced.
         /// </summary>
-        private bool PassesChecks(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, int operation)
+        private bool PassesChecks(Row row, int operation)
         {
             if (!constraintsEnforced)
             {
@@ -1184,7 +1184,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Calls the handler bound to the event, if any, with the row written or removed.
         /// </summary>
-        private void FireEvent(DDAEventDelegateType eventType, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        private void FireEvent(DDAEventDelegateType eventType, Row row)
         {
             IVistaDBDDAEventDelegate eventDelegate;
             if (eventDelegates.TryGetValue(eventType, out eventDelegate) && eventDelegate.EventDelegate != null)

@@ -47,18 +47,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void UpdateSchemaBytes(IVistaDBTableSchema schema)
         {
             OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
-            if (header == null || IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() == null || StorageId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || SameLayout(CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ(), MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()))
+            if (header == null || IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO() == null || StorageId == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || SameLayout(CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ(), MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()))
             {
                 return;
             }
             ResetLayout(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), StorageId, OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN());
-            if (header.GetRootNode() != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (header.GetRootNode() != Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 Tree.GFCNDNCBOICFOIOBADKEICKFOFPOMOJKNGGK(header.GetRootNode());
             }
         }
 
-        private static bool SameLayout(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ layout, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        private static bool SameLayout(Row layout, Row row)
         {
             if (layout == null || layout.Count != row.Count)
             {
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// system (sync) column is the engine's own and keeps its timestamp, as system columns
         /// pass the other user column rules too.
         /// </summary>
-        internal void RemoveTimestamp(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal void RemoveTimestamp(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
         {
             if (!column.IsSystem && !unstampedColumns.Contains(column.RowIndex))
             {
@@ -159,7 +159,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool IsTimestampActive()
         {
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
             {
                 if (column.Type == VistaDBType.Timestamp && !unstampedColumns.Contains(column.RowIndex))
                 {
@@ -185,14 +185,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// A row written as new or over an old one takes the next timestamp in each timestamp
         /// column of the storage.
         /// </summary>
-        private void StampTimestamps(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        private void StampTimestamps(Row row)
         {
             if (!IsTimestampActive())
             {
                 return;
             }
             long stamp = (long)GetTimestampGenerator().GetNextValue();
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
             {
                 if (column.Type == VistaDBType.Timestamp && !unstampedColumns.Contains(column.RowIndex))
                 {
@@ -236,7 +236,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// </summary>
             internal bool HasTimestampColumn()
             {
-                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
                 {
                     if (column.Type == VistaDBType.Timestamp)
                     {

@@ -19,7 +19,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// before is null for an inserted row, after for a deleted one. The database's own rows
         /// and a storage outside a transaction keep no log.
         /// </summary>
-        private void LogChange(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ before, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ after)
+        private void LogChange(Row before, Row after)
         {
             uint transactionId = TransactionId;
             if (transactionId == 0u || database == null || this is HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI)
@@ -77,16 +77,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 foreach (HFKNLOLGJMJDGJOPHBONNHHMJIGEBEAHGIFI.Change change in transactionLog.ChangesToUndo())
                 {
-                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ from = change.After;
-                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ to = change.Before;
+                    Row from = change.After;
+                    Row to = change.Before;
                     if (from == null)
                     {
                         from = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
-                        from.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+                        from.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
                     }
                     foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in AttachedIndexes())
                     {
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ fromKey = IndexKey(index, from);
+                        Row fromKey = IndexKey(index, from);
                         if (to == null)
                             index.Tree.ELPEGKBBNIDIHHNMKDOCBJFAJHILODMCPAPI(fromKey, 0u);
                         else if (change.After == null || fromKey - IndexKey(index, to) != 0)

@@ -70,7 +70,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				newIndexes = alteration.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
 			IVistaDBIndexInformation newIndex = null;
 			DataStorage database = table.GetStorage();
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+			Row
 				columns = database.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
 			string indexName = null;
 			foreach (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation oldIndex in oldIndexes.Values)
@@ -274,13 +274,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// Opens the table built from the new schema and checks that its primary key covers the
 		/// same columns as the old one, after renames. It returns the new table's columns.
 		/// </summary>
-		private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ DNMCNGBAOPGKEFEDEBIMPIJHGHGNJCBGOIBG(
+		private Row DNMCNGBAOPGKEFEDEBIMPIJHGHGNJCBGOIBG(
 			Table table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration,
 			IVistaDBTableSchema schema)
 		{
 			bool opened = false;
 			LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG newTable = null;
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ columns;
+			Row columns;
 			try
 			{
 				try
@@ -374,7 +374,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			DeleteObjects(VdbObjects.Index, tableId, null, flag);
 			DeleteObjects(VdbObjects.Column, tableId, null, flag);
 			DeleteObjects(VdbObjects.CLRTrigger, tableId, null, flag);
-			DeleteObjects(VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableName, flag);
+			DeleteObjects(VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableName, flag);
 			JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.RemoveKey(tableName);
 			ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.RemoveKey(tableName);
 		}

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// reference, the packed integrity rules in options, the key expression in scriptValue and
 		/// the description in description. Table names stay null until they are resolved.
 		/// </summary>
-		private bool GBEGEHOJBOJIMLMGDBILEGKPCLDEIHNFCEFK(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool GBEGEHOJBOJIMLMGDBILEGKPCLDEIHNFCEFK(Row row, params object[] hints)
 		{
 			GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO relationships = (GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO)hints[0];
 			string name = (string)row[nameColumnIndex].Value;
@@ -26,7 +26,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// record holds the version information in scriptValue, the description in description and
 		/// the image in extraBlob.
 		/// </summary>
-		private bool FGIJEOILGNGGKOIMOKOPFNLIEGGECIKHLEHE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool FGIJEOILGNGGKOIMOKOPFNLIEGGECIKHLEHE(Row row, params object[] hints)
 		{
 			FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP assemblies = (FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP)hints[0];
 			assemblies.KLAJBLPJLBEOLCBCKPAFOAGKCLCCLPLABDBO((string)row[nameColumnIndex].Value,

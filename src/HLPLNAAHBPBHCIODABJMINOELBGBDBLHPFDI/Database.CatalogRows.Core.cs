@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// Table record: hints[0] is the TableNameCollection; the table is listed under the
 		/// storage id kept in the objectId column.
 		/// </summary>
-		private bool GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP(Row row, params object[] hints)
 		{
 			TableNameCollection tables = (TableNameCollection)hints[0];
 			tables.AddTable((string)row[nameColumnIndex].Value, (ulong)(long)row[objectIdColumnIndex].Value);
@@ -24,9 +24,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// columns ignore case. The options column holds the packed type signature written by
 		/// GetTypeSignature; the objectId column holds the column's position in the row.
 		/// </summary>
-		private bool APGMEPFBFJMCDILFPCFLMPIHBGCGCHHHHCOE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool APGMEPFBFJMCDILFPCFLMPIHBGCGCHHHHCOE(Row row, params object[] hints)
 		{
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ columns = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)hints[0];
+			Row columns = (Row)hints[0];
 			bool insensitive = (bool)hints[1];
 			ulong signature = (ulong)(long)row[optionsColumnIndex].Value;
 			int position = (int)(long)row[objectIdColumnIndex].Value;
@@ -36,7 +36,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			int codePage = (int)((signature >> 8) & 0xFFFF);
 			int maxLength = (int)((signature >> 24) & 0xFFFFFFFF);
 			VistaDB.VistaDBType type = (VistaDB.VistaDBType)(int)(signature >> 56);
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
+			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
 			column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE((string)row[nameColumnIndex].Value, (flags & 1) != 0, (flags & 2) != 0, (flags & 4) != 0, (flags & 8) != 0);
 			column.Description = (string)row[descriptionColumnIndex].Value;
 			column.Caption = (string)row[scriptValueColumnIndex].Value;
@@ -53,16 +53,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// An empty row for the columns of a table, with the database's encryption.
 		/// </summary>
-		private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO()
+		private Row LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO()
 		{
-			return PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), null);
+			return Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), null);
 		}
 
 		/// <summary>
 		/// User-defined function record: options 0 marks a scalar-valued function, as CreateUdf
 		/// writes it.
 		/// </summary>
-		private bool CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM(Row row, params object[] hints)
 		{
 			UserDefinedFunctionCollection functions = (UserDefinedFunctionCollection)hints[0];
 			functions.AddFunction((string)row[nameColumnIndex].Value, (byte[])row[extraBlobColumnIndex].Value, (long)row[optionsColumnIndex].Value == 0L, (string)row[descriptionColumnIndex].Value, (bool)row[statusColumnIndex].Value);
@@ -73,7 +73,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// CLR procedure record: hosted name and signature in the script column, the assembly name
 		/// as UTF-16 bytes in the binary column.
 		/// </summary>
-		private bool AddClrProcedureInformation(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool AddClrProcedureInformation(Row row, params object[] hints)
 		{
 			ClrProcedureCollection procedures = (ClrProcedureCollection)hints[0];
 			procedures.AddProcedure((string)row[nameColumnIndex].Value, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value, (bool)row[statusColumnIndex].Value);
@@ -84,7 +84,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// CLR trigger record: like a CLR procedure, with the owning table's id in the
 		/// foreignReference column and the trigger actions in the options column.
 		/// </summary>
-		private bool AddClrTriggerInformation(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool AddClrTriggerInformation(Row row, params object[] hints)
 		{
 			EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG triggers = (EFLANGJGDABNGJLEPNAIIHPHKPJOHGGNEOAG)hints[0];
 			triggers.AddTrigger((string)row[nameColumnIndex].Value, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value, (bool)row[statusColumnIndex].Value, (ulong)(long)row[foreignReferenceColumnIndex].Value, (long)row[optionsColumnIndex].Value);
@@ -105,7 +105,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IterateObjects(VdbObjects.Identity, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadIdentity), new object[] { identities, tableName });
 		}
 
-		private bool LoadIdentity(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool LoadIdentity(Row row, params object[] hints)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection)hints[0];
 			string columnName = (string)row[nameColumnIndex].Value;
@@ -142,7 +142,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IterateObjects(VdbObjects.DefaultValue, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadDefaultValue), new object[] { defaults });
 		}
 
-		private bool LoadDefaultValue(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool LoadDefaultValue(Row row, params object[] hints)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection)hints[0];
 			string columnName = (string)row[nameColumnIndex].Value;
@@ -159,7 +159,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IterateObjects(VdbObjects.Constraint, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadConstraint), new object[] { constraints });
 		}
 
-		private bool LoadConstraint(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool LoadConstraint(Row row, params object[] hints)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection)hints[0];
 			string name = (string)row[nameColumnIndex].Value;

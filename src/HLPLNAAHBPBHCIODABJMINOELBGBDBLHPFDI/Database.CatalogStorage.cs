@@ -23,7 +23,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // If the lookup returns the sentinel slice, nothing is dropped and the method
                 // returns without raising an error.
-                if (StorageSlice == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                if (StorageSlice == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                     return;
 
                 // The in-use check runs only when checkInUse is set; a positive result raises
@@ -48,7 +48,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // The companion is removed first, and only when it exists and is a tombstone.
                     // After that the object named by ID is removed.
                     if (TableType == Table.TableType.Tombstone)
-                        if (OStorageSlice != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                        if (OStorageSlice != Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                             JHMFOBDBFHOMBADCBNPFMMKDNBNBCEGNGNLD(OID, OStorageSlice, false);
                 }
 
@@ -59,7 +59,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // On error 126, a cleanup call is made for the table name using the sentinel
                 // slice. The original exception is then rethrown in every case.
                 if (vstDBException.ErrorId == 126)
-                    DeleteObjects(VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, Factor);
+                    DeleteObjects(VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, Factor);
 
                 // Using throw with the variable resets the stack trace to this point.
                 throw vstDBException;
@@ -73,7 +73,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             // The old and new records share one Kind, computed only from the new attributes, so a
             // change of column type is not reflected in the old record.
-            ReplaceObject(DDLTransaction, VdbObjects.Column, StorageSlice, oldColumnAttributes.Name, (ulong)oldColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, oldColumnAttributes.Caption, oldColumnAttributes.Description, null, null, VdbObjects.Column, StorageSlice, newColumnAttributes.Name, (ulong)newColumnAttributes.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, newColumnAttributes.Caption, newColumnAttributes.Description, null, null);
+            ReplaceObject(DDLTransaction, VdbObjects.Column, StorageSlice, oldColumnAttributes.Name, (ulong)oldColumnAttributes.RowIndex, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, oldColumnAttributes.Caption, oldColumnAttributes.Description, null, null, VdbObjects.Column, StorageSlice, newColumnAttributes.Name, (ulong)newColumnAttributes.RowIndex, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)Kind, true, newColumnAttributes.Caption, newColumnAttributes.Description, null, null);
         }
 
         bool EODADMFOKEEOGMFCPMNFIEGCEEFAJFCDLOLI(DataStorage database, string ID)
@@ -100,7 +100,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // The procedure is stored under the sentinel slice, with its namespace encoded as
                 // UTF-16 bytes by Encoding.Unicode.
-                InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(Assembly, Method), Class, System.Text.Encoding.Unicode.GetBytes(Namespace), null);
+                InsertObject(false, VdbObjects.CLRProcedure, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(Assembly, Method), Class, System.Text.Encoding.Unicode.GetBytes(Namespace), null);
 
                 Success = true;
             }
@@ -181,7 +181,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // IsReadOnly returns true. The error is raised either
                 // way.
                 if (!IsReadOnly())
-                    DeleteObjects(Type, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, WhatOfThisDatabse, true);
+                    DeleteObjects(Type, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, WhatOfThisDatabse, true);
 
                 throw new VistaDBException((Type == VdbObjects.CLRTrigger) ? 397 : 383, WhatOfThisDatabse);
             }
@@ -203,7 +203,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                InsertObject(false, VdbObjects.Assembly, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(CLRAssemblyName, CLRAssemblyFilename, CLRAssemblyFullFilename), CLRAssemblyRuntime, null, Data);
+                InsertObject(false, VdbObjects.Assembly, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ID, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, FABBKIKHAANOAALCPNOLHHMNNOKKBIAOEDMP.JHCJPLIDNCNHMLOOKHBBBFLKBOHPLJPBCNGP.CKMIMKBLADNNICNEEDGJJBIBDBGFOKPCFDIN(CLRAssemblyName, CLRAssemblyFilename, CLRAssemblyFullFilename), CLRAssemblyRuntime, null, Data);
 
                 Success = true;
             }
@@ -243,7 +243,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 // not checked before it is used.
                 ulong StorageSlice = LookupTable(TableName, out ProgramTable, out TableType, true);
 
-                InsertObject(false, VdbObjects.CLRTrigger, StorageSlice, ID, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (int)TriggerAction, true, ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(CLRAssemblyName, CLRAssemblyMethod), CLRHostedName, System.Text.Encoding.Unicode.GetBytes(CLRAssemblyClass), null);
+                InsertObject(false, VdbObjects.CLRTrigger, StorageSlice, ID, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (int)TriggerAction, true, ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(CLRAssemblyName, CLRAssemblyMethod), CLRHostedName, System.Text.Encoding.Unicode.GetBytes(CLRAssemblyClass), null);
 
                 success = true;
             }
@@ -460,16 +460,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // An unknown table yields null. The finally block still runs, so the lock is
                 // released.
-                if (StorageSlice == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                if (StorageSlice == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                     return null;
 
                 Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ Result = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(ID, TableType, DatabaseName, StorageSlice, this);
 
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ StorageType = MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(StorageSlice, LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO());
+                Row StorageType = MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(StorageSlice, LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO());
 
                 // Columns are added first and then finalized, before the indexes, constraints,
                 // relations and triggers are loaded against the same slice.
-                foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD MetaFile in StorageType)
+                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD MetaFile in StorageType)
                     Result.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(MetaFile.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 
                 Result.EIHLFHEDMJCACGAEGKKOLAKDNFFJAEJEILEN();

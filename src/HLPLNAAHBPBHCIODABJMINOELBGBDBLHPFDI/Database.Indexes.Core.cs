@@ -16,7 +16,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IterateObjects(VdbObjects.Index, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadIndex), new object[] { indexes });
 		}
 
-		private bool LoadIndex(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] hints)
+		private bool LoadIndex(Row row, params object[] hints)
 		{
 			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM)hints[0];
 			string name = (string)row[nameColumnIndex].Value;

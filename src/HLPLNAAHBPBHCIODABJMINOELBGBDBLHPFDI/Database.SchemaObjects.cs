@@ -57,7 +57,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				TableNameCollection result = new TableNameCollection(GetCulture());
 				Database.VdbObjects objectType = Database.VdbObjects.Table;
-				ulong parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
+				ulong parentId = Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(GHMMNKLNLEMEAEAAOCBAMCNPGKEMLBJODGEP);
 				object[] parameters = new object[1] {
 					result
@@ -95,7 +95,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				ArrayList arrayList = new ArrayList();
 				Database.VdbObjects objectType = Database.VdbObjects.Description;
-				ulong parentId = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
+				ulong parentId = Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(EnumeratePrimaryKeys);
 				object[] parameters = new object[1] {
 					arrayList
@@ -118,10 +118,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The existing description is always removed first; a null or empty argument
 				// therefore clears the description without writing a new one.
-				DeleteObjects(Database.VdbObjects.Description, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, null, false);
+				DeleteObjects(Database.VdbObjects.Description, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, null, false);
 				if (description != null && description.Length != 0)
 				{
-					InsertObject(true, Database.VdbObjects.Description, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ALGGHLHALBKBJKBLNDANDADOHHLDEPGEEKAM, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, null, description, null, null);
+					InsertObject(true, Database.VdbObjects.Description, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, ALGGHLHALBKBJKBLNDANDADOHHLDEPGEEKAM, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, null, description, null, null);
 				}
 			}
 			finally
@@ -134,7 +134,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// Each column is processed by two calls before the table-level step and the final
 			// write, which uses the name lookup result for this table.
-			foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in table.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
+			foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in table.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
 			{
 				table.FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(column);
 				table.JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(column);
@@ -166,14 +166,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// The schema options are narrowed to int before widening to long, so they are stored
 			// as a signed 32-bit value in the long option field.
 			long tableOptions = (int)((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)(object)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO();
-			InsertObject(false, Database.VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, table.Name, table.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableOptions, true, null, schema.Description, null, null);
+			InsertObject(false, Database.VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, table.Name, table.StorageId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableOptions, true, null, schema.Description, null, null);
 			foreach (VistaDB.DDA.IVistaDBColumnAttributes column in schema)
 			{
 				ulong value = GetTypeSignature(column);
 				// Each column is recorded under the table's storage id as parent, with its row
 				// index as its own id and the value computed from its attributes as the option
 				// field.
-				InsertObject(false, Database.VdbObjects.Column, table.StorageId, column.Name, (ulong)column.RowIndex, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)value, true, null, column.Description, null, null);
+				InsertObject(false, Database.VdbObjects.Column, table.StorageId, column.Name, (ulong)column.RowIndex, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, (long)value, true, null, column.Description, null, null);
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// The index record is passed twice: first with its current alias and stored
 			// expression, then with the name and key expression from the index information, so
 			// both the old and new form are available to the update.
-			ReplaceObject(isNew, Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null, Database.VdbObjects.Index, index.ParentRowset.StorageId, indexInfo.Name, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), indexInfo.KeyExpression, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
+			ReplaceObject(isNew, Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null, Database.VdbObjects.Index, index.ParentRowset.StorageId, indexInfo.Name, index.StorageId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), indexInfo.KeyExpression, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
 			// The follow-up call runs only when the index's current flag and the requested primary
 			// setting differ, that is, when the primary status changes in either direction.
 			if (index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM() ^ indexInfo.Primary)
@@ -236,7 +236,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				text = text.Substring(0, maxLength);
 			}
-			InsertObject(false, Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), text, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
+			InsertObject(false, Database.VdbObjects.Index, index.ParentRowset.StorageId, index.Alias, index.StorageId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().JBCBPDNHGHHCHAIMKGNNEBKDNFIDABKCLOOD(), index.MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HCGOLNDPFNNGPFCJJJDIAPJADELKNMLMFJAD(), text, null, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP(), null);
 			// Unlike the update path, this runs whenever the index reports the flag, not only when
 			// it changes.
 			if (index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM())
@@ -287,7 +287,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(table, columnName, false);
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
-			InsertObject(false, Database.VdbObjects.Identity, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, expression, null, null, null);
+			InsertObject(false, Database.VdbObjects.Identity, table.StorageId, columnName, 0uL, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true, expression, null, null, null);
 		}
 
 		internal void NDBMBPKKGJCDCLIDNKHPJLACFKAGAEFGEOBA(DataStorage table, string columnName, bool mustExist)
@@ -316,7 +316,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			// The update flag is stored in the option field as 1 or 0.
-			InsertObject(false, Database.VdbObjects.DefaultValue, table.StorageId, columnName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, useInUpdate ? 1 : 0, true, expression, description, null, null);
+			InsertObject(false, Database.VdbObjects.DefaultValue, table.StorageId, columnName, 0uL, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, useInUpdate ? 1 : 0, true, expression, description, null, null);
 		}
 
 		internal void JMMIJHKLGMGDIODPJJJKJIOFKKKCJKIJHCHG(DataStorage table, string columnName, bool mustExist)
@@ -346,7 +346,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			table.MBGIOFLFFDNGIFLOLLABMLMBDONEBOECGOMH();
 			// This is the only record written here with false in that position, where tables,
 			// columns, identities, defaults and relationships pass true.
-			InsertObject(false, Database.VdbObjects.Constraint, table.StorageId, constraintName, 0uL, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, option, false, expression, description, null, null);
+			InsertObject(false, Database.VdbObjects.Constraint, table.StorageId, constraintName, 0uL, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, option, false, expression, description, null, null);
 		}
 
 		internal void LEKDJJMCOMJFEHEGJPDNDBDJNJCCHNKJNAFH(DataStorage table, string constraintName, bool mustExist)
@@ -387,7 +387,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			DeleteObjects(Database.VdbObjects.Relationship, table.StorageId, relationshipName, false);
 		}
 
-		internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(ulong tablePointer, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ triggers)
+		internal Row MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(ulong tablePointer, Row triggers)
 		{
 			bool insensitive = !CaseSensitive;
 			Database.VdbObjects objectType = Database.VdbObjects.Column;

@@ -69,7 +69,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				DataStorage storage = table.GetStorage();
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = null;
+				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = null;
 				if (columnName != null)
 				{
 					column = storage.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
@@ -82,7 +82,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						break;
 					}
 				}
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = column == null ? null : storage.GetLastRow();
+				Row row = column == null ? null : storage.GetLastRow();
 				return row == null ? null : row[column.RowIndex];
 			}
 			finally

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     internal partial class Database : DataStorage
     {
-        internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
+        internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
         {
             JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.AddColumn(name, item);
         }
@@ -20,12 +20,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.FindColumn(name, alias);
         }
 
-        internal void IOGPAFNHNBPMLKEFFHLNDOEHKPOBFCAOJMGE(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ table)
+        internal void IOGPAFNHNBPMLKEFFHLNDOEHKPOBFCAOJMGE(string name, Row table)
         {
             JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.LoadValues(name, table);
         }
 
-        internal void HENGLBGDLPIAGPLHLLAFIABDGEMIJMDKDGGH(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
+        internal void HENGLBGDLPIAGPLHLLAFIABDGEMIJMDKDGGH(string name, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
         {
             ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.AddColumn(name, item);
         }
@@ -37,7 +37,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.FindColumn(name, null);
         }
 
-        internal void DDCPDHBJJJGJCDENIIOOIBENMCHKMDKLFPIE(string name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ table)
+        internal void DDCPDHBJJJGJCDENIIOOIBENMCHKMDKLFPIE(string name, Row table)
         {
             ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.LoadValues(name, table);
         }
@@ -258,7 +258,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 nameChecked = true;
                 // Any id other than this sentinel means the name is already in use, which is error
                 // 145.
-                if (existingId != PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                if (existingId != Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 {
                     throw new VistaDBException(145, tableName);
                 }
@@ -329,7 +329,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ both here and in the outer finally block, so
             // the step runs before and after every attempt.
             string tempName = string.Format(DataStorage.BKMFEFOKKCEMANLOBAIDHKHOGINJEAMAJJOP, tableName);
-            tableName = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(tableName);
+            tableName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(tableName);
             string newName = newSchema.Name;
             bool committed = false;
             bool changed = false;
@@ -373,7 +373,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     // it as CreateTable does and refuses one that does not parse.
                     if (!needsRebuild && difference.CPAOGAGGPMPEFMFCELAEJECOOFFAADGBCGOC().Count == 0 && difference.GetNewDefaultValues().Count + difference.GetChangedDefaultValues().Count + difference.GetNewConstraints().Count + difference.BOPIGOKIBKNEMGLBKLACMCMCAICOBNOGDMNP().Count == 0)
                     {
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ mapping = null;
+                        Row mapping = null;
                         if (hasRelations)
                         {
                             difference.GGBBHHJLMHPAIAIKKGJABENIICHDMOFOALBB(tempSchema);

@@ -5,7 +5,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// buffer of its storage. The row id tells the kind of header. Its first fields are the
     /// type flags and the rows count; the kinds of header add theirs after them.
     /// </summary>
-    internal class EGMDGFLBGIDCGJENMOAMAJLCHCODAKCLAIND : PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal class EGMDGFLBGIDCGJENMOAMAJLCHCODAKCLAIND : Row
     {
         private BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage;
         private int typeIndex;

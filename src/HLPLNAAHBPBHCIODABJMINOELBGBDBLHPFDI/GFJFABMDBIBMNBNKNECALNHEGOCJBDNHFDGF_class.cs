@@ -14,7 +14,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// The file is created from the name, type and byte order first, then wrapped. Any failure
 		/// in that step leaves nothing to clean up here.
 		/// </summary>
-		internal static BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA AllocateGenericIndex(string fileName, Database indexType, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ byteOrder) 
+		internal static BDKGJAMMGFMCNMDIAGCPNHOEKJOPNBHDOANA AllocateGenericIndex(string fileName, Database indexType, Row byteOrder) 
 		{
 			LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE file = LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(fileName, indexType, byteOrder);
 

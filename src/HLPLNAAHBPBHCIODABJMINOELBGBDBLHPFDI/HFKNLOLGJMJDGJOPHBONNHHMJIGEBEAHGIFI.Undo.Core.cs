@@ -10,8 +10,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal class Change
         {
-            internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Before;
-            internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ After;
+            internal Row Before;
+            internal Row After;
         }
 
         private List<Change> changes = new List<Change>();
@@ -29,7 +29,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Records a change; the header counts the rows the transaction changed.
         /// </summary>
-        internal void Record(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ before, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ after)
+        internal void Record(Row before, Row after)
         {
             Change change = new Change();
             change.Before = before == null ? null : before.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();

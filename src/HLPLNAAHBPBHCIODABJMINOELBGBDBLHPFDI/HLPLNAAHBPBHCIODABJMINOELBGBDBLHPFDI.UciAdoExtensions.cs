@@ -31,7 +31,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                 foreach (DataColumn dc in dt.Columns) {
                     PropertyCollection columnProperties = dc.ExtendedProperties;
-                    VistaDBType vdbType = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.ParseType((string)columnProperties["vdbType"]);
+                    VistaDBType vdbType = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.ParseType((string)columnProperties["vdbType"]);
                     object eString = columnProperties["encrypted"];
                     // Column flags are stored as strings. A missing key means false, and any value
                     // other than "true" or "false" makes bool.Parse throw.
@@ -335,17 +335,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
             ulong tableId = dst.PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
             // A table with no stored id cannot be updated, so this throws error 126.
-            if (tableId == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (tableId == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 throw new VistaDBException(126, dst.Name);
 
             int dstRecordSize = (int)dst.GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN();
             int srcRecordSize = (int)src.GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN();
             // The first group of arguments gives the old entry and the second the new one. Both
             // keep the same table id.
-            ReplaceObject(forceCreate, VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dst.Name,
-                tableId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dstRecordSize,
+            ReplaceObject(forceCreate, VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dst.Name,
+                tableId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, dstRecordSize,
                 true, null, dst.Description, null, null,
-                VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, src.Name, tableId, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, srcRecordSize,
+                VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, src.Name, tableId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, srcRecordSize,
                 true, null, src.Description, null, null);
 
             return true;
@@ -355,7 +355,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// Applies differences in default values, identities and constraints from the comparer to
         /// dst. The result is true if anything was dropped or created.
         /// </summary>
-        private bool AddConstraintAndIdentityToNameSpace(DataStorage dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ dv) {
+        private bool AddConstraintAndIdentityToNameSpace(DataStorage dst, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ src, bool forceCreate, Row dv) {
             bool added = false;
             src.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA();
             src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().PMNNMGMODFLMEIAIJFKNOGIFGNJMLIPKABMP();
@@ -390,11 +390,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // The column is located through the old schema, so its row index reflects the
                 // layout before the change.
                 int rowIdx = src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(s).RowIndex;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 // Copies the value from dv into the current row and raises the row version before
                 // the identity is created.
                 Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+                Row currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                 currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
                 PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
                 added = true;
@@ -404,9 +404,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // New identities are located through the new schema, and the table is refreshed
                 // before the identity is created.
                 int rowIdx = src.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(idId.ColumnName).RowIndex;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+                Row currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                 currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
                 dst.Refresh();
                 PMABINHGNELMJCIAGIBLBNBEPODCLOOAKHBC(dst, idId.ColumnName, idId.StepExpression);
@@ -452,7 +452,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     continue;
 
                 rv = true;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)n.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)n.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
                 // A column that must become NOT NULL has its nullable flag cleared before
                 // AlterColumn runs.
                 if (n.MustBeNotNull() && item.AllowNull) {

@@ -1,5 +1,5 @@
 using System;
-using static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+using static HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row;
 using VistaDB;
 using static System.BitConverter;
 using static VistaDB.Engine.Internal.ResponseInfo;

@@ -48,7 +48,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// Whether the row passes.
 		/// </summary>
-		internal bool Evaluate(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+		internal bool Evaluate(Row row)
 		{
 			return FILPHFIECOHEGFKFJMADANEACOBPHMEJCBCO(row);
 		}
@@ -56,7 +56,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// Hands the filter the result the row got, for a filter that keeps row results.
 		/// </summary>
-		internal void WriteBack(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, bool isOn)
+		internal void WriteBack(Row row, bool isOn)
 		{
 			MHKNIFGPJNOLKOBLENCEGIKHKBOODMCJHMCM(row, isOn);
 		}
@@ -64,7 +64,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// A row passes when the expression evaluates to a non-null true for it.
 		/// </summary>
-		protected virtual bool FILPHFIECOHEGFKFJMADANEACOBPHMEJCBCO(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+		protected virtual bool FILPHFIECOHEGFKFJMADANEACOBPHMEJCBCO(Row row)
 		{
 			expression.Evaluate(row);
 			return expression.GetIsTrue();
@@ -73,7 +73,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// <summary>
 		/// The expression filter keeps no result.
 		/// </summary>
-		protected virtual void MHKNIFGPJNOLKOBLENCEGIKHKBOODMCJHMCM(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, bool isOn)
+		protected virtual void MHKNIFGPJNOLKOBLENCEGIKHKBOODMCJHMCM(Row row, bool isOn)
 		{
 		}
 	}

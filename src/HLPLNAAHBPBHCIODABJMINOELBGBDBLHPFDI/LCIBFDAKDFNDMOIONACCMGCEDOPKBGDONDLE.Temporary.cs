@@ -5,9 +5,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     internal partial class LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE
     {
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern;
+        private Row pattern;
 
-        private LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE(string fileName, string name, Database database, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern)
+        private LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE(string fileName, string name, Database database, Row pattern)
             : base(fileName, name, database, database.LOECNOMGDECJDBPKJNNFHOJHLFPPPNCDPNAG(), null, database.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK(), null, Table.TableType.Default)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -18,7 +18,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// A temporary storage named name, with the columns of the pattern row; it is kept in
         /// a file of its own in the temporary folder.
         /// </summary>
-        internal static LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string name, Database database, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern)
+        internal static LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(string name, Database database, Row pattern)
         {
             string fileName = Path.Combine(Path.GetTempPath(), "vdb" + Guid.NewGuid().ToString("N") + ".tmp");
             LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE storage = new LCIBFDAKDFNDMOIONACCMGCEDOPKBGDONDLE(fileName, name, database, pattern);
@@ -34,7 +34,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The rows are shaped after the pattern row.
         /// </summary>
-        internal override PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()
+        internal override Row MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()
         {
             return pattern;
         }

@@ -55,7 +55,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// A row matches only when both bits of its slot are set. A row number beyond the bitmap
         /// reads as not matching.
         /// </summary>
-        protected override bool FILPHFIECOHEGFKFJMADANEACOBPHMEJCBCO(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+        protected override bool FILPHFIECOHEGFKFJMADANEACOBPHMEJCBCO(Row row)
         {
             return bitmap.IsOn(row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
         }
@@ -64,7 +64,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Only a false result is written back, which clears the row. A true result leaves the slot
         /// as it is, so a true result never sets a slot.
         /// </summary>
-        protected override void MHKNIFGPJNOLKOBLENCEGIKHKBOODMCJHMCM(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, bool isOn)
+        protected override void MHKNIFGPJNOLKOBLENCEGIKHKBOODMCJHMCM(Row row, bool isOn)
         {
             if (isOn == false)
             {
@@ -157,7 +157,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The count goes up by one on every call with true, without checking the slot's previous
         /// state. Clearing a row does not lower the count.
         /// </summary>
-        internal void JLADIDKGHBOLNMCCDCPNEBBPCCBKJHOBMEKF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, bool isOn)
+        internal void JLADIDKGHBOLNMCCDCPNEBBPCCBKJHOBMEKF(Row row, bool isOn)
         {
             if (isOn == true)
             {

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// Sets the current key: the active index is positioned on the first key not below the
 		/// given one (on the key itself when it exists) and the table storage follows it.
 		/// </summary>
-		private void LLKPFOLNPCPDPBKGAIIGICPBGEDCMHEPOMEO(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key)
+		private void LLKPFOLNPCPDPBKGAIIGICPBGEDCMHEPOMEO(Row key)
 		{
 			TrySeek(key, GetActiveIndex(), false, true, true);
 		}
@@ -31,7 +31,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				/// <summary>
 				/// The cursor position of the saved row when it was saved.
 				/// </summary>
-				private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ AMNJMLPONOMJNDLJCBHILJADLJDDJHKNBDJL;
+				private Row AMNJMLPONOMJNDLJCBHILJADLJDDJHKNBDJL;
 			}
 		}
 	}

@@ -125,7 +125,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 		}
 	}
 
-	private void DeleteKey(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ _key)
+	private void DeleteKey(Row _key)
 	{
 		NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI i = GetActiveIndex();
 
@@ -161,7 +161,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 
 	private void PutColumn(VistaDB.Engine.Internal.IVistaDBValue e, string i)
 	{
-		PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD _field = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
+		Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD _field = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
 
 		// An unknown column name is ignored without error.
 		if(_field == null)
@@ -207,7 +207,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
     {
         // The name is normalized first so the duplicate check and the dictionary key use the same
         // form.
-        name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+        name = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
         if (ContainsKey(name))
             throw new VistaDBException(146, GetStorage().Name + "." + name);
@@ -295,8 +295,8 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 
 	private void RenameIndex(string e, string i)
 	{
-		e = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(e);
-		i = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(i);
+		e = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(e);
+		i = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(i);
 
 		// When the old and new names compare equal after normalization there is nothing to rename.
 		if(Database.DatabaseObject.EqualNames(e, i))

@@ -20,13 +20,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)FindIndex(indexName);
 			// Key columns are taken from the index's key row, so keyColumns[j] lines up with
 			// position j of the foreign table's row in the Cascade copy.
-			List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> keyColumns = index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB();
+			List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> keyColumns = index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB();
 			// The table is held from here until the outer finally, and released there even if the
 			// scan throws.
 			GetStorage().LockTree();
 			try
 			{
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+				Row key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 				// Both key fields are set to zero so the probe matches on key values alone, not on
 				// the foreign row's position.
 				key.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
@@ -47,7 +47,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
-								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = keyColumns[j];
+								Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = keyColumns[j];
 								// Copies by position: foreign row column j goes into this row's
 								// column at keyColumns[j].RowIndex. Both sides must list the key
 								// columns in the same order.
@@ -64,7 +64,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
-								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column2 = keyColumns[j];
+								Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column2 = keyColumns[j];
 								GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[column2.RowIndex].Value = null;
 							}
 							PostChanges(false, true);
@@ -95,7 +95,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								int rowIndex = keyColumns[j].RowIndex;
-								PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column3 = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
+								Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column3 = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
 								column3.Value = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[rowIndex].Value;
 								// When flag is false the columns are marked edited, so the post
 								// re-checks them.
@@ -134,7 +134,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			GetStorage().LockTree();
 			try
 			{
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+				Row key = foreignTable.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 				key.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
 				key.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(0u);
 				HNDOHMGHPLELIDCIMJFOAABKFEMKNDOGJEOH();
@@ -201,8 +201,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		protected virtual void Put(VistaDB.Engine.Internal.IVistaDBValue value, int columnIndex)
 		{
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
+			Row array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
 			if (column == null)
 			{
 				return;
@@ -228,8 +228,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				throw new VistaDBException(180);
 			}
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
+			Row array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
+			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
 			if (column == null)
 			{
 				throw new VistaDBException(182, columnIndex.ToString());
@@ -241,7 +241,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI activeIndex = GetActiveIndex();
 			if ((object)table != (object)activeIndex)
 			{
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexColumn = GetActiveIndex().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
+				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexColumn = GetActiveIndex().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
 				if (indexColumn != null)
 				{
 					table = activeIndex;
@@ -288,7 +288,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			set
 			{
-				SetActiveIndexRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)(object)value);
+				SetActiveIndexRow((Row)(object)value);
 			}
 		}
 		IVistaDBRow IVistaDBTable.CurrentRow
@@ -299,7 +299,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			set
 			{
-				UpdateCurrentRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)(object)value);
+				UpdateCurrentRow((Row)(object)value);
 			}
 		}
 		string IVistaDBTable.ActiveIndex
@@ -391,7 +391,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// The table and then the index are held while the range is applied. They are released in
 		/// reverse order, also when the call throws.
 		/// </summary>
-		private void FJMIPAMNFKGAJFDJIFOPCOCBHEBMLAFEPNLG(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ lowKey, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ highKey, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType scopeType, bool flag)
+		private void FJMIPAMNFKGAJFDJIFOPCOCBHEBMLAFEPNLG(Row lowKey, Row highKey, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType scopeType, bool flag)
 		{
 			DataStorage table = GetStorage();
 			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index = GetActiveIndex();
@@ -427,14 +427,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				throw new VistaDBException(272, GetStorage().Name);
 			}
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ lowKey = index.NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(lowValue, true);
+			Row lowKey = index.NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(lowValue, true);
 			lowKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(0u);
 			// With no high bound, the high key is a copy of the low key, so the scope covers the
 			// single value lowValue.
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ highKey = highValue == null || highValue.Length == 0 ? lowKey.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ() : index.NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(highValue, false);
+			Row highKey = highValue == null || highValue.Length == 0 ? lowKey.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ() : index.NDNHGGPDLGHAAJHKNGGCIHPADLGMOJDEEGLM(highValue, false);
 			// The high key gets a different value in the field the low key set to 0, so the two
 			// bounds differ in that field even when their values are equal.
-			highKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG);
+			highKey.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.KLEGCNFLBEIKINFGCAEJDAHHHEHKNOFDPMDG);
 			FJMIPAMNFKGAJFDJIFOPCOCBHEBMLAFEPNLG(lowKey, highKey, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope, false);
 		}
 		void IVistaDBTable.ResetScope()
@@ -526,15 +526,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		void IVistaDBTable.Put(string columnName, IVistaDBValue value)
 		{
-			PutColumn((VistaDB.Engine.Internal.IVistaDBValue)(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
+			PutColumn((VistaDB.Engine.Internal.IVistaDBValue)(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
 		}
 		void IVistaDBTable.Put(int columnIndex, IVistaDBValue value)
 		{
-			Put((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnIndex);
+			Put((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnIndex);
 		}
 		void IVistaDBTable.PutFromFile(string columnName, string fileName)
 		{
-			PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 			// An unknown column name is ignored without error.
 			if (column == null)
 			{

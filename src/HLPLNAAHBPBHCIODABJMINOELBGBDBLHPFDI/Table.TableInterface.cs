@@ -25,8 +25,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 ((IVistaDBTable)this).ResetScope();
             } else {
                 this.FJMIPAMNFKGAJFDJIFOPCOCBHEBMLAFEPNLG(
-                    (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)lowValue,
-                    (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)highValue,
+                    (Row)lowValue,
+                    (Row)highValue,
                     BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.ScopeType.UserScope, false);
             }
         }
@@ -40,7 +40,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 throw new VistaDBException(272, this.GetStorage().Name);
             }
             return this.TrySeek(
-                (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)key, index, partialMatching, softPosition, true);
+                (Row)key, index, partialMatching, softPosition, true);
         }
 
         IVistaDBIndexCollection IVistaDBTable.TemporaryIndexes {
@@ -83,12 +83,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
         VistaDB.Engine.Internal.IRowBufferInternal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CurrentKey {
             get { return this.GetActiveIndexRow(); }
-            set { this.SetActiveIndexRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
+            set { this.SetActiveIndexRow((Row)value); }
         }
 
         VistaDB.Engine.Internal.IRowBufferInternal LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CurrentRow {
             get { return this.GetCurrentRow(); }
-            set { this.UpdateCurrentRow((PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)value); }
+            set { this.UpdateCurrentRow((Row)value); }
         }
 
         Boolean LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.SuppressErrors {
@@ -148,7 +148,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 throw new VistaDBException(272, this.GetStorage().Name);
             }
             return this.TrySeek(
-                (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)key, index, false, false, false);
+                (Row)key, index, false, false, false);
         }
 
         void LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG.CreateSparseIndex(String name, String keyExpression) {
@@ -174,8 +174,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 index.LockTree();
                 try {
                     return index.EFFMNDFDGDCBAHMPCHELFMCHAPIENCCJOIJM(
-                        (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)lowValue,
-                        (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)highValue,
+                        (Row)lowValue,
+                        (Row)highValue,
                         flag);
                 } finally {
                     index.UnlockTree(true);
@@ -322,11 +322,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return true;
         }
 
-        internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
+        internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
         {
             private String JKFAOBNFIELFFJCAMDHLEKPEMKBBHAHNHBCO;
             private String JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM;
-            private Dictionary<String, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI;
+            private Dictionary<String, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI;
             private BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD;
             private TableType BLHDFDENKLKCDOBEFEFELHBNOPKCLIMGILDF;
             private OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP;
@@ -349,7 +349,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 // Column lookup by name ignores case under the current culture.
                 this.EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI =
-                    new Dictionary<String, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(
+                    new Dictionary<String, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(
                         0x19, StringComparer.CurrentCultureIgnoreCase);
                 this.FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP =
                     new OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
@@ -385,7 +385,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.Description = description;
             }
 
-            Boolean IsUserTimestamp(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+            Boolean IsUserTimestamp(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
                 // Only user timestamp columns match; system columns of that type are excluded.
                 return column.Type == VistaDBType.Timestamp && !column.IsSystem;
             }
@@ -398,7 +398,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
             }
 
-            void HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+            void HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
                 // System columns cannot be changed here; error 207 names the column.
                 if (column.IsSystem) {
                     throw new VistaDBException(207, column.Name);

@@ -144,24 +144,24 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return false;
 		}
 
-		private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GetActiveIndexRow()
+		private Row GetActiveIndexRow()
 		{
 			SynchronizePosition();
 			return GetActiveIndex().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 		}
 
-		private void SetActiveIndexRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+		private void SetActiveIndexRow(Row row)
 		{
 			LLKPFOLNPCPDPBKGAIIGICPBGEDCMHEPOMEO(row);
 		}
 
-		private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GetCurrentRow()
+		private Row GetCurrentRow()
 		{
 			SynchronizePosition();
 			return GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
 		}
 
-		private void UpdateCurrentRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+		private void UpdateCurrentRow(Row row)
 		{
 			try
 			{
@@ -249,7 +249,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				// The table storage goes to the row the index's key points at.
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = tableStorage.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+				Row row = tableStorage.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
 				row.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(((IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)index).GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
 				tableStorage.MoveToRow(row);
 				tableStorage.MAPNNFELOKFBOEDCNAHJIKNBNKLGGAPGBALF();
@@ -285,7 +285,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// with both locks still released. On a miss, true is returned only when nearest is set and
 		/// the index is not at its end.
 		/// </summary>
-		private bool TrySeek(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, bool partial, bool nearest, bool synchronize)
+		private bool TrySeek(Row key, IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index, bool partial, bool nearest, bool synchronize)
 		{
 			DataStorage tableStorage = GetStorage();
 			tableStorage.LockTree();

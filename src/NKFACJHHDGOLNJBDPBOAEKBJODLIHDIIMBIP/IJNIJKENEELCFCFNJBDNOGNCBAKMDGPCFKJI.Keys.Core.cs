@@ -34,7 +34,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// <summary>
         /// The key the cursor stands on in the tree. Callers that keep it take a copy.
         /// </summary>
-        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM()
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM()
         {
             return tree.PLCHDOGKMAAOJFFEAJEFOLHFFGMFDHOOKKNP();
         }
@@ -44,7 +44,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// puts the cursor back on that key, or on the first key after it when the key has gone,
         /// and reads the row there.
         /// </summary>
-        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Context
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row Context
         {
             get
             {

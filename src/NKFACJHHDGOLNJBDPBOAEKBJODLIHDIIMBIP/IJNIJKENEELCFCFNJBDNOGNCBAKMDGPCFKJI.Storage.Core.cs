@@ -6,7 +6,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// Places the rowset in its file once the file is open and the page size known: the
         /// keys take the pattern's layout and the tree starts over on the new pages.
         /// </summary>
-        protected void ResetLayout(VistaDB.IO.StorageFile file, ulong storageId, int pageSize, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern)
+        protected void ResetLayout(VistaDB.IO.StorageFile file, ulong storageId, int pageSize, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row pattern)
         {
             AttachFile(file, storageId, pageSize, PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
             keyPattern = pattern;
@@ -23,7 +23,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// The low bound of the scope, made the first time it is asked for: its columns are set
         /// in place to narrow the scope.
         /// </summary>
-        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ ScopeTop()
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row ScopeTop()
         {
             if (scopeLow == null)
             {
@@ -36,7 +36,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// <summary>
         /// The high bound of the scope, set in place like the low one.
         /// </summary>
-        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ ScopeBottom()
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row ScopeBottom()
         {
             if (scopeHigh == null)
             {
@@ -49,7 +49,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// <summary>
         /// Puts the cursor on the first row not below key and reads it into the current row.
         /// </summary>
-        internal void MoveToRow(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key)
+        internal void MoveToRow(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row key)
         {
             SeekNotBefore(key);
             AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();

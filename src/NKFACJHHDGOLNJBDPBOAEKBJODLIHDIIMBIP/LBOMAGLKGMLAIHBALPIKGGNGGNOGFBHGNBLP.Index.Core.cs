@@ -26,7 +26,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// <summary>
         /// The keys taken from the table's rows while the index is built; null when no build runs.
         /// </summary>
-        private List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> pendingKeys;
+        private List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row> pendingKeys;
 
         /// <summary>
         /// The index alias of the table: its keys are the columns the key expression names, in the
@@ -44,7 +44,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             index.fullText = fullText;
             index.database = database;
             index.header = new IndexHeader(index, parent.OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), culture);
-            if (position == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (position == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 index.isNew = true;
             }
@@ -62,8 +62,8 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// </summary>
         private static ulong FindStoredPosition(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Database database, ulong tableId, string alias)
         {
-            ulong position = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
-            if (database == null || tableId == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            ulong position = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
+            if (database == null || tableId == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 return position;
             }
@@ -77,7 +77,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             {
                 database.UnlockTree(false);
             }
-            string name = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(alias);
+            string name = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(alias);
             VistaDB.DDA.IVistaDBIndexInformation information;
             if (name != null && stored.TryGetValue(name, out information))
             {
@@ -173,12 +173,12 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             {
                 return false;
             }
-            if (StorageId == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (StorageId == HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 ulong position = GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
                 ResetLayout(IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO(), position, OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK(), CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ());
             }
-            pendingKeys = new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ>((int)Math.Min(rows, 65536u));
+            pendingKeys = new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row>((int)Math.Min(rows, 65536u));
             weight = CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GetMemoryApartment(null);
             return true;
         }
@@ -193,7 +193,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             {
                 return;
             }
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row = ParentRowset.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM();
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row row = ParentRowset.GCNIGNAFCGFBLCECPHFKFOECBMJJGAONLAOM();
             if (!ParentRowset.EHKLDMEBIGGKBGIJNKIJAPECINLDEPFJANCN(row, ParentRowset.TransactionId))
             {
                 return;
@@ -212,7 +212,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             {
                 return;
             }
-            List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ> keys = pendingKeys;
+            List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row> keys = pendingKeys;
             pendingKeys = null;
             if (keys.Count == 0)
             {
@@ -220,12 +220,12 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             }
             else
             {
-                keys.Sort(delegate(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ left, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ right)
+                keys.Sort(delegate(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row left, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row right)
                 {
                     int result = left - right;
                     return result != 0 ? result : left.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG().CompareTo(right.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
                 });
-                foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key in keys)
+                foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row key in keys)
                 {
                     Tree.JNFPNGKHLKAEDFFNBKGCPJALAMLMPPGHCLKI(key);
                 }
@@ -319,9 +319,9 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         internal class KeyExpression
         {
             private string text;
-            private List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
+            private List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
             private List<bool> descending = new List<bool>();
-            private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pattern;
+            private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row pattern;
 
             /// <summary>
             /// A column the expression names that the table lacks fails with error 181.
@@ -343,7 +343,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
                         name = part.Substring(5, part.Length - 6).Trim();
                         down = true;
                     }
-                    HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+                    HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
                     if (column == null)
                     {
                         throw new VistaDB.Diagnostic.VistaDBException(181, name);
@@ -356,8 +356,8 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
                 {
                     order[i] = descending[i] ? -(i + 1) : i + 1;
                 }
-                pattern = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, encryption, order);
-                foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
+                pattern = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, encryption, order);
+                foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
                 {
                     pattern.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
                 }
@@ -371,7 +371,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             /// <summary>
             /// The layout of the keys: a copy of each key column, named as in the table.
             /// </summary>
-            internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Pattern
+            internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row Pattern
             {
                 get { return pattern; }
             }
@@ -380,9 +380,9 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             /// The table's columns of the key, in key order; their row indexes are those of the
             /// table's rows.
             /// </summary>
-            internal List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB()
+            internal List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB()
             {
-                return new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(columns);
+                return new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(columns);
             }
 
             internal byte[] GetKeyData()
@@ -401,16 +401,16 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             /// The key of a table row: the row's key columns, converted to the key's types, and
             /// the row's id and transaction; a leaf key points at no node.
             /// </summary>
-            internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ KeyOf(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, VistaDB.Engine.Core.DataTypeMap conversion)
+            internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row KeyOf(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row row, VistaDB.Engine.Core.DataTypeMap conversion)
             {
-                HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key = pattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
+                HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row key = pattern.GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
                 for (int i = 0; i < columns.Count; i++)
                 {
                     conversion.Convert(row[columns[i].RowIndex], key[i]);
                 }
                 key.CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(row.CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
                 key.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(row.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
-                key.CMFBHEGIAJJDCFIBBJJAPJJGLCIKEAAEGGLI(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ);
+                key.CMFBHEGIAJJDCFIBBJJAPJJGLCIKEAAEGGLI(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ);
                 return key;
             }
         }

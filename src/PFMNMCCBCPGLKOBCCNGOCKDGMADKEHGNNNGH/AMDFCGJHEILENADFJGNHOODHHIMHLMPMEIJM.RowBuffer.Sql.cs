@@ -33,11 +33,11 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// </summary>
 		protected bool ReadBoundValue()
 		{
-			if (boundRow == null || boundRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ == null)
+			if (boundRow == null || boundRow.Row == null)
 			{
 				return false;
 			}
-			VistaDB.Engine.Internal.IVistaDBColumnEx value = boundRow.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ[boundIndex];
+			VistaDB.Engine.Internal.IVistaDBColumnEx value = boundRow.Row[boundIndex];
 			if (CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD == null)
 			{
 				CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD = HHAGFBCPMLKHGKNEJBEINHGLHFLCOEPJOMEG(resultDataType == VistaDB.VistaDBType.Unknown ? value.InternalType : resultDataType);

@@ -56,7 +56,7 @@ namespace VistaDB.Tests
         public void PagesAreCachedAndWrittenBackOnFlush()
         {
             StorageFile file = files.CreateItem(path, new StorageFile.AccessOptions(FileMode.CreateNew, FileShare.ReadWrite, FileAccess.ReadWrite, FileAttributes.Normal, false, false, false), TestStorage.PageSize, false);
-            TestStorage storage = new TestStorage(file, null, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
+            TestStorage storage = new TestStorage(file, null, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0U, true, null, null));
             byte[] data = { 1, 2, 3, 4, 5 };
             ulong position = storage.GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
             int count = data.Length;

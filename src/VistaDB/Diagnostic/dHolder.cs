@@ -11,7 +11,7 @@ using NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP;
 namespace VistaDB.Diagnostic
 {
     [DefaultMember("Item")]
-    internal class dHolder : List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ>, IComparer, IDisposable
+    internal class dHolder : List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row>, IComparer, IDisposable
     {
         private static ulong DefaultMemory;
 
@@ -31,7 +31,7 @@ namespace VistaDB.Diagnostic
 
         private int minPage;
 
-        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pageType;
+        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row pageType;
 
         static dHolder()
         {
@@ -43,7 +43,7 @@ namespace VistaDB.Diagnostic
         }
 
         internal dHolder(bool compress, uint best, ref int pageSize,
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ pType,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row pType,
             EEJJOMFMGGIECNBKKJDJDGDOFBHLMNNJHNAL.JOMAFKJPJHELOOAHOACHKMAEFNJLFEJOEMNM engine,
             bool fullmemory)
         {
@@ -108,12 +108,12 @@ namespace VistaDB.Diagnostic
         }
 
         [SpecialName]
-        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Getset_Item(int index)
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row Getset_Item(int index)
         {
             return base[index];
         }
 
-        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Dequeue()
+        private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row Dequeue()
         {
             // Decrement first so count indexes the last stored item; the slot is then nulled so
             // the list no longer holds the record.
@@ -131,7 +131,7 @@ namespace VistaDB.Diagnostic
 
         private void Sort()
         {
-            Sort(new Comparison<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ>(CompareDescending));
+            Sort(new Comparison<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row>(CompareDescending));
         }
 
         private void AddInternal()
@@ -162,7 +162,7 @@ namespace VistaDB.Diagnostic
             }
         }
 
-        internal void PQAdd(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ PValue, bool disc)
+        internal void PQAdd(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row PValue, bool disc)
         {
             if (_compress)
             {
@@ -178,7 +178,7 @@ namespace VistaDB.Diagnostic
             Add(PValue);
         }
 
-        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ Peek()
+        internal HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row Peek()
         {
             if (dHinternal != null)
             {
@@ -206,12 +206,12 @@ namespace VistaDB.Diagnostic
         public int Compare(object x, object y)
         {
             // Reversed subtraction gives descending order, matching CompareDescending.
-            return (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ) y -
-                   (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ) x;
+            return (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row) y -
+                   (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row) x;
         }
 
-        public int CompareDescending(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ x,
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ y)
+        public int CompareDescending(HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row x,
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row y)
         {
             return y - x;
         }

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal partial class Database : DataStorage
 	{
-		internal bool _SeekRow( DataStorage connection, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ key, string tableName, string indexName )
+		internal bool _SeekRow( DataStorage connection, Row key, string tableName, string indexName )
 		{
 			Table table = (Table) _OpenTable(tableName, IsReadOnly());
 			try
@@ -235,9 +235,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				
 				// Any existing view of the same name is removed first, so creating a view replaces
 				// it instead of adding a duplicate entry.
-				DeleteObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, false);
+				DeleteObjects(VdbObjects.View, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, false);
 
-				InsertObject(true, VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L,
+				InsertObject(true, VdbObjects.View, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L,
 					true, expression, view.Description, null, expressionTail == null ? null : Encoding.Unicode.GetBytes(expressionTail));
 				// The cached view list no longer holds every view: it is read again on next use.
 				IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
@@ -255,7 +255,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			LockTree();
 			try
 			{
-				DeleteObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, true);
+				DeleteObjects(VdbObjects.View, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, view.Name, true);
 				IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 			}
 			finally
@@ -280,7 +280,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				object[] o = new object[1];
 				o[0] = views;
 				
-				IterateObjects(VdbObjects.View, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, callback, o);
+				IterateObjects(VdbObjects.View, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, callback, o);
 				
 				IMPNCCEEJMHICLBMKFINOIPBJAAPCHJPOCNJ.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), views);
 				return views;
@@ -332,7 +332,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					
 					Hosting.ClrHosting.ClrMethod dee = Hosting.ClrHosting.CreateMethod(fullMethodName, assembly.HOIHDCFNBPIDADINCALJEPOLLPHAJMNJEHNN());
 					
-					InsertObject(false, VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true,
+					InsertObject(false, VdbObjects.CLRProcedure, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0L, true,
 						ClrProcedureCollection.ClrProcedureInformation.CombineHostedName(fullMethodName, dee.GetMethod().ToString()), description,
 						Encoding.Unicode.GetBytes(assemblyName), null);
 					
@@ -376,7 +376,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							throw new VistaDBException(383, procedureName);
 					}
 					
-					DeleteObjects(VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, false);
+					DeleteObjects(VdbObjects.CLRProcedure, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, procedureName, false);
 					unregistered = true;
 				}
 				catch (Exception ex)
@@ -403,10 +403,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN callback = new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(AddClrProcedureInformation);
 				object[] o = new object[3];
 				o[0] = coll;
-				o[1] = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
+				o[1] = Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
 				o[2] = VdbObjects.CLRProcedure;
 				
-				IterateObjects(VdbObjects.CLRProcedure, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, callback, o);
+				IterateObjects(VdbObjects.CLRProcedure, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, callback, o);
 				
 				return coll;
 			}

@@ -32,7 +32,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 Database.StoredProcedureCollection procedures = new Database.StoredProcedureCollection();
 
                 IterateObjects(Database.VdbObjects.StoredProcedure,
-                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                    Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                     new Database.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadChecks),
                     new object[] { procedures });
 
@@ -64,9 +64,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     ValidateClrProcedureName(udf.Name);
 
                     InsertObject(false, Database.VdbObjects.UDF,
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, udf.Name,
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                        Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, udf.Name,
+                        Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                        Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                         udf.ScalarValued ? 0 : 1, true, null, udf.Description, null,
                         udf.GetCompiledStatement());
                     MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
@@ -101,7 +101,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 try
                 {
                     DeleteObjects(Database.VdbObjects.UDF,
-                        PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, false);
+                        Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, false);
                     MGDECODIJOBBFODLMIPIFEJOHPKBMIOFDCMP.Update(MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD(), null);
 
                     success = true;
@@ -133,7 +133,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 Database.UserDefinedFunctionCollection udfs = new Database.UserDefinedFunctionCollection();
 
                 IterateObjects(Database.VdbObjects.UDF,
-                    PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
+                    Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ,
                     new Database.PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(CLPPKIPPMFLEKMBBLNKNKLJNAGJDHDIGPJFM),
                     new object[] { udfs });
 
@@ -635,7 +635,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             selected_Tables = tableType == Table.TableType.Tombstone;
 
             // Not found returns null. When found, the built name is returned, not foundName.
-            if (tablePosition == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (tablePosition == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 return null;
 
             return result;
@@ -652,7 +652,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             // If the table is missing it is created and the returned object is disposed at once;
             // nothing else is checked on this path.
-            if (tablePosition == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+            if (tablePosition == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
             {
                 CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(
                     DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(this),

@@ -110,7 +110,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// The tombstone table copies every column of the tracked table, including the
 					// sync columns just added, so a deleted row can be kept with all its values.
 					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
-					foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
+					foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
 						tombstoneSchema.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 
 					// An existing tombstone is altered to the new column layout instead of being
@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if ((!table.GetStorage().MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
 					return null;
 
-				PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateEmptyColumn(VistaDBType.Timestamp);
+				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateEmptyColumn(VistaDBType.Timestamp);
 				// This is the generator's current value, not a value read from the table's rows.
 				timestamp.Value = (long)table.GetStorage().GetTimestampGenerator().GetCurrentValue();
 				return timestamp;
@@ -374,14 +374,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			#endregion
 		}
 
-		private class ColumnValueCache : Dictionary<string, List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>>
+		private class ColumnValueCache : Dictionary<string, List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>>
 		{
 			private string currentKey;
 
 			#region internal methods
 
 
-			internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD FindColumn(string key, string columnName)
+			internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD FindColumn(string key, string columnName)
 			{
 				// A null key falls back to the key last loaded through LoadValues.
 				if (key == null)
@@ -394,7 +394,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (!ContainsKey(key))
 					return null;
 
-				List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
+				List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
 
 				if (columns == null)
 					return null;
@@ -404,7 +404,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if ((columnName == null) && (columns.Count > 0))
 					return columns[0];
 
-				foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
+				foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
 				{
 					if (DatabaseObject.EqualNames(column.Name, columnName))
 					{
@@ -415,16 +415,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				return null;
 			}
 
-			internal void LoadValues(string key, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row)
+			internal void LoadValues(string key, Row row)
 			{
 				if (key == null)
 					return;
 				if (!ContainsKey(key))
 					return;
 
-				List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
+				List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
 
-				foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
+				foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
 				{
 					// The values are copied from the row by each column's RowIndex, so the row
 					// must have the same layout as when the columns were cached.
@@ -433,17 +433,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				currentKey = key;
 			}
 
-			internal void AddColumn(string key, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			internal void AddColumn(string key, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
 			{
-				List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns;
+				List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns;
 				if (!ContainsKey(key))
 				{
-					columns = new List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
+					columns = new List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
 					Add(key, columns);
 				} else 
 					columns = this[key];
 
-				foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD existing in columns)
+				foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD existing in columns)
 				{
 					// Columns are unique per RowIndex within a key; a second column with the same
 					// index is ignored even if its name differs.

@@ -61,7 +61,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (IVistaDBIdentityInformation identity in identities.Values)
             {
                 string name = identity.ColumnName;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 
                 // A missing column is always an error, even with lenient loading; only failures
                 // while applying the rule are ignored.
@@ -83,7 +83,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (IVistaDBDefaultValueInformation defValue in defaults.Values)
             {
                 string name = defValue.ColumnName;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 
                 if (col == null)
                     throw new VistaDBException(181, name);
@@ -160,7 +160,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void AddIdentitiesAndDefaults(Table metaData, IVistaDBTableSchema i)
         {
-            foreach (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
+            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
             {
                 // Read-only columns without an identity lose their timestamp setting.
                 if (c.ReadOnly)
@@ -185,8 +185,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
             // Minimum row id and version make the seek position before any stored version of the
             // same key.
-            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(Row.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
             this.MoveToRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
@@ -208,8 +208,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             VdbObjects newObjectType, ulong newObjectId, string newName, ulong newParentId, ulong newRelatedId, long newSubType, bool newOption, string newDescription, string newReferenceName, byte[] newData, byte[] newScript)
         {
             this.FillRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP(), objectType, objectId, name, parentId, relatedId, subType, option, description, referenceName, data, script);
-            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(Row.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
             this.MoveToRow(this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CCJPNILJAMJAHNANEBAODFPDMLKEAOIAIBJG());
             this.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ());
@@ -232,7 +232,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Names are normalized the same way FillRow stores them, otherwise the range bounds
             // would miss stored records.
             if (name != null)
-                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+                name = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
             bool succeeded = false;
             try
@@ -272,17 +272,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             // Only the key columns matter for the seek; the remaining values are placeholders for
             // the probe row.
-            this.FillRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), VdbObjects.Table, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
-            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
-            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
+            this.FillRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG(), VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, name, 0, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, 0, true, null, null, null, null);
+            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().CDKHHKCBBJNNAMDIOAEFFANKPFAPMPANNJJE(Row.JCHAMBAHHMALJCBLAJFJGAFPLLACCOBBPJOB);
+            this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG().EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(Row.JOGFJBMKPCLPIFNMOOBIKNFFLIFMJMIHPAJB);
             this.MoveToRow(this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG());
-            ulong objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
+            ulong objRec = Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
             primaryTable = null;
             tableType = Table.TableType.Default;
 
             try
             {
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[typeIdColumnIndex];
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[typeIdColumnIndex];
 
                 if (typeColumn.IsNull)
                     return objRec;
@@ -299,9 +299,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // Both EmptyReference and zero are treated as no table, and the method returns
                 // EmptyReference for either.
-                if (objRec == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || objRec == 0)
+                if (objRec == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ || objRec == 0)
                 {
-                    objRec = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
+                    objRec = Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ;
                     return objRec;
                 }
 
@@ -314,7 +314,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 // The throw sits in finally so every early return with no table found raises error
                 // 126 when throwIfMissing is set.
-                if (objRec == PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
+                if (objRec == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                 {
                     if (throwIfMissing)
                         throw new VistaDBException(126, name);
@@ -322,10 +322,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private void FillRow(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
+        private void FillRow(Row row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
         {
             if (name != null)
-                name = PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+                name = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
             row[typeIdColumnIndex].Value = (int)objectType;
             row[foreignReferenceColumnIndex].Value = (long)objectId;
@@ -349,7 +349,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.ScopeTop()[typeIdColumnIndex].Value = (int)objectType;
                 this.ScopeTop()[foreignReferenceColumnIndex].Value = (long)objectId;
                 this.ScopeBottom()[typeIdColumnIndex].Value = (int)objectType;
-                PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD idColumn = this.ScopeBottom()[foreignReferenceColumnIndex];
+                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD idColumn = this.ScopeBottom()[foreignReferenceColumnIndex];
 
                 // For relationships and CLR triggers the upper id bound comes from hints[1],
                 // widening the range beyond the single objectId; hints[1] must then hold a boxed
@@ -375,7 +375,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private bool EnumeratePrimaryKeys(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
+        private bool EnumeratePrimaryKeys(Row row, params object[] parms)
         {
             // parms[0] must be the ArrayList that collects the referenced table names.
             string referenceName = (string)row[descriptionColumnIndex].Value;
@@ -384,7 +384,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return true;
         }
 
-        private bool LoadReferences(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
+        private bool LoadReferences(Row row, params object[] parms)
         {
             string name = (string)row[nameColumnIndex].Value;
             string description = (string)row[scriptValueColumnIndex].Value;
@@ -395,7 +395,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return true;
         }
 
-        private bool LoadChecks(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ row, params object[] parms)
+        private bool LoadChecks(Row row, params object[] parms)
         {
             string name = (string)row[nameColumnIndex].Value;
             byte[] rawCheck = (byte[])row[extraBlobColumnIndex].Value;

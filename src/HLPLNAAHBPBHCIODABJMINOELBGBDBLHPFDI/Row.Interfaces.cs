@@ -5,7 +5,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// <summary>
     /// The row as the engine's key row and its columns as column values.
     /// </summary>
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ : IRowBufferInternal
+    internal partial class Row : IRowBufferInternal
     {
         IVistaDBColumnEx IRowBufferInternal.this[int i]
         {
@@ -28,7 +28,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         int IRowBufferInternal.Compare(IRowBufferInternal row)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ other = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)row;
+            Row other = (Row)row;
             int result = this - other;
             if (result != 0)
                 return result;
@@ -37,7 +37,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         int IRowBufferInternal.CompareKey(IRowBufferInternal row)
         {
-            return CompareKeys(this, (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)row);
+            return CompareKeys(this, (Row)row);
         }
 
         void IRowBufferInternal.InitTop()

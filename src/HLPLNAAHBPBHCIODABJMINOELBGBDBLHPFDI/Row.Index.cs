@@ -6,7 +6,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// What a row needs as an index key or a page header: the reference it points at, the version
     /// and mark of the transaction that wrote it, and the boundary keys.
     /// </summary>
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal partial class Row
     {
         /// <summary>
         /// The row id of the top key; no row has it.
@@ -26,7 +26,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         private PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE referenceColumn;
 
-        protected PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(uint rowId, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption)
+        protected Row(uint rowId, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption)
             : this(rowId, encryption, null)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -88,7 +88,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Both rows hold the same key. The row id is not compared: equal keys of other rows
         /// match too.
         /// </summary>
-        internal bool JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ other, bool clustered)
+        internal bool JEJEPBPPFKCOMAGADKGFLPCJEGMCHOLLGBNJ(Row other, bool clustered)
         {
             return CompareKeys(this, other) == 0;
         }
@@ -124,7 +124,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Takes the key of the source row: its values, row id, version and mark.
         /// </summary>
-        internal void CPDAEPHOGNLBDKAKMFCMMNMPOIOAODMPDEGF(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ source)
+        internal void CPDAEPHOGNLBDKAKMFCMMNMPOIOAODMPDEGF(Row source)
         {
             for (int i = 0; i < Count && i < source.Count; i++)
             {

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// by. Rows are built by the static factory, filled with columns, and written to and read
     /// from page buffers.
     /// </summary>
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ : List<PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, VistaDB.DDA.IVistaDBRow
+    internal partial class Row : List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, VistaDB.DDA.IVistaDBRow
     {
         /// <summary>
         /// The reference that points nowhere: no page, node or object. Position 0 is a real
@@ -32,7 +32,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         protected byte[] pageBuffer;
         protected ulong pagePosition;
 
-        private PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(uint rowId, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
+        private Row(uint rowId, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             this.rowId = rowId;
@@ -43,9 +43,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Every caller passes true for the second argument; the row keeps no setting for it.
         /// </summary>
-        internal static PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(uint rowId, bool active, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
+        internal static Row NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(uint rowId, bool active, IIKGDBMKBMBGGKMPBICBPKBABIHFBNEDHMJK.AFFHBCPKCKLDCLDBKIKDOMAGDCCIBDBFDLLN encryption, int[] order)
         {
-            return new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order);
+            return new Row(rowId, encryption, order);
         }
 
         internal byte[] FIDHIENIGDDPGAAFHICGICIPEHGAMJKGAAJG()
@@ -110,9 +110,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// shared, so a new order set on a pattern row (a sort of a result table) holds for its
         /// copies too.
         /// </summary>
-        internal PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ()
+        internal Row GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ()
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ copy = new PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ(rowId, encryption, order);
+            Row copy = new Row(rowId, encryption, order);
             foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
                 copy.Add(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(true));
             return copy;
@@ -167,7 +167,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + length;
         }
 
-        private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD PackedPrevious(int index, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD PackedPrevious(int index, Row previous)
         {
             if (previous == null || !this[index].Packed || previous[index].IsNull)
                 return null;
@@ -179,7 +179,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// byte and each value that is not null, packed against the previous row where the
         /// column is packed.
         /// </summary>
-        public virtual int GetMemoryApartment(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        public virtual int GetMemoryApartment(Row previous)
         {
             int size = RowIdSize + NullFlagsSize;
             for (int i = 0; i < Count; i++)
@@ -193,7 +193,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Writes the row at offset and returns the offset after it.
         /// </summary>
-        internal int KAOEEJKOANIDMJKMLHAKOBDGKGFHBJKGPOLE(byte[] buffer, int offset, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        internal int KAOEEJKOANIDMJKMLHAKOBDGKGFHBJKGPOLE(byte[] buffer, int offset, Row previous)
         {
             offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian(rowId, buffer, offset, RowIdSize);
             int flags = offset;
@@ -217,7 +217,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Reads the row written by KAOEEJ... into this row and returns the offset after it.
         /// The values read count as unedited.
         /// </summary>
-        internal int HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(byte[] buffer, int offset, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ previous)
+        internal int HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(byte[] buffer, int offset, Row previous)
         {
             rowId = BitConverter.ToUInt32(buffer, offset);
             offset += RowIdSize;
@@ -245,7 +245,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Compares two rows of one layout by the key order: nulls first, descending columns
         /// reversed; equal keys by row id, then by version. Gives -1, 0 or 1.
         /// </summary>
-        public static int operator -(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ left, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ right)
+        public static int operator -(Row left, Row right)
         {
             int result = CompareKeys(left, right);
             if (result == 0)
@@ -256,7 +256,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Compares the key columns alone, as the operator does before the row id.
         /// </summary>
-        private static int CompareKeys(PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ left, PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ right)
+        private static int CompareKeys(Row left, Row right)
         {
             foreach (int key in left.order)
             {
@@ -277,7 +277,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         public override bool Equals(object obj)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ other = obj as PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ;
+            Row other = obj as Row;
             if (other == null || other.Count != Count)
                 return false;
 

@@ -5,7 +5,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// <summary>
     /// The row as the public row: columns by position, its row id, key comparison.
     /// </summary>
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal partial class Row
     {
         IVistaDBColumn IVistaDBRow.this[int index]
         {
@@ -22,7 +22,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         int IVistaDBRow.CompareKey(IVistaDBRow row)
         {
-            PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ other = (PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ)row;
+            Row other = (Row)row;
             if (!System.Array.Exists(order, column => column != 0))
                 return rowId.CompareTo(other.rowId);
             return CompareKeys(this, other);

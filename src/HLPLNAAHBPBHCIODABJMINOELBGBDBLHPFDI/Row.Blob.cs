@@ -1,6 +1,6 @@
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal partial class Row
     {
         /// <summary>
         /// The version of a row copy that no transaction wrote, as rows read outside a

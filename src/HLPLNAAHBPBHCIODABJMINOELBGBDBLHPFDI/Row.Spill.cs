@@ -4,7 +4,7 @@ using VistaDB;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal partial class Row
     {
         /// <summary>
         /// The columns whose values live in pages outside the row (Text, NText, Image,

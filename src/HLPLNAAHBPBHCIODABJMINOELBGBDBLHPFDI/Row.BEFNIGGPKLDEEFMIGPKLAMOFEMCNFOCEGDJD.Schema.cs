@@ -4,7 +4,7 @@ using VistaDB;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal partial class Row
     {
         /// <summary>
         /// What a column carries as part of a table schema: its caption and description, the

@@ -4,7 +4,7 @@ using VistaDB;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    internal partial class PJPCOPKAPNOECNAEDMHMDFOHDHIDDFHEDGOJ
+    internal partial class Row
     {
         /// <summary>
         /// A column value of the row: the base of every data type. Each type writes and reads
