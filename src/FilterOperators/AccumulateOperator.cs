@@ -12,8 +12,8 @@ namespace FilterOperators
             // resultRow keeps the value from before the addition.
             System.Int32 rowIndex = entry.GetValue().RowIndex;
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row currentRow = ((NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI)table).FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD current = currentRow[rowIndex];
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD result = resultRow[rowIndex];
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column current = currentRow[rowIndex];
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column result = resultRow[rowIndex];
             // The prior value is copied out first so the result row records the value before
             // accumulation, not after it.
             result.Value = current.Value;

@@ -4,7 +4,7 @@ namespace FilterOperators
 {
     internal class FalseOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        internal static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD FalseValue;
+        internal static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column FalseValue;
 
         internal FalseOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.False, Priorities.Generator, VistaDBType.Bit)

@@ -4,7 +4,7 @@ namespace FilterOperators
 {
     internal class NullOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        private static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NullValue;
+        private static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column NullValue;
 
         internal NullOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.Null, Priorities.Generator, VistaDBType.Bit)

@@ -14,7 +14,7 @@ namespace FilterOperators
         protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK stack, System.Int32 index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN processor, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA table, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row resultRow, ref System.Boolean handled, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row extraRow)
         {
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA entry = stack[index];
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source = entry.GetValue();
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column source = entry.GetValue();
             // The source is captured before the slot is replaced, because SetValue swaps in a
             // fresh empty NChar column and the original value would otherwise be lost.
             entry.SetValue(table.CreateEmptyColumn(VistaDBType.NChar));

@@ -4,7 +4,7 @@ namespace FilterOperators
 {
     internal class TrueOperator : GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM
     {
-        internal static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD TrueValue;
+        internal static readonly HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column TrueValue;
 
         internal TrueOperator(System.String name, System.Int32 position)
             : base(name, position, Operations.True, Priorities.Generator, VistaDBType.Bit)

@@ -8,7 +8,7 @@ namespace FilterOperators
         {
             GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL.NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA entry = stack[index];
             System.Int32 rowIndex = entry.GetValue().RowIndex;
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD original = ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage)table).FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column original = ((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DataStorage)table).FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
             // A column counts as unchanged only when its original-row entry is not marked edited;
             // the result is a non-null bit.
             entry.SetValue(new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(!original.Edited));

@@ -31,7 +31,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 		/// and is owned by this instance, so one instance must not be evaluated on two rows at
 		/// once.
 		/// </summary>
-		private System.Collections.Generic.List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> markColumns;
+		private System.Collections.Generic.List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column> markColumns;
 
 		internal AndFunction(string exportName, int inId)
 			: base(exportName, inId, Operations.Nomark, Priorities.Endline, VistaDBType.Unknown)
@@ -41,7 +41,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
             // at run time.
             this.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
             this.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(VistaDBType.Unknown);
-			markColumns = new System.Collections.Generic.List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(64);
+			markColumns = new System.Collections.Generic.List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column>(64);
 		}
 
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK c, int Index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN Context, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA Database, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row ResultColumns, ref bool DoSkipRow, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row MarkReceiver)
@@ -76,7 +76,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			{
 				// Marks of the first operand come first and those of the second follow, so the
 				// order the receiver sees is left to right.
-				foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns) markColumns.Add(column);
+				foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column in columns) markColumns.Add(column);
 			}
 			else
 			{
@@ -85,7 +85,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 
 			if (columnsMark != null)
 			{
-				foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columnsMark) markColumns.Add(column);
+				foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column in columnsMark) markColumns.Add(column);
 			}
 			else
 			{
@@ -96,7 +96,7 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			// It is then attached to the first operand, where it becomes the result's mark set.
 			MarkReceiver.PBLDFINPEMJLOCNCPDODKEFKCEHNBBNCKHOD();
 
-			foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in markColumns)
+			foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column in markColumns)
 			{
 				MarkReceiver.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column);
 			}
@@ -128,8 +128,8 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn2 = c[Index + 1];
 			// The target column is looked up in ResultColumns by the first operand's RowIndex, so
 			// the assignment writes to the result row, not to the operand slot.
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column1 = ResultColumns[SColumn1.GetValue().RowIndex];
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Column2 = SColumn2.GetValue();
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column Column1 = ResultColumns[SColumn1.GetValue().RowIndex];
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column Column2 = SColumn2.GetValue();
 			// Converts the source value into the target column using the database's conversion
 			// rules. Any failure to convert surfaces here before the result is set.
 			Database.Conversion.Convert(Column2, Column1);

@@ -104,13 +104,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// or -1 when nothing is found.
     /// </summary>
     public int KMPPFPLJADLIHJAACMKPNEOECODMJFAFGPIC(string name) {
-      HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = null;
+      HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column = null;
       // The row has no lookup by name: its columns are compared by name as the database does.
       for (int i = 0; i < row.Count && column == null; i++) {
         if (OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(row[i].Name, name, true) == 0)
           column = row[i];
       }
-      if (column != (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)null) {
+      if (column != (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column)null) {
         return column.RowIndex;
       }
       return -1;

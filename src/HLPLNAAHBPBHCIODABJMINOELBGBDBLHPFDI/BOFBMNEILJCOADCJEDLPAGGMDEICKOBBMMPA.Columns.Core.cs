@@ -10,12 +10,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// An empty column of the type in the storage's culture: character columns take the
         /// length and code page given (the defaults for 0), and a sync column is marked so.
         /// </summary>
-        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDBType type, short maxLength, int codePage, bool caseInsensitive, bool isSync)
+        internal Row.Column KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(VistaDBType type, short maxLength, int codePage, bool caseInsensitive, bool isSync)
         {
             CultureInfo culture = GetCulture();
             int size = maxLength > 0 ? maxLength : DefaultLength;
             int page = codePage == 0 ? CharField.DefaultCodePage : codePage;
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;
+            Row.Column column;
             switch (type)
             {
                 case VistaDBType.Char:

@@ -28,7 +28,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// An empty column of the type, with the storage's culture and case setting. It holds a
         /// value on its way to a column, so its text has no length limit: that column sets one.
         /// </summary>
-        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CreateEmptyColumn(VistaDBType type)
+        internal Row.Column CreateEmptyColumn(VistaDBType type)
         {
             return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, int.MaxValue, !CaseSensitive, GetCulture());
         }
@@ -41,10 +41,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return StringComparer.Create(GetCulture(), true);
         }
 
-        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(string name)
+        internal Row.Column BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(string name)
         {
             StringComparer comparer = GetComparer();
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+            foreach (Row.Column column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
             {
                 if (column.Name != null && comparer.Equals(column.Name, name))
                     return column;
@@ -56,10 +56,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The column whose name stands at the index of the source as a whole word, the longest
         /// of them; null when there is none.
         /// </summary>
-        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD Find(char[] source, int index, bool caseSensitive)
+        internal Row.Column Find(char[] source, int index, bool caseSensitive)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD found = null;
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+            Row.Column found = null;
+            foreach (Row.Column column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
             {
                 string name = column.Name;
                 if (string.IsNullOrEmpty(name) || index + name.Length > source.Length || (found != null && name.Length <= found.Name.Length))

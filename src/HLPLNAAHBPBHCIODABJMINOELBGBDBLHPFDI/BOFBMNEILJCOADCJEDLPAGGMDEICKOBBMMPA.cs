@@ -26,7 +26,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get { return storageId; }
         }
 
-        internal static Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType type, bool caseInsensitive, CultureInfo culture)
+        internal static Row.Column BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType type, bool caseInsensitive, CultureInfo culture)
         {
             return BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(type, DefaultLength, caseInsensitive, culture);
         }
@@ -34,9 +34,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// An empty (null) column of the type; the size is the length of a character column.
         /// </summary>
-        internal static Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType type, int size, bool caseInsensitive, CultureInfo culture)
+        internal static Row.Column BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType type, int size, bool caseInsensitive, CultureInfo culture)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;
+            Row.Column column;
             switch (type)
             {
                 case VistaDBType.Char:

@@ -2,7 +2,7 @@ using System;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class BooleanDataType : Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+	internal partial class BooleanDataType : Row.Column
 	{
 		/// <summary>
 		/// Copy constructor used by the clone override below.
@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 
 
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool optimize)
+		protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool optimize)
 		{
 			return new BooleanDataType(this);
 		}					
@@ -55,7 +55,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 		}
 
-		internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int pos, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)							
+		internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int pos, Row.Column vt)							
 		{
 			// Value must be a non-null bool here, since unboxing null throws; true is stored as
 			// byte 1 and false as 0.
@@ -64,7 +64,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return pos + StorageSize;
 		}
 
-		internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int pos, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int pos, Row.Column vt)
 		{
 			// ToBoolean treats any nonzero byte as true, so the 1 or 0 written above reads back
 			// unchanged.
@@ -73,7 +73,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		
 		
-		protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.Column vt)
 		{
 			// Returns -1, 0 or 1 with false ordered before true; true against false gives 1.
 			return ((bool)Value ? 1 : 0) - ((bool)vt.Value ? 1 : 0);

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// Base of the character columns: text held as NChar, no longer than the column's length,
     /// stored in its code page and compared in its culture, ignoring trailing blanks.
     /// </summary>
-    internal class CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ : Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ : Row.Column
     {
         private static readonly int LengthSize = 4;
 
@@ -118,7 +118,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = ((string)GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH).TrimEnd();
         }
 
-        protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new CJCPGFKDDJHMJNEFCDADIIFLCOEMDBMOOIBJ(this);
         }
@@ -128,7 +128,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return Encoding.GetEncoding(codePage);
         }
 
-        internal override int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(Row.Column previous)
         {
             return IsNull ? 0 : LengthSize + GetEncoding().GetByteCount((string)Value);
         }
@@ -136,7 +136,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Stores the byte length, then the text in the column's code page.
         /// </summary>
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Row.Column previous)
         {
             string text = (string)Value;
             int length = GetEncoding().GetBytes(text, 0, text.Length, buffer, offset + LengthSize);
@@ -144,7 +144,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + LengthSize + length;
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Row.Column previous)
         {
             int length = BitConverter.ToInt32(buffer, offset);
             offset += LengthSize;
@@ -152,7 +152,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + length;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.Column other)
         {
             return string.Compare((string)TrimmedValue, (string)other.TrimmedValue, culture, caseInsensitive ? CompareOptions.IgnoreCase : CompareOptions.None);
         }
@@ -160,7 +160,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Adding text joins it to this value.
         /// </summary>
-        protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Row.Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.Column other)
         {
             Value = (string)Value + (string)other.Value;
             return this;

@@ -14,7 +14,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         internal ColumnMappingCollection.ColumnMapping
-            GetMapping(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
+            GetMapping(Row.Column sourceColumn)
         {
             // Returns null when no pairing is keyed by this source column's name.
             return Contains(sourceColumn.Name)
@@ -23,8 +23,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         }
 
         internal void AddMapping(
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn,
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn)
+            Row.Column sourceColumn,
+            Row.Column targetColumn)
         {
             // Pairings are keyed by source column name, so GetMapping, RemoveMapping and
             // ContainsMapping look up by that name. The converter is chosen from the source and
@@ -35,7 +35,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void AddMapping(
             BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG generator,
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn)
+            Row.Column targetColumn)
         {
             // The "New_" prefix keeps generator keys apart from source-column keys. For a target
             // column named Total the key is "New_Total", so a source column also named Total does
@@ -47,14 +47,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Removing a name that has no pairing does nothing.
         /// </summary>
-        internal void RemoveMapping(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
+        internal void RemoveMapping(Row.Column sourceColumn)
         {
             string key = sourceColumn.Name;
             if (this.Contains(key))
                 this.Remove(key);
         }
 
-        internal bool ContainsMapping(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn)
+        internal bool ContainsMapping(Row.Column sourceColumn)
         {
             return this.Contains(sourceColumn.Name);
         }
@@ -65,14 +65,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal class ColumnMapping
         {
-            private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD sourceColumn;
-            private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD targetColumn;
+            private Row.Column sourceColumn;
+            private Row.Column targetColumn;
             private BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG generator;
             private VistaDB.Engine.Core.DataTypeMap.ConversionMethod converter;
 
             internal ColumnMapping
-                (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source,
-                 Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
+                (Row.Column source,
+                 Row.Column target,
                  VistaDB.Engine.Core.DataTypeMap.ConversionMethod convert)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -83,7 +83,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             internal ColumnMapping
                 (BLIEBKNKBCHOIFFIMFPEABHGPKIKLCJCMDJG valueGenerator,
-                 Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD target,
+                 Row.Column target,
                  VistaDB.Engine.Core.DataTypeMap.ConversionMethod convert)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -92,12 +92,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 converter = convert;
             }
 
-            internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GetSourceColumn()
+            internal Row.Column GetSourceColumn()
             {
                 return sourceColumn;
             }
 
-            internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GetTargetColumn()
+            internal Row.Column GetTargetColumn()
             {
                 return targetColumn;
             }

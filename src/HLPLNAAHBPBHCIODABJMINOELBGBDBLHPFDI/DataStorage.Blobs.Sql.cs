@@ -9,7 +9,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         private void WriteColumnPages(Row row)
         {
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
+            foreach (Row.Column column in row)
             {
                 LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK paged = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
                 if (paged != null && paged.Edited)

@@ -235,7 +235,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     foreach (VistaDB.DDA.IVistaDBColumnAttributes column in declaredSchema)
                     {
-                        row.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)column).JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
+                        row.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(((Row.Column)column).JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
                     }
                 }
                 if (header != null)

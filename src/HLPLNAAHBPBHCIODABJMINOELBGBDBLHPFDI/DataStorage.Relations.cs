@@ -123,7 +123,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return true;
             }
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key = KeyValues(relationNewRow, KeyColumns(information.ForeignKey));
+            Row.Column[] key = KeyValues(relationNewRow, KeyColumns(information.ForeignKey));
             // A key with a null part refers to no row.
             if (HasNull(key))
             {
@@ -151,8 +151,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 return false;
             }
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] oldKey = KeyValues(relationOldRow, primaryColumns);
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] newKey = relationNewRow == null ? null : KeyValues(relationNewRow, primaryColumns);
+            Row.Column[] oldKey = KeyValues(relationOldRow, primaryColumns);
+            Row.Column[] newKey = relationNewRow == null ? null : KeyValues(relationNewRow, primaryColumns);
             // An old key with a null part is referred to by no row; an update that keeps the key
             // changes no reference.
             if (HasNull(oldKey) || (newKey != null && SameKey(oldKey, newKey)))
@@ -191,7 +191,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                             Row edit = foreign.FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP();
                             for (int i = 0; i < foreignColumns.Length; i++)
                             {
-                                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = edit[foreign.KeyColumn(foreignColumns[i]).RowIndex];
+                                Row.Column column = edit[foreign.KeyColumn(foreignColumns[i]).RowIndex];
                                 if (integrity == VistaDBReferentialIntegrity.Cascade)
                                 {
                                     Conversion.Convert(newKey[i], column);
@@ -270,9 +270,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return columns;
         }
 
-        private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KeyColumn(string name)
+        private Row.Column KeyColumn(string name)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+            Row.Column column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
             if (column == null)
             {
                 throw new VistaDBException(181, name);
@@ -283,9 +283,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// The values of the row's key columns.
         /// </summary>
-        private Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] KeyValues(Row row, string[] columns)
+        private Row.Column[] KeyValues(Row row, string[] columns)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key = new Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[columns.Length];
+            Row.Column[] key = new Row.Column[columns.Length];
             for (int i = 0; i < columns.Length; i++)
             {
                 key[i] = row[KeyColumn(columns[i]).RowIndex];
@@ -293,9 +293,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return key;
         }
 
-        private static bool HasNull(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key)
+        private static bool HasNull(Row.Column[] key)
         {
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in key)
+            foreach (Row.Column value in key)
             {
                 if (value.IsNull)
                 {
@@ -305,7 +305,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return false;
         }
 
-        private bool SameKey(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] left, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] right)
+        private bool SameKey(Row.Column[] left, Row.Column[] right)
         {
             for (int i = 0; i < left.Length; i++)
             {
@@ -331,15 +331,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// the columns' types; with firstOnly the search ends at the first. The cursor is where
         /// it was afterwards.
         /// </summary>
-        private List<Row> FindRows(string[] columns, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD[] key, bool firstOnly)
+        private List<Row> FindRows(string[] columns, Row.Column[] key, bool firstOnly)
         {
             List<Row> rows = new List<Row>();
             int[] rowIndexes = new int[columns.Length];
             object[] values = new object[columns.Length];
             for (int i = 0; i < columns.Length && i < key.Length; i++)
             {
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KeyColumn(columns[i]);
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(column.Type);
+                Row.Column column = KeyColumn(columns[i]);
+                Row.Column value = CreateEmptyColumn(column.Type);
                 Conversion.Convert(key[i], value);
                 rowIndexes[i] = column.RowIndex;
                 values[i] = value.Value;

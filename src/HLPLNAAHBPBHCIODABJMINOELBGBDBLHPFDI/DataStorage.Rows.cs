@@ -114,7 +114,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void EFJEOILECDFPNKMALOAJAPPPJIMHHPLGNEOP(int rowIndex, VistaDBType type, Row row, VistaDB.Engine.Internal.IVistaDBValue value)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[rowIndex];
+            Row.Column column = row[rowIndex];
             if (value == null)
             {
                 column.Value = null;
@@ -131,12 +131,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal void IIMKAINACNCGNKFDFOIJCELEJELNDJMHNJMP(Row source, Row target)
         {
             StringComparer comparer = GetComparer();
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
+            foreach (Row.Column column in target)
             {
                 column.Value = null;
             }
             target.LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN();
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD from in source)
+            foreach (Row.Column from in source)
             {
                 string name = from.Name;
                 if (name == null)
@@ -155,7 +155,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         name = change.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF().Name;
                     }
                 }
-                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in target)
+                foreach (Row.Column column in target)
                 {
                     if (column.Name != null && comparer.Equals(column.Name, name))
                     {
@@ -177,7 +177,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// A new empty column of the storage's text type.
         /// </summary>
-        internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NewColumn()
+        internal Row.Column NewColumn()
         {
             return CreateEmptyColumn(VistaDBType.NChar);
         }
@@ -375,9 +375,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             Row key = index.CJONBONHEOCOAODPCJPDHIHGCJBPJODMDFKJ().GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ();
             StringComparer comparer = GetComparer();
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in key)
+            foreach (Row.Column column in key)
             {
-                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value in row)
+                foreach (Row.Column value in row)
                 {
                     if (value.Name != null && column.Name != null && comparer.Equals(value.Name, column.Name))
                     {
@@ -822,7 +822,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void SetIdentity(string columnName, string seed, string step)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+            Row.Column column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
             if (column == null)
             {
                 throw new VistaDBException(181, columnName);
@@ -842,7 +842,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         internal void SetDefaultValue(string columnName, string expression, bool useInUpdate, string description)
         {
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+            Row.Column column = BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
             if (column == null)
             {
                 throw new VistaDBException(181, columnName);
@@ -933,7 +933,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Makes the column an identity stepping by the step expression; an identity already
         /// set on the column keeps its seed and last value.
         /// </summary>
-        internal void SetIdentity(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string step)
+        internal void SetIdentity(Row.Column column, string step)
         {
             IdentityRule rule;
             if (!identityRules.TryGetValue(column.RowIndex, out rule))
@@ -970,7 +970,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetIdentities(text.ToString());
         }
 
-        internal void FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal void FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(Row.Column column)
         {
             identityRules.Remove(column.RowIndex);
             SaveIdentities();
@@ -980,7 +980,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Gives the column a default value: the expression fills the column when a new row
         /// leaves it unset, and with useInUpdate also when an update leaves it unchanged.
         /// </summary>
-        internal void SetDefaultValue(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column, string expression, bool useInUpdate)
+        internal void SetDefaultValue(Row.Column column, string expression, bool useInUpdate)
         {
             DefaultRule rule = new DefaultRule();
             rule.Expression = NewParser().Parse(expression, this, false);
@@ -988,7 +988,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             defaultRules[column.RowIndex] = rule;
         }
 
-        internal void JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal void JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(Row.Column column)
         {
             defaultRules.Remove(column.RowIndex);
         }
@@ -1030,7 +1030,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             StampTimestamps(row);
             foreach (KeyValuePair<int, DefaultRule> entry in defaultRules)
             {
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
+                Row.Column column = row[entry.Key];
                 if ((edited != null && edited[entry.Key].Edited) || (!insert && !entry.Value.UseInUpdate))
                 {
                     continue;
@@ -1044,7 +1044,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
             foreach (KeyValuePair<int, IdentityRule> entry in identityRules)
             {
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[entry.Key];
+                Row.Column column = row[entry.Key];
                 IdentityRule rule = entry.Value;
                 decimal next;
                 if (rule.Last == null)
@@ -1063,11 +1063,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
                 rule.Last = next;
                 SaveIdentities();
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(VistaDBType.Decimal);
+                Row.Column value = CreateEmptyColumn(VistaDBType.Decimal);
                 value.Value = next;
                 Conversion.Convert(value, column);
                 // A copy of the value just given is the session's last identity (@@IDENTITY).
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD kept = CreateEmptyColumn(column.Type);
+                Row.Column kept = CreateEmptyColumn(column.Type);
                 kept.Value = column.Value;
                 DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA()?.KeepLastIdentity(kept);
             }
@@ -1097,7 +1097,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 for (LLAFNPOHBOOCCOCEKOKJAAFPLNAEMEBKEAPN(); !NEIHBOBPHENDFINACCLEPDJINOLGHHNPJIKK(); LDNNMCHOBBLFPOHKPJNKIFCJLDPAJEMLBFBC())
                 {
                     AGAEBPIEHLGGCDEGMHAOEICGBGCAJOGEEJMA();
-                    Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIndex];
+                    Row.Column column = FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIndex];
                     if (column.IsNull)
                     {
                         continue;

@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// system (sync) column is the engine's own and keeps its timestamp, as system columns
         /// pass the other user column rules too.
         /// </summary>
-        internal void RemoveTimestamp(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal void RemoveTimestamp(Row.Column column)
         {
             if (!column.IsSystem && !unstampedColumns.Contains(column.RowIndex))
             {
@@ -159,7 +159,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal bool IsTimestampActive()
         {
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+            foreach (Row.Column column in MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
             {
                 if (column.Type == VistaDBType.Timestamp && !unstampedColumns.Contains(column.RowIndex))
                 {
@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 return;
             }
             long stamp = (long)GetTimestampGenerator().GetNextValue();
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in row)
+            foreach (Row.Column column in row)
             {
                 if (column.Type == VistaDBType.Timestamp && !unstampedColumns.Contains(column.RowIndex))
                 {
@@ -236,7 +236,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// </summary>
             internal bool HasTimestampColumn()
             {
-                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
+                foreach (Row.Column column in INIKHDLHPLEIELOBJBPOCGHCGHIAAENFGHHB().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN())
                 {
                     if (column.Type == VistaDBType.Timestamp)
                     {

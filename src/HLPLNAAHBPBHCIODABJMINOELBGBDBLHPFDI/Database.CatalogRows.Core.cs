@@ -36,7 +36,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			int codePage = (int)((signature >> 8) & 0xFFFF);
 			int maxLength = (int)((signature >> 24) & 0xFFFFFFFF);
 			VistaDB.VistaDBType type = (VistaDB.VistaDBType)(int)(signature >> 56);
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
+			Row.Column column = KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)maxLength, codePage, insensitive, (flags & 32) != 0);
 			column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE((string)row[nameColumnIndex].Value, (flags & 1) != 0, (flags & 2) != 0, (flags & 4) != 0, (flags & 8) != 0);
 			column.Description = (string)row[descriptionColumnIndex].Value;
 			column.Caption = (string)row[scriptValueColumnIndex].Value;

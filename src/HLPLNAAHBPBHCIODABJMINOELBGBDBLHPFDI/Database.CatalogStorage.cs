@@ -469,7 +469,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // Columns are added first and then finalized, before the indexes, constraints,
                 // relations and triggers are loaded against the same slice.
-                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD MetaFile in StorageType)
+                foreach (Row.Column MetaFile in StorageType)
                     Result.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(MetaFile.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 
                 Result.EIHLFHEDMJCACGAEGKKOLAKDNFFJAEJEILEN();

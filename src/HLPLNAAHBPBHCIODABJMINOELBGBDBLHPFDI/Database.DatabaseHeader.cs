@@ -253,10 +253,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             protected override Row OnAllocateDefaultRow(Row row) {
                 int index = 0;
                 int position = firstSchemaColumnIndex;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn, lengthColumn, codePageColumn, allowNullColumn, packedColumn, readOnlyColumn, encryptedColumn, flagsColumn;
+                Row.Column typeColumn, lengthColumn, codePageColumn, allowNullColumn, packedColumn, readOnlyColumn, encryptedColumn, flagsColumn;
                 long flags;
                 bool isSync;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD nameColumn, column;
+                Row.Column nameColumn, column;
                 // Each column definition takes nine consecutive fields in the order
                 // AddSchemaColumn writes them: type, length, code page, allow null, packed, read
                 // only, encrypted, flags, name.
@@ -293,7 +293,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
             }
             protected override void OnCreateSchema(VistaDB.DDA.IVistaDBTableSchema schema) {
                 SetColumnCount(schema.ColumnCount);
-                foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema) {
+                foreach (Row.Column column in schema) {
                     // Extended and fixed-size types store a length of zero; only variable types
                     // keep MaxLength.
                     AddSchemaColumn((byte)(int)column.Type, column.ExtendedType || column.FixedType ? (short)0 : (short)column.MaxLength, column.CodePage, column.AllowNull, column.Packed, column.ReadOnly, column.Encrypted, column.Name, column.IsSync);

@@ -141,15 +141,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
                 // Every record is read by its current index before RemoveRange below. The range
                 // that is cut can hold these records, and their indexes shift once it is gone.
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD pkeyRecord = e[e.HJCMDHOPAEOLHAENEPILPFAGPKJBCAOHPLKO];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD pkeyNextRecord = e[e.HJCMDHOPAEOLHAENEPILPFAGPKJBCAOHPLKO + 1];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD schemaRecord = e[e.JGLPNAGCHBKCIPNNPOBLKAMOMIGDDKFKDDHB];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD secondaryRecord = e[e.IDJEOCDDKHELCILFENMLLAJMOLBAGEIHFKFP];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD auxiliaryRecord = e[e.HDAGIOPAPCFAEIMEGLOMLCHCNICGLGNHCJOB];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD auxiliaryNextRecord = e[e.HDAGIOPAPCFAEIMEGLOMLCHCNICGLGNHCJOB + 1];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexRecord = e[e.GKJMBNMELNFKNOAFCDCDBICFIFLAGNDOJPJP];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexNextRecord = e[e.GKJMBNMELNFKNOAFCDCDBICFIFLAGNDOJPJP + 1];
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD uniqueRecord = e[e.LMKNIPHONNBNMJKNMGHHPBINCIEBCEHKLHKC];
+                Row.Column pkeyRecord = e[e.HJCMDHOPAEOLHAENEPILPFAGPKJBCAOHPLKO];
+                Row.Column pkeyNextRecord = e[e.HJCMDHOPAEOLHAENEPILPFAGPKJBCAOHPLKO + 1];
+                Row.Column schemaRecord = e[e.JGLPNAGCHBKCIPNNPOBLKAMOMIGDDKFKDDHB];
+                Row.Column secondaryRecord = e[e.IDJEOCDDKHELCILFENMLLAJMOLBAGEIHFKFP];
+                Row.Column auxiliaryRecord = e[e.HDAGIOPAPCFAEIMEGLOMLCHCNICGLGNHCJOB];
+                Row.Column auxiliaryNextRecord = e[e.HDAGIOPAPCFAEIMEGLOMLCHCNICGLGNHCJOB + 1];
+                Row.Column indexRecord = e[e.GKJMBNMELNFKNOAFCDCDBICFIFLAGNDOJPJP];
+                Row.Column indexNextRecord = e[e.GKJMBNMELNFKNOAFCDCDBICFIFLAGNDOJPJP + 1];
+                Row.Column uniqueRecord = e[e.LMKNIPHONNBNMJKNMGHHPBINCIEBCEHKLHKC];
 
                 // Drops everything from BKLAIAPLHDEGOGAEFAGLJDIFEBDDNCPLLBIE to the end. The saved
                 // records are then appended in this exact order, and each stored index is reset to

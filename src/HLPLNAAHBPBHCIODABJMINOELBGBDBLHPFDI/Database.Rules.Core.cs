@@ -12,7 +12,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		internal bool OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK(Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema)
 		{
-			foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
+			foreach (Row.Column column in schema)
 			{
 				if (column.IsSync && column.Type == VistaDBType.Timestamp)
 					return false;

@@ -134,7 +134,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// Each column is processed by two calls before the table-level step and the final
 			// write, which uses the name lookup result for this table.
-			foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in table.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
+			foreach (Row.Column column in table.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
 			{
 				table.FIEPKDAEPHKMDDOFJDECJBJLDPIONCOJFGEF(column);
 				table.JAFMPGCNMDHIONMMIFNAOBICGPFHKKNGHOFB(column);

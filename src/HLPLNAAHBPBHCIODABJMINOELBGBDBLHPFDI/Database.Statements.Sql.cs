@@ -69,7 +69,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			try
 			{
 				DataStorage storage = table.GetStorage();
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = null;
+				Row.Column column = null;
 				if (columnName != null)
 				{
 					column = storage.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);

@@ -13,7 +13,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			// The names are collected first, because removing a column changes the schema being
 			// enumerated.
 			List<string> names = new List<string>();
-			foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
+			foreach (Row.Column column in schema)
 			{
 				if (column.IsSync)
 					names.Add(column.Name);

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     internal partial class Database : DataStorage
     {
-        internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
+        internal void LHLIIGMKLMOEDNNPNKADFHAKPPGGAPFEBOCG(string name, Row.Column item)
         {
             JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.AddColumn(name, item);
         }
@@ -25,7 +25,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             JICJDCGGMIFFEBNJPEILFOAPFILHDGKGNPCG.LoadValues(name, table);
         }
 
-        internal void HENGLBGDLPIAGPLHLLAFIABDGEMIJMDKDGGH(string name, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item)
+        internal void HENGLBGDLPIAGPLHLLAFIABDGEMIJMDKDGGH(string name, Row.Column item)
         {
             ANEAMPIPIAEJHFAEPFFNELLNJBPLLGNEPBDL.AddColumn(name, item);
         }
@@ -329,7 +329,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // IOMFHAGJJFCOICNGJNAFMLMBCGIGMMOJNEPJ both here and in the outer finally block, so
             // the step runs before and after every attempt.
             string tempName = string.Format(DataStorage.BKMFEFOKKCEMANLOBAIDHKHOGINJEAMAJJOP, tableName);
-            tableName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(tableName);
+            tableName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(tableName);
             string newName = newSchema.Name;
             bool committed = false;
             bool changed = false;

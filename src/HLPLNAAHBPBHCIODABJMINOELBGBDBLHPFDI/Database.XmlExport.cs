@@ -94,16 +94,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (attributes.Packed)
 				ret |= 8;
 
-			if (((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)attributes).CNEOLDJGLCPMCCGPOJJFAABHDNCLEIPFGBAN())
+			if (((Row.Column)(object)attributes).CNEOLDJGLCPMCCGPOJJFAABHDNCLEIPFGBAN())
 				ret |= 16;
 
-			if (((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)attributes).IsSync)
+			if (((Row.Column)(object)attributes).IsSync)
 				ret |= 32;
 
 			return ret;
 		}
 
-		private void FixPrimaryKeyColumns(ulong objectId, List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> pkColumns, bool flag)
+		private void FixPrimaryKeyColumns(ulong objectId, List<Row.Column> pkColumns, bool flag)
 		{
 			// convert allowNull from true to false for PK columns and add default column attributes to XML
 			for (int n = 0; n < pkColumns.Count; n++)
@@ -149,7 +149,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						VistaDB.Engine.Internal.IRowBufferInternal enumerator = table.CurrentRow;
 						DataRow dr = dt.NewRow();
 
-						foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in enumerator)
+						foreach (Row.Column c in enumerator)
 							dr[c.Name] = c.IsNull ? DBNull.Value : c.Value;
 
 						dt.Rows.Add(dr);
@@ -237,7 +237,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 					// load codepage for strings
 					VistaDBType type = col.Type;
-					VistaDBType obj = ((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)col).InternalType;
+					VistaDBType obj = ((Row.Column)(object)col).InternalType;
 
 					// The code page and length are stored only for columns whose internal type is
 					// NChar.

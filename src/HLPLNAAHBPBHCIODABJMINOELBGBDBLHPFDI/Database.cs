@@ -475,7 +475,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// stands rather than restarting.
 					if (string.IsNullOrEmpty(text))
 					{
-						Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = table.GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(identity.ColumnName);
+						Row.Column value = table.GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(identity.ColumnName);
 						value = table.GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[value.RowIndex];
 						text = value.Value.ToString();
 					}

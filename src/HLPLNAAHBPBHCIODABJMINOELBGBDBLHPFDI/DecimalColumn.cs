@@ -6,7 +6,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     using System.Data.SqlTypes;
 
     using Initializer = LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI;
-    using ColumnBase = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD;
+    using ColumnBase = Row.Column;
     using BufferWriter = VistaDB.Engine.Internal.ResponseInfo;
 
     internal class DecimalColumn : ColumnBase

@@ -2,13 +2,13 @@ using System;
 using VistaDB;
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class DoubleDataType : Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+	internal partial class DoubleDataType : Row.Column
 	{
 		/// <summary>
 		/// Widens the other operand to double for arithmetic. Unlisted types must hold a boxed
 		/// double, or the unbox throws InvalidCastException.
 		/// </summary>
-		internal static double ConvertToDouble(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		internal static double ConvertToDouble(Row.Column vt)
 		{
 			switch (vt.InternalType)
 			{
@@ -52,7 +52,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			get			{return double.MaxValue;}
 		}
 
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool optimize)
+		protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool optimize)
 		{
 			return new DoubleDataType(this);
 		}					
@@ -74,7 +74,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 		}
 
-		internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int pos, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)							
+		internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int pos, Row.Column vt)							
 		{
 			// Eight bytes go out in the machine's byte order, and the reader uses the same. The
 			// buffer must hold 8 bytes from pos.
@@ -83,14 +83,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return pos + StorageSize;
 		}
 
-		internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int pos, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int pos, Row.Column vt)
 		{
 			GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = BitConverter.ToDouble(buffer, pos); 
 			
 			return pos + StorageSize;
 		}	
 		
-		protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.Column vt)
 		{
 			double left = (double)Value;
 			double right = (double)vt.Value;
@@ -99,7 +99,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return left > right ? 1 : left < right ? -1 : 0;  			
 		}
 
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()					
+		protected override Row.Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()					
 		{					
 			// Negates in place and returns this instance, so the operand itself changes.
 			Value = -((double)Value);
@@ -107,28 +107,28 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Row.Column vt)					
 		{					
 			Value = (double)Value - ConvertToDouble(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.Column vt)					
 		{					
 			Value = (double)Value + ConvertToDouble(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Row.Column vt)					
 		{					
 			Value = (double)Value * ConvertToDouble(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Row.Column vt)					
 		{					
 			// Double division by zero yields infinity or NaN rather than throwing.
 			Value = (double)Value / ConvertToDouble(vt);					
@@ -136,7 +136,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 		
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Row.Column vt)					
 		{					
 			// Reversed operands: the argument divided by this value, so this 4 and argument 2 give
 			// 0.5.
@@ -145,14 +145,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 		
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Row.Column vt)					
 		{					
 			Value = (double)Value % ConvertToDouble(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Row.Column vt)					
 		{					
 			// Reversed operands: the argument modulo this value, so this 3 and argument 7 give 1.
 			Value = ConvertToDouble(vt) % (double)Value;					

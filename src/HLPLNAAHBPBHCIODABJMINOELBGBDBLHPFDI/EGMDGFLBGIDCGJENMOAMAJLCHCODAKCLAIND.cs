@@ -93,7 +93,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             pagePosition = position;
             storage.IGFDHHJEJMDCDHLGNOHMEGDGEPKIKBLIOIEO().ReadPage(storage, this, pageBuffer.Length, false);
             HNBHEJIIKOBOKMJLOEDLLCLGNAIHNJJIJGFB(pageBuffer, 0, null);
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+            foreach (Column column in this)
             {
                 GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML extension = column as GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML;
                 if (extension != null)
@@ -120,7 +120,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         protected virtual void OnUpdate()
         {
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+            foreach (Column column in this)
             {
                 GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML extension = column as GABNHBJHAGMPBHDNKACMECAANJLLKKDIDFML;
                 if (extension != null)

@@ -7,7 +7,7 @@ using VistaDB.DDA;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-    using BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD;
+    using Column = Row.Column;
     using DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ = Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ;
 
     /// <summary>
@@ -23,11 +23,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal class FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG
         {
-            private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD oldColumn;
-            private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn;
+            private Column oldColumn;
+            private Column newColumn;
             private bool mustBeNotNull;
 
-            internal FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD oldColumn, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn, bool mustBeNotNull)
+            internal FLNIDFONAAPFPCCNDLBBADGBNMBNDCPKAGNG(Column oldColumn, Column newColumn, bool mustBeNotNull)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 this.oldColumn = oldColumn;
@@ -287,7 +287,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private void CompareColumns()
         {
             bool byOrdinal = false;
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in newSchema)
+            foreach (Column column in newSchema)
             {
                 if (column.JABAIMDIHLDIFCLGNEGODCIACOLCPKIBLBCC() != column.RowIndex || newSchema.ENCJCHMPEKILGBOENCNEPLOEHEBLIGODOIEM().Count > 0 || newSchema.BAOENLNCHHGPACEKDLGKCBILEELOHCMGIEDO().Count > 0)
                 {
@@ -295,8 +295,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     break;
                 }
             }
-            Dictionary<int, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> newByOrdinal = new Dictionary<int, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in newSchema)
+            Dictionary<int, Column> newByOrdinal = new Dictionary<int, Column>();
+            foreach (Column column in newSchema)
                 newByOrdinal[column.JABAIMDIHLDIFCLGNEGODCIACOLCPKIBLBCC()] = column;
 
             List<int> primaryKey = new List<int>();
@@ -309,9 +309,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     foreach (IVistaDBKeyColumn keyColumn in index.KeyStructure)
                         primaryKey.Add(keyColumn.RowIndex);
 
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD oldColumn in oldSchema)
+            foreach (Column oldColumn in oldSchema)
             {
-                BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn;
+                Column newColumn;
                 if (byOrdinal)
                 {
                     newByOrdinal.TryGetValue(oldColumn.JABAIMDIHLDIFCLGNEGODCIACOLCPKIBLBCC(), out newColumn);
@@ -396,9 +396,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void GGBBHHJLMHPAIAIKKGJABENIICHDMOFOALBB(DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ target)
         {
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in newSchema)
+            foreach (Column column in newSchema)
             {
-                BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD copy = column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false);
+                Column copy = column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false);
                 if (copy.IsSync)
                     target.GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(copy);
                 else

@@ -3,13 +3,13 @@ using VistaDB;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	internal partial class FloatDataType : Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+	internal partial class FloatDataType : Row.Column
 	{
 		/// <summary>
 		/// Converts the other operand to float before arithmetic. Any type not listed must hold a
 		/// boxed float, because unboxing to another type throws InvalidCastException.
 		/// </summary>
-		internal static float ConvertToSingle(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		internal static float ConvertToSingle(Row.Column vt)
 		{
 			switch (vt.InternalType)
 			{
@@ -53,7 +53,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			get			{return float.MaxValue;}
 		}
 
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool optimize)
+		protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool optimize)
 		{
 			return new FloatDataType(this);
 		}					
@@ -75,7 +75,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 		}
 
-		internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int pos, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)							
+		internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int pos, Row.Column vt)							
 		{
 			// GetBytes uses the machine's byte order, and the reader uses the same. The buffer
 			// needs 4 bytes from pos, or Array.Copy throws.
@@ -84,14 +84,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return pos + StorageSize;
 		}
 
-		internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int pos, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int pos, Row.Column vt)
 		{
 			GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = BitConverter.ToSingle(buffer, pos); 
 			
 			return pos + StorageSize;
 		}	
 		
-		protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)
+		protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.Column vt)
 		{
 			float left = (float)Value;
 			float right = (float)vt.Value;
@@ -100,7 +100,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return left > right ? 1 : left < right ? -1 : 0;  			
 		}
 
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()					
+		protected override Row.Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()					
 		{					
 			// Negates in place and returns the same instance, so the caller's operand changes.
 			Value = -((float)Value);
@@ -108,28 +108,28 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Row.Column vt)					
 		{					
 			Value = (float)Value * ConvertToSingle(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Row.Column vt)					
 		{					
 			Value = (float)Value - ConvertToSingle(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.Column vt)					
 		{					
 			Value = (float)Value + ConvertToSingle(vt);					
 			
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Row.Column vt)					
 		{					
 			// Float division by zero gives infinity or NaN, not an exception.
 			Value = (float)Value / ConvertToSingle(vt);					
@@ -137,7 +137,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 		
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Row.Column vt)					
 		{					
 			// Reversed operands: the argument is divided by this value, so this 4 and argument 2
 			// give 0.5.
@@ -146,7 +146,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 		
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Row.Column vt)					
 		{					
 			// The remainder takes the dividend's sign, so -7 % 3 gives -1.
 			Value = (float)Value % ConvertToSingle(vt);					
@@ -154,7 +154,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			return this;			
 		}					
 					
-		protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD vt)					
+		protected override Row.Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Row.Column vt)					
 		{					
 			// Reversed operands: the argument modulo this value, so this 3 and argument 7 give 1.
 			Value = ConvertToSingle(vt) % (float)Value;					

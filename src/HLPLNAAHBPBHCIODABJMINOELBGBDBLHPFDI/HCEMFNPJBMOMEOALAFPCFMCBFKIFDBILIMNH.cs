@@ -6,7 +6,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// A byte-array column: the row keeps the bytes after their length. A column that keeps more
     /// after them gives its size in InheritedSize.
     /// </summary>
-    internal class HCEMFNPJBMOMEOALAFPCFMCBFKIFDBILIMNH : Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class HCEMFNPJBMOMEOALAFPCFMCBFKIFDBILIMNH : Row.Column
     {
         private static readonly int LengthSize = 4;
 
@@ -72,7 +72,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new HCEMFNPJBMOMEOALAFPCFMCBFKIFDBILIMNH(this);
         }
@@ -80,17 +80,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Takes the stored array of the column.
         /// </summary>
-        internal virtual void OAHHCFMPODNKBGDAJDMLAJCGMGDDPODDAIIO(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal virtual void OAHHCFMPODNKBGDAJDMLAJCGMGDDPODDAIIO(Row.Column column)
         {
             GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = column.GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;
         }
 
-        internal override int DOEIAPEIKLEAICJLNIDMDJICLEGKHIBEBGOA(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int DOEIAPEIKLEAICJLNIDMDJICLEGKHIBEBGOA(Row.Column previous)
         {
             return LengthSize;
         }
 
-        internal override int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(Row.Column previous)
         {
             return IsNull ? 0 : LengthSize + ((byte[])GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH).Length;
         }
@@ -98,7 +98,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Stores the length, then the bytes of the stored array.
         /// </summary>
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Row.Column previous)
         {
             byte[] data = (byte[])GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;
             offset = VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((uint)data.Length, buffer, offset, LengthSize);
@@ -106,7 +106,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + data.Length;
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Row.Column previous)
         {
             byte[] data = new byte[BitConverter.ToInt32(buffer, offset)];
             offset += LengthSize;
@@ -118,7 +118,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Byte by byte; of two arrays that agree as far as the shorter goes, the shorter is less.
         /// </summary>
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.Column other)
         {
             byte[] left = (byte[])Value;
             byte[] right = (byte[])other.Value;

@@ -9,7 +9,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// Column value for an unsigned 8-bit integer that takes one byte in a row buffer, with
     /// arithmetic and bitwise results wrapped to 0..255.
     /// </summary>
-    internal class HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL : Column
     {
         readonly private static int ValueSize;
 
@@ -17,7 +17,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Text operands are parsed as decimal, so non-numeric text or text outside 0..255 throws.
         /// Any other operand must already hold a boxed byte, or the unboxing cast throws.
         /// </summary>
-        internal static byte BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        internal static byte BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK( Column operand)
         {
             switch (operand.InternalType)
             {
@@ -72,12 +72,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new HLFGPDMCOMEPLHBCBIBJMFKOHDLMINGMCGCL(this);
         }
 
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous)
         {
             // The casts assume the field holds a byte-compatible value, and exactly one byte is
             // written at the offset.
@@ -85,7 +85,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + ValueSize;
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous)
         {
             GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = buffer[offset];
             return offset + ValueSize;
@@ -95,38 +95,38 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Subtraction is done in int, so the difference stays signed and does not wrap. For
         /// example 3 - 250 gives -247.
         /// </summary>
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column operand)
         {
             return (byte) Value - (byte) operand.Value;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
+        protected override Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
         {
             // Negation wraps modulo 256, so 1 becomes 255 and 0 stays 0.
             Value = (byte) -(byte) Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN( Column operand)
         {
             // The cast back to byte wraps the result, so 3 - 5 stores 254 and 250 + 10 stores 4.
             Value = (byte) ((byte) Value - BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF( Column operand)
         {
             Value = (byte) ((byte) Value + BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP( Column operand)
         {
             Value = (byte) ((byte) Value * BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG( Column operand)
         {
             // A zero operand throws DivideByZeroException.
             Value = (byte) ((byte) Value / BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
@@ -137,13 +137,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Operands are reversed here, with the operand divided by this value, so a zero current
         /// value throws.
         /// </summary>
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL( Column operand)
         {
             Value = (byte) (BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand) / (byte) Value);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ( Column operand)
         {
             Value = (byte) ((byte) Value % BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
@@ -152,31 +152,31 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Operands are reversed here, with the operand taken modulo this value.
         /// </summary>
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ( Column operand)
         {
             Value = (byte) (BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand) % (byte) Value);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
+        protected override Column KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
         {
             Value = (byte) ~(byte) Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB( Column operand)
         {
             Value = (byte) ((byte) Value & BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE( Column operand)
         {
             Value = (byte) ((byte) Value | BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM( Column operand)
         {
             Value = (byte) ((byte) Value ^ BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;

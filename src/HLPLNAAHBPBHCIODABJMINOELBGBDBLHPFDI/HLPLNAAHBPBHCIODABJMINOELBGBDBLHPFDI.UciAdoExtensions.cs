@@ -31,7 +31,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                 foreach (DataColumn dc in dt.Columns) {
                     PropertyCollection columnProperties = dc.ExtendedProperties;
-                    VistaDBType vdbType = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.ParseType((string)columnProperties["vdbType"]);
+                    VistaDBType vdbType = Row.Column.ParseType((string)columnProperties["vdbType"]);
                     object eString = columnProperties["encrypted"];
                     // Column flags are stored as strings. A missing key means false, and any value
                     // other than "true" or "false" makes bool.Parse throw.
@@ -390,7 +390,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // The column is located through the old schema, so its row index reflects the
                 // layout before the change.
                 int rowIdx = src.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(s).RowIndex;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
+                Row.Column destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 // Copies the value from dv into the current row and raises the row version before
                 // the identity is created.
                 Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
@@ -404,7 +404,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // New identities are located through the new schema, and the table is refreshed
                 // before the identity is created.
                 int rowIdx = src.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(idId.ColumnName).RowIndex;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
+                Row.Column destIndex = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[rowIdx];
                 Conversion.Convert(dv[destIndex.RowIndex], dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[destIndex.RowIndex]);
                 Row currentRow = dst.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
                 currentRow.EGBJFDKJCGOHMINAELNJIAPCBLGGNKMOKADJ(currentRow.IBHHCMEOHECPGPHNPICBMECMGAIJGOBEDODJ() + 1);
@@ -452,7 +452,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                     continue;
 
                 rv = true;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)n.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
+                Row.Column item = (Row.Column)n.IADBDCKIKFMHNMJEIPNILNNAPKJNIPBJJIMF();
                 // A column that must become NOT NULL has its nullable flag cleared before
                 // AlterColumn runs.
                 if (n.MustBeNotNull() && item.AllowNull) {

@@ -11,7 +11,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// Column value for a signed 16-bit integer stored in two bytes. Arithmetic wraps to
     /// -32768..32767.
     /// </summary>
-    internal class IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK : Column
     {
         readonly private static int ValueSize;
 
@@ -19,7 +19,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// TinyInt operands widen from byte with no loss. Text is parsed as decimal and throws when
         /// out of range. Any other operand must hold a boxed short.
         /// </summary>
-        internal static short BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        internal static short BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(Column operand)
         {
             switch (operand.InternalType)
             {
@@ -80,19 +80,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new IEDLKOOOIKPBNJMCPGCEAPKKMENFNMLHOHMK(this);
         }
 
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous)
         {
             // The value is reinterpreted as unsigned so its bit pattern is written unchanged. For
             // example -1 is written as 0xFFFF.
             return WriteLittleEndian((UInt16)(short)Value, buffer, offset, ValueSize);
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous)
         {
             // BitConverter reads in machine byte order, so the bytes round-trip only on a machine
             // with the same order as the writer.
@@ -100,40 +100,40 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + ValueSize;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column operand)
         {
             // Subtracting in int keeps the true difference. For example -32768 - 32767 gives
             // -65535.
             return (short) Value - (short) operand.Value;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
+        protected override Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
         {
             // Negating -32768 wraps back to -32768.
             Value = (short) -(short) Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN( Column operand)
         {
             Value = (short) ((short) Value - BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF( Column operand)
         {
             // Results wrap, so 32767 + 1 stores -32768.
             Value = (short) ((short) Value + BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP( Column operand)
         {
             Value = (short) ((short) Value * BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG( Column operand)
         {
             // A zero divisor throws. Dividing -32768 by -1 gives 32768 in int, which wraps to
             // -32768.
@@ -144,13 +144,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Reversed operands: the operand is divided by this value.
         /// </summary>
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL( Column operand)
         {
             Value = (short) (BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand) / (short) Value);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ( Column operand)
         {
             Value = (short) ((short) Value % BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
@@ -159,25 +159,25 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Reversed operands: the operand is taken modulo this value.
         /// </summary>
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ( Column operand)
         {
             Value = (short) (BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand) % (short) Value);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
+        protected override Column KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
         {
             Value = (short) ~(short) Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB( Column operand)
         {
             Value = (short) ((short) Value & BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE( Column operand)
         {
             // Casting both sides to UInt16 keeps the OR in the low 16 bits. The result fits back
             // into a short, so -1 | 1 stays -1.
@@ -185,7 +185,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM( BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        protected override Column EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM( Column operand)
         {
             Value = (short) ((short) Value ^ BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(operand));
             return this;

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// <summary>
     /// Column value for a unique identifier, stored in its sixteen bytes.
     /// </summary>
-    internal class OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF : Column
     {
         private static readonly int ValueSize = 16;
 
@@ -41,18 +41,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new OGOPHLEIMNEPPFINHJAFIONFJLNLEDLEEHEF(this);
         }
 
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous)
         {
             Array.Copy(((Guid)Value).ToByteArray(), 0, buffer, offset, ValueSize);
             return offset + ValueSize;
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous)
         {
             byte[] bytes = new byte[ValueSize];
             Array.Copy(buffer, offset, bytes, 0, ValueSize);
@@ -60,7 +60,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + ValueSize;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column other)
         {
             return ((Guid)Value).CompareTo((Guid)other.Value);
         }

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// bytes, the low nibble of the first byte holding sign and size, or in a size byte plus 4 raw
     /// bytes when the difference does not fit.
     /// </summary>
-    class OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    class OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO : Column
     {
         private static readonly int IntSize;
 
@@ -26,7 +26,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Unboxes an operand as int by its engine type: NChar text is parsed, and TinyInt and
         /// SmallInt are widened. Any other type must hold a boxed int, or the cast throws.
         /// </summary>
-        internal static int BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        internal static int BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(Column operand)
         {
             switch (operand.InternalType)
             {
@@ -72,12 +72,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new OIJKJONIKLIMHBEBHDIHFHOFKPBIFOCFNADO(this);
         }
 
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous)
         {
             uint toCode;
             int index;
@@ -118,7 +118,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian(toCode, buffer, offset, index);
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous)
         {
             if (previous == null)
             {
@@ -164,7 +164,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// Byte count of the packed form. It is 5 for the header-plus-raw case, which matches what
         /// the encoder writes.
         /// </summary>
-        internal override int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(Column previous)
         {
             if (previous == null || previous.IsNull)
                 return base.BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(previous);
@@ -177,18 +177,18 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return 0;
         }
 
-        internal override int DOEIAPEIKLEAICJLNIDMDJICLEGKHIBEBGOA(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int DOEIAPEIKLEAICJLNIDMDJICLEGKHIBEBGOA(Column previous)
         {
             return previous != null && !previous.IsNull ? 1 : 0;
         }
 
-        internal override int IJLJCAEPAOKHPLENBLHLAJMPFNPMIEDMCHKG(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int IJLJCAEPAOKHPLENBLHLAJMPFNPMIEDMCHKG(byte[] buffer, int offset, Column previous)
         {
             // Returns the stored size code, which is one less than the byte count.
             return previous != null && !previous.IsNull ? (buffer[offset] & 7) : 0;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column other)
         {
             var thisValue = (int)Value;
             var otherValue = (int)other.Value;
@@ -197,30 +197,30 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return thisValue > otherValue ? 1 : thisValue < otherValue ? -1 : 0;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
+        protected override Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
         {
             Value = -(int)Value;
             return this;
         }
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Column other)
         {
             Value = (int)Value - BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Column other)
         {
             Value = (int)Value + BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Column other)
         {
             Value = (int)Value * BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Column other)
         {
             // A zero divisor throws DivideByZeroException, and int.MinValue / -1 throws
             // OverflowException.
@@ -228,45 +228,45 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Column other)
         {
             // Operands are reversed: the other value is divided by this one.
             Value = BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other) / (int)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Column other)
         {
             Value = (int)Value % BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Column other)
         {
             // Operands are reversed: the other value is reduced modulo this one.
             Value = BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other) % (int)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
+        protected override Column KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
         {
             Value = ~(int)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(Column other)
         {
             Value = (int)Value & BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(Column other)
         {
             Value = (int)Value | BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(Column other)
         {
             Value = (int)Value ^ BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// <summary>
     /// Column value for a date and time, stored as its ticks in eight bytes.
     /// </summary>
-    internal class PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG : Column
     {
         private static readonly int ValueSize = 8;
 
@@ -46,23 +46,23 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new PHIKPLMLPAKDIFGDHDAACJBIFFFDPJNLANMG(this);
         }
 
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous)
         {
             return VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((ulong)((DateTime)Value).Ticks, buffer, offset, ValueSize);
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous)
         {
             GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = new DateTime(BitConverter.ToInt64(buffer, offset));
             return offset + ValueSize;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column other)
         {
             return DateTime.Compare((DateTime)Value, (DateTime)other.Value);
         }

@@ -8,14 +8,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// <summary>
     /// Column value for a signed 64-bit integer stored in eight bytes. Arithmetic wraps.
     /// </summary>
-    internal class PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE : BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+    internal class PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE : Column
     {
         private static readonly int ValueSize = 8;
 
         /// <summary>
         /// Text is parsed, narrower integers widen; any other operand must hold a boxed long.
         /// </summary>
-        internal static long BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+        internal static long BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(Column operand)
         {
             switch (operand.InternalType)
             {
@@ -62,96 +62,96 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new PIHHFMOILGLPFMBBBPAPFENCMKGMJDKFMEIE(this);
         }
 
-        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous)
         {
             return VistaDB.Engine.Internal.ResponseInfo.WriteLittleEndian((ulong)(long)Value, buffer, offset, ValueSize);
         }
 
-        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        internal override int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous)
         {
             GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = BitConverter.ToInt64(buffer, offset);
             return offset + ValueSize;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column other)
         {
             long left = (long)Value;
             long right = (long)other.Value;
             return left > right ? 1 : left < right ? -1 : 0;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
+        protected override Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
         {
             Value = -(long)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Column other)
         {
             Value = (long)Value - BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Column other)
         {
             Value = (long)Value + BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Column other)
         {
             Value = (long)Value * BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Column other)
         {
             Value = (long)Value / BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Column other)
         {
             Value = BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other) / (long)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Column other)
         {
             Value = (long)Value % BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Column other)
         {
             Value = BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other) % (long)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
+        protected override Column KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
         {
             Value = ~(long)Value;
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(Column other)
         {
             Value = (long)Value & BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(Column other)
         {
             Value = (long)Value | BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;
         }
 
-        protected override BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Column EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(Column other)
         {
             Value = (long)Value ^ BIBNKGADOAFNKHDNEOKMMILPGBJNNGGOIKAK(other);
             return this;

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// What a column carries as part of a table schema: its caption and description, the
         /// sync mark, its ordinal in the schema and the size class of its type.
         /// </summary>
-        internal abstract partial class BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD
+        internal abstract partial class Column
         {
             private string caption;
             private string description;
@@ -24,7 +24,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// Copies the schema attributes of the source; the copy constructor calls it.
             /// </summary>
-            private void CopySchemaAttributes(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source)
+            private void CopySchemaAttributes(Column source)
             {
                 caption = source.caption;
                 description = source.description;

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// A column value of the row: the base of every data type. Each type writes and reads
         /// its value in a buffer, compares it, and does its arithmetic in place on this value.
         /// </summary>
-        internal abstract partial class BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD : VistaDB.Engine.Internal.IVistaDBValue, VistaDB.DDA.IVistaDBColumn
+        internal abstract partial class Column : VistaDB.Engine.Internal.IVistaDBValue, VistaDB.DDA.IVistaDBColumn
         {
             /// <summary>
             /// Type widening for arithmetic: of two operands the one of higher rank takes the
@@ -44,7 +44,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private int rowIndex;
             private bool edited;
 
-            protected BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD(object value, VistaDBType type, int maxLength)
+            protected Column(object value, VistaDBType type, int maxLength)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = value;
@@ -53,7 +53,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 allowNull = true;
             }
 
-            protected BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD source)
+            protected Column(Column source)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH = source.GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;
@@ -216,12 +216,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             #region Copy and buffer
 
-            protected abstract BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep);
+            protected abstract Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep);
 
             /// <summary>
             /// A copy of this column with its value and attributes.
             /// </summary>
-            internal BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(bool deep)
+            internal Column JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(bool deep)
             {
                 return LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(deep);
             }
@@ -230,14 +230,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// Writes the value at offset and returns the offset after it. A previous column, where
             /// given, is the same column of the row before, for types that store the difference.
             /// </summary>
-            internal abstract int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous);
+            internal abstract int AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(byte[] buffer, int offset, Column previous);
 
-            internal abstract int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous);
+            internal abstract int PCJEEAIBCLODOCAOAIAFGKFHHKONGIDHFBJO(byte[] buffer, int offset, Column previous);
 
             /// <summary>
             /// Bytes the value takes when written.
             /// </summary>
-            internal virtual int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+            internal virtual int BPBAFHNKHGPMDDPDHPIKIHBONOFLMCEKLHNA(Column previous)
             {
                 if (IsNull)
                     return 0;
@@ -247,7 +247,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// Header bytes the stored form adds in front of the value.
             /// </summary>
-            internal virtual int DOEIAPEIKLEAICJLNIDMDJICLEGKHIBEBGOA(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+            internal virtual int DOEIAPEIKLEAICJLNIDMDJICLEGKHIBEBGOA(Column previous)
             {
                 return 0;
             }
@@ -255,7 +255,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// The size code a stored value carries in its header.
             /// </summary>
-            internal virtual int IJLJCAEPAOKHPLENBLHLAJMPFNPMIEDMCHKG(byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+            internal virtual int IJLJCAEPAOKHPLENBLHLAJMPFNPMIEDMCHKG(byte[] buffer, int offset, Column previous)
             {
                 return 0;
             }
@@ -264,12 +264,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             #region Comparing
 
-            protected abstract long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other);
+            protected abstract long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Column other);
 
             /// <summary>
             /// Compares with a column of the same type: null orders before any value.
             /// </summary>
-            internal long CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            internal long CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ(Column other)
             {
                 if (IsNull)
                     return other.IsNull ? 0 : -1;
@@ -319,7 +319,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// True when the right operand ranks above the left, so the result is worked out in
             /// the right operand.
             /// </summary>
-            private static bool Widens(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            private static bool Widens(Column left, Column right)
             {
                 return GKJJMMGFCEPMBPNEPEBLNALKCHEGFKEIBMED(right.InternalType) > GKJJMMGFCEPMBPNEPEBLNALKCHEGFKEIBMED(left.InternalType);
             }
@@ -332,7 +332,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// Negates this value.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
+            protected virtual Column IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC()
             {
                 throw Unsupported();
             }
@@ -340,7 +340,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// This minus the other.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(Column other)
             {
                 throw Unsupported();
             }
@@ -348,7 +348,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// This plus the other.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Column other)
             {
                 throw Unsupported();
             }
@@ -356,7 +356,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// This times the other.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(Column other)
             {
                 throw Unsupported();
             }
@@ -364,7 +364,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// This divided by the other.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(Column other)
             {
                 throw Unsupported();
             }
@@ -372,7 +372,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// The other divided by this.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(Column other)
             {
                 throw Unsupported();
             }
@@ -380,7 +380,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// This modulo the other.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(Column other)
             {
                 throw Unsupported();
             }
@@ -388,27 +388,27 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// The other modulo this.
             /// </summary>
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(Column other)
             {
                 throw Unsupported();
             }
 
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
+            protected virtual Column KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB()
             {
                 throw Unsupported();
             }
 
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(Column other)
             {
                 throw Unsupported();
             }
 
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(Column other)
             {
                 throw Unsupported();
             }
 
-            protected virtual BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+            protected virtual Column EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(Column other)
             {
                 throw Unsupported();
             }
@@ -417,52 +417,52 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // right operand takes the reversed form: a - b as -b + a, a / b and a % b through
             // the reversed division and modulo.
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator +(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator +(Column left, Column right)
             {
                 return Widens(left, right) ? right.JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(left) : left.JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator -(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator -(Column left, Column right)
             {
                 return Widens(left, right) ? right.IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC().JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(left) : left.KAFPFKIEHNIPEBMHKELJBDEOCBLNDLNMGCIN(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator *(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator *(Column left, Column right)
             {
                 return Widens(left, right) ? right.KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(left) : left.KEJDLMICECJKEECBJGKNCJJBGCCBICNDKFMP(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator /(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator /(Column left, Column right)
             {
                 return Widens(left, right) ? right.GLONMOPLNOBMKOMGIAMDOGFJKBODINBGHMFL(left) : left.EGKNIIKOIHJLDDFDJCBMLFNFPOHHGDLNANPG(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator %(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator %(Column left, Column right)
             {
                 return Widens(left, right) ? right.CLDKDHGNJIOOPAHOCIIOGHPPEKILPDKGFDAJ(left) : left.OBBNIENJKMKMFBFCJLBIMPFJEHIDMDHPKEBJ(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator -(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+            public static Column operator -(Column operand)
             {
                 return operand.IKNLFOJCMMAAMDAJLNMGFCKIBGGBDDCCDNDC();
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator ~(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operand)
+            public static Column operator ~(Column operand)
             {
                 return operand.KKEMIDGMLFCFLMGHEKGDLPJNCGGHDEKPIBMB();
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator &(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator &(Column left, Column right)
             {
                 return Widens(left, right) ? right.DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(left) : left.DEMPLEGMIOELLKDIAHFKIOAGNCMECHGNEFHB(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator |(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator |(Column left, Column right)
             {
                 return Widens(left, right) ? right.EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(left) : left.EFBKONEIGGCDIBCPOJBGFKBCLPGMMJDJGMBE(right);
             }
 
-            public static BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD operator ^(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right)
+            public static Column operator ^(Column left, Column right)
             {
                 return Widens(left, right) ? right.EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(left) : left.EPABBGGEFGDKJJBOGAGGONMLNGKOGKKDECPM(right);
             }

@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void LOKNMPKEFPALCEMAELOFGHKODAKLPMJAHANN()
         {
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+            foreach (Column column in this)
                 column.Edited = false;
         }
 
@@ -154,7 +154,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         internal void FAJABKKANNEIELOMGMAFNLGDJJHJNCHKMHCE(BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA storage)
         {
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+            foreach (Column column in this)
             {
                 LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK extension = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
                 if (extension != null)
@@ -171,7 +171,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             if (storage == null)
                 return;
 
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+            foreach (Column column in this)
             {
                 LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK extension = column as LGBMOPJAAEPDMPPBHGCHDEDBDEEECIPFDIOK;
                 if (extension != null)

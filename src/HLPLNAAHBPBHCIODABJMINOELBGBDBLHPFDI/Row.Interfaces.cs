@@ -50,7 +50,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             InitBottom();
         }
 
-        internal abstract partial class BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD : IVistaDBColumnEx
+        internal abstract partial class Column : IVistaDBColumnEx
         {
             /// <summary>
             /// Only byte-array columns keep their value outside the row.
@@ -82,7 +82,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// </summary>
             int IVistaDBColumnEx.Compare(IVistaDBColumnEx column)
             {
-                long result = CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ((BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)column);
+                long result = CJBDANONMBCKDCDAHEELPGAJIJPPAMAKKAOJ((Column)column);
                 return result > 0 ? 1 : (result < 0 ? -1 : 0);
             }
 

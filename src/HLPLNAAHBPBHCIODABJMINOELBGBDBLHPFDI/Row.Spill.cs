@@ -10,12 +10,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// The columns whose values live in pages outside the row (Text, NText, Image,
         /// VarBinary), or null when the row has none. Such a row is not whole in its own buffer.
         /// </summary>
-        internal List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> Extensions
+        internal List<Column> Extensions
         {
             get
             {
-                List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> extensions = null;
-                foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+                List<Column> extensions = null;
+                foreach (Column column in this)
                 {
                     switch (column.Type)
                     {
@@ -24,7 +24,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         case VistaDBType.Image:
                         case VistaDBType.VarBinary:
                             if (extensions == null)
-                                extensions = new List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
+                                extensions = new List<Column>();
                             extensions.Add(column);
                             break;
                     }

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
     /// by. Rows are built by the static factory, filled with columns, and written to and read
     /// from page buffers.
     /// </summary>
-    internal partial class Row : List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, VistaDB.DDA.IVistaDBRow
+    internal partial class Row : List<Row.Column>, VistaDB.DDA.IVistaDBRow
     {
         /// <summary>
         /// The reference that points nowhere: no page, node or object. Position 0 is a real
@@ -71,7 +71,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Appends a column and returns its index in the row.
         /// </summary>
-        internal int OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+        internal int OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(Column column)
         {
             column.RowIndex = Count;
             Add(column);
@@ -113,7 +113,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         internal Row GHBNDBFHJLKKMPEFEHBHNOKMBKHLJMFJIJBJ()
         {
             Row copy = new Row(rowId, encryption, order);
-            foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+            foreach (Column column in this)
                 copy.Add(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(true));
             return copy;
         }
@@ -141,7 +141,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return encryption != null && this[index].Encrypted;
         }
 
-        private int SealValue(int index, byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        private int SealValue(int index, byte[] buffer, int offset, Column previous)
         {
             int start = offset + SealedLengthSize;
             int end = this[index].AGODIJGDNMGOGLLBDCILFGBDFBCBMDNNLMOL(buffer, start, previous);
@@ -156,7 +156,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Reads an encrypted value from a decrypted copy, so the buffer keeps its bytes.
         /// </summary>
-        private int UnsealValue(int index, byte[] buffer, int offset, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD previous)
+        private int UnsealValue(int index, byte[] buffer, int offset, Column previous)
         {
             int length = BitConverter.ToInt32(buffer, offset);
             offset += SealedLengthSize;
@@ -167,7 +167,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return offset + length;
         }
 
-        private BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD PackedPrevious(int index, Row previous)
+        private Column PackedPrevious(int index, Row previous)
         {
             if (previous == null || !this[index].Packed || previous[index].IsNull)
                 return null;

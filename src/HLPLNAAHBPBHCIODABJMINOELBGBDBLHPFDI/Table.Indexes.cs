@@ -161,7 +161,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 
 	private void PutColumn(VistaDB.Engine.Internal.IVistaDBValue e, string i)
 	{
-		Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD _field = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
+		Row.Column _field = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(i);
 
 		// An unknown column name is ignored without error.
 		if(_field == null)
@@ -207,7 +207,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
     {
         // The name is normalized first so the duplicate check and the dictionary key use the same
         // form.
-        name = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+        name = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
         if (ContainsKey(name))
             throw new VistaDBException(146, GetStorage().Name + "." + name);
@@ -295,8 +295,8 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
 
 	private void RenameIndex(string e, string i)
 	{
-		e = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(e);
-		i = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(i);
+		e = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(e);
+		i = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(i);
 
 		// When the old and new names compare equal after normalization there is nothing to rename.
 		if(Database.DatabaseObject.EqualNames(e, i))

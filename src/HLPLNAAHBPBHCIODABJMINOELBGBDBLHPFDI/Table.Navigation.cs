@@ -20,7 +20,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = (LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP)FindIndex(indexName);
 			// Key columns are taken from the index's key row, so keyColumns[j] lines up with
 			// position j of the foreign table's row in the Cascade copy.
-			List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> keyColumns = index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB();
+			List<Row.Column> keyColumns = index.HAEKBJMEGEINCBHLBNGLLFFONMADDGHJFPKM().GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB();
 			// The table is held from here until the outer finally, and released there even if the
 			// scan throws.
 			GetStorage().LockTree();
@@ -47,7 +47,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
-								Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = keyColumns[j];
+								Row.Column column = keyColumns[j];
 								// Copies by position: foreign row column j goes into this row's
 								// column at keyColumns[j].RowIndex. Both sides must list the key
 								// columns in the same order.
@@ -64,7 +64,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							SetStatus(Table.Status.Update);
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
-								Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column2 = keyColumns[j];
+								Row.Column column2 = keyColumns[j];
 								GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[column2.RowIndex].Value = null;
 							}
 							PostChanges(false, true);
@@ -95,7 +95,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 							for (int j = 0; j < keyColumns.Count; j++)
 							{
 								int rowIndex = keyColumns[j].RowIndex;
-								Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column3 = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
+								Row.Column column3 = GetStorage().FGBBPLNJFFGMAPKPELMLOBKFMCIECHMNCMJP()[rowIndex];
 								column3.Value = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[rowIndex].Value;
 								// When flag is false the columns are marked edited, so the post
 								// re-checks them.
@@ -202,7 +202,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		protected virtual void Put(VistaDB.Engine.Internal.IVistaDBValue value, int columnIndex)
 		{
 			Row array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
+			Row.Column column = array[columnIndex];
 			if (column == null)
 			{
 				return;
@@ -229,7 +229,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				throw new VistaDBException(180);
 			}
 			Row array = GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG();
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = array[columnIndex];
+			Row.Column column = array[columnIndex];
 			if (column == null)
 			{
 				throw new VistaDBException(182, columnIndex.ToString());
@@ -241,7 +241,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI activeIndex = GetActiveIndex();
 			if ((object)table != (object)activeIndex)
 			{
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD indexColumn = GetActiveIndex().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
+				Row.Column indexColumn = GetActiveIndex().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(column.Name);
 				if (indexColumn != null)
 				{
 					table = activeIndex;
@@ -526,15 +526,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		void IVistaDBTable.Put(string columnName, IVistaDBValue value)
 		{
-			PutColumn((VistaDB.Engine.Internal.IVistaDBValue)(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnName);
+			PutColumn((VistaDB.Engine.Internal.IVistaDBValue)(Row.Column)value, columnName);
 		}
 		void IVistaDBTable.Put(int columnIndex, IVistaDBValue value)
 		{
-			Put((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)value, columnIndex);
+			Put((Row.Column)value, columnIndex);
 		}
 		void IVistaDBTable.PutFromFile(string columnName, string fileName)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+			Row.Column column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 			// An unknown column name is ignored without error.
 			if (column == null)
 			{

@@ -8,18 +8,18 @@ using VistaDB.Diagnostic;
 
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
-	using BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD;
+	using Column = Row.Column;
 
 	internal partial class Table : Dictionary<String, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable
 	{
-		internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, IVistaDBTableSchema
+		internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Column>, IVistaDBTableSchema
 		{
 			/// <summary>
 			/// Enforces at most one timestamp column per table:
 			/// timestampIndex holds the timestamp column's index, or a
 			/// negative value when there is none. System columns bypass the check.
 			/// </summary>
-			private void CheckSingleTimestamp(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			private void CheckSingleTimestamp(Column column)
 			{
 				if (column.IsSystem) {
 					return;
@@ -37,7 +37,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			/// name map or the list. Adding to the name map before the list means a duplicate name
 			/// throws before the list is changed.
 			/// </summary>
-			internal IVistaDBColumnAttributes AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			internal IVistaDBColumnAttributes AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(Column column)
 			{
 				CheckSingleTimestamp(column);
 				EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI.Add(column.Name, column);
@@ -56,7 +56,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			/// Appends a synchronization column, returning null and adding nothing when the column
 			/// is not marked as sync. No timestamp check is made for it.
 			/// </summary>
-			internal IVistaDBColumnAttributes GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			internal IVistaDBColumnAttributes GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(Column column)
 			{
 				if (!column.IsSync) {
 					return null;
@@ -72,7 +72,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			internal void GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(string name, VistaDBType type)
 			{
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)0, 0, false, true);
+				Column column = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)0, 0, false, true);
 				column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(name, false, true, false, false);
 				GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(column);
 			}
@@ -82,7 +82,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			/// </summary>
 			internal void KGAHCBFKKDPCPMDEOCKLGHOPGFCGLAAJKJBK(string name)
 			{
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;
+				Column column;
 				if (!HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(name, out column)) {
 					return;
 				}
@@ -101,7 +101,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				FPPDJLBCJHOIPPONNECMNBJPAKBNKGOALMLF = CHDDMNJEKIIPKOECHFOGDEEIHMANNMFNNGPE;
 			}
 
-			private void CKJJCBNKKNHDPIMKBBEDFPENKAIEIEKMIIJB(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			private void CKJJCBNKKNHDPIMKBBEDFPENKAIEIEKMIIJB(Column column)
 			{
 				EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI.Remove(column.Name);
 				// RowIndex must still match the list position here; RemoveAt relies on it before
@@ -124,7 +124,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// is rewritten to match its new list position. For example, dropping the column at
 				// index 1 of four moves the columns at 2 and 3 to 1 and 2.
 				for (int index = 0; index < Count; index++) {
-					BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD current = this[index];
+					Column current = this[index];
 					current.RowIndex = index;
 				}
 				// Any identity or default value keyed by the column name is discarded with the
@@ -132,7 +132,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Remove(column.Name);
 				NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.Remove(column.Name);
 			}
-			private void ReplaceColumn(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD oldColumn, BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn)
+			private void ReplaceColumn(Column oldColumn, Column newColumn)
 			{
 				HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(oldColumn);
 				// The timestamp check is skipped when the column being replaced is itself the
@@ -230,7 +230,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			internal bool KKLPFICKJDDIFFMBJBGBEHJEKBKBGLMKMOGP()
 			{
 				// The table counts as synchronized as soon as any one column is a sync column.
-				foreach (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in this)
+				foreach (Column column in this)
 				{
 					if (column.IsSync)
 					{ 
@@ -252,15 +252,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				return BLHDFDENKLKCDOBEFEFELHBNOPKCLIMGILDF;
 			}
-			internal BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string name)
+			internal Column NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string name)
 			{
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;
+				Column column;
 				if (!HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(name, out column)) {
 					return null;
 				}
 				return column;
 			}
-			internal BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index)
+			internal Column NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(int index)
 			{
 				// An out-of-range index gives null instead of an exception.
 				if (index < 0 || index >= Count) {
@@ -276,14 +276,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				return FBLOIEAJPFCANOIPLADHGLLIJGMAKJJANFNN;
 			}
-			internal bool HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(string name, out BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			internal bool HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(string name, out Column column)
 			{
 				return EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI.TryGetValue(name, out column);
 			}
 
 			public string Name {
 				get { return JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM; }
-				set { JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM = BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(value); }
+				set { JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM = Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(value); }
 			}
 			public string Description {
 				get { return JKFAOBNFIELFFJCAMDHLEKPEMKBBHAHNHBCO; }
@@ -302,7 +302,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			IVistaDBColumnAttributes IVistaDBTableSchema.this[string name] {
 				get {
-					BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c;
+					Column c;
 					if (!HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(name, out c)) {
 						return null;
 					}
@@ -381,7 +381,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			}
 			void IVistaDBTableSchema.DropColumn(string name)
 			{
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;
+				Column column;
 				if (!HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(name, out column)) {
 					// Dropping an unknown column raises error 181 with the name rather than being
 					// ignored.
@@ -398,19 +398,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// The name is normalized before the duplicate check, so the check and the stored
 				// key use the same form.
-				name = BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+				name = Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 				HMNCENGAOKBLCOKFGODBJNONIKPFCAEOIOBN(name);
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CreateEmptyColumn(type);
+				Column column = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CreateEmptyColumn(type);
 				column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(name, true, false, JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK() != null, false);
 				return AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column);
 			}
 			internal IVistaDBColumnAttributes HGAFHEKFHJGBOKAIJNFFHKIBOEDIDHBIKEFI(string name, VistaDBType type, int precision, int scale, bool UnicodeData)
 			{
-				name = BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+				name = Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 				HMNCENGAOKBLCOKFGODBJNONIKPFCAEOIOBN(name);
 				// The case-sensitivity argument passed is the negation of the owner's
 				// CaseSensitive setting.
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)precision, scale, JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive == false, UnicodeData);
+				Column column = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(type, (short)precision, scale, JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive == false, UnicodeData);
 				column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(name, true, false, JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK() != null, false);
 				return AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column);
 			}

@@ -6,13 +6,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, VistaDB.DDA.IVistaDBTable, IDisposable
 	{
-		internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, VistaDB.DDA.IVistaDBDatabaseObject, VistaDB.DDA.IVistaDBTableSchema, IEnumerable<VistaDB.DDA.IVistaDBColumnAttributes>, IDisposable, IEnumerable
+		internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.Column>, VistaDB.DDA.IVistaDBDatabaseObject, VistaDB.DDA.IVistaDBTableSchema, IEnumerable<VistaDB.DDA.IVistaDBColumnAttributes>, IDisposable, IEnumerable
 		{
 			VistaDB.DDA.IVistaDBColumnAttributes VistaDB.DDA.IVistaDBTableSchema.AlterColumnName(string columnName, string newName)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
-				newName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(newName);
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				newName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(newName);
+				Row.Column column = (Row.Column)((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
 				if (column == null)
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(181, columnName);
@@ -68,8 +68,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			VistaDB.DDA.IVistaDBColumnAttributes VistaDB.DDA.IVistaDBTableSchema.AlterColumnType(string columnName, VistaDB.VistaDBType newType)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				Row.Column column = (Row.Column)((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
 				if (column == null)
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(181, columnName);
@@ -83,7 +83,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// The replacement column keeps the old MaxLength, cast to short, and the old code
 				// page. The call on 73 then copies the name and the nullability, read-only,
 				// encryption and packing flags onto it before it takes the old column's place.
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(newType, (short)column.MaxLength, column.CodePage, !JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive, false);
+				Row.Column newColumn = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(newType, (short)column.MaxLength, column.CodePage, !JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive, false);
 				newColumn.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(columnName, column.AllowNull, column.ReadOnly, column.Encrypted, column.Packed);
 				this.ReplaceColumn(column, newColumn);
 				return newColumn;
@@ -91,8 +91,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			VistaDB.DDA.IVistaDBColumnAttributes VistaDB.DDA.IVistaDBTableSchema.AlterColumnType(string columnName, VistaDB.VistaDBType newType, int maxLength, int codePage)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				Row.Column column = (Row.Column)((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
 				if (column == null)
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(181, columnName);
@@ -106,7 +106,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 				// A codePage of 0 means keep the column's current code page. maxLength is cast to
 				// short, so values outside the short range wrap around.
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD newColumn = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(newType, (short)maxLength, (codePage == 0) ? column.CodePage : codePage, !JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive, false);
+				Row.Column newColumn = JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.KLHCIMBFLJLANCHHBGADPEFIDFANKHPDLOLP(newType, (short)maxLength, (codePage == 0) ? column.CodePage : codePage, !JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD.CaseSensitive, false);
 				newColumn.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(columnName, column.AllowNull, column.ReadOnly, column.Encrypted, column.Packed);
 				this.ReplaceColumn(column, newColumn);
 				return newColumn;
@@ -121,7 +121,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(182, order.ToString());
 				}
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column;
+				Row.Column column;
 				if (!this.HPPHLLBLPBCPLNJGJAGMAFHFGMECDLHLNNJK(columnName, out column))
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(181, columnName);
@@ -134,7 +134,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 				// Keeps the moved column aside while its neighbours shift over its old slot. It is
 				// written back at the target position at the end.
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD item = column;
+				Row.Column item = column;
 				// Moving forward shifts every column in (rowIndex, order] one slot back. For
 				// example, moving index 1 to 3 copies slot 2 to slot 1 and slot 3 to slot 2, then
 				// puts the item in slot 3. Each shifted column's RowIndex is updated so it keeps
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					int source = rowIndex + 1;
 					while (source <= order)
 					{
-						Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD shifted = base[source];
+						Row.Column shifted = base[source];
 						base[target] = shifted;
 						shifted.RowIndex = target;
 						target++;
@@ -161,7 +161,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					int source = rowIndex - 1;
 					while (source >= order)
 					{
-						Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD shifted = base[source];
+						Row.Column shifted = base[source];
 						base[target] = shifted;
 						shifted.RowIndex = target;
 						target--;
@@ -175,7 +175,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			VistaDB.DDA.IVistaDBColumnAttributes VistaDB.DDA.IVistaDBTableSchema.DefineColumnAttributes(string columnName, bool allowNull, bool readOnly, bool encrypted, bool packed, string caption, string description)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
 				VistaDB.DDA.IVistaDBColumnAttributes vistaDBColumnAttributes = ((VistaDB.DDA.IVistaDBTableSchema)this)[columnName];
 				if (vistaDBColumnAttributes == null)
 				{
@@ -187,7 +187,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				{
 					return vistaDBColumnAttributes;
 				}
-				((Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)vistaDBColumnAttributes).EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(columnName, allowNull, readOnly, encrypted, packed);
+				((Row.Column)vistaDBColumnAttributes).EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE(columnName, allowNull, readOnly, encrypted, packed);
 				vistaDBColumnAttributes.Caption = caption;
 				vistaDBColumnAttributes.Description = description;
 				return vistaDBColumnAttributes;
@@ -247,7 +247,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			void VistaDB.DDA.IVistaDBTableSchema.DefineIdentity(string columnName, string seedExpression, string stepExpression)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
 				VistaDB.DDA.IVistaDBIdentityInformation vistaDBIdentityInformation;
 				// Defining an identity again for the same column replaces its seed and step
 				// expressions and does not add a second entry.
@@ -263,7 +263,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			void VistaDB.DDA.IVistaDBTableSchema.DropIdentity(string columnName)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
 				if (!NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Remove(columnName))
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(187, columnName);
@@ -272,7 +272,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			void VistaDB.DDA.IVistaDBTableSchema.DefineDefaultValue(string columnName, string expression, bool useInUpdate, string description)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
 				VistaDB.DDA.IVistaDBDefaultValueInformation vistaDBDefaultValueInformation;
 				// Redefining the default value for a column replaces its expression, its
 				// use-in-update flag and its description in place.
@@ -289,7 +289,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 			void VistaDB.DDA.IVistaDBTableSchema.DropDefaultValue(string columnName)
 			{
-				columnName = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
+				columnName = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(columnName);
 				if (!NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.Remove(columnName))
 				{
 					throw new VistaDB.Diagnostic.VistaDBException(194, columnName);
@@ -391,7 +391,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				// Wraps the list enumerator so each column is exposed as IVistaDBColumnAttributes,
 				// in list (row index) order.
-				return new ACFNDPECMFODINEAPPJBAEFKPAKJFNIPCMOA.CastingEnumerator<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD, VistaDB.DDA.IVistaDBColumnAttributes>(base.GetEnumerator());
+				return new ACFNDPECMFODINEAPPJBAEFKPAKJFNIPCMOA.CastingEnumerator<Row.Column, VistaDB.DDA.IVistaDBColumnAttributes>(base.GetEnumerator());
 			}
 
 			internal partial class OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM : LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, VistaDB.DDA.IVistaDBIndexInformation>, VistaDB.DDA.IVistaDBKeyedCollection<string, VistaDB.DDA.IVistaDBIndexInformation>, VistaDB.DDA.IVistaDBIndexCollection, ICollection<VistaDB.DDA.IVistaDBIndexInformation>, IEnumerable, IEnumerable<VistaDB.DDA.IVistaDBIndexInformation>

@@ -322,11 +322,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return true;
         }
 
-        internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
+        internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.Column>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
         {
             private String JKFAOBNFIELFFJCAMDHLEKPEMKBBHAHNHBCO;
             private String JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM;
-            private Dictionary<String, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI;
+            private Dictionary<String, Row.Column> EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI;
             private BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA JAGHFDHHCMJKENMKOHLCONADMELNDBPEAIKD;
             private TableType BLHDFDENKLKCDOBEFEFELHBNOPKCLIMGILDF;
             private OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP;
@@ -349,7 +349,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 // Column lookup by name ignores case under the current culture.
                 this.EKJLLFFCKCKKBKMCFJOINPHJPNECBKLNHEDI =
-                    new Dictionary<String, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(
+                    new Dictionary<String, Row.Column>(
                         0x19, StringComparer.CurrentCultureIgnoreCase);
                 this.FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP =
                     new OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
@@ -385,7 +385,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.Description = description;
             }
 
-            Boolean IsUserTimestamp(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+            Boolean IsUserTimestamp(Row.Column column) {
                 // Only user timestamp columns match; system columns of that type are excluded.
                 return column.Type == VistaDBType.Timestamp && !column.IsSystem;
             }
@@ -398,7 +398,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
             }
 
-            void HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column) {
+            void HFJNCJCEAIMLDJCOFKCHAJFNNCCKPOEBDGND(Row.Column column) {
                 // System columns cannot be changed here; error 207 names the column.
                 if (column.IsSystem) {
                     throw new VistaDBException(207, column.Name);

@@ -52,7 +52,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             get { return new string(char.MaxValue, MaxArraySize); }
         }
 
-        protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
+        protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool deep)
         {
             return new TextField(this);
         }
@@ -71,13 +71,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Adding text joins it to this value.
         /// </summary>
-        protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override Row.Column JBODLEIOFGJNMAFMHGGBKOEFIHLLPFDKGOHF(Row.Column other)
         {
             Value = (string)Value + (string)other.Value;
             return this;
         }
 
-        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD other)
+        protected override long ICOBGKCLFALDOAKIFFJEIFKGKENIMMLMPAPJ(Row.Column other)
         {
             return string.Compare((string)Value, (string)other.Value, culture, caseInsensitive ? CompareOptions.IgnoreCase : CompareOptions.None);
         }

@@ -22,7 +22,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
              LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
         }
 
-    	protected override Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool e)
+    	protected override Row.Column LEMJHDIDPMJKGBBPPHCBCAACBNMDHMBNGIDM(bool e)
         {
             // The flag is not used here, so every call returns a new VarCharField built from this
             // one by the copy constructor.

@@ -18,9 +18,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		void IVistaDBTable.PutFromFile(int ordinal, string fileName)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue;
+			Row.Column columnValue;
 
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[ordinal];
+			Row.Column column = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[ordinal];
 
 			using (FileStream stream = new FileStream(fileName, FileMode.Open))
 			{
@@ -59,7 +59,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutString(string columnName, string value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().NewColumn();			
+			Row.Column columnValue = GetStorage().NewColumn();			
 			columnValue.Value = value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -67,7 +67,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutString(int ordinal, string value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().NewColumn();			
+			Row.Column columnValue = GetStorage().NewColumn();			
 			columnValue.Value = value;						
 		
 			this.Put(columnValue, ordinal);
@@ -76,7 +76,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutByte(string columnName, byte value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -84,7 +84,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutByte(int ordinal, byte value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.TinyInt);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -95,7 +95,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutInt16(string columnName, short value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -103,7 +103,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutInt16(int ordinal, short value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.SmallInt);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -114,7 +114,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutInt32(string columnName, int value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -122,7 +122,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutInt32(int ordinal, int value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -133,7 +133,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutInt64(string columnName, long value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -141,7 +141,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutInt64(int ordinal, long value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.BigInt);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -152,7 +152,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutSingle(string columnName, float value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -160,7 +160,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutSingle(int ordinal, float value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Real);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -171,7 +171,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutDouble(string columnName, double value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -179,7 +179,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutDouble(int ordinal, double value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Float);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -189,7 +189,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutDecimal(string columnName, decimal value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -197,7 +197,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutDecimal(int ordinal, decimal value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Decimal);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -208,7 +208,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutBoolean(string columnName, bool value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -216,7 +216,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutBoolean(int ordinal, bool value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Bit);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -227,7 +227,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		
 		void IVistaDBTable.PutDateTime(string columnName, DateTime value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -235,7 +235,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutDateTime(int ordinal, DateTime value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.DateTime);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -245,7 +245,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutBinary(string columnName, byte[] value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
 			columnValue.Value = value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -253,7 +253,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutBinary(int ordinal, byte[] value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Image);			
 			columnValue.Value = value;						
 		
 			this.Put(columnValue, ordinal);
@@ -263,7 +263,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutGuid(string columnName, Guid value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
 			columnValue.Value = (object) value;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -271,7 +271,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutGuid(int ordinal, Guid value)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.UniqueIdentifier);			
 			columnValue.Value = (object) value;						
 		
 			this.Put(columnValue, ordinal);
@@ -285,7 +285,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		void IVistaDBTable.PutNull(string columnName)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = null;						
 		
 			this.PutColumn((VistaDB.Engine.Internal.IVistaDBValue)columnValue, columnName);
@@ -293,7 +293,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBTable.PutNull(int ordinal)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
+			Row.Column columnValue = GetStorage().CreateEmptyColumn(VistaDBType.Int);			
 			columnValue.Value = null;						
 		
 			this.Put(columnValue, ordinal);
@@ -313,7 +313,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (this.IsClosed)
 				throw new VistaDBException(180);
 
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+			Row.Column column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 
 			if (column == null) 
 				throw new VistaDBException(181, columnName);
@@ -334,7 +334,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// </summary>
 		void IVistaDBTable.GetToFile(string columnName, string fileName)
 		{
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
+			Row.Column column = GetStorage().BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(columnName);
 
 			if (column == null)
 				return;
@@ -353,7 +353,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			if (columnValue.IsNull)
 				return;
 
-			Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[ordinal];
+			Row.Column column = GetStorage().MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN()[ordinal];
 				
 			// OpenOrCreate alone would keep trailing bytes of a longer old file; SetLength(0)
 			// below prevents that. Example: a 10-byte file overwritten with 4 bytes ends up

@@ -75,12 +75,12 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         /// </summary>
         internal VistaDB.Engine.Internal.IVistaDBValue PHFBJOBMECJMIFDLJBJADNJNOMLOGDMGGABO(int rowIndex, VistaDB.VistaDBType type, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row row)
         {
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = row[rowIndex];
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column = row[rowIndex];
             if (column.Type == type)
             {
                 return column;
             }
-            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD value = CreateEmptyColumn(type);
+            HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column value = CreateEmptyColumn(type);
             Conversion.Convert(column, value);
             return value;
         }

@@ -77,7 +77,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             {
                 database.UnlockTree(false);
             }
-            string name = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(alias);
+            string name = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(alias);
             VistaDB.DDA.IVistaDBIndexInformation information;
             if (name != null && stored.TryGetValue(name, out information))
             {
@@ -319,7 +319,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
         internal class KeyExpression
         {
             private string text;
-            private List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
+            private List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column> columns = new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column>();
             private List<bool> descending = new List<bool>();
             private HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row pattern;
 
@@ -343,7 +343,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
                         name = part.Substring(5, part.Length - 6).Trim();
                         down = true;
                     }
-                    HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+                    HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
                     if (column == null)
                     {
                         throw new VistaDB.Diagnostic.VistaDBException(181, name);
@@ -357,7 +357,7 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
                     order[i] = descending[i] ? -(i + 1) : i + 1;
                 }
                 pattern = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(0u, true, encryption, order);
-                foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
+                foreach (HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column column in columns)
                 {
                     pattern.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
                 }
@@ -380,9 +380,9 @@ namespace NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP
             /// The table's columns of the key, in key order; their row indexes are those of the
             /// table's rows.
             /// </summary>
-            internal List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB()
+            internal List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column> GJGMCEEHHONHHIMLEAHMDHPPOMJKKBGCNEAB()
             {
-                return new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>(columns);
+                return new List<HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column>(columns);
             }
 
             internal byte[] GetKeyData()

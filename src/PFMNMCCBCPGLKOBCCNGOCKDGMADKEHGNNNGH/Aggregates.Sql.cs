@@ -117,7 +117,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 				return context;
 			CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = GPKKBOCMDFGEFFELKFCIBPNODDHFJODGEMKH;
 			currentValue.Value = context;
-			return ((BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD + (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)currentValue).Value;
+			return ((Column)(object)CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD + (Column)(object)currentValue).Value;
 		}
 
 		protected override object FJJMHDHALPHFKBJLJHNMOJAAJFDLOHGDAJMP()
@@ -209,7 +209,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			}
 			sumValue.Value = sum;
 			currentValue.Value = context;
-			sum = ((BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)sumValue + (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)currentValue).Value;
+			sum = ((Column)(object)sumValue + (Column)(object)currentValue).Value;
 			return null;
 		}
 
@@ -222,7 +222,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			sumValue.Value = sum;
 			countValue.Value = count;
 			ADOEANEBBIBONCCJGNINOMLPGJCPMMIKMIJK( countValue, currentValue );
-			return ((BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)sumValue / (BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)currentValue).Value;
+			return ((Column)(object)sumValue / (Column)(object)currentValue).Value;
 		}
 	}
 

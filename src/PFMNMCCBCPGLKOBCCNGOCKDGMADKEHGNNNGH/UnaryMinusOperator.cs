@@ -27,7 +27,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 					return CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
 				}
 				// The operand's value is negated through the cast type's own minus operator.
-				var val = -(BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)(object)operand;
+				var val = -(Column)(object)operand;
 
 				// The result object is built from the type of the first negated value and reused
 				// on later runs, so its type stays fixed after the first call.

@@ -195,7 +195,7 @@ namespace VistaDB
 			int zz = 0;
 			int yy = 0;
 			bool b = ParseVariable(ref zz, ref yy);
-			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD p1;
+			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column p1;
 			if (b)
 			{
 				// Skips the opening bracket; Index then advances by name length plus both

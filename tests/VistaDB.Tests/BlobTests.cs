@@ -210,7 +210,7 @@ namespace VistaDB.Tests
 
             // Text is held as NChar, binary values as VarBinary.
             DataTypeMap map = new DataTypeMap(CultureInfo.InvariantCulture);
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD varChar = BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType.VarChar, 20, false, CultureInfo.InvariantCulture);
+            Row.Column varChar = BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType.VarChar, 20, false, CultureInfo.InvariantCulture);
             map.Convert(left[0], varChar);
             Assert.Equal("abc", varChar.Value);
             Row image = NewRow(VistaDBType.Image);

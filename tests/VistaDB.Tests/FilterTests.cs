@@ -19,7 +19,7 @@ namespace VistaDB.Tests
         private static Row NewRow(uint id, int? qty)
         {
             Row row = Row.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK(id, true, null, null);
-            Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column = BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType.Int, 0, true, CultureInfo.InvariantCulture);
+            Row.Column column = BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA.BNMBJDGFGLLMHDDIJNAGIJLANAGJALAFCJLI(VistaDBType.Int, 0, true, CultureInfo.InvariantCulture);
             column.EMEMGELIPGFDNIJDJPFNAABPPAMMMHGCPPDE("qty", true, false, false, false);
             column.Value = qty;
             row.OLIOOOACBBGIGFEGIMFNHPLBBGJFHNOKFGIC(column);

@@ -32,9 +32,9 @@ namespace VistaDB.Jet
 		/// </summary>
 		protected long CompareValues(
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.
-			BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD left,
+			Column left,
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.
-			BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD right,
+			Column right,
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA database)
 		{
 			VistaDB.Engine.Core.DataTypeMap
@@ -51,7 +51,7 @@ namespace VistaDB.Jet
 			// comparison always happens in the left operand's type; a failing conversion surfaces
 			// from the conversion call.
 			HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.
-				BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD converted =
+				Column converted =
 					left.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false);
 
 			conversion.Convert(right, converted);

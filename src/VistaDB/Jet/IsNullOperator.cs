@@ -35,7 +35,7 @@ namespace VistaDB.Jet
 
             // This initial true value is always replaced by one of the branches below.
             HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.
-                BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD result =
+                Column result =
                     new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BooleanDataType(true);
 
             // A null mode gives true when the left value is null.

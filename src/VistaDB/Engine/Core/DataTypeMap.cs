@@ -234,7 +234,7 @@ namespace VistaDB.Engine.Core
 				VistaDB.Engine.Internal.IVistaDBValue source,
 				VistaDB.Engine.Internal.IVistaDBValue destination, CultureInfo culture) {
 			destination.Value =
-				System.Text.Encoding.GetEncoding(((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD)
+				System.Text.Encoding.GetEncoding(((HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row.Column)
 					source).CodePage).GetBytes((string) source.Value);
 		}
 

@@ -110,7 +110,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					// The tombstone table copies every column of the tracked table, including the
 					// sync columns just added, so a deleted row can be kept with all its values.
 					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
-					foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in schema)
+					foreach (Row.Column column in schema)
 						tombstoneSchema.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 
 					// An existing tombstone is altered to the new column layout instead of being
@@ -192,7 +192,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if ((!table.GetStorage().MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().HasTimestampColumn()) || (!table.GetStorage().IsTimestampActive()))
 					return null;
 
-				Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD timestamp = CreateEmptyColumn(VistaDBType.Timestamp);
+				Row.Column timestamp = CreateEmptyColumn(VistaDBType.Timestamp);
 				// This is the generator's current value, not a value read from the table's rows.
 				timestamp.Value = (long)table.GetStorage().GetTimestampGenerator().GetCurrentValue();
 				return timestamp;
@@ -374,14 +374,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			#endregion
 		}
 
-		private class ColumnValueCache : Dictionary<string, List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>>
+		private class ColumnValueCache : Dictionary<string, List<Row.Column>>
 		{
 			private string currentKey;
 
 			#region internal methods
 
 
-			internal Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD FindColumn(string key, string columnName)
+			internal Row.Column FindColumn(string key, string columnName)
 			{
 				// A null key falls back to the key last loaded through LoadValues.
 				if (key == null)
@@ -394,7 +394,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (!ContainsKey(key))
 					return null;
 
-				List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
+				List<Row.Column> columns = this[key];
 
 				if (columns == null)
 					return null;
@@ -404,7 +404,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if ((columnName == null) && (columns.Count > 0))
 					return columns[0];
 
-				foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
+				foreach (Row.Column column in columns)
 				{
 					if (DatabaseObject.EqualNames(column.Name, columnName))
 					{
@@ -422,9 +422,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (!ContainsKey(key))
 					return;
 
-				List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns = this[key];
+				List<Row.Column> columns = this[key];
 
-				foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column in columns)
+				foreach (Row.Column column in columns)
 				{
 					// The values are copied from the row by each column's RowIndex, so the row
 					// must have the same layout as when the columns were cached.
@@ -433,17 +433,17 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				currentKey = key;
 			}
 
-			internal void AddColumn(string key, Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD column)
+			internal void AddColumn(string key, Row.Column column)
 			{
-				List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD> columns;
+				List<Row.Column> columns;
 				if (!ContainsKey(key))
 				{
-					columns = new List<Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD>();
+					columns = new List<Row.Column>();
 					Add(key, columns);
 				} else 
 					columns = this[key];
 
-				foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD existing in columns)
+				foreach (Row.Column existing in columns)
 				{
 					// Columns are unique per RowIndex within a key; a second column with the same
 					// index is ignored even if its name differs.

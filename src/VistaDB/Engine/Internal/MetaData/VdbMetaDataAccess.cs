@@ -61,7 +61,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (IVistaDBIdentityInformation identity in identities.Values)
             {
                 string name = identity.ColumnName;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+                Row.Column col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 
                 // A missing column is always an error, even with lenient loading; only failures
                 // while applying the rule are ignored.
@@ -83,7 +83,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             foreach (IVistaDBDefaultValueInformation defValue in defaults.Values)
             {
                 string name = defValue.ColumnName;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
+                Row.Column col = table.BKDHEONNECHLPMJJBGOPCFLKHPMJOPBOMPAC(name);
 
                 if (col == null)
                     throw new VistaDBException(181, name);
@@ -160,7 +160,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         private void AddIdentitiesAndDefaults(Table metaData, IVistaDBTableSchema i)
         {
-            foreach (Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD c in metaData.GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
+            foreach (Row.Column c in metaData.GetStorage().FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG())
             {
                 // Read-only columns without an identity lose their timestamp setting.
                 if (c.ReadOnly)
@@ -232,7 +232,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             // Names are normalized the same way FillRow stores them, otherwise the range bounds
             // would miss stored records.
             if (name != null)
-                name = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+                name = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
             bool succeeded = false;
             try
@@ -282,7 +282,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             try
             {
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[typeIdColumnIndex];
+                Row.Column typeColumn = this.FPFPDLCOHAFMNGFIOLHLGMBDFCBFOHKMGIMG()[typeIdColumnIndex];
 
                 if (typeColumn.IsNull)
                     return objRec;
@@ -325,7 +325,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         private void FillRow(Row row, VdbObjects objectType, ulong objectId, string name, ulong parentId, ulong relatedId, long subType, bool option, string description, string referenceName, byte[] data, byte[] script)
         {
             if (name != null)
-                name = Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
+                name = Row.Column.PKCIBONMIGAHPEDANPLKBNOEAOPEHHCCLHFB(name);
 
             row[typeIdColumnIndex].Value = (int)objectType;
             row[foreignReferenceColumnIndex].Value = (long)objectId;
@@ -349,7 +349,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 this.ScopeTop()[typeIdColumnIndex].Value = (int)objectType;
                 this.ScopeTop()[foreignReferenceColumnIndex].Value = (long)objectId;
                 this.ScopeBottom()[typeIdColumnIndex].Value = (int)objectType;
-                Row.BEFNIGGPKLDEEFMIGPKLAMOFEMCNFOCEGDJD idColumn = this.ScopeBottom()[foreignReferenceColumnIndex];
+                Row.Column idColumn = this.ScopeBottom()[foreignReferenceColumnIndex];
 
                 // For relationships and CLR triggers the upper id bound comes from hints[1],
                 // widening the range beyond the single objectId; hints[1] must then hold a boxed
