@@ -35,9 +35,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// <summary>
             /// The schema of the anchor table: one row a tracked table, by name.
             /// </summary>
-            internal static Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(Database database)
+            internal static Table.TableSchema CELCKPEOGNJEKFKPLFDMEMKOFMBLNDAAOIJB(Database database)
             {
-                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, Table.TableType.Anchor, null, 0, database);
+                Table.TableSchema schema = new Table.TableSchema(FPILLGPGIDABMHFMDGFOANGGHOCJEAMDAOKC, Table.TableType.Anchor, null, 0, database);
                 ((VistaDB.DDA.IVistaDBTableSchema)schema).AddColumn(TableNameColumn, VistaDB.VistaDBType.NVarChar, TableNameLength);
                 return schema;
             }

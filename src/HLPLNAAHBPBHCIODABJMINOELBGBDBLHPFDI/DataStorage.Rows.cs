@@ -707,7 +707,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         {
             if (!index.JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB())
             {
-                ChangeCatalog(delegate(Database owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
+                ChangeCatalog(delegate(Database owner) { owner.EJLJBFFLLEOFCPBLDHLKFOFIJAHBIGFKPGMM(index, new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, newName, index.ODLDLBGIELIDEKLPJFJDGJPKDPGDJDCNHBOD(), false, index.BFPPEADCANLBMFPGHMBHEMEBEALJPBFIFEBM(), false, false, false, false, false, 0uL, null), false); });
             }
             index.SetAlias(newName);
             if (commit)

@@ -64,16 +64,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		}
 		private void CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(Table table, FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
+			Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
 				oldIndexes = alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
+			Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM
 				newIndexes = alteration.LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA().EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
 			IVistaDBIndexInformation newIndex = null;
 			DataStorage database = table.GetStorage();
 			Row
 				columns = database.MLKPOIFKMMHGOIGANHEPBPILMCLGACDLNILN();
 			string indexName = null;
-			foreach (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation oldIndex in oldIndexes.Values)
+			foreach (Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation oldIndex in oldIndexes.Values)
 			{
 				indexName = oldIndex.Name;
 				// Only indexes that exist in both the old and new schema, and that are listed in
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 										alteration.NAMIIFBABHGNBNGKOAJIOJHMJHJMFFNLBIEL().Remove(indexName);
 										alteration.CPAOGAGGPMPEFMFCELAEJECOOFFAADGBCGOC().Add(indexName, newIndex);
 									}
-									((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)(object)newIndex).SetKeyExpression(keyExpression);
+									((Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)(object)newIndex).SetKeyExpression(keyExpression);
 								}
 							}
 			}
@@ -165,7 +165,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// pending collection to the update collection.
 						if (renamed)
 						{
-							((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)(object)newConstraint).SetExpression(
+							((Table.TableSchema.ConstraintCollection.ConstraintInformation)(object)newConstraint).SetExpression(
 								expression);
 							alteration.BKHBLLGNEMPHGHFEDIANGKKNOAPIHNPDNJGL().Remove(
 								constraintName);
@@ -181,13 +181,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				string expression = alteration.RenameColumns(defaultValue.Expression);
 				if (expression == defaultValue.Expression)
 					continue;
-				((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)defaultValue).SetExpression(expression);
+				((Table.TableSchema.DefaultValueCollection.DefaultValueInformation)defaultValue).SetExpression(expression);
 				if (!alteration.GetNewDefaultValues().ContainsKey(defaultValue.ColumnName))
 					alteration.GetChangedDefaultValues()[defaultValue.ColumnName] = defaultValue;
 			}
 		}
 		private GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO GPNEJMPJEAPMBEAEKOEHBDIAKCLIFMDMJBKB(
-			FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ indexes, bool option)
+			FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ alteration, Table.TableSchema indexes, bool option)
 		{
 			string tableName = alteration.KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC().Name;
 			Dictionary<string, GKCMEBLDLEMDBELEBJBNBNNBEKAKOHIKMDIO.LBNBMOBAOACAGOHLOLEOKOAADHPOGKEMFIMA>

@@ -100,16 +100,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// the script column. The seed is not kept in the catalog, so it is left empty for the
 		/// caller to take from the table's current identity value.
 		/// </summary>
-		private void GAEDPKLGFKBCLMJJMIGMGJINCKGGHBJBDKJP(ulong tableId, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities, string tableName)
+		private void GAEDPKLGFKBCLMJJMIGMGJINCKGGHBJBDKJP(ulong tableId, Table.TableSchema.IdentityCollection identities, string tableName)
 		{
 			IterateObjects(VdbObjects.Identity, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadIdentity), new object[] { identities, tableName });
 		}
 
 		private bool LoadIdentity(Row row, params object[] hints)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection)hints[0];
+			Table.TableSchema.IdentityCollection identities = (Table.TableSchema.IdentityCollection)hints[0];
 			string columnName = (string)row[nameColumnIndex].Value;
-			identities.Add(columnName, new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(IdentitySeed, (string)hints[1], columnName, string.Empty, (string)row[scriptValueColumnIndex].Value));
+			identities.Add(columnName, new Table.TableSchema.IdentityCollection.IdentityInformation(IdentitySeed, (string)hints[1], columnName, string.Empty, (string)row[scriptValueColumnIndex].Value));
 			return true;
 		}
 
@@ -137,16 +137,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// Default values of a table: expression in the script column, the use-in-update flag as
 		/// options 1 or 0, the description in the description column.
 		/// </summary>
-		private void AIJOAAEPMJKONFEJEBHDPBCAFDAPFLOGLBJO(ulong tableId, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults)
+		private void AIJOAAEPMJKONFEJEBHDPBCAFDAPFLOGLBJO(ulong tableId, Table.TableSchema.DefaultValueCollection defaults)
 		{
 			IterateObjects(VdbObjects.DefaultValue, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadDefaultValue), new object[] { defaults });
 		}
 
 		private bool LoadDefaultValue(Row row, params object[] hints)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection)hints[0];
+			Table.TableSchema.DefaultValueCollection defaults = (Table.TableSchema.DefaultValueCollection)hints[0];
 			string columnName = (string)row[nameColumnIndex].Value;
-			defaults.Add(columnName, new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation(columnName, (string)row[scriptValueColumnIndex].Value, (long)row[optionsColumnIndex].Value != 0L, (string)row[descriptionColumnIndex].Value));
+			defaults.Add(columnName, new Table.TableSchema.DefaultValueCollection.DefaultValueInformation(columnName, (string)row[scriptValueColumnIndex].Value, (long)row[optionsColumnIndex].Value != 0L, (string)row[descriptionColumnIndex].Value));
 			return true;
 		}
 
@@ -154,16 +154,16 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// Check constraints of a table: expression in the script column, the option bits in the
 		/// options column.
 		/// </summary>
-		private void JKOJHHOOMAKINNJMEAOPGHKPELOCJBGCNDKC(ulong tableId, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints)
+		private void JKOJHHOOMAKINNJMEAOPGHKPELOCJBGCNDKC(ulong tableId, Table.TableSchema.ConstraintCollection constraints)
 		{
 			IterateObjects(VdbObjects.Constraint, tableId, new PCGGPNBAEGEPBGEFHKFDBBABAIMPNEFIGEDN(LoadConstraint), new object[] { constraints });
 		}
 
 		private bool LoadConstraint(Row row, params object[] hints)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection)hints[0];
+			Table.TableSchema.ConstraintCollection constraints = (Table.TableSchema.ConstraintCollection)hints[0];
 			string name = (string)row[nameColumnIndex].Value;
-			constraints.Add(name, new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation(name, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (int)(long)row[optionsColumnIndex].Value));
+			constraints.Add(name, new Table.TableSchema.ConstraintCollection.ConstraintInformation(name, (string)row[scriptValueColumnIndex].Value, (string)row[descriptionColumnIndex].Value, (int)(long)row[optionsColumnIndex].Value));
 			return true;
 		}
 

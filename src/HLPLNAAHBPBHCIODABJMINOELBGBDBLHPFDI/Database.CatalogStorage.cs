@@ -441,12 +441,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(string ID, bool unchecked_)
+        internal Table.TableSchema DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(string ID, bool unchecked_)
         {
             // A null ID returns the object from CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO, cast,
             // without taking the lock taken below.
             if (ID == null)
-                return (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO();
+                return (Table.TableSchema)CBDABBDGMGPOKBODMJKPHHONDGKADGOCHLMO();
 
             LockTree();
 
@@ -463,7 +463,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 if (StorageSlice == Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ)
                     return null;
 
-                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ Result = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(ID, TableType, DatabaseName, StorageSlice, this);
+                Table.TableSchema Result = new Table.TableSchema(ID, TableType, DatabaseName, StorageSlice, this);
 
                 Row StorageType = MNAHIHNNCPDOMOIECHPFJEPCDKPMCAMDFOED(StorageSlice, LEJCEGIAIHNIMHEKHIEHHPFPBOGNJBIJOAAO());
 
@@ -502,7 +502,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
             // Only the index collection is filled here, not a full schema. The method returns true
             // as soon as one primary index is found, and false when there are none.
-            IVistaDBIndexCollection Result = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+            IVistaDBIndexCollection Result = new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
 
             DFKPBBLOLOADHIIBEPBOLILHNEOKGOGMFKGP(StorageSlice, Result);
 

@@ -18,10 +18,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		private bool LoadIndex(Row row, params object[] hints)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM)hints[0];
+			Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = (Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM)hints[0];
 			string name = (string)row[nameColumnIndex].Value;
 			long type = (long)row[optionsColumnIndex].Value;
-			indexes.Add(name, new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, name, (string)row[scriptValueColumnIndex].Value, (type & 1L) == 0L, (type & 2L) != 0L, false, false, (bool)row[statusColumnIndex].Value, (type & 4L) != 0L, false, (ulong)(long)row[objectIdColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value));
+			indexes.Add(name, new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation(string.Empty, name, (string)row[scriptValueColumnIndex].Value, (type & 1L) == 0L, (type & 2L) != 0L, false, false, (bool)row[statusColumnIndex].Value, (type & 4L) != 0L, false, (ulong)(long)row[objectIdColumnIndex].Value, (byte[])row[extraBinaryColumnIndex].Value));
 			return true;
 		}
 	}

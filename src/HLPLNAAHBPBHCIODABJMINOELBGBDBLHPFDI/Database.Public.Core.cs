@@ -17,7 +17,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		IVistaDBTableSchema IVistaDBDatabase.NewTable(string tableName)
 		{
-			return new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tableName, Table.TableType.Default, null, 0uL, this);
+			return new Table.TableSchema(tableName, Table.TableType.Default, null, 0uL, this);
 		}
 
 		IVistaDBTable IVistaDBDatabase.CreateTable(IVistaDBTableSchema schema, bool exclusive, bool readOnly)
@@ -32,7 +32,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		void IVistaDBDatabase.AlterTable(string tableName, IVistaDBTableSchema schema)
 		{
-			ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tableName, (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema, false, false);
+			ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(tableName, (Table.TableSchema)schema, false, false);
 		}
 
 		void IVistaDBDatabase.DropTable(string tableName)

@@ -10,7 +10,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// table must be altered to the new layout; a schema that has it already is left as it
 		/// is.
 		/// </summary>
-		internal bool OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK(Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema)
+		internal bool OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK(Table.TableSchema schema)
 		{
 			foreach (Row.Column column in schema)
 			{

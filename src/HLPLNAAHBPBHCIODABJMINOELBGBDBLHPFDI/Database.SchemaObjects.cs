@@ -165,7 +165,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// The schema options are narrowed to int before widening to long, so they are stored
 			// as a signed 32-bit value in the long option field.
-			long tableOptions = (int)((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)(object)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO();
+			long tableOptions = (int)((Table.TableSchema)(object)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO();
 			InsertObject(false, Database.VdbObjects.Table, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, table.Name, table.StorageId, Row.HJCMKICCOLDDPMFDOECECNOKPBINEGAGKHCJ, tableOptions, true, null, schema.Description, null, null);
 			foreach (VistaDB.DDA.IVistaDBColumnAttributes column in schema)
 			{
@@ -247,7 +247,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal void KFJPGJEDHBONGIFLAMGFLBJIACEOMKEGLLHN(NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index)
 		{
-			VistaDB.DDA.IVistaDBIndexCollection iVistaDBIndexCollection = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+			VistaDB.DDA.IVistaDBIndexCollection iVistaDBIndexCollection = new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
 			DFKPBBLOLOADHIIBEPBOLILHNEOKGOGMFKGP(index.ParentRowset.StorageId, iVistaDBIndexCollection);
 			// Dropping an index that is not in the table's index collection fails with error 127
 			// before anything is deleted.
@@ -268,7 +268,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal bool BNLKNGEEIACMBMADCLPJNHNJMAOLOPOKLBBB(DataStorage table, string columnName)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection();
+			Table.TableSchema.IdentityCollection identities = new Table.TableSchema.IdentityCollection();
 			GAEDPKLGFKBCLMJJMIGMGJINCKGGHBJBDKJP(table.StorageId, identities, table.Name);
 			return identities.ContainsKey(columnName);
 		}
@@ -302,7 +302,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal bool PDLBNPBMPFKIDJHNPNLHCEAMNEJFIOMHEOPG(DataStorage table, string columnName)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection();
+			Table.TableSchema.DefaultValueCollection defaults = new Table.TableSchema.DefaultValueCollection();
 			AIJOAAEPMJKONFEJEBHDPBCAFDAPFLOGLBJO(table.StorageId, defaults);
 			return defaults.ContainsKey(columnName);
 		}
@@ -331,7 +331,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 		internal bool HDJPCIJMNPMGHILNOFICDPJNAONANLNBOJKJ(DataStorage table, string constraintName)
 		{
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection();
+			Table.TableSchema.ConstraintCollection constraints = new Table.TableSchema.ConstraintCollection();
 			JKOJHHOOMAKINNJMEAOPGHKPELOCJBGCNDKC(table.StorageId, constraints);
 			return constraints.ContainsKey(constraintName);
 		}

@@ -8,7 +8,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		/// Takes every sync column out of the schema; true when there was one, so the table must
 		/// be altered to the new layout.
 		/// </summary>
-		private bool RemoveSyncColumns(Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema)
+		private bool RemoveSyncColumns(Table.TableSchema schema)
 		{
 			// The names are collected first, because removing a column changes the schema being
 			// enumerated.

@@ -60,7 +60,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 {
                     throw new VistaDBException(152);
                 }
-                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
+                Table.TableSchema schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
                 table = Table.CreateTable(tableName, this, null, schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
                 DataStorage storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
@@ -238,9 +238,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             {
                 throw new VistaDBException(154, NFFPKENLKEBJCAGMANCMAKNGLFDAPMFMMBBJ.ToString());
             }
-            if (((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN() >= OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK())
+            if (((Table.TableSchema)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN() >= OJKMCJMCOBKCDGIGEGHFCLLFEHLECDHBLNMK())
             {
-                throw new VistaDBException(167, ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN().ToString() + " bytes");
+                throw new VistaDBException(167, ((Table.TableSchema)schema).GELKLFCKOEAOEFDJOECCKIDOLBAPOMKNHBEN().ToString() + " bytes");
             }
             // FileMode.CreateNew makes creation fail if the storage already exists. A
             // non-exclusive request opens it shared.
@@ -263,12 +263,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     throw new VistaDBException(145, tableName);
                 }
                 ulong storageId = GFAGCMOJPCDIMHNHFFCFNDFLLMJIAMJAEEBE(1);
-                table = Table.CreateTable(tableName, this, null, ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
+                table = Table.CreateTable(tableName, this, null, ((Table.TableSchema)schema).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
                 DataStorage storage = table.GetStorage();
                 KOECGLEPBEKPFBMGKMMPNHNDCBMPICBMDIBN(table);
                 storage.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(schema);
                 storage.CGEFFNPMBKKNEADNHLBLMBFDBCKNIIAJMEAO(openMode, storageId, true);
-                ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema).ALOOKGPPEHCKHMBIPJMHHFDINLLAKJBIFHNO(storage.StorageId);
+                ((Table.TableSchema)schema).ALOOKGPPEHCKHMBIPJMHHFDINLLAKJBIFHNO(storage.StorageId);
                 if (createSchemaObjects)
                 {
                     LELKJOGNMNGOCOKHCMABAIILCFIOMBFPIPEK(table, schema);
@@ -322,7 +322,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        internal void ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(string tableName, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ newSchema, Boolean ignoreUsage, Boolean option)
+        internal void ANOJMKDLIEGAMKHEHEFJPHENBMHMCINCFBBN(string tableName, Table.TableSchema newSchema, Boolean ignoreUsage, Boolean option)
         {
             // The temporary name is derived from the original name before that name is normalised
             // on the next line. The same temporary name is passed to
@@ -350,7 +350,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                         throw new VistaDBException(208, storage.Name);
                     }
                 }
-                Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = null;
+                Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = null;
                 storage.LockTree();
                 try
                 {
@@ -360,10 +360,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     {
                         MPOINFFFPCHBJEMOLEMBLNCCAKBNGJPJIMFD().SetDatabaseGuid(Guid.NewGuid());
                     }
-                    Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
+                    Table.TableSchema oldSchema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, true);
                     bool hasRelations;
                     FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ difference = CompareSchemas(oldSchema, newSchema, out hasRelations);
-                    Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tempSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(tempName, Table.TableType.Default, newSchema.Description, 0, this);
+                    Table.TableSchema tempSchema = new Table.TableSchema(tempName, Table.TableType.Default, newSchema.Description, 0, this);
                     bool needsRebuild = difference.DPPJNKFIOADKFJNEHFFICLDKAMHKJMGIBCIO(false, this);
                     CCPLNMIHOMPKCDDOJFFIMJBMOOBLPCPFKOHN(table, difference);
                     // Fast path: when no rebuild is needed and the collection is empty, the table

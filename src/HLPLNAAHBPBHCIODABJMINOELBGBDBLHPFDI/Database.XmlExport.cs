@@ -201,7 +201,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 				// object type
 				if (vdbti.IsSystemTable)
-					dtAttributes.Add("tableType", ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)(object)vdbti).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
+					dtAttributes.Add("tableType", ((Table.TableSchema)(object)vdbti).EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO());
 
 				// columns with attributes
 				foreach (IVistaDBColumnAttributes col in vdbti)

@@ -347,7 +347,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		{
 			// The table type is 1 when the flag read through BJLBKPNHNECDFMODNNJDNAKGKHKMJIJFFMPP
 			// is set and 0 otherwise. The same flag decides the extra processing at the end.
-			IVistaDBTableSchema schema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(MEELKLBPLHAHJKEICBDJHHPAOMMBCNCFFIHP, (Table.TableType)(BJLBKPNHNECDFMODNNJDNAKGKHKMJIJFFMPP() ? 1 : 0), null, 0uL, this);
+			IVistaDBTableSchema schema = new Table.TableSchema(MEELKLBPLHAHJKEICBDJHHPAOMMBCNCFFIHP, (Table.TableType)(BJLBKPNHNECDFMODNNJDNAKGKHKMJIJFFMPP() ? 1 : 0), null, 0uL, this);
 			bool columnFlag = PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK() != null;
 			// The catalog column sizes scale with the page-size unit count. Example: a sizeFactor
 			// of 8 gives description 800 and scriptValue 2000 characters, while name stays at 128.
@@ -401,7 +401,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			extraBlobColumnIndex = schema.AddColumn("extraBlob", VistaDBType.Image).RowIndex;
 			if (BJLBKPNHNECDFMODNNJDNAKGKHKMJIJFFMPP())
 			{
-				OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)schema);
+				OFCMGMMKCNOOKDIODAOBEDMEJEJJICFIAGGK((Table.TableSchema)schema);
 			}
 			return schema;
 		}

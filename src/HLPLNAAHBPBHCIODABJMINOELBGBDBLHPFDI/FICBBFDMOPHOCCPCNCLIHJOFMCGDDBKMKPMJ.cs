@@ -8,7 +8,7 @@ using VistaDB.DDA;
 namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
     using Column = Row.Column;
-    using DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ = Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ;
+    using TableSchema = Table.TableSchema;
 
     /// <summary>
     /// The difference between an old and a new table schema: a change entry for each column,
@@ -89,8 +89,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             }
         }
 
-        private DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema;
-        private DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ newSchema;
+        private TableSchema oldSchema;
+        private TableSchema newSchema;
 
         private Dictionary<string, IVistaDBIndexInformation> droppedIndexes;
         private Dictionary<string, IVistaDBIndexInformation> commonIndexes;
@@ -113,7 +113,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// <summary>
         /// Column names are matched as the schema matches them, ignoring case.
         /// </summary>
-        internal FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ(DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ oldSchema, DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ newSchema)
+        internal FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ(TableSchema oldSchema, TableSchema newSchema)
             : base(StringComparer.CurrentCultureIgnoreCase)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -135,12 +135,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             newConstraints = new Dictionary<string, IVistaDBConstraintInformation>(StringComparer.CurrentCultureIgnoreCase);
         }
 
-        internal DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC()
+        internal TableSchema KKEIDIBGBDPBFMICIPIGPGFDIIMGCABJKFBC()
         {
             return oldSchema;
         }
 
-        internal DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA()
+        internal TableSchema LKBKFGKBDAMNNNDJHHAAOEAPNHBIHGBLGBBA()
         {
             return newSchema;
         }
@@ -329,8 +329,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// </summary>
         private void CompareIndexes()
         {
-            Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM oldIndexes = oldSchema.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
-            Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM currentIndexes = newSchema.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
+            Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM oldIndexes = oldSchema.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
+            Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM currentIndexes = newSchema.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
             IVistaDBIndexInformation index;
             foreach (IVistaDBIndexInformation oldIndex in oldIndexes.Values)
             {
@@ -394,7 +394,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
         /// (copies, in order, sync columns kept as sync columns) and its indexes, identities,
         /// defaults and constraints. Relationships are recreated on the final table.
         /// </summary>
-        internal void GGBBHHJLMHPAIAIKKGJABENIICHDMOFOALBB(DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ target)
+        internal void GGBBHHJLMHPAIAIKKGJABENIICHDMOFOALBB(TableSchema target)
         {
             foreach (Column column in newSchema)
             {
@@ -404,19 +404,19 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 else
                     target.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(copy);
             }
-            Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = target.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
+            Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = target.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI();
             indexes.Clear();
             foreach (IVistaDBIndexInformation index in newSchema.EKPNIILJFHPBJEJFEGLKGKKPMKDBHMEBFKKI().Values)
                 indexes.Add(index.Name, index);
-            Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection identities = target.IAJEPFLICPGADDONFKHNJDKOJBHFHDPOELOJ();
+            Table.TableSchema.IdentityCollection identities = target.IAJEPFLICPGADDONFKHNJDKOJBHFHDPOELOJ();
             identities.Clear();
             foreach (IVistaDBIdentityInformation identity in newSchema.IAJEPFLICPGADDONFKHNJDKOJBHFHDPOELOJ().Values)
                 identities.Add(identity.ColumnName, identity);
-            Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection defaults = target.EHMHHGHKANDIFPIKNEAINMOMEOJDILPEKNIJ();
+            Table.TableSchema.DefaultValueCollection defaults = target.EHMHHGHKANDIFPIKNEAINMOMEOJDILPEKNIJ();
             defaults.Clear();
             foreach (IVistaDBDefaultValueInformation defaultValue in newSchema.EHMHHGHKANDIFPIKNEAINMOMEOJDILPEKNIJ().Values)
                 defaults.Add(defaultValue.ColumnName, defaultValue);
-            Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection constraints = target.MOBIINCHPGOBOFHJOLGMJDIPONMHDLMPJKGO();
+            Table.TableSchema.ConstraintCollection constraints = target.MOBIINCHPGOBOFHJOLGMJDIPONMHDLMPJKGO();
             constraints.Clear();
             foreach (IVistaDBConstraintInformation constraint in newSchema.MOBIINCHPGOBOFHJOLGMJDIPONMHDLMPJKGO().Values)
                 constraints.Add(constraint.Name, constraint);

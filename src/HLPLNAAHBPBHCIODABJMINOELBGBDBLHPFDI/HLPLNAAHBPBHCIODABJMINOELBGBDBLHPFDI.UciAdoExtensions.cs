@@ -20,14 +20,14 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         private void CreateDataSet(DataSet source) {
             // Lookup is case-insensitive, so two DataTables whose names differ only in case make
             // Add throw when the second one is created.
-            Dictionary<string, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ> dictionary = new Dictionary<string, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ>(StringComparer.OrdinalIgnoreCase);
+            Dictionary<string, Table.TableSchema> dictionary = new Dictionary<string, Table.TableSchema>(StringComparer.OrdinalIgnoreCase);
 
             foreach (DataTable dt in source.Tables) {
 
                 PropertyCollection tableProperties = dt.ExtendedProperties;
 
                 Table.TableType type = Table.ParseTableType((string)tableProperties["tableType"]);
-                IVistaDBTableSchema table = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(dt.TableName, type, (string)tableProperties["description"], 0, this);
+                IVistaDBTableSchema table = new Table.TableSchema(dt.TableName, type, (string)tableProperties["description"], 0, this);
 
                 foreach (DataColumn dc in dt.Columns) {
                     PropertyCollection columnProperties = dc.ExtendedProperties;
@@ -65,7 +65,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                             if (!sync)
                                 table.AddColumn(dc.ColumnName, vdbType);
                             else {
-                                ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table).GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(dc.ColumnName, vdbType);
+                                ((Table.TableSchema)table).GMNEHCHHKHMNJOAIBJNPMHFBGMFGLICOFGAG(dc.ColumnName, vdbType);
                             }
                             break;
                     }
@@ -181,7 +181,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
                 // Each table is created and its handle disposed straight away. The schema stays in
                 // the dictionary so relations can refer to it by id.
                 CFNAFPDMMFDIAEEIBNHKDEMMIPDPFLLHGAHM(table, !IsShared(), IsReadOnly(), true).Dispose();
-                dictionary.Add(dt.TableName, (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ)table);
+                dictionary.Add(dt.TableName, (Table.TableSchema)table);
             }
 
             if (source.Relations.Count > 0) {
@@ -193,8 +193,8 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
 
                     // Both ends of a relation must be DataTables of this DataSet, or the lookup
                     // throws KeyNotFoundException.
-                    Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ toTableSchema = dictionary[toTable];
-                    Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ fromTableSchema = dictionary[fromTable];
+                    Table.TableSchema toTableSchema = dictionary[toTable];
+                    Table.TableSchema fromTableSchema = dictionary[fromTable];
 
                     string fkeys = string.Empty;
                     int idx = 0;
@@ -321,13 +321,13 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI {
         /// <summary>
         /// Out parameter: added is what Compare returns.
         /// </summary>
-        private FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ CompareSchemas(Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ container, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ dv, out bool added) {
+        private FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ CompareSchemas(Table.TableSchema container, Table.TableSchema dv, out bool added) {
             FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ sch = new FICBBFDMOPHOCCPCNCLIHJOFMCGDDBKMKPMJ(container, dv);
             added = sch.Compare();
             return sch;
         }
 
-        private bool UpdateTableEntry(Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ dst, Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ src, bool forceCreate) {
+        private bool UpdateTableEntry(Table.TableSchema dst, Table.TableSchema src, bool forceCreate) {
             // Nothing is written when the name (compared with false passed to TextCompare.IsEqual)
             // and the description both match.
             if (DatabaseObject.EqualNames(dst.Name, src.Name, false) && string.Compare(dst.Description, src.Description) == 0)

@@ -249,7 +249,7 @@ internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHD
         NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP index = NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.LBOMAGLKGMLAIHBALPIKGGNGGNOGFBHGNBLP.NNGDKKCFGENGALPBFKDCBLCLKBPPADFIEINK("", name, indexExpression, descending, GetStorage(), GetTableSchema(), GetStorage().DADEGCPDOMADLOMKOLCGIAILGGPLBALAACBA(), cultureInfo, GetStorage().PONLMHHLDDMNLHHDMHDFGKAKOLDKFEDCIFCK());
 
         // A key index is always marked unique, even when unique is false.
-        IVistaDBIndexInformation ind = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation("", name, indexExpression, unique ? true : key, key, false, cil, cas, descending, lazy, 0ul, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP());
+        IVistaDBIndexInformation ind = new TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation("", name, indexExpression, unique ? true : key, key, false, cil, cas, descending, lazy, 0ul, index.INPAANMMCCDFPCAPHABHGPKMJNBOHLHCNMAP());
         index.OCDJMOCNDLAEMNDLMLAMEFLJMFADLIPGOAIH(ind);
         AddIndex(index.Alias, index);
     }

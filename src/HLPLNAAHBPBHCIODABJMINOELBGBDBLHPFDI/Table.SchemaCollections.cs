@@ -7,7 +7,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal partial class Table: Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, IVistaDBTable, IDisposable
 	{
-		internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ: List<Row.Column>, IVistaDBTableSchema, IVistaDBDatabaseObject
+		internal partial class TableSchema: List<Row.Column>, IVistaDBTableSchema, IVistaDBDatabaseObject
 		{
 			internal partial class OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM: LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HBDLEHMEKJOLODCNEBEIBIIFCKNIHJFGNKKA<string, IVistaDBIndexInformation>, IVistaDBIndexCollection
 			{
@@ -22,7 +22,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					private bool fkConstraint;
 					private bool temporary;
 					private bool fullTextSearch;
-					private Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN[] keyStructure;
+					private Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN[] keyStructure;
 					private ulong position;
 					public IndexInformation(string tableName, string name, string keyExpression, bool unique, bool primary, bool optionFlag, bool stateFlag, bool fkConstraint, bool fullTextSearch, bool temporary, ulong position, byte[] keyData): base(Database.VdbObjects.Index, name, null)
 					{
@@ -46,11 +46,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						// keyData holds two bytes per key column, so an odd trailing byte is
 						// ignored; for example 5 bytes give 2 columns built from bytes 0-1 and
 						// 2-3.
-						keyStructure = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN[keyData.Length / 2];
+						keyStructure = new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN[keyData.Length / 2];
 						for (int index = 0; index < keyStructure.Length; index++)
 						{
 							int offset = 2 * index;
-							keyStructure[index] = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN(keyData[offset], keyData[offset + 1]);
+							keyStructure[index] = new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.AGHAACCLKNMCJBHGHFPMELDHKBCOHHLFFPBN(keyData[offset], keyData[offset + 1]);
 						}
 					}
 					[SpecialName]

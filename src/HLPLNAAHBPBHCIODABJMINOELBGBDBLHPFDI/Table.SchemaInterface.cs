@@ -6,7 +6,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 {
 	internal partial class Table : Dictionary<string, NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI>, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.LJCHPICLBIPGEMKPIOJDBAGEPAFJAGMKNBPG, VistaDB.DDA.IVistaDBTable, IDisposable
 	{
-		internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.Column>, VistaDB.DDA.IVistaDBDatabaseObject, VistaDB.DDA.IVistaDBTableSchema, IEnumerable<VistaDB.DDA.IVistaDBColumnAttributes>, IDisposable, IEnumerable
+		internal partial class TableSchema : List<Row.Column>, VistaDB.DDA.IVistaDBDatabaseObject, VistaDB.DDA.IVistaDBTableSchema, IEnumerable<VistaDB.DDA.IVistaDBColumnAttributes>, IDisposable, IEnumerable
 		{
 			VistaDB.DDA.IVistaDBColumnAttributes VistaDB.DDA.IVistaDBTableSchema.AlterColumnName(string columnName, string newName)
 			{
@@ -51,15 +51,15 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				if (NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.TryGetValue(columnName, out vistaDBIdentityInformation))
 				{
 					// The seed is taken while the table still knows the column by its old name.
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).seedValue = vistaDBIdentityInformation.SeedValue;
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).Name = newName;
+					((Table.TableSchema.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).seedValue = vistaDBIdentityInformation.SeedValue;
+					((Table.TableSchema.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).Name = newName;
 					NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Remove(columnName);
 					NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Add(newName, vistaDBIdentityInformation);
 				}
 				VistaDB.DDA.IVistaDBDefaultValueInformation vistaDBDefaultValueInformation;
 				if (NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.TryGetValue(columnName, out vistaDBDefaultValueInformation))
 				{
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).Name = newName;
+					((Table.TableSchema.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).Name = newName;
 					NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.Remove(columnName);
 					NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.Add(newName, vistaDBDefaultValueInformation);
 				}
@@ -201,10 +201,10 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// the last call. In this path the primary-key uniqueness check below is skipped.
 				if (FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP.TryGetValue(indexName, out vistaDBIndexInformation))
 				{
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetKeyExpression(keyExpression);
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetUnique(unique);
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetPrimary(primary);
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetStateFlag(false);
+					((Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetKeyExpression(keyExpression);
+					((Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetUnique(unique);
+					((Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetPrimary(primary);
+					((Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation)vistaDBIndexInformation).SetStateFlag(false);
 					return vistaDBIndexInformation;
 				}
 				// Only one primary index is allowed. When adding a new primary index, any existing
@@ -212,7 +212,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// error (143).
 				if (primary)
 				{
-					foreach (Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation index in FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP.Values)
+					foreach (Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation index in FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP.Values)
 					{
 						if (index.GetPrimary())
 						{
@@ -220,7 +220,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						}
 					}
 				}
-				vistaDBIndexInformation = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation("", indexName, keyExpression, unique, primary, false, false, false, false, false, 0UL, null);
+				vistaDBIndexInformation = new Table.TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM.IndexInformation("", indexName, keyExpression, unique, primary, false, false, false, false, false, 0UL, null);
 				FBDJFFAJOJBAIALKMNHMENNICLKIMBGIABPP.Add(indexName, vistaDBIndexInformation);
 				return vistaDBIndexInformation;
 			}
@@ -253,11 +253,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// expressions and does not add a second entry.
 				if (NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.TryGetValue(columnName, out vistaDBIdentityInformation))
 				{
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).seedValue = seedExpression;
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).stepExpression = stepExpression;
+					((Table.TableSchema.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).seedValue = seedExpression;
+					((Table.TableSchema.IdentityCollection.IdentityInformation)vistaDBIdentityInformation).stepExpression = stepExpression;
 					return;
 				}
-				vistaDBIdentityInformation = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.IdentityCollection.IdentityInformation(null, null, columnName, seedExpression, stepExpression);
+				vistaDBIdentityInformation = new Table.TableSchema.IdentityCollection.IdentityInformation(null, null, columnName, seedExpression, stepExpression);
 				NOEFEOAEJIIOEDDBHBNJCALOFNDBBIEEFDKI.Add(columnName, vistaDBIdentityInformation);
 			}
 
@@ -278,12 +278,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// use-in-update flag and its description in place.
 				if (NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.TryGetValue(columnName, out vistaDBDefaultValueInformation))
 				{
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).SetExpression(expression);
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).SetUseInUpdate(useInUpdate);
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).Description = description;
+					((Table.TableSchema.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).SetExpression(expression);
+					((Table.TableSchema.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).SetUseInUpdate(useInUpdate);
+					((Table.TableSchema.DefaultValueCollection.DefaultValueInformation)vistaDBDefaultValueInformation).Description = description;
 					return;
 				}
-				vistaDBDefaultValueInformation = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.DefaultValueCollection.DefaultValueInformation(columnName, expression, useInUpdate, description);
+				vistaDBDefaultValueInformation = new Table.TableSchema.DefaultValueCollection.DefaultValueInformation(columnName, expression, useInUpdate, description);
 				NNCBPBGNNKLAGHKBGDAEGFEANPOAGCAFBLPF.Add(columnName, vistaDBDefaultValueInformation);
 			}
 
@@ -319,12 +319,12 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				// overwritten.
 				if (LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD.TryGetValue(constraintName, out constraintInformation))
 				{
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).SetExpression(expression);
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).Description = description;
-					((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)constraintInformation).SetOptions(num);
+					((Table.TableSchema.ConstraintCollection.ConstraintInformation)constraintInformation).SetExpression(expression);
+					((Table.TableSchema.ConstraintCollection.ConstraintInformation)constraintInformation).Description = description;
+					((Table.TableSchema.ConstraintCollection.ConstraintInformation)constraintInformation).SetOptions(num);
 					return;
 				}
-				constraintInformation = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation(constraintName, expression, description, num);
+				constraintInformation = new Table.TableSchema.ConstraintCollection.ConstraintInformation(constraintName, expression, description, num);
 				LIJPIDDGCMDJCDHHPPKANNNBKFIMMCOIFOMD.Add(constraintName, constraintInformation);
 			}
 
@@ -378,7 +378,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				}
 			}
 
-			~DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ()
+			~TableSchema()
 			{
 				if (!OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA)
 				{

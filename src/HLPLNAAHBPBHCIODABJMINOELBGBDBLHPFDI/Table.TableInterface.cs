@@ -45,7 +45,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         IVistaDBIndexCollection IVistaDBTable.TemporaryIndexes {
             get {
-                DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+                TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
                     // The GetStorage() entry is always left out; the
                     // remaining indexes are split by JMLFEHPFPCEGGENBEPAONADLDIILBMIPLLIB(), true
@@ -63,7 +63,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
         VistaDB.DDA.IVistaDBIndexCollection IVistaDBTable.RegularIndexes {
             get {
-                DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
+                TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM indexes = new TableSchema.OHPDDCJAPLPNFGLJMLMMAOCFPDDFGDDFJFCM();
                 foreach (NKFACJHHDGOLNJBDPBOAEKBJODLIHDIIMBIP.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI index in this.Values) {
                     if ((Object)index != (Object)this.GetStorage()) {
                         // The complement of TemporaryIndexes: each
@@ -322,7 +322,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             return true;
         }
 
-        internal partial class DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ : List<Row.Column>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
+        internal partial class TableSchema : List<Row.Column>, IVistaDBDatabaseObject, IVistaDBTableSchema, IEnumerable<IVistaDBColumnAttributes>, IDisposable, System.Collections.IEnumerable
         {
             private String JKFAOBNFIELFFJCAMDHLEKPEMKBBHAHNHBCO;
             private String JJDOLGCBECPNPMOAAAOOPLFCJBOEMMMOKEKM;
@@ -344,7 +344,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private Boolean ELCDEDDEKLLHGJEPPHACJJNMMBALFOENHONB;
             private Boolean OLICBPGOKJLIPOOFLGEHDDPFEMFPFJGEOFGA;
 
-            internal DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(String name, TableType type,
+            internal TableSchema(String name, TableType type,
             String description, UInt64 algoValue, BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA index) {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 // Column lookup by name ignores case under the current culture.

@@ -15,11 +15,11 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 		private bool DropAnchorIfUnused()
 		{
 			IVistaDBTableNameCollection tableNames = BMAMJMIDKODHLDCOCHOMFJJPGDOODNGBPDKI();
-			Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ anchorSchema = null;
+			Table.TableSchema anchorSchema = null;
 
 			foreach (string tableName in tableNames)
 			{
-				Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+				Table.TableSchema schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
 				// The anchor is remembered instead of dropped at once, because a tracked table
 				// found later in the list must cancel the drop.
 				if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == Table.TableType.Anchor)
@@ -93,7 +93,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				try
 				{
-					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+					Table.TableSchema schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
 					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != Table.TableType.Default)
 						throw new VistaDBException(208, tableName);
 
@@ -109,7 +109,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 
 					// The tombstone table copies every column of the tracked table, including the
 					// sync columns just added, so a deleted row can be kept with all its values.
-					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ tombstoneSchema = new Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
+					Table.TableSchema tombstoneSchema = new Table.TableSchema(DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.EBAIAMKCLOCBDAHHFMOALIOLOFEEPNDCCEMC + schema.Name, Table.TableType.Tombstone, DataStorage.NJPLNEDIHKFBGPEAOKBEIIAFAJFPKGECGGFD.TombstoneDescriptionPrefix + schema.Name, 0, this);
 					foreach (Row.Column column in schema)
 						tombstoneSchema.AIKADMGHONLGJFAPIAIINCOIBAFKIFLJJAJD(column.JGGFEGCMAKKKGNJKPPPJEDFHJDIDMFMAHPBH(false));
 
@@ -145,7 +145,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			{
 				try
 				{
-					Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
+					Table.TableSchema schema = DPLDGJNIEKBCLBBELEELIJBLMLPIOBIAAOFC(tableName, false);
 					if (schema.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != Table.TableType.Default)
 						throw new VistaDBException(208, tableName);
 

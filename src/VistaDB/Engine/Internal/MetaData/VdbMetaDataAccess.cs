@@ -105,7 +105,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 try
                 {
                     table.AddTableCheck(check.Name, check.Expression,
-                        ((Table.DAMKPIHABCOPKFCMNFPNNCGCHBAIAEIBCOFJ.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
+                        ((Table.TableSchema.ConstraintCollection.ConstraintInformation)check).GetOptions(), table, false);
                 }
                 catch (Exception)
                 {
