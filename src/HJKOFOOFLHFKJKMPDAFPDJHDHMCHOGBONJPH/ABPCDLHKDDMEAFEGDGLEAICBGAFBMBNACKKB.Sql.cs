@@ -18,7 +18,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private byte[] image;
 
-		internal ABPCDLHKDDMEAFEGDGLEAICBGAFBMBNACKKB(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		internal ABPCDLHKDDMEAFEGDGLEAICBGAFBMBNACKKB(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -27,11 +27,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Reads from the ASSEMBLY word on; the parser is left on the token after the statement.
 		/// </summary>
-		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			parser.MoveNextToken(true);
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token = parser.TokenCurrent;
-			assemblyName = KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParseTableName(token.GetValue(), token.GetTokenType(), token.GetLineNo(), token.GetSymbolNo());
+			SqlParser.Token token = parser.TokenCurrent;
+			assemblyName = SqlParser.ParseTableName(token.GetValue(), token.GetTokenType(), token.GetLineNo(), token.GetSymbolNo());
 			parser.MoveNextToken(true);
 			parser.ErrorExpected("FROM");
 			parser.MoveNextToken(true);

@@ -14,9 +14,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// </summary>
 	internal class BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
 	{
-		private List<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> declarations;
+		private List<SqlParser.ParameterDeclaration> declarations;
 
-		public BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		public BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -25,7 +25,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Reads the declarations after DECLARE; at least one "@name" must follow.
 		/// </summary>
-		protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			parser.MoveNextToken(true);
 			parser.CheckParameterName();
@@ -37,7 +37,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		protected override VistaDBType OnPrepareQuery()
 		{
-			foreach (KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration declaration in declarations)
+			foreach (SqlParser.ParameterDeclaration declaration in declarations)
 			{
 				FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM table = TableOf(declaration);
 				if (table != null)
@@ -57,7 +57,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
-			foreach (KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration declaration in declarations)
+			foreach (SqlParser.ParameterDeclaration declaration in declarations)
 			{
 				FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM table = TableOf(declaration);
 				if (table != null)
@@ -81,7 +81,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// The table variable a declaration of the TABLE type registered while it was read; null
 		/// for a plain variable.
 		/// </summary>
-		private FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM TableOf(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration declaration)
+		private FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM TableOf(SqlParser.ParameterDeclaration declaration)
 		{
 			return declaration.DataType == VistaDBType.Unknown ? DoGetTemporaryTableName(declaration.Name) : null;
 		}

@@ -9,16 +9,16 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         private List<SetClause> setClauses;
 
         #region Methods
-        public BHIMEBAMKLGKKCJFNAPHGNADPFINAJOLPIPC(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+        public BHIMEBAMKLGKKCJFNAPHGNADPFINAJOLPIPC(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
             : base(database, parent, parser, id)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
             this.setClauses = new List<SetClause>();
         }
 
-        protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+        protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, SqlParser parser)
         {
-            KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token;
+            SqlParser.Token token;
             token = parser.TokenCurrent;
             parser.MoveNextToken(true);
             // A zero token type is accepted alongside simple and qualified names. Any other token
@@ -39,9 +39,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             base.OnParse(database, parser);
         }
 
-        private void ParseSetList(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+        private void ParseSetList(SqlParser parser)
         {
-            KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token;
+            SqlParser.Token token;
             token = parser.TokenCurrent;
             // Loops once per comma-separated assignment, so there is always at least one. Each
             // target must be a simple or qualified name, otherwise error 586 is raised.

@@ -25,7 +25,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// The parser that reads this statement's text.
 		/// </summary>
-		protected KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser;
+		protected SqlParser parser;
 
 		/// <summary>
 		/// Id given by the connection to the statement (and to the statements nested in it).
@@ -52,7 +52,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private long affectedRows;
 
-		protected BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		protected BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.connection = connection;
@@ -69,7 +69,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Reads the statement's text from the parser.
 		/// </summary>
-		protected abstract void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser);
+		protected abstract void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser);
 
 		/// <summary>
 		/// Binds the parsed statement; returns its result type (Unknown when it has none).

@@ -20,7 +20,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private string methodName;
 
-		internal CreateClrTriggerStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		internal CreateClrTriggerStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -29,17 +29,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Reads from the TRIGGER word to the end of the text.
 		/// </summary>
-		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			string text = parser.SqlToScan;
 			parser.MoveNextToken(true);
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token = parser.TokenCurrent;
-			triggerName = KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParseTableName(token.GetValue(), token.GetTokenType(), token.GetLineNo(), token.GetSymbolNo());
+			SqlParser.Token token = parser.TokenCurrent;
+			triggerName = SqlParser.ParseTableName(token.GetValue(), token.GetTokenType(), token.GetLineNo(), token.GetSymbolNo());
 			parser.MoveNextToken(true);
 			parser.ErrorExpected("ON");
 			parser.MoveNextToken(true);
 			token = parser.TokenCurrent;
-			tableName = KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParseTableName(token.GetValue(), token.GetTokenType(), token.GetLineNo(), token.GetSymbolNo());
+			tableName = SqlParser.ParseTableName(token.GetValue(), token.GetTokenType(), token.GetLineNo(), token.GetSymbolNo());
 			parser.MoveNextToken(true);
 			if (!parser.CheckTokenCurrent("AFTER"))
 			{
@@ -107,7 +107,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// </summary>
 	internal class CreateTriggerDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 	{
-		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 		{
 			return new CreateClrTriggerStatement(connection, parent, parser, id);
 		}

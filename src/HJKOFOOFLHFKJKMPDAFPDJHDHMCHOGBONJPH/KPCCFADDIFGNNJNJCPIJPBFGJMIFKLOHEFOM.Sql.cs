@@ -21,7 +21,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private VistaDB.Engine.Internal.IParameter returnParameter;
 
-		public KPCCFADDIFGNNJNJCPIJPBFGJMIFKLOHEFOM(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		public KPCCFADDIFGNNJNJCPIJPBFGJMIFKLOHEFOM(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -32,7 +32,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// procedure reads its arguments up to the end of the statement; any other routine is
 		/// looked up as the parser looks up functions and reads "( ... )".
 		/// </summary>
-		protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected override void OnParse(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			parser.MoveNextToken(true);
 			if (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.LFFADAFKIHHEDGBCIIGNHKBCGDLNDNPPGDGC.MAMFGCJHOBFNMCHGODNBJFOKAOBNHHDLMLLE(parser.TokenCurrent.GetValue()))
@@ -51,7 +51,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				routine = new PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.EMBPIEILFHOBPOEMFGADPELLCLDPEIHBJAJG(procedures[name]).LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(parser);
 				return;
 			}
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token = parser.TokenCurrent;
+			SqlParser.Token token = parser.TokenCurrent;
 			routine = parser.ScanFunction(name, token.GetCursorPos(), token.GetLineNo(), token.GetSymbolNo());
 			// A function call stops on its closing bracket.
 			parser.MoveNextToken(false);

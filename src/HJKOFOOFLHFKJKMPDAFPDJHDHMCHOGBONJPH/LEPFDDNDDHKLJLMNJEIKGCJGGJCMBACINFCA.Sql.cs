@@ -17,7 +17,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		protected string tableName;
 
-		internal LEPFDDNDDHKLJLMNJEIKGCJGGJCMBACINFCA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+		internal LEPFDDNDDHKLJLMNJEIKGCJGGJCMBACINFCA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -26,7 +26,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Reads the table name after TABLE, then the column list.
 		/// </summary>
-		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			parser.MoveNextToken(true);
 			tableName = parser.ParseTableName(this);
@@ -38,7 +38,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Reads "(column definition, ...)"; the parser is left on the token after the closing
 		/// bracket.
 		/// </summary>
-		protected void ParseColumnList(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected void ParseColumnList(SqlParser parser)
 		{
 			parser.ErrorExpected("(");
 			do
@@ -57,7 +57,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			parser.MoveNextToken(false);
 		}
 
-		private void ParseColumnOptions(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, ColumnDefinition column)
+		private void ParseColumnOptions(SqlParser parser, ColumnDefinition column)
 		{
 			while (!parser.EndOfText)
 			{

@@ -5,7 +5,7 @@ using HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH;
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     internal partial class SelectStatement : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult {
         internal partial class AFDKKFMKANPCNAKALIPGLLJMMJGMPIMNAGJO : System.Collections.Generic.List<SelectStatement.ResultColumn> {
-            public SelectStatement.ResultColumn DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH statement) {
+            public SelectStatement.ResultColumn DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, SqlParser statement) {
                 SelectStatement.ResultColumn column = null;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ columnSignature;

@@ -144,7 +144,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Builds and parses the SELECT that starts at the parser's current token (the right side
 		/// of UNION, a derived table).
 		/// </summary>
-		public SelectStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		public SelectStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser)
 			: this(connection, parent, parser, 0L)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -165,13 +165,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// True when the current token can be an alias written without AS.
 		/// </summary>
-		private static bool IsImplicitAlias(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private static bool IsImplicitAlias(SqlParser parser)
 		{
 			if (parser.EndOfText)
 			{
 				return false;
 			}
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token = parser.TokenCurrent;
+			SqlParser.Token token = parser.TokenCurrent;
 			if (token.GetTokenType() == TokenType.Name || token.GetTokenType() == TokenType.String)
 			{
 				return true;
@@ -198,7 +198,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Reads "[AS] alias" after an item; null when there is none. The parser is left after it.
 		/// </summary>
-		private static string ParseAlias(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private static string ParseAlias(SqlParser parser)
 		{
 			if (parser.CheckTokenCurrent("AS"))
 			{
@@ -218,7 +218,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// [HAVING condition] [UNION [ALL] SELECT ...] [ORDER BY list]. The parser starts on the
 		/// SELECT keyword and is left on the first token after the statement.
 		/// </summary>
-		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected override void OnParse(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			KIJBHBHMJKDGDAAPBICCMAELDGEMKBBHCAIM = new GroupList(this);
 			parser.MoveNextToken(true);
@@ -274,7 +274,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// read up to that "=" (an alias or a variable assignment); any other item is a whole
 		/// expression, comparisons and logical operators included.
 		/// </summary>
-		private void ParseSelectList(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private void ParseSelectList(SqlParser parser)
 		{
 			bool first = true;
 			do
@@ -321,7 +321,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// True when the current token is a name, string or variable and the next character that
 		/// is not white space is "=" ("alias = expr", "@variable = expr").
 		/// </summary>
-		private static bool IsAssignedName(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private static bool IsAssignedName(SqlParser parser)
 		{
 			TokenType type = parser.TokenCurrent.GetTokenType();
 			if (type != TokenType.Unknown && type != TokenType.Name && type != TokenType.ComplexName && type != TokenType.String)
@@ -341,7 +341,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// FROM list: table references joined by commas (cross join) or by [INNER] JOIN, LEFT
 		/// [OUTER] JOIN, RIGHT [OUTER] JOIN ... ON condition and CROSS JOIN.
 		/// </summary>
-		private void ParseFrom(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private void ParseFrom(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			parser.MoveNextToken(true);
 			HAOGDGHEEDFGDJAIAPADBPOBMAAPGAIHGBDF = ParseTableReference(connection, parser);
@@ -352,9 +352,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// One table reference: "table [[AS] alias]", "(SELECT ...) [AS] alias" or a parenthesized
 		/// join. The parser starts on its first token and is left after it.
 		/// </summary>
-		private AEMIGLBINFBEOABACENLBIDKHMDNPFJHOJAL ParseTableReference(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private AEMIGLBINFBEOABACENLBIDKHMDNPFJHOJAL ParseTableReference(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token = parser.TokenCurrent;
+			SqlParser.Token token = parser.TokenCurrent;
 			int lineNo = token.GetLineNo();
 			int symbolNo = token.GetSymbolNo();
 			if (parser.CheckTokenCurrent("("))
@@ -403,7 +403,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Sources inside parentheses: parsed like a FROM list, without changing the statement's
 		/// own row source.
 		/// </summary>
-		private AEMIGLBINFBEOABACENLBIDKHMDNPFJHOJAL ParseJoinedSources(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private AEMIGLBINFBEOABACENLBIDKHMDNPFJHOJAL ParseJoinedSources(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			AEMIGLBINFBEOABACENLBIDKHMDNPFJHOJAL saved = HAOGDGHEEDFGDJAIAPADBPOBMAAPGAIHGBDF;
 			try
@@ -422,7 +422,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Joins that follow the first source of a list: commas and CROSS JOIN (cross join),
 		/// [INNER] JOIN, LEFT [OUTER] JOIN and RIGHT [OUTER] JOIN ... ON condition.
 		/// </summary>
-		private void ParseJoinTail(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private void ParseJoinTail(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, SqlParser parser)
 		{
 			AEMIGLBINFBEOABACENLBIDKHMDNPFJHOJAL source = HAOGDGHEEDFGDJAIAPADBPOBMAAPGAIHGBDF;
 			while (parser.CheckTokenCurrent("JOIN") || parser.CheckTokenCurrent("INNER") || parser.CheckTokenCurrent("LEFT") || parser.CheckTokenCurrent("RIGHT") || parser.CheckTokenCurrent("CROSS") || parser.CheckTokenCurrent(","))
@@ -467,14 +467,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// ORDER BY list: an ordinal, or a [table.]column name or alias, each with an optional
 		/// ASC or DESC.
 		/// </summary>
-		private void ParseOrderBy(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private void ParseOrderBy(SqlParser parser)
 		{
 			parser.MoveNextToken(true);
 			parser.ErrorExpected("BY");
 			do
 			{
 				parser.MoveNextToken(true);
-				KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Token token = parser.TokenCurrent;
+				SqlParser.Token token = parser.TokenCurrent;
 				string text = token.GetValue();
 				int lineNo = token.GetLineNo();
 				int symbolNo = token.GetSymbolNo();

@@ -14,7 +14,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
     internal partial class SelectStatement : LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN, VistaDB.Engine.Internal.IQueryResult
     {
-        private void FEONKOPIKLKDDJFBCBPNBPDHMJFDBJKNNNHA(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+        private void FEONKOPIKLKDDJFBCBPNBPDHMJFDBJKNNNHA(SqlParser e)
         {
             ResultColumn p;
             string sFieldName;
@@ -99,7 +99,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 MJPLEGGMKIECCNOELFGMEOMIELJBKAKNJMPI = true;
             }
         }
-        private void ECONGBPKAAPILJDFCGIFBGDPMFMEHBICMPBO(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+        private void ECONGBPKAAPILJDFCGIFBGDPMFMEHBICMPBO(SqlParser e)
         {
             if (!e.CheckTokenCurrent("HAVING"))
             {
@@ -168,7 +168,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 }
             }
         }
-        private void KJDBOEIEKCMAPBIIMFIHCDCEHPFNCIBDFPED(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+        private void KJDBOEIEKCMAPBIIMFIHCDCEHPFNCIBDFPED(SqlParser e)
         {
             if (!e.CheckTokenCurrent("UNION"))
             {

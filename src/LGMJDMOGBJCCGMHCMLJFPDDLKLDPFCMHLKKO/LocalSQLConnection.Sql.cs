@@ -28,7 +28,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// <summary>
 		/// Parser of the text being read; null between parses.
 		/// </summary>
-		private KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser;
+		private SqlParser parser;
 
 		private VistaDBException lastException;
 
@@ -99,8 +99,8 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		public MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ OHBOPLIICDCOKFPMFGGKPGGCMMAMHGIGCKLN(string text, long id)
 		{
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH previous = parser;
-			parser = KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Create(text, Culture);
+			SqlParser previous = parser;
+			parser = SqlParser.Create(text, Culture);
 			parser.PushContext(new HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO(HHDMCJICMBDNGGODPCAALLFNHBANAFKDEHHO.TokenContext.UsualText, string.Empty));
 			try
 			{
@@ -159,10 +159,10 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// [AS] BEGIN ... END. For RETURNS @name TABLE (...) the table variable is the result table,
 		/// known in the body under its name.
 		/// </summary>
-		public DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string text, out VistaDB.VistaDBType resultType, out List<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> parameters, out FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM resultTable)
+		public DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string text, out VistaDB.VistaDBType resultType, out List<SqlParser.ParameterDeclaration> parameters, out FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM resultTable)
 		{
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH previous = parser;
-			parser = KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Create(text, Culture);
+			SqlParser previous = parser;
+			parser = SqlParser.Create(text, Culture);
 			try
 			{
 				parser.MoveNextToken(false);
@@ -179,7 +179,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 				string resultName = null;
 				if (parser.TokenCurrent.GetValue().StartsWith("@"))
 				{
-					List<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> result = parser.ParseParameterDeclarations();
+					List<SqlParser.ParameterDeclaration> result = parser.ParseParameterDeclarations();
 					resultName = result[0].Name;
 					resultType = result[0].DataType;
 					resultTable = header.DoGetTemporaryTableName(resultName);
@@ -216,10 +216,10 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// Compiles a stored procedure: [CREATE PROC[EDURE] name] [(] parameters [)] [AS] and the
 		/// body, a BEGIN ... END block or the statements up to the end of the text.
 		/// </summary>
-		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string text, out List<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> parameters)
+		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string text, out List<SqlParser.ParameterDeclaration> parameters)
 		{
-			KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH previous = parser;
-			parser = KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.Create(text, Culture);
+			SqlParser previous = parser;
+			parser = SqlParser.Create(text, Culture);
 			try
 			{
 				parser.MoveNextToken(false);
@@ -289,14 +289,14 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// <summary>
 		/// Reads the parameter list of a routine, in brackets or not; null when there is none.
 		/// </summary>
-		private List<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> ReadParameters()
+		private List<SqlParser.ParameterDeclaration> ReadParameters()
 		{
 			if (!parser.CheckTokenCurrent("("))
 			{
 				return parser.ParseParameterDeclarations();
 			}
 			parser.MoveNextToken(true);
-			List<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> parameters = parser.ParseParameterDeclarations();
+			List<SqlParser.ParameterDeclaration> parameters = parser.ParseParameterDeclarations();
 			parser.ErrorExpected(")");
 			parser.MoveNextToken(true);
 			return parameters;
@@ -354,7 +354,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class SelectDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				return new SelectStatement(connection, parent, parser, id);
 			}
@@ -370,7 +370,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class InsertDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.SQL.StatementInsert(connection, parent, parser, id);
 			}
@@ -386,7 +386,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class UpdateDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				return new BHIMEBAMKLGKKCJFNAPHGNADPFINAJOLPIPC(connection, parent, parser, id);
 			}
@@ -402,7 +402,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class SetDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				parser.MoveNextToken(true);
 				return new SetVariableStatement(connection, parent, parser, id);
@@ -436,7 +436,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 
 		private class DropFunctionDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.Internal.Executors.ExecuteDropFunction(connection, parent, parser, id);
 			}
@@ -449,7 +449,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 
 		private class DropProcedureDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.Internal.Executors.ExecuteDropProcedure(connection, parent, parser, id);
 			}
@@ -462,7 +462,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 
 		private class DropTriggerDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, long id)
+			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.Internal.Executors.ExecuteDropTrigger(connection, parent, parser, id);
 			}

@@ -32,7 +32,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// <summary>
 		/// For functions that parse their own syntax (CAST): the current token stays on the name.
 		/// </summary>
-		protected GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 			: base(parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -46,7 +46,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// Parses the argument list; argumentCount -1 accepts any number, otherwise a different
 		/// number raises error 501. The flag is the initial propagate-nulls setting.
 		/// </summary>
-		protected GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, int argumentCount, bool propagateNulls)
+		protected GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser, int argumentCount, bool propagateNulls)
 			: this(parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -64,7 +64,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		/// Parses "( arg, ... )". Entered on the function name (or on its "("); leaves the current
 		/// token on the closing ")".
 		/// </summary>
-		protected virtual void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected virtual void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 		{
 			if (!parser.CheckTokenCurrent("("))
 				parser.MoveNextToken(true);

@@ -16,11 +16,11 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 		protected HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN bodyStatement;
 
-		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> parameters;
+		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration> parameters;
 
 		protected HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM resultTableStatement;
 
-		internal NKDDMCDOKPLLNCGDELLPJMAPEGEBCAFBDMFE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, VistaDB.Engine.Internal.IVistaDBProcedure function)
+		internal NKDDMCDOKPLLNCGDELLPJMAPEGEBCAFBDMFE(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser, VistaDB.Engine.Internal.IVistaDBProcedure function)
 			: base(parser, -1, false)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -28,7 +28,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			propagatesNulls = false;
 		}
 
-		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser e)
 		{
 			// When no opening parenthesis follows the name, the parser is told the call has no
 			// argument list before the shared parsing runs.
@@ -62,7 +62,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			if (parameters != null)
 			{
 				uint num = 0u;
-				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration key in parameters)
+				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration key in parameters)
 				{
 					bodyStatement.DoSetParam(key.Name, argumentValues[(int)num].Value, key.DataType, key.Direction);
 					num += 1u;
@@ -103,7 +103,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 			argumentTypes = new VistaDBType[parameters.Count];
 			argumentValues = new VistaDB.Engine.Internal.IVistaDBColumnEx[parameters.Count];
 			int num = 0;
-			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration key in parameters)
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration key in parameters)
 			{
 				VistaDB.Engine.Internal.IParameter existingParameter = bodyStatement.DoGetParam(key.Name);
 				// A parameter name the body already declares is rejected as a duplicate.
@@ -124,7 +124,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		{
 			int num = -1;
 			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument;
-			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration key in parameters)
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration key in parameters)
 			{
 				num++;
 				argument = argumentList[num];

@@ -13,7 +13,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		VistaDB.Engine.Internal.IVistaDBColumnEx currentValue;
 
 		public MaxAggregateFunction(
-			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser e)
 			: base(e, false)
 		{
 		}
@@ -77,7 +77,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		VistaDB.Engine.Internal.IVistaDBColumnEx currentValue;
 
 		public MinAggregateFunction(
-			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e ) : base( e, false )
+			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser e ) : base( e, false )
 		{
 		}
 
@@ -150,7 +150,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		long count;
 
 		public StDevAggregateFunction(
-			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e ) : base( e, false )
+			HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser e ) : base( e, false )
 		{
 			sourceValue = null;
 			floatValue = null;
@@ -269,7 +269,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		int length;
 		int width;
 
-		public CastFunction( HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e ) : base( e )
+		public CastFunction( HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser e ) : base( e )
 		{
 			e.MoveNextToken( true );
 
@@ -335,7 +335,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 
 	class IsNullFunction: GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public IsNullFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+		public IsNullFunction(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser e)
 			: base(e, 2, true)
 		{
 			propagatesNulls = false;

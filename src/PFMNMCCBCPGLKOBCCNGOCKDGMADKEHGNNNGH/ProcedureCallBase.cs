@@ -7,18 +7,18 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 	/// arguments keyed without their leading character, and one output flag per parsed argument.
 	/// </summary>
 	abstract class ProcedureCallBase : GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE {
-		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration> procedureParameters ;
+		protected List<HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration> procedureParameters ;
 		protected Dictionary<string, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> namedArguments ;
 		protected List<bool> outputFlags ;
 		#region .ctor
-		protected ProcedureCallBase(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, int index, bool flag)
+		protected ProcedureCallBase(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser, int index, bool flag)
 			: base(parser, index, flag) {
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 		#endregion
 
 		#region Methods
-		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) {
+		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser) {
 			argumentList = new List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM>();
 			outputFlags = new List<bool>();
 			namedArguments = new

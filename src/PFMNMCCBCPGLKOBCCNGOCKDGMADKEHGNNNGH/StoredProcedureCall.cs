@@ -17,7 +17,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		#endregion
 
 		#region .ctor
-		internal StoredProcedureCall(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser,
+		internal StoredProcedureCall(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser,
 			VistaDB.Engine.Internal.IVistaDBObject procedure)
 			: base(parser, -1, false) {
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -27,7 +27,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		#endregion
 
 		#region Methods
-		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) {
+		protected override void FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser) {
 			parser.MoveNextToken(false);
 			base.FHNBHIBFBMMBDLJEMBDLLCENKCKEMLKDNJDN(parser);
 		}
@@ -60,7 +60,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			argumentValues = new VistaDB.Engine.Internal.IVistaDBColumnEx[procedureParameters.Count] ;
 			int index = 0;
 			VistaDB.Engine.Internal.IParameter existing;
-			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration parameter in procedureParameters) {
 				// A declared parameter name already present in the procedure batch throws error
 				// 620.
 				existing = procedureBatch.DoGetParam(parameter.Name);
@@ -129,7 +129,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 			AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM argument;
 			VistaDB.Engine.Internal.IParameter existing;
 			VistaDB.Engine.Internal.IVistaDBColumnEx defaultValue ;
-			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
+			foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration parameter in procedureParameters) {
 				if (namedArguments.ContainsKey(parameter.Name))
 					arguments.Add(namedArguments[parameter.Name]);
 				else {
@@ -172,7 +172,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		protected override object LKEGDGCOHPLDLBDLHPHLGPHJACDKKMOOOBOF() {
 			if (procedureParameters != null) {
 				int index = 0;
-				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.ParameterDeclaration parameter in procedureParameters) {
+				foreach (HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.ParameterDeclaration parameter in procedureParameters) {
 					// Slots with a parsed argument pass its evaluated value; null slots read the
 					// caller's variable of the same name.
 					if (index < argumentList.Count &&

@@ -17,7 +17,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// </summary>
 		/// <param name="parameter1">Parameters 1</param>
 		/// <param name="parameter2">Parameters 2</param>
-		public SubtractionOperator(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter1, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parameter2)
+		public SubtractionOperator(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM parameter1, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parameter2)
 			: base(parameter1, parameter2, 1) {
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			// The flag starts false and only OnPrepare sets it, so before preparation every call

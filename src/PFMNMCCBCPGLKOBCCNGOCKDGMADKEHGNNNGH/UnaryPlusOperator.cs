@@ -9,7 +9,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 		/// Create a new instance of the class
 		/// </summary>
 		/// <param name="parameter1">Parameters 1</param>
-		public UnaryPlusOperator(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parameter1) : base(parameter1, 1) {
+		public UnaryPlusOperator(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parameter1) : base(parameter1, 1) {
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 		}
 

@@ -32,7 +32,7 @@ namespace SqlEngine
 
 		protected bool rightIsConstant;
 
-		protected CompareOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM left, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		protected CompareOperator(PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM left, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 			: base(left, parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -47,7 +47,7 @@ namespace SqlEngine
 		}
 
 		/// <summary>Reads the right operand; entered on the operator token.</summary>
-		protected virtual void ParseRightOperand(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser, int priority)
+		protected virtual void ParseRightOperand(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser, int priority)
 		{
 			parser.MoveNextToken(true);
 			if (parser.CheckTokenCurrent("ALL"))
@@ -158,7 +158,7 @@ namespace SqlEngine
 		private List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> items;
 		private VistaDB.Engine.Internal.IVistaDBColumnEx itemValue;
 
-		private ValueListSignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private ValueListSignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 			: base(parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -169,7 +169,7 @@ namespace SqlEngine
 		}
 
 		/// <summary>Reads the list; entered on its first item.</summary>
-		public static ValueListSignature CreateSignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		public static ValueListSignature CreateSignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 		{
 			return new ValueListSignature(parser);
 		}

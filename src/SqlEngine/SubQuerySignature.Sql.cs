@@ -17,7 +17,7 @@ namespace SqlEngine
 		/// <summary>Row value converted to the type of the value it is compared with.</summary>
 		private VistaDB.Engine.Internal.IVistaDBColumnEx rowValue;
 
-		private SubQuerySignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		private SubQuerySignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 			: base(parser)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -33,7 +33,7 @@ namespace SqlEngine
 		}
 
 		/// <summary>Reads the sub-query; entered on its SELECT.</summary>
-		public static SubQuerySignature CreateSignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+		public static SubQuerySignature CreateSignature(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
 		{
 			return new SubQuerySignature(parser);
 		}

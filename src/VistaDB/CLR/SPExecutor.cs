@@ -62,7 +62,7 @@ namespace VistaDB.CLR
 		/// </summary>
 		/// <param name="iLogicalOperator">Logical operator.</param>
 		/// <param name="spName">Stored procedure name.</param>
-		public SPExecutor(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH iLogicalOperator, string spName)
+		public SPExecutor(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser iLogicalOperator, string spName)
 			: base(iLogicalOperator, -1, false)
 		{
 			this.spName = spName;

@@ -15,7 +15,7 @@ namespace VistaDB.Provider
 		/// Takes any number of arguments but at least one; Min reuses all of this except the
 		/// comparison test.
 		/// </summary>
-		public Max(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
+		public Max(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser source)
 		  : base(source, -1, true)
 		{
 			Debug.Assert(true);
@@ -94,7 +94,7 @@ namespace VistaDB.Provider
 	/// </summary>
 	internal class Min : Max
 	{
-		public Min(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
+		public Min(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser source)
 		  : base(source)
 		{
 			Debug.Assert(true);

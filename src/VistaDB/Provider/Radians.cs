@@ -9,7 +9,7 @@ namespace VistaDB.Provider
 	/// </summary>
 	internal class Radians : PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.GGECGENOLDGDBCBPCOAHLGIJPBDFLECHPGIE
 	{
-		public Radians(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH source)
+		public Radians(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser source)
 		  : base(source, 1, true)
 		{
 			Debug.Assert(true);

@@ -9,14 +9,14 @@ using VistaDB.DDA;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-    internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
+    internal partial class SqlParser
     {
-		internal static KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH Create(string sql, CultureInfo culture)
+		internal static SqlParser Create(string sql, CultureInfo culture)
 		{
-			return new KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH(sql, culture);
+			return new SqlParser(sql, culture);
 		}
 
-		private KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH(string sql, CultureInfo culture)
+		private SqlParser(string sql, CultureInfo culture)
 		{
 			this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = null;
 			this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO = new Token();

@@ -53,7 +53,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
         /// the type is Unknown.
         /// </summary>
         private NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(string tableName, string columnName,
-            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) : base(parser)
+            HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser) : base(parser)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 
@@ -129,7 +129,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             this.message = ownerTable.JMAGHPPIDMPJMGGINLEBICHAJIKNODFKFLGO(itemIndex, out this.enableInitialValue);
         }
 
-        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
         {
             string name;
             string tableName = parser.ParseColumnName(out name);
@@ -139,7 +139,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             return column;
         }
 
-        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser)
+        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
         {
             return new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, columnName, parser);
         }

@@ -9,7 +9,7 @@ namespace VistaDB.Engine.SQL.Items
     {
         #region Public Abstract methods
 
-        public abstract ExecutableItem CreateColumn(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser);
+        public abstract ExecutableItem CreateColumn(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser);
 
         #endregion
 

@@ -12,7 +12,7 @@ using System.IO;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
+	internal partial class SqlParser
 	{
 		private int ParseTypeLength(SqlDataType dataType)
 		{

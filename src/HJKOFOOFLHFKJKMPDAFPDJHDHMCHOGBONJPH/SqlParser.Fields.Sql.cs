@@ -7,7 +7,7 @@ using VistaDB.Engine.SQL;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
+	internal partial class SqlParser
 	{
 		#region Scanner state
 
@@ -170,7 +170,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		private static readonly int[] OCBGALGPHPDAHKHDJMCFCKHLHDEGCICBHLDF;
 
-		static KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH()
+		static SqlParser()
 		{
 			int count = Enum.GetValues(typeof(SqlDataType)).Length;
 			HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA = new VistaDBType[count];

@@ -3,7 +3,7 @@ using PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
+	internal partial class SqlParser
 	{
 		/// <summary>
 		/// The built-in functions: each name is stored with the factory that builds its node.
@@ -41,28 +41,28 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				Add("SUBSTRING", new LEEPAIGAPNPHPNAPLHOBNLBHMNPMGHABHMLJ());
 
 				// Functions whose classes have no factory of their own in the compiled files.
-				Add("CAST", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new CastFunction(parser); }));
-				Add("ISNULL", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new IsNullFunction(parser); }));
-				Add("MAX", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new MaxAggregateFunction(parser); }));
-				Add("MIN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new MinAggregateFunction(parser); }));
-				Add("STDEV", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new StDevAggregateFunction(parser); }));
-				Add("COUNT", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new CountAggregateFunction(parser); }));
-				Add("SUM", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new SumAggregateFunction(parser); }));
-				Add("AVG", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new AvgAggregateFunction(parser); }));
-				Add("DATEADD", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new DateAddFunction(parser); }));
-				Add("DATEDIFF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new DateDiffFunction(parser); }));
-				Add("ISNUMERIC", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new EvaluatorFunctions.IsNumericFunction(parser); }));
-				Add("NULLIF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new EvaluatorFunctions.NullIfFunction(parser); }));
-				Add("INT", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Int(parser); }));
-				Add("LN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Ln(parser); }));
-				Add("LOG", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Log(parser); }));
-				Add("PI", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.PI(parser); }));
-				Add("POWER", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Power(parser); }));
-				Add("RADIANS", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Radians(parser); }));
-				Add("SIGN", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Sign(parser); }));
+				Add("CAST", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new CastFunction(parser); }));
+				Add("ISNULL", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new IsNullFunction(parser); }));
+				Add("MAX", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new MaxAggregateFunction(parser); }));
+				Add("MIN", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new MinAggregateFunction(parser); }));
+				Add("STDEV", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new StDevAggregateFunction(parser); }));
+				Add("COUNT", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new CountAggregateFunction(parser); }));
+				Add("SUM", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new SumAggregateFunction(parser); }));
+				Add("AVG", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new AvgAggregateFunction(parser); }));
+				Add("DATEADD", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new DateAddFunction(parser); }));
+				Add("DATEDIFF", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new DateDiffFunction(parser); }));
+				Add("ISNUMERIC", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new EvaluatorFunctions.IsNumericFunction(parser); }));
+				Add("NULLIF", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new EvaluatorFunctions.NullIfFunction(parser); }));
+				Add("INT", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Int(parser); }));
+				Add("LN", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Ln(parser); }));
+				Add("LOG", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Log(parser); }));
+				Add("PI", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.PI(parser); }));
+				Add("POWER", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Power(parser); }));
+				Add("RADIANS", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Radians(parser); }));
+				Add("SIGN", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Sign(parser); }));
 				// Greatest/least of a list of values (the class names itself MAXOF in its error).
-				Add("MAXOF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Max(parser); }));
-				Add("MINOF", new BuiltInFunctionFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new VistaDB.Provider.Min(parser); }));
+				Add("MAXOF", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Max(parser); }));
+				Add("MINOF", new BuiltInFunctionFactory(delegate(SqlParser parser) { return new VistaDB.Provider.Min(parser); }));
 			}
 		}
 
@@ -71,15 +71,15 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		private sealed class BuiltInFunctionFactory : BLLPBJDHNIABPNLMGLDLJLLPIJPEPDOHIADK
 		{
-			private readonly Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create;
+			private readonly Func<SqlParser, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create;
 
-			internal BuiltInFunctionFactory(Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create)
+			internal BuiltInFunctionFactory(Func<SqlParser, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create)
 			{
 				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 				this.create = create;
 			}
 
-			public override AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			public override AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(SqlParser e)
 			{
 				return create(e);
 			}
@@ -91,15 +91,15 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		private sealed class PrefixOperatorFactory : DGNHKNLJGGFIEPMCNIJDAMPNLNFBHBLMGFGK
 		{
-			private readonly Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create;
+			private readonly Func<SqlParser, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create;
 
-			internal PrefixOperatorFactory(Func<KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create)
+			internal PrefixOperatorFactory(Func<SqlParser, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> create)
 			{
 				LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 				this.create = create;
 			}
 
-			public override AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM source, KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH e)
+			public override AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM LIOBCHAGGAHGALPEJDCLHLFMGONAEBBPNEDM(AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM source, SqlParser e)
 			{
 				return create(e);
 			}
@@ -115,13 +115,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			{
 				// The sign and bit-inverse prefixes bind tightest (priority 0), so the right side of
 				// "*" or "-" (parsed at priority 0 or 1) can start with one: 5 * -7, 5 - -7.
-				Add("~" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new IEHAKAHKIMPBGPCCBPMEBHPNFMINOKINGHHK(parser); }));
+				Add("~" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(SqlParser parser) { return new IEHAKAHKIMPBGPCCBPMEBHPNFMINOKINGHHK(parser); }));
 				Add("EXISTS" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PriorityOneOperatorFactory2());
 				Add("*", new PriorityOneOperatorFactory3());
 				Add("/", new PriorityOneOperatorFactory4());
 				Add("%", new PriorityOneOperatorFactory5());
-				Add("+" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new UnaryPlusOperator(parser); }));
-				Add("-" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH parser) { return new UnaryMinusOperator(parser); }));
+				Add("+" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(SqlParser parser) { return new UnaryPlusOperator(parser); }));
+				Add("-" + HGOAOBDNKCKGEBFKLEENIAJEODNJEIHCIMPD, new PrefixOperatorFactory(delegate(SqlParser parser) { return new UnaryMinusOperator(parser); }));
 				Add("+", new PriorityTwoOperatorFactory3());
 				Add("-", new PriorityTwoOperatorFactory4());
 				Add("&", new PriorityTwoOperatorFactory5());

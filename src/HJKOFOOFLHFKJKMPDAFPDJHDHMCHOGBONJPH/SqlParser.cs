@@ -4,7 +4,7 @@ using VistaDB.Diagnostic;
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
     
-    internal partial class KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH
+    internal partial class SqlParser
     {
         /// <summary>
         /// Returns true only when a whole comment was consumed, so callers can loop until no
@@ -408,7 +408,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             length = 0;
             if (!this.CheckTokenCurrent("("))
             {
-                return HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA[(int)sqlType];
+                return HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA[(int)sqlType];
             }
             VistaDB.VistaDBType vistaType;
             length = this.ParseTypeLength(sqlType, out vistaType);
@@ -440,19 +440,19 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             {
                 case VistaDB.Engine.SQL.SqlDataType.Double:
                     {
-                        this.ErrorExpected(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.EHLKAJPHGJDNFHEHEJEMFKLDACFDIHGLFKFK, new string[0]);
+                        this.ErrorExpected(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.EHLKAJPHGJDNFHEHEJEMFKLDACFDIHGLFKFK, new string[0]);
                         this.MoveNextToken(false);
                         break;
                     }
                 case VistaDB.Engine.SQL.SqlDataType.Binary:
-                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
+                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
                     {
                         this.MoveNextToken(false);
                         dataType = VistaDB.Engine.SQL.SqlDataType.VarBinary;
                     }
                     break;
                 case VistaDB.Engine.SQL.SqlDataType.Char:
-                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
+                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
                     {
                         this.MoveNextToken(false);
                         dataType = VistaDB.Engine.SQL.SqlDataType.VarChar;
@@ -461,17 +461,17 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 // Accepts either of two word forms. The MAX-style third word turns NCHAR into
                 // NVARCHAR; both forms go through the same advance.
                 case VistaDB.Engine.SQL.SqlDataType.National:
-                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.EBPIHPJNBICBFGOICALKOLCOHBKGGEMDBFDC))
+                    if (this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.EBPIHPJNBICBFGOICALKOLCOHBKGGEMDBFDC))
                     {
                         dataType = VistaDB.Engine.SQL.SqlDataType.NText;
                     }
                     else
                     {
-                        if (!this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.JNKKLNIMFMOILBEKHFNFMCKFPNBGEHJMIPFE))
+                        if (!this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.JNKKLNIMFMOILBEKHFNFMCKFPNBGEHJMIPFE))
                         {
-                            this.ErrorExpected(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.KANAPCMNGMOCGBOMPEALHKNAAGEEPGDJCOII, new string[0]);
+                            this.ErrorExpected(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.KANAPCMNGMOCGBOMPEALHKNAAGEEPGDJCOII, new string[0]);
                         }
-                        if (this.MoveNextToken(false) && this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
+                        if (this.MoveNextToken(false) && this.CheckTokenCurrent(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.NBIDFPNIAIEKLOGLGPDFPOKKHEKEPAALOAGN))
                         {
                             this.MoveNextToken(false);
                             dataType = VistaDB.Engine.SQL.SqlDataType.NVarChar;
@@ -523,8 +523,8 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         {
             this.MoveNextToken(true);
             bool isMax = this.CheckTokenCurrent("MAX");
-            VistaDB.VistaDBType vistaDBType = isMax ? HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.OJHFMHBANMCCEFIHCOEJHAAGJGNPFFNPEALF[(int)dataType] : VistaDB.VistaDBType.Int;
-            int maxLength = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.PHLBJLFFNNKGFIOIBNABCJABJBAONFCHAFKH[(int)dataType];
+            VistaDB.VistaDBType vistaDBType = isMax ? HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.OJHFMHBANMCCEFIHCOEJHAAGJGNPFFNPEALF[(int)dataType] : VistaDB.VistaDBType.Int;
+            int maxLength = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.PHLBJLFFNNKGFIOIBNABCJABJBAONFCHAFKH[(int)dataType];
             if (maxLength < 0 || vistaDBType == VistaDB.VistaDBType.Unknown || (!isMax && this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetTokenType() != VistaDB.Engine.SQL.TokenType.Integer))
             {
                 throw new VistaDBSQLException(624, "Expected to find DataType and Length", this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetLineNo(), this.IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetSymbolNo());
@@ -552,7 +552,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 }
                 else
                 {
-                    vistaType = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.KFHCOOBIFEGNHAGBLACJPCCFIEDBOLHIPGIH.HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA[(int)dataType];
+                    vistaType = HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser.HENCLNJBPAAFFOBKAGJHGPBCBGBBOAMBMGCA[(int)dataType];
                 }
             }
             this.MoveNextToken(true);
