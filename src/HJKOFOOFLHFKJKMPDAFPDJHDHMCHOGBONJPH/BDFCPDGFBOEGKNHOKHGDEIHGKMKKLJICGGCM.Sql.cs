@@ -12,11 +12,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// one). A variable of the TABLE type is a table variable: its table is created at the
 	/// prepare and created empty again on each run.
 	/// </summary>
-	internal class BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal class BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM : Statement
 	{
 		private List<SqlParser.ParameterDeclaration> declarations;
 
-		public BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		public BDFCPDGFBOEGKNHOKHGDEIHGKMKKLJICGGCM(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

@@ -26,7 +26,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// <summary>
     /// Eof starts true, so the cursor reports no data until a first-row call succeeds.
     /// </summary>
-    public BGHPHFDGBDLFIFFPICBLELBPEEGCMLFKJLEH(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, BJPHAOKLNDKDGJNAGMBAHBKNJNFDKAHNNKLI dataSource, string name, int index, int lineNumber, int symbolNumber) : base(parent, name, name, index, lineNumber, symbolNumber) {
+    public BGHPHFDGBDLFIFFPICBLELBPEEGCMLFKJLEH(Statement parent, BJPHAOKLNDKDGJNAGMBAHBKNJNFDKAHNNKLI dataSource, string name, int index, int lineNumber, int symbolNumber) : base(parent, name, name, index, lineNumber, symbolNumber) {
       LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
       opened = false;
       source = dataSource;

@@ -9,7 +9,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         private List<SetClause> setClauses;
 
         #region Methods
-        public BHIMEBAMKLGKKCJFNAPHGNADPFINAJOLPIPC(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+        public BHIMEBAMKLGKKCJFNAPHGNADPFINAJOLPIPC(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC database, Statement parent, SqlParser parser, long id)
             : base(database, parent, parser, id)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -158,10 +158,10 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             private int lineNumber;
             private int columnPosition;
             private VistaDB.VistaDBType columnType;
-            private BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent;
+            private Statement parent;
 
             #region Methods
-            public SetClause(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string tableName, string columnName, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression, int lineNumber, int columnPosition)
+            public SetClause(Statement parent, string tableName, string columnName, AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM expression, int lineNumber, int columnPosition)
             {
                 LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                 this.parent = parent;

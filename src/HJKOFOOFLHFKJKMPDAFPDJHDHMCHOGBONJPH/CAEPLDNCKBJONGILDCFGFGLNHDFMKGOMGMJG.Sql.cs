@@ -8,15 +8,15 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// true, else the ELSE statement if there is one (a NULL condition counts as false). Each
 	/// branch is one statement, a BEGIN...END block for more.
 	/// </summary>
-	internal class CAEPLDNCKBJONGILDCFGFGLNHDFMKGOMGMJG : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal class CAEPLDNCKBJONGILDCFGFGLNHDFMKGOMGMJG : Statement
 	{
 		private ConditionClause condition = new ConditionClause();
 
-		private BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA thenStatement;
+		private Statement thenStatement;
 
-		private BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA elseStatement;
+		private Statement elseStatement;
 
-		public CAEPLDNCKBJONGILDCFGFGLNHDFMKGOMGMJG(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		public CAEPLDNCKBJONGILDCFGFGLNHDFMKGOMGMJG(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -57,7 +57,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
 			condition.NLLHJMCLNEOEAGAICJIEACJINPBGNBBBOOJF();
-			BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA branch = condition.GIOJNMJMALFCIGMDDFMLNIJDOHAGDPOMJJDH() ? thenStatement : elseStatement;
+			Statement branch = condition.GIOJNMJMALFCIGMDDFMLNIJDOHAGDPOMJJDH() ? thenStatement : elseStatement;
 			if (branch == null)
 			{
 				return null;

@@ -8,7 +8,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// assembly.class.method: registers a method of a stored assembly as a trigger of the table.
 	/// The external name runs to the end of the text, so it is the last statement of its batch.
 	/// </summary>
-	internal class CreateClrTriggerStatement : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal class CreateClrTriggerStatement : Statement
 	{
 		private string triggerName;
 
@@ -20,7 +20,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private string methodName;
 
-		internal CreateClrTriggerStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		internal CreateClrTriggerStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -107,7 +107,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// </summary>
 	internal class CreateTriggerDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 	{
-		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 		{
 			return new CreateClrTriggerStatement(connection, parent, parser, id);
 		}

@@ -36,7 +36,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// table). The source is known by the view's name, or by its alias when there is no view.
         /// </summary>
         protected
-        EHHEKCOMALEPECABAFKKADFKLGLLPCMOBCEE(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO table, List<string> columnNames, SelectStatement source, string alias, int index, int lineNumber, int symbolNumber)
+        EHHEKCOMALEPECABAFKKADFKLGLLPCMOBCEE(Statement parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO table, List<string> columnNames, SelectStatement source, string alias, int index, int lineNumber, int symbolNumber)
             : base(parent, table == null ? alias : table.Name, alias, index, lineNumber, symbolNumber)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

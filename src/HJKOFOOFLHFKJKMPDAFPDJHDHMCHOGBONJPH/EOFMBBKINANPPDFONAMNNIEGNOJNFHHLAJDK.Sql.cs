@@ -14,7 +14,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		private IVistaDBTableSchema schema;
 		private int temporaryIndexCount;
 
-		public EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string tableName, string alias, int index, int lineNumber, int symbolNumber)
+		public EOFMBBKINANPPDFONAMNNIEGNOJNFHHLAJDK(Statement parent, string tableName, string alias, int index, int lineNumber, int symbolNumber)
 			: base(parent, tableName, alias, index, lineNumber, symbolNumber)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

@@ -23,7 +23,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
     /// </summary>
     private VistaDB.Engine.Internal.IQueryResult rows;
 
-    public GNIHCNBBIBBPBMEFHNFMLJEKNLBDJDKPOPPN(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO table, System.Collections.Generic.List<string> columnNames, SelectStatement source, string alias, int index, int lineNumber, int symbolNumber) : base(parent, table, columnNames, source, alias, index, lineNumber, symbolNumber) {
+    public GNIHCNBBIBBPBMEFHNFMLJEKNLBDJDKPOPPN(Statement parent, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.HLIPGAFFEPCFEKDNMKPFJGDGDAGPJPIHCBJO table, System.Collections.Generic.List<string> columnNames, SelectStatement source, string alias, int index, int lineNumber, int symbolNumber) : base(parent, table, columnNames, source, alias, index, lineNumber, symbolNumber) {
       LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
       columnBuffers = null;
       rowTemplate = null;

@@ -8,13 +8,13 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// again while the condition is true (a NULL condition counts as false), or until a RETURN
 	/// has run. The affected rows of all runs add up; the result is the last result set given.
 	/// </summary>
-	internal class HINPGLLJAHLPPIINICCOAFMLJIEHHJJBPLHG : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal class HINPGLLJAHLPPIINICCOAFMLJIEHHJJBPLHG : Statement
 	{
 		private ConditionClause condition = new ConditionClause();
 
-		private BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA body;
+		private Statement body;
 
-		public HINPGLLJAHLPPIINICCOAFMLJIEHHJJBPLHG(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		public HINPGLLJAHLPPIINICCOAFMLJIEHHJJBPLHG(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

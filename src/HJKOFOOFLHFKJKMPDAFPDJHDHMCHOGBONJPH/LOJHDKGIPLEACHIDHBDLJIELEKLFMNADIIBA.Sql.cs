@@ -11,7 +11,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// of rows produced. Column references resolve against the source tables here; a name found
 	/// in none of them is looked up in the statement this one is nested in.
 	/// </summary>
-	internal abstract partial class LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal abstract partial class LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA : Statement
 	{
 		/// <summary>
 		/// Source tables of the query, in slot order.
@@ -33,7 +33,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		protected long BMHGDFGLNGPNIDCLHCLKNMJACOJKMBFOEIDG;
 
-		protected LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		protected LOJHDKGIPLEACHIDHBDLJIELEKLFMNADIIBA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

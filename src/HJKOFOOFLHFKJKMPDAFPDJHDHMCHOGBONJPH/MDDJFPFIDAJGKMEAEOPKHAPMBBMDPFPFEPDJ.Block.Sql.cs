@@ -9,11 +9,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// descriptor that reads them, then prepared and run in order. The block keeps its own
 	/// parameters and table variables.
 	/// </summary>
-	internal partial class MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal partial class MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ : Statement
 	{
-		private List<BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA> statements = new List<BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA>();
+		private List<Statement> statements = new List<Statement>();
 
-		internal MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		internal MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			: base(connection, parent, parser, id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -22,7 +22,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Adds a nested statement; a null one (nothing was read) is skipped.
 		/// </summary>
-		internal void IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement)
+		internal void IONDIDBIAEPBJCOJHDOHBBFCMGIGJHMHGNHF(Statement statement)
 		{
 			if (statement != null)
 			{
@@ -41,7 +41,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// The nested statement at the index.
 		/// </summary>
-		internal BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA this[int index]
+		internal Statement this[int index]
 		{
 			get { return statements[index]; }
 		}
@@ -65,7 +65,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		protected override VistaDBType OnPrepareQuery()
 		{
 			VistaDBType type = VistaDBType.Unknown;
-			foreach (BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement in statements)
+			foreach (Statement statement in statements)
 			{
 				type = statement.PrepareQuery();
 			}
@@ -79,7 +79,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		protected override VistaDB.Engine.Internal.IQueryResult OnExecuteQuery()
 		{
 			VistaDB.Engine.Internal.IQueryResult result = null;
-			foreach (BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement in statements)
+			foreach (Statement statement in statements)
 			{
 				VistaDB.Engine.Internal.IQueryResult current = statement.ExecuteQuery();
 				AffectedRows += statement.AffectedRows;
@@ -94,7 +94,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		public override void Dispose()
 		{
-			foreach (BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement in statements)
+			foreach (Statement statement in statements)
 			{
 				statement.Dispose();
 			}

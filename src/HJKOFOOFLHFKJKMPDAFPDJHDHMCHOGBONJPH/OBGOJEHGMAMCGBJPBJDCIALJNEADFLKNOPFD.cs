@@ -13,7 +13,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         /// Each call builds a new statement from the same connection, parent, parser and id.
         /// Nothing is kept between calls.
         /// </summary>
-        public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+        public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
         {
             return new KJMOPGDMCLDJANBCKOJEAGCHCIBNCKOLLOCB(connection, parent, parser, id);
         }       // KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA

@@ -53,7 +53,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             /// stored procedure body gets its own statement class, and anything else gets the
             /// general one.
             /// </summary>
-            public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+            public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
             {
                 MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ statement;
                 // The context must be read here, before the call below hands the parser a
@@ -116,7 +116,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
         private class TransactionDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
         {
-            public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+            public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
             {
                 return new CDFCLNEJPCNIMNIJIDDIAIEEFPDHHIOMKBCO(connection, parent, parser, id);
             }       // KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA
@@ -139,7 +139,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
             /// bodies go into the same statement, so only the boundary recorded between them tells
             /// them apart.
             /// </summary>
-            public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+            public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
             {
                 var statement = new NEIAAPNGAOLENIKBAEDBODNCHDNBHLDIHDML(connection, parent, parser, id);
 

@@ -4,7 +4,7 @@ using VistaDB.DDA;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal class SetVariableStatement : BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal class SetVariableStatement : Statement
 	{
 		private string			parameterToken;
 		private string			parameterName;
@@ -12,7 +12,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		private VistaDB.Engine.Internal.IVistaDBColumnEx valueColumn;
 		private VistaDBType	   dataType;
 		
-		public SetVariableStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC e, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA i, 
+		public SetVariableStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC e, Statement i, 
 			SqlParser p, long @as) : base(e, i, p, @as)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();

@@ -14,12 +14,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// The statement being parsed; expressions read by the parser belong to it.
 		/// </summary>
-		internal BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+		internal Statement OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
 
 		/// <summary>
 		/// The statement being parsed.
 		/// </summary>
-		internal BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG()
+		internal Statement INOPKEECJLEBJAOFOAALLGDDOOGLJCJJJJNG()
 		{
 			return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
 		}

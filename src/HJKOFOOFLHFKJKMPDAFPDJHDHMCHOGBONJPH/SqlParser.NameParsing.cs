@@ -50,7 +50,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			return null;
 		}
 
-		public string ParseTableName(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA database)
+		public string ParseTableName(Statement database)
 		{
 			string tableName = IJFAKCIAENAJBEAGEGFNPLMOGECDHFJCGMIO.GetValue();
 			// The '#' and the value read after it are joined into one name, such as "#t", before
@@ -64,7 +64,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 			return ResolveTableName(tableName, database);
 		}
 
-		internal static string ResolveTableName(string tableName, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA database)
+		internal static string ResolveTableName(string tableName, Statement database)
 		{
 			// Only names beginning with '@' are looked up, with the '@' removed. A null, empty or
 			// unmatched name is returned unchanged.

@@ -54,7 +54,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 				LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN schema = null;
 				for (int i = 0; i < batch.SubQueryCount; i++)
 				{
-					HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement = batch[i];
+					HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.Statement statement = batch[i];
 					VistaDB.Engine.Internal.IQueryResult current = statement.ExecuteQuery();
 					affectedRows += statement.AffectedRows;
 					if (batch.ReturnPending) i = batch.SubQueryCount;

@@ -126,7 +126,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// <summary>
 		/// Reads the statement that starts at the current word of the text being parsed.
 		/// </summary>
-		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OLPNDDOCLDBIIDFJPDPCOFBGDLFCEBMIOPEI(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, long id)
+		public Statement OLPNDDOCLDBIIDFJPDPCOFBGDLFCEBMIOPEI(Statement parent, long id)
 		{
 			BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN descriptor = null;
 			if (parser.TokenCurrent.GetTokenType() != TokenType.String)
@@ -141,7 +141,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 				Array.Copy(words, 1, others, 0, others.Length);
 				parser.ErrorExpected(words[0], others);
 			}
-			BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement = descriptor.KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(this, parent, parser, id);
+			Statement statement = descriptor.KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(this, parent, parser, id);
 			statement.DoParse();
 			return statement;
 		}
@@ -159,7 +159,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// [AS] BEGIN ... END. For RETURNS @name TABLE (...) the table variable is the result table,
 		/// known in the body under its name.
 		/// </summary>
-		public DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string text, out VistaDB.VistaDBType resultType, out List<SqlParser.ParameterDeclaration> parameters, out FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM resultTable)
+		public DOIJOBLNEFFEAANBDHAGCOELHOBPCGMAGAAN GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(Statement parent, string text, out VistaDB.VistaDBType resultType, out List<SqlParser.ParameterDeclaration> parameters, out FNJPCKDPMOFKGHGFPJHAOMPMLPNLAEGMEFOM resultTable)
 		{
 			SqlParser previous = parser;
 			parser = SqlParser.Create(text, Culture);
@@ -216,7 +216,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// Compiles a stored procedure: [CREATE PROC[EDURE] name] [(] parameters [)] [AS] and the
 		/// body, a BEGIN ... END block or the statements up to the end of the text.
 		/// </summary>
-		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, string text, out List<SqlParser.ParameterDeclaration> parameters)
+		public Statement JJAMCHFOLMMGNGBHEBEDCHJEBKBBGABFBDKB(Statement parent, string text, out List<SqlParser.ParameterDeclaration> parameters)
 		{
 			SqlParser previous = parser;
 			parser = SqlParser.Create(text, Culture);
@@ -234,7 +234,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 				}
 				if (parser.CheckTokenCurrent("BEGIN"))
 				{
-					BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA block = OLPNDDOCLDBIIDFJPDPCOFBGDLFCEBMIOPEI(parent, -1L);
+					Statement block = OLPNDDOCLDBIIDFJPDPCOFBGDLFCEBMIOPEI(parent, -1L);
 					if (parser.ScanStatements())
 					{
 						return block;
@@ -354,7 +354,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class SelectDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				return new SelectStatement(connection, parent, parser, id);
 			}
@@ -370,7 +370,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class InsertDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.SQL.StatementInsert(connection, parent, parser, id);
 			}
@@ -386,7 +386,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class UpdateDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				return new BHIMEBAMKLGKKCJFNAPHGNADPFINAJOLPIPC(connection, parent, parser, id);
 			}
@@ -402,7 +402,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 		/// </summary>
 		private class SetDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				parser.MoveNextToken(true);
 				return new SetVariableStatement(connection, parent, parser, id);
@@ -436,7 +436,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 
 		private class DropFunctionDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.Internal.Executors.ExecuteDropFunction(connection, parent, parser, id);
 			}
@@ -449,7 +449,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 
 		private class DropProcedureDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.Internal.Executors.ExecuteDropProcedure(connection, parent, parser, id);
 			}
@@ -462,7 +462,7 @@ namespace LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO
 
 		private class DropTriggerDescr : BOBDNDCHHJKMJMHGEGEKJIALIIDFAMNNFBHN
 		{
-			public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+			public Statement KMCIKFFNGAKNGLAHOAENMPBMFOKIOONJADLA(OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 			{
 				return new VistaDB.Engine.Internal.Executors.ExecuteDropTrigger(connection, parent, parser, id);
 			}

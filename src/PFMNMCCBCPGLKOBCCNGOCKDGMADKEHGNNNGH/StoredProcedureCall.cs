@@ -12,7 +12,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH {
 	class StoredProcedureCall : ProcedureCallBase {
 		#region Fields
 		VistaDB.Engine.Internal.IVistaDBObject procedure ;
-		HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA procedureBatch ;
+		HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.Statement procedureBatch ;
 		List<AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM> positionalArguments ;
 		#endregion
 

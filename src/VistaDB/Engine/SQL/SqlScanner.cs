@@ -39,7 +39,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// Gets or sets the connection.
 		/// </summary>
 		/// <value>The connection.</value>
-		public BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA Connection
+		public Statement Connection
 		{
 			get { return this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI; }
 			set { this.OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI = value; }

@@ -8,11 +8,11 @@ namespace VistaDB.Engine.Internal.Executors
 	/// TRIGGER): reads the comma-separated names after the object word; the subclass drops them
 	/// when run.
 	/// </summary>
-	internal abstract class ExecuteDropStatement : HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal abstract class ExecuteDropStatement : HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.Statement
 	{
 		private List<string> names = new List<string>();
 
-		protected ExecuteDropStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser,
+		protected ExecuteDropStatement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC session, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.Statement parent, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser,
 			long queryStartOffset)
 			: base(session, parent, parser, queryStartOffset)
 		{

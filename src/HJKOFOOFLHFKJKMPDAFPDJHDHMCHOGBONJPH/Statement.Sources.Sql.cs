@@ -2,7 +2,7 @@ using VistaDB.Engine.SQL;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal abstract partial class BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal abstract partial class Statement
 	{
 		/// <summary>
 		/// Source table known under this alias. A statement without source tables asks the

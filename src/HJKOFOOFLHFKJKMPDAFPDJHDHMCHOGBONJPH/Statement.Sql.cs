@@ -13,14 +13,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 	/// scope: the top statement and every BEGIN...END block. Other statements pass them to their
 	/// parent.
 	/// </summary>
-	internal abstract partial class BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA : IDisposable
+	internal abstract partial class Statement : IDisposable
 	{
 		protected LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection;
 
 		/// <summary>
 		/// The statement this one is nested in; null for a top statement.
 		/// </summary>
-		protected BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
+		protected Statement OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI;
 
 		/// <summary>
 		/// The parser that reads this statement's text.
@@ -52,7 +52,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 
 		private long affectedRows;
 
-		protected BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA parent, SqlParser parser, long id)
+		protected Statement(LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.OBPFHPDCHJFDHDLLILDHCABANGBPBNIDJEFC connection, Statement parent, SqlParser parser, long id)
 		{
 			LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
 			this.connection = connection;
@@ -113,7 +113,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// </summary>
 		internal void DoParse()
 		{
-			BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA previous = parser.Connection;
+			Statement previous = parser.Connection;
 			parser.Connection = this;
 			try
 			{
@@ -170,7 +170,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// The statement whose parameters and table variables this one can also see: the parent,
 		/// or null for a routine body, which sees only its own.
 		/// </summary>
-		protected virtual BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA OuterScope
+		protected virtual Statement OuterScope
 		{
 			get { return OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI; }
 		}

@@ -1,6 +1,6 @@
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal abstract partial class BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal abstract partial class Statement
 	{
 		/// <summary>
 		/// Set on the statement that RETURN leaves (a routine body or a top statement) once a
@@ -12,11 +12,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// The statement that a RETURN in this one leaves: the nearest statement, this one
 		/// included, with no outer scope (the body of a stored routine, or the top statement).
 		/// </summary>
-		private BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA ReturnTarget
+		private Statement ReturnTarget
 		{
 			get
 			{
-				BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA statement = this;
+				Statement statement = this;
 				while (statement.OuterScope != null)
 				{
 					statement = statement.OuterScope;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 {
-	internal abstract partial class BMILJPHBPDIDCEGEGGGLOPIOPAIKNMDJJPBA
+	internal abstract partial class Statement
 	{
 		/// <summary>
 		/// Binds a parameter object (without '@' in the name) into the nearest scope, replacing a
