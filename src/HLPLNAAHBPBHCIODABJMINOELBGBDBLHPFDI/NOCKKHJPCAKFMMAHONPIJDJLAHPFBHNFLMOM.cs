@@ -426,7 +426,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// </summary>
             /// <param name="value">value to OR with all states of this bitmap</param>      
             /// <returns>Number of ON bits in bitmap</returns>
-            internal long OrValue(FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value value) {
+            internal long OrValue(TriState.Value value) {
                 long count=0;
                 // The two-bit value is repeated into all four slots, so one table lookup combines
                 // a whole byte.
@@ -459,7 +459,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             /// </summary>
             /// <param name="value">value to AND with all states of this bitmap</param>      
             /// <returns>Number of ON bits in bitmap</returns>
-            internal long AndValue(FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value value) {
+            internal long AndValue(TriState.Value value) {
                 long count=0;
                 // Same four-slot spreading of the value as in OrValue.
                 byte pattern = (byte)((byte) value | ((byte) value <<2) | ((byte) value <<4) | ((byte) value <<6));
@@ -525,7 +525,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
             private class LookupTables {
 
                 // 2-bit filled with each possible states
-                private static FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value[] states;
+                private static TriState.Value[] states;
 
                 /// <summary>
                 /// Generate and fill a byte array with all byte values built from the possible states.
@@ -556,47 +556,47 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                 }
 
 
-                private static void Split(byte packed, out FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value first, out FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value second, out FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value third, out FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value fourth) {
+                private static void Split(byte packed, out TriState.Value first, out TriState.Value second, out TriState.Value third, out TriState.Value fourth) {
                     // This is the inverse of the packing in AllBytes: the low two bits hold the
                     // first slot.
-                    first = (FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value)(byte)(packed & 3);
-                    second = (FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value)(byte)((byte)(packed >> 2) & 3);
-                    third = (FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value)(byte)((byte)(packed >> 4) & 3);
-                    fourth = (FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value)(byte)((byte)(packed >> 6) & 3);
+                    first = (TriState.Value)(byte)(packed & 3);
+                    second = (TriState.Value)(byte)((byte)(packed >> 2) & 3);
+                    third = (TriState.Value)(byte)((byte)(packed >> 4) & 3);
+                    fourth = (TriState.Value)(byte)((byte)(packed >> 6) & 3);
                 }
 
                 private static byte ComplementByte(byte packed) {
-                    FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value first, second, third, fourth;
+                    TriState.Value first, second, third, fourth;
                     Split(packed, out first, out second, out third, out fourth);
                     return (byte) (
-                              (byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(first) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(second) << 2) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(third) << 4) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(fourth) << 6));
+                              (byte) TriState.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(first) |
+                             ((byte) TriState.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(second) << 2) |
+                             ((byte) TriState.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(third) << 4) |
+                             ((byte) TriState.AEGBECKEKHHEJADIEFINEJMGBMFNCHAHACKN(fourth) << 6));
                 }
 
                 private static byte AndBytes(byte left, byte right) {
-                    FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value left1, left2, left3, left4;
+                    TriState.Value left1, left2, left3, left4;
                     Split(left, out left1, out left2, out left3, out left4);
-                    FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value right1, right2, right3, right4;
+                    TriState.Value right1, right2, right3, right4;
                     Split(right, out right1, out right2, out right3, out right4);
                     return (byte) (
-                              (byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left1, right1) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left2, right2) << 2) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left3, right3) << 4) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left4, right4) << 6));
+                              (byte) TriState.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left1, right1) |
+                             ((byte) TriState.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left2, right2) << 2) |
+                             ((byte) TriState.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left3, right3) << 4) |
+                             ((byte) TriState.ONAOOJBIEODOLBDPPNKKJKPKMIPOMBLNMGBN(left4, right4) << 6));
                 }
 
                 private static byte OrBytes(byte left, byte right) {
-                    FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value left1, left2, left3, left4;
+                    TriState.Value left1, left2, left3, left4;
                     Split(left, out left1, out left2, out left3, out left4);
-                    FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value right1, right2, right3, right4;
+                    TriState.Value right1, right2, right3, right4;
                     Split(right, out right1, out right2, out right3, out right4);
                     return (byte) (
-                              (byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left1, right1) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left2, right2) << 2) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left3, right3) << 4) |
-                             ((byte) FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left4, right4) << 6));
+                              (byte) TriState.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left1, right1) |
+                             ((byte) TriState.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left2, right2) << 2) |
+                             ((byte) TriState.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left3, right3) << 4) |
+                             ((byte) TriState.BOJFICPADMAKBKJOBCMKHOOOEICJJEPMIJFA(left4, right4) << 6));
                 }
 
                 private static byte CountOn(byte packed) {
@@ -682,7 +682,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
                     LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
                     // These three states are the only slot values the tables cover. Adding a state
                     // changes the AllBytes size and every table.
-                    states = new FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value[] {FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value.Null, FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value.True, FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN.Value.False};
+                    states = new TriState.Value[] {TriState.Value.Null, TriState.Value.True, TriState.Value.False};
                 }
             }
         }

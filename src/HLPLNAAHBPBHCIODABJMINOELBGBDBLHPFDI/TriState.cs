@@ -4,7 +4,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 	/// Three-valued logic. A value fits in two bits: the row bitmap counts a slot as ON only when
 	/// both bits are set (True) and clears a slot to False.
 	/// </summary>
-	internal static class FFACOFPHJDEMLFMNFEGNDAKLKAIPGHHLLFFN
+	internal static class TriState
 	{
 		internal enum Value : byte
 		{
