@@ -15,7 +15,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// Column references of the condition (a HAVING condition's, gathered as it is read).
 		/// </summary>
-		internal System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> Columns = new System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ>();
+		internal System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature> Columns = new System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature>();
 
 		internal ConditionClause()
 		{

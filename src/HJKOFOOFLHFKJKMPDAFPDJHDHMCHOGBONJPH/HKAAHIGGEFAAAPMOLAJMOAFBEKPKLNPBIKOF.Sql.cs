@@ -176,7 +176,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 				columns.NLLHJMCLNEOEAGAICJIEACJINPBGNBBBOOJF();
 				// The scan is over and its tables closed, so a column reference keeps the value put
 				// in it: one of HAVING that is a grouping column gets the group's key.
-				foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ column in having.Columns)
+				foreach (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature column in having.Columns)
 				{
 					int keyIndex = groups.FindIndex(entry => entry.GetSignature() == column);
 					if (keyIndex >= 0)

@@ -8,7 +8,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             public SelectStatement.ResultColumn DJGACMEOEMAAKIFHDKJOIMBBJEDOOJJIACNP(string tableName, string columnName, SqlParser statement) {
                 SelectStatement.ResultColumn column = null;
                 PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM signature;
-                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ columnSignature;
+                PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature columnSignature;
                 string alias;
                 int foundIndex = -1;
                 for (int index = 0; index < Count; index++) {
@@ -21,7 +21,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                     }
                     signature = column.GetSignature();
                     if (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Column || signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.ExternalColumn) {
-                        columnSignature = (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature;
+                        columnSignature = (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature)signature;
                         // With a table name, both the table and the column name must match,
                         // ignoring case. Without one, only the column name must match.
                         if (tableName != null && parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, column.GetTableName(), true) != 0 || parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(columnName, column.GetAlias(), true) != 0) {
@@ -31,7 +31,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         break;
                     }
                     if (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.MultiplyColumn) {
-                        columnSignature = (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature;
+                        columnSignature = (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature)signature;
                         // A "*" entry covers the reference when no table is given, when the "*" is
                         // not tied to a table, or when its table matches.
                         if (tableName == null || column.GetTableName() == null || parent.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(tableName, column.GetTableName(), true) == 0) {
@@ -58,7 +58,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 }
                 // No existing entry matched, so a new column signature is created and appended at
                 // the end of the leading block under a unique alias.
-                columnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.Create(tableName, columnName, statement);
+                columnSignature = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature.Create(tableName, columnName, statement);
                 alias = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(columnSignature);
                 column = new SelectStatement.ResultColumn((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)columnSignature, alias, false, (string)null);
                 InsertColumn(visibleColumnCount, column);
@@ -97,7 +97,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
             /// position. It then checks the column counts of aggregate expressions.
             /// </summary>
             public void IJIAOHKMKFKMCNKIGHMHGOKBFPJJEHHCGJLO() {
-                System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> expanded = new System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ>();
+                System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature> expanded = new System.Collections.Generic.List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature>();
                 int index = 0;
                 int count = Count;
                 while (index < count) {
@@ -107,14 +107,14 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                         // count drops by one here. Each inserted expansion is added at index +
                         // offset, which the insert helper places relative to that count.
                         visibleColumnCount--;
-                        ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.GetSignature()).AppendColumnSignature(expanded);
+                        ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature)column.GetSignature()).AppendColumnSignature(expanded);
                         // The entry is removed only after its signature has filled the expanded
                         // list, because the signature is read from the entry still in the list.
                         RemoveAt(index);
                         int expandedCount = expanded.Count;
                         int offset = 0;
                         while (offset < expandedCount) {
-                            PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ expandedColumn = expanded[offset];
+                            PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature expandedColumn = expanded[offset];
                             string name = LCKKBDLCJGGKHPKEBFHFOAJHGDGNLCAEMGNE(expandedColumn);
                             InsertColumn(index + offset, new SelectStatement.ResultColumn(expandedColumn, name));
                             offset++;
@@ -183,7 +183,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH {
                 string name;
                 int counter = 0;
                 if (signature != (PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.AMDFCGJHEILENADFJGNHOODHHIMHLMPMEIJM)null && (signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Column || signature.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.ExternalColumn)) {
-                    baseName = ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)signature).Column;
+                    baseName = ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature)signature).Column;
                     name = baseName;
                 } else {
                     // Unnamed expressions start with the suffix _1. A named column first tries its

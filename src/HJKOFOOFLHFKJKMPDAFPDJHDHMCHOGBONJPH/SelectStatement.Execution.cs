@@ -28,9 +28,9 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 					{
 						if (index == 0)
 						{
-							table = ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.GetSignature()).Table;
+							table = ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature)column.GetSignature()).Table;
 						}
-						else if (table != null && table != ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)column.GetSignature()).Table)
+						else if (table != null && table != ((PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature)column.GetSignature()).Table)
 						{
 							table = null;
 						}

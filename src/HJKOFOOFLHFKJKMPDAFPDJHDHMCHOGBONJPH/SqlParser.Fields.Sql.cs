@@ -27,7 +27,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
 		/// <summary>
 		/// While set (the HAVING condition is read), each column reference read is added to it.
 		/// </summary>
-		internal List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> ColumnsRead;
+		internal List<PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature> ColumnsRead;
 
 		/// <summary>
 		/// The current token.

@@ -265,7 +265,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                             }
                             if (operand == null)
                             {
-                                operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.Create(this);
+                                operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature.Create(this);
                             }
                             break;
                         }
@@ -289,7 +289,7 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                                 operand = ParseRoutineCall(true);
                                 if (operand == null)
                                 {
-                                    operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ.Create(this);
+                                    operand = PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH.ColumnSignature.Create(this);
                                 }
                             }
                         }

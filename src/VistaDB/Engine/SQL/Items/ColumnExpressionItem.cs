@@ -19,7 +19,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
     /// A column reference in a query. It resolves against the statement's source tables during
     /// prepare, and it caches the current row's value until the owner's data page number moves.
     /// </summary>
-    internal class NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ : ExecutableItem
+    internal class ColumnSignature : ExecutableItem
     {
         #region Private Members
 
@@ -52,7 +52,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
         /// Parser-built item, unresolved until OnPrepare: the owner is null, the index is -1 and
         /// the type is Unknown.
         /// </summary>
-        private NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(string tableName, string columnName,
+        private ColumnSignature(string tableName, string columnName,
             HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser) : base(parser)
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -94,7 +94,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
         /// Builds one already-resolved column of a "*" expansion, copying all of its metadata from
         /// the owner's schema at itemIndex.
         /// </summary>
-        internal NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(SourceTable owner, int itemIndex, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.Statement parent)
+        internal ColumnSignature(SourceTable owner, int itemIndex, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.Statement parent)
             : base(parent, owner.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG().PHMBOJHGAFEIOGCLPPOJLFJHCLLJJCEEOFGE(itemIndex), owner.FJLFDGHBKBPMFFHNCHGBCFGLHJKDGDIJDKHJ(), owner.KJLNIILEPPFBFOFBGONANIHEHHOODFJDGNBD())
         {
             LDEJNJDNNCMIKGGHPFLKMEKDLHDJOJABADGJ.KJGAEFACEMPBEOHMOLIBJHPFGBAGELJBGCDI.LLJEOHHEEMPCDEJFFGAPGPLHLFGDECGNDLMC();
@@ -129,19 +129,19 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             this.message = ownerTable.JMAGHPPIDMPJMGGINLEBICHAJIKNODFKFLGO(itemIndex, out this.enableInitialValue);
         }
 
-        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
+        internal static ColumnSignature Create(HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
         {
             string name;
             string tableName = parser.ParseColumnName(out name);
-            NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ column = new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, name, parser);
+            ColumnSignature column = new ColumnSignature(tableName, name, parser);
             if (parser.ColumnsRead != null)
                 parser.ColumnsRead.Add(column);
             return column;
         }
 
-        internal static NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
+        internal static ColumnSignature Create(string tableName, string columnName, HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.SqlParser parser)
         {
-            return new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tableName, columnName, parser);
+            return new ColumnSignature(tableName, columnName, parser);
         }
 
         #endregion
@@ -151,7 +151,7 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
         /// Expands "*" into one item per column. A qualified "t.*" uses only that table. A bare "*"
         /// takes every source table in order. Any other name adds nothing.
         /// </summary>
-        public void AppendColumnSignature(List<NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> columnSignatureList)
+        public void AppendColumnSignature(List<ColumnSignature> columnSignatureList)
         {
             if (this.columnName != "*")
                 return;
@@ -175,10 +175,10 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
                 AppendColumnSignature(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.GetSourceTable(n), columnSignatureList);
         }
 
-        private void AppendColumnSignature(SourceTable tblSchema, List<NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ> columnSignatureList)
+        private void AppendColumnSignature(SourceTable tblSchema, List<ColumnSignature> columnSignatureList)
         {
             for (int n = 0, count = tblSchema.JMIDDPEMFNOPOOFPAPBCOMCOCBGOMCFPBOMG().ColumnCount; n < count; n++)
-                columnSignatureList.Add(new NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ(tblSchema, n, OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI));
+                columnSignatureList.Add(new ColumnSignature(tblSchema, n, OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI));
         }
 
         #endregion
@@ -279,9 +279,9 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
             // Both the column and table names are compared case-insensitively through the
             // database's string comparison. Two unqualified references to the same column name
             // therefore compare as equal.
-            return (item is NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ) &&
-                OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(this.columnName, ((NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)item).Column, true) == 0 &&
-                OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(this.tableNameOrAlias, ((NEIOJABIKBMEIMLHDCPCLOPOPIHOLKGLFBLJ)item).TableInfoName, true) == 0;
+            return (item is ColumnSignature) &&
+                OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(this.columnName, ((ColumnSignature)item).Column, true) == 0 &&
+                OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().FFGNIDFDBEIHNEDOGJLFHGABMMLHNOGJOPHF(this.tableNameOrAlias, ((ColumnSignature)item).TableInfoName, true) == 0;
         }
 
         protected override void RelinkParameters(ExecutableItem item, ref int paramIndex)
