@@ -3,7 +3,6 @@ using HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI;
 using VistaDB;
 using VistaDB.Engine.Internal;
 using Xunit;
-using Row = HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row;
 
 namespace VistaDB.Tests
 {
