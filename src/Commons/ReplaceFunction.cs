@@ -26,11 +26,13 @@ namespace Commons {
 				return null;
 			}
 
-			// Every occurrence is replaced, with ordinal matching whatever the case-sensitivity
-			// setting.
+			// An empty pattern leaves the source unchanged.
 			if (s2.Length == 0) {
 				return s1;
 			}
+
+			// Every occurrence is replaced, with ordinal matching whatever the case-sensitivity
+			// setting.
 			return s1.Replace(s2, s3);
 		}
 
