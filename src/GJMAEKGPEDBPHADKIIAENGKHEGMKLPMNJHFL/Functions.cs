@@ -258,10 +258,9 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK c, int Index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN Context, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA Database, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row ResultColumns, ref bool DoSkipRow, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row MarkReceiver)
 		{
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
-			// Unlike the float conversions, this parse has no format provider and uses the current
-			// culture. A separator mismatch with the text form can throw or misread the value, and
-			// text out of decimal range throws OverflowException.
-			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimal.Parse(SColumn.GetValue().Value.ToString())));
+			// Like the float conversions, this parse takes the shared format provider. Text out of
+			// decimal range throws OverflowException.
+			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.DecimalColumn(decimal.Parse(SColumn.GetValue().Value.ToString(), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat())));
 		}
 	}
 
@@ -277,10 +276,10 @@ namespace GJMAEKGPEDBPHADKIIAENGKHEGMKLPMNJHFL {
 		protected override void FGNAHIPEIBPNHNNDIODOCAOEJINFLPHOIDCA(JEGDGMGKBGCBGNOAGLEKMBDEIHKFPNOMKENK c, int Index, LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CLBJGGCGBABMHGKGGDJJLOALJLKBNBFKJPBN Context, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.BOFBMNEILJCOADCJEDLPAGGMDEICKOBBMMPA Database, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row ResultColumns, ref bool DoSkipRow, HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.Row MarkReceiver)
 		{
 			NCGKNFIAICBJLCIDJBIGBJFILLOEJJKBLJAA SColumn = c[Index];
-			// Parses to decimal with the current culture, like ToDecimal, and wraps the result as
-			// Money. Any limits on money's range or scale are left to the Money value's
+			// Parses to decimal with the shared format provider, like ToDecimal, and wraps the
+			// result as Money. Any limits on money's range or scale are left to the Money value's
 			// constructor.
-			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK(decimal.Parse(SColumn.GetValue().Value.ToString())));
+			SColumn.SetValue(SColumn.GetValue().IsNull ? new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK() : new HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI.JHHALGENLHAJFKCBKNPKPOMMOPOGPFCBKJGK(decimal.Parse(SColumn.GetValue().Value.ToString(), VistaDB.Engine.Core.DataTypeMap.GetNumberFormat())));
 		}
 	}
 }

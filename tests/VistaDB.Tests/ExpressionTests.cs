@@ -166,6 +166,8 @@ namespace VistaDB.Tests
             try
             {
                 Assert.Equal(15m, Value("price + 2.5m"));
+                Assert.Equal(2.5m, Value("TODECIMAL('2.5')"));
+                Assert.Equal(2.5m, Value("TOMONEY('2.5')"));
             }
             finally
             {
