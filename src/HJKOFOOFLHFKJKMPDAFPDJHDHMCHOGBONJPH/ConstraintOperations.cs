@@ -1753,8 +1753,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                 if (left.inverted)
                     left.SelectIndex(number, out anyRange);
 
+                // The right side's loss is added to the left side's, not put in its place.
+                bool rightRange = false;
                 if (right.inverted)
-                    right.SelectIndex(number, out anyRange);
+                    right.SelectIndex(number, out rightRange);
+                anyRange = anyRange || rightRange;
 
                 if (EvaluateConjunction(e, number, left, right))
                     return;
@@ -2176,8 +2179,11 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
                     operation == VistaDB.Engine.Internal.CompareOperation.LessOrEqual))
                     localResult = true;
                 else
-                    localResult = operation == VistaDB.Engine.Internal.CompareOperation.Less ||
-                        operation == VistaDB.Engine.Internal.CompareOperation.LessOrEqual;
+                    localResult = i != 0 && (operation == VistaDB.Engine.Internal.CompareOperation.NotEqual || (i < 0 ?
+                        operation == VistaDB.Engine.Internal.CompareOperation.Less ||
+                        operation == VistaDB.Engine.Internal.CompareOperation.LessOrEqual :
+                        operation == VistaDB.Engine.Internal.CompareOperation.Greater ||
+                        operation == VistaDB.Engine.Internal.CompareOperation.GreaterOrEqual));
 
                 SetResult(localResult ? TriState.Value.True : TriState.Value.False);
             }
