@@ -278,14 +278,12 @@ namespace HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH
         {
             DataTable ret = ((LGMJDMOGBJCCGMHCMLJFPDDLKLDPFCMHLKKO.CMNEOMIIJGAAAJAOJGCFIKBOIGAFAODENFCN)IJLCKDNKEEPJNGPOBGKAAIKBKHHDDEHHEAOF).GetSchemaTable();
             if (null != columnAliases) {
-                // The base name is overwritten too, so the inner column name does not show through
-                // in the schema.
+                // The base name stays the inner column's, so updates still find the source column.
                 for (int row = 0, count = ret.Rows.Count; row < count; ++row) {
                     // Each schema row is taken to be the column with the same ordinal. With
-                    // aliases ["a","b"], row 0 gets "a" in both ColumnName and BaseColumnName, and
-                    // row 1 gets "b".
+                    // aliases ["a","b"], row 0 gets "a" as its ColumnName, and row 1 gets "b".
                     ret.Rows[row]["ColumnName"] = columnAliases[row];
-                    ret.Rows[row]["BaseColumnName"] = columnAliases[row];
+                    ret.Rows[row]["BaseColumnName"] = MPKHKDJJLEEAMLNIPDCPNEFEJMPOIENHLAMJ(row);
                 }
             }
             return ret;
