@@ -55,10 +55,9 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 			bool anyActive = false;
 			foreach (AssociationList.Association association in this)
 			{
-				association.SetActive(false);
-				// Runs after SetActive(false), so this is always false and the first Suspend
-				// always returns false.
+				// Read before SetActive(false), so the first Suspend tells whether any link was on.
 				anyActive = (anyActive || association.IsActive());
+				association.SetActive(false);
 			}
 			return anyActive;
 		}
