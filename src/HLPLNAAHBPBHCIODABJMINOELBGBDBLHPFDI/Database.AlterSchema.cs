@@ -218,7 +218,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 					if (!updated.Equals(relation))
 						changedRelations.Add(relation.Name, updated);
 				}
-				else if (DatabaseObject.EqualNames(tableName, relation.OJDLELGCKBDEMAGAKCGGAJKAJANALBOKNMAK()))
+				if (!relationsToDrop.ContainsKey(relation.Name) && DatabaseObject.EqualNames(tableName, relation.OJDLELGCKBDEMAGAKCGGAJKAJANALBOKNMAK()))
 				{
 					// The table is at the other end of the relation. The key expression is taken
 					// from the index with the same name in the new index set, so that index must
@@ -238,7 +238,7 @@ namespace HLPLNAAHBPBHCIODABJMINOELBGBDBLHPFDI
 						changed.DHPJLJPMKHOOHKHJNBDAINHAAHFCCHFNBPBN(keyExpression);
 					}
 					if (!changed.Equals(relation))
-						changedRelations.Add(relation.Name, changed);
+						changedRelations[relation.Name] = changed;
 				}
 			}
 			ulong relationId;

@@ -142,6 +142,22 @@ namespace VistaDB.Tests
             }
         }
 
+        [Fact]
+        public void AlterTableOfATableThatReferencesItselfKeepsItsForeignKey()
+        {
+            using (IVistaDBDatabase db = VistaDBEngine.CreateDatabase(file, null))
+            {
+                IVistaDBTable table = CreateTable(db, "E", "Boss");
+                table.CreateForeignKey("FK_E_Boss", "Boss", "E", VistaDBReferentialIntegrity.None, VistaDBReferentialIntegrity.None, "");
+                table.Close();
+                IVistaDBTableSchema schema = db.TableSchema("E");
+                schema.AddColumn("Extra", VistaDBType.Int);
+                db.AlterTable("E", schema);
+                Assert.Equal("FK_E_Boss", db.TableSchema("E").ForeignKeys.Keys.Single());
+                Assert.ThrowsAny<VistaDBException>(() => db.ExecuteSql("INSERT INTO E (Id, Boss) VALUES (2, 9)", null).Dispose());
+            }
+        }
+
         [Theory]
         [InlineData("C", "O", "FK_O_C")]
         [InlineData("Customer", "Orders", "FK_Orders_Customer")]
