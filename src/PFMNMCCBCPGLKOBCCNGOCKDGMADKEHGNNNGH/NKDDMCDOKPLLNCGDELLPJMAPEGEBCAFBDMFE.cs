@@ -80,12 +80,8 @@ namespace PFMNMCCBCPGLKOBCCNGOCKDGMADKEHGNNNGH
 		private void CompileFunction()
 		{
 			resultDataType = VistaDBType.Int;
-			if (bodyStatement != null)
-			{
-				// On a second prepare the parameters declared by the previous compile are cleared,
-				// so redeclaring them below does not raise the duplicate-name error.
-				argumentList.Clear();
-			}
+			// A second prepare keeps the call's arguments: the parameters are declared below on
+			// the newly compiled body, so they raise no duplicate-name error.
 			bodyStatement = OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.IJENLAMJBDIAJFHLJKEIOJIMKKBGJNHJCBIK().GFJDJEIONGOIADLIAEBEFGNEONAPCLBALMEK(OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI, storedFunction.Statement, out resultDataType, out parameters, out resultTableStatement);
 			EAFELNLIALGKLDMGKCEMHBPFGHALGNBCBNID = new HJKOFOOFLHFKJKMPDAFPDJHDHMCHOGBONJPH.MDDJFPFIDAJGKMEAEOPKHAPMBBMDPFPFEPDJ.JMAMAOGCMEDAHGPGIJCLKMHHODCAGBLKBCMO(null, resultDataType, ParameterDirection.ReturnValue);
 			// The result table statement runs at compile time, so the table exists before the
