@@ -18,10 +18,8 @@ namespace SqlEngine
 			}
 			VistaDB.Engine.Internal.IVistaDBColumnEx leftColumn = this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
 			VistaDB.Engine.Internal.IVistaDBColumnEx rightColumn = this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN();
-			// NULL comes out only when both sides are NULL. With just one NULL side the value
-			// still goes through ConvertValue and Compute, so how that case ends depends on those
-			// calls.
-			if (leftColumn.IsNull && rightColumn.IsNull)
+			// NULL comes out when either side is NULL.
+			if (leftColumn.IsNull || rightColumn.IsNull)
 			{
 				this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD.Value = null;
 				return this.CFPALHBOJLPNFLCJBNILFMHPCOGPNNHDFNCD;
@@ -334,9 +332,9 @@ namespace SqlEngine
 			this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.OnPrepare();
 			this.operandType = this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.KBFLHNBBHEEOFIAHBAMEKAJNFGMAAJGOKIED();
 			this.rightIsConstant = (this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant);
-			// A null operand on either side, or a constant left side, lets the whole IN be folded
-			// to a constant.
-			if (this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.AlwaysNull || this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.AlwaysNull || (this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant && this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant))
+			// A null operand on either side, or constants on both sides, lets the whole IN be
+			// folded to a constant.
+			if (this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.AlwaysNull || this.MBOBPOLNONBCCEAFHBOKHHHBEIELDDKIPAAN.AlwaysNull || (this.NICKPBBJCPEOPGADJCALCMEGBOJPNIOMCEJC.FECEDOBPCLDGFCCCKFFDEDHHKJGDMNHFGNAH() == VistaDB.Engine.SQL.SignatureType.Constant && this.rightIsConstant))
 			{
 				return VistaDB.Engine.SQL.SignatureType.Constant;
 			}

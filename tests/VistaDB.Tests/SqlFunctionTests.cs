@@ -338,6 +338,7 @@ namespace VistaDB.Tests
         [InlineData("SELECT 6 & 3", "2")]
         [InlineData("SELECT 6 | 3", "7")]
         [InlineData("SELECT 6 ^ 3", "5")]
+        [InlineData("SELECT 6 & NULL", "NULL")]
         [InlineData("SELECT ~6", "-7")]
         [InlineData("SELECT ~NULL", "NULL")]
         public void ArithmeticAndBitwiseOperators(string sql, string expected)

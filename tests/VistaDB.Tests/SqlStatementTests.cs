@@ -179,6 +179,7 @@ namespace VistaDB.Tests
                 Assert.Equal(1, Execute(db, "UPDATE People SET Name = @name, Id = Id + 10 WHERE Id = @id", Values("name", "Bobby", "id", 2)));
                 Assert.Equal(new[] { "1=Ann", "3=Cid", "12=Bobby" }, Rows(db, "SELECT * FROM People ORDER BY Id"));
                 Assert.Equal(0, Execute(db, "UPDATE People SET Name = 'X' WHERE Id = 2"));
+                Assert.Equal(1, Execute(db, "UPDATE People SET Name = 'Y' WHERE 'Cid' IN (Name, 'Z')"));
                 Assert.Equal(3, Execute(db, "UPDATE People SET Name = 'X'"));
                 Assert.Equal(new[] { "X" }, Rows(db, "SELECT DISTINCT Name FROM People"));
             }
