@@ -546,12 +546,12 @@ namespace IGCKOAOFHANGNCFMCCGDCFJGEKIGHMNILHEE
 			if (distance < base.Capacity)
 			{
 				int free = base.Capacity - base.Count;
-				// Drops distance rows from the head so that appending distance rows keeps Count
-				// within Capacity.
+				// Drops distance - free rows from the head so that appending distance rows keeps
+				// Count within Capacity.
 				if (distance > free)
 				{
 					moved = 0L;
-					for (; moved < distance; moved += 1L)
+					for (; moved < distance - free; moved += 1L)
 					{
 						RemoveCachedAt(0);
 					}
