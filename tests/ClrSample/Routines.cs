@@ -18,6 +18,14 @@ namespace ClrSample
         }
 
         /// <summary>
+        /// Procedure: half of a decimal number through an output parameter.
+        /// </summary>
+        public static void Halve(decimal value, out decimal half)
+        {
+            half = value / 2;
+        }
+
+        /// <summary>
         /// Table-valued function: the numbers 1..count, one row each with its square.
         /// </summary>
         [SqlFunction(FillRowMethodName = "FillSquare")]

@@ -154,6 +154,7 @@ namespace VistaDB.CLR
 			dictionary.Add(VistaDBType.SmallInt, typeof(VistaDBInt16));
 			dictionary.Add(VistaDBType.Int, typeof(VistaDBInt32));
 			dictionary.Add(VistaDBType.BigInt, typeof(VistaDBInt64));
+			dictionary.Add(VistaDBType.Decimal, typeof(VistaDBDecimal));
 			dictionary.Add(VistaDBType.VarBinary, typeof(VistaDBBinary));
 			dictionary.Add(VistaDBType.UniqueIdentifier, typeof(VistaDBGuid));
 			dictionary.Add(VistaDBType.Float, typeof(VistaDBDouble));
@@ -340,9 +341,10 @@ namespace VistaDB.CLR
 			if (parameterType.IsSubclassOf(typeof(VistaDBValue)))
 				return vistaValue;
 
-			// Primitives and strings receive the raw Value; if the holder has no value, a
-			// primitive parameter gets null and Invoke passes its default.
-			if (parameterType.IsPrimitive)
+			// Primitives, the holder's own .NET type (such as decimal) and strings receive the raw
+			// Value; if the holder has no value, such a parameter gets null and Invoke passes its
+			// default.
+			if (parameterType.IsPrimitive || parameterType.Equals(vistaValue.SystemType))
 				return vistaValue.Value;
 
 			if (parameterType.Equals(typeof(string)))
@@ -378,7 +380,9 @@ namespace VistaDB.CLR
 
 			System.Type type = clrValue.GetType();
 
-			if (type.IsPrimitive)
+			// Primitives and the other plain .NET types of clrToSql (such as decimal) are kept as
+			// they are.
+			if (type.IsPrimitive || clrToSql.ContainsKey(type) && !(clrValue is INullable))
 				return clrValue;
 
 			if (type.Equals(typeof(string)))
