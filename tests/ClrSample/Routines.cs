@@ -18,11 +18,11 @@ namespace ClrSample
         }
 
         /// <summary>
-        /// Procedure: half of a decimal number through an output parameter.
+        /// Procedure: half of a decimal number.
         /// </summary>
-        public static void Halve(decimal value, out decimal half)
+        public static System.Data.SqlTypes.SqlDecimal Halve(decimal value)
         {
-            half = value / 2;
+            return value / 2;
         }
 
         /// <summary>

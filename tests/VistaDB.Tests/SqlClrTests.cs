@@ -61,7 +61,7 @@ namespace VistaDB.Tests
                 List<string> rows = Run(db, "DECLARE @sum INT; DECLARE @product INT; EXEC @product = AddNumbers(4, 5, @sum); SELECT @sum, @product");
                 Assert.Equal(new[] { "9,20" }, rows);
                 Run(db, "CREATE PROCEDURE Halve AS EXTERNAL NAME ClrSample.ClrSample.Routines.Halve");
-                Assert.Equal(new[] { "2.5" }, Run(db, "DECLARE @half DECIMAL(10, 2); EXEC Halve(5.0, @half); SELECT @half"));
+                Assert.Equal(new[] { "2.5" }, Run(db, "DECLARE @half DECIMAL(10, 2); EXEC @half = Halve(5.0); SELECT @half"));
             }
         }
     

@@ -566,7 +566,8 @@ namespace VistaDB.CLR
 			if (Nullable.GetUnderlyingType(type) != null)
 				return;
 
-			vistaParam.Value = clrParam;
+			// A SqlTypes result is flattened to its raw value, as for output parameters.
+			vistaParam.Value = ConvertCLRToVista(clrParam);
 		}
 		#endregion
 
